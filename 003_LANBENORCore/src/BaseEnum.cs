@@ -1,0 +1,71 @@
+using LANBENOR.Utility.Extensions;
+
+namespace LANBENOR.Core
+{
+    /// <summary>
+    /// 环境
+    /// </summary>
+    public enum LauncherEnvironment
+    {
+        /// <summary>
+        /// 开发环境
+        /// </summary>
+        Dev,
+        /// <summary>
+        /// 测试环境
+        /// </summary>
+        Test,
+        /// <summary>
+        /// 生成环境
+        /// </summary>
+        Product,
+        /// <summary>
+        /// 验收环境
+        /// </summary>
+        UAT
+    }
+
+    /// <summary>
+    /// E_MODULE_MAX counts the modules before it and is not a module itself.
+    /// </summary>
+    public enum E_MODULE_TYPE
+    {
+        E_MODULE_KLINE = 0,
+        E_MODULE_TREND,
+        E_MODULE_TRADE_TIME,
+        E_MODULE_FIVE_DAY_TREND,
+        E_MODULE_HIS_CAPITAL,
+        E_MODULE_CUR_CAPITAL,
+        E_MODULE_MAX
+    };
+
+    public enum QuoteLevel
+    {
+        L1 = 0,
+
+        L2 = 1
+    };
+
+    public enum E_L2USER_ERROR_TYPE
+    {
+        /// <summary>
+        /// These codes are negative, so they never clash with non-negative success codes.
+        /// </summary>
+        E_UET_REPEATED = -11000, //亲手机号已存在
+        E_UET_TOKEN_PARAM = -11001,  //参数错误
+        E_UET_TOKEN_INVALID = -11002,  //token过期
+        E_UET_TOKEN_AUTH = -11003,  //token校检不通过
+    };
+
+    public enum AppNameEnum
+    {
+        /// <summary>
+        /// EnumRemark holds the display name of each app.
+        /// </summary>
+        [EnumRemark("爱智投")]
+        Base =0, 
+        [EnumRemark("股掌柜")]
+        GARTAVIA = 1,
+    };
+
+}

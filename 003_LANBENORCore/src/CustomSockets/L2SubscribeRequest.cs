@@ -1,0 +1,15 @@
+using LANBENOR.Core.Model;
+using LANBENOR.Core.Protocol;
+using LANBENOR.Utility;
+
+namespace LANBENOR.Core.CustomSockets {
+    public class L2SubscribeRequest<Treq, Trsp> : BaseServiceRequest<Treq, Trsp>
+            where Treq : ProtocolStruct, new()
+            where Trsp : ProtocolStruct, new() {
+        public L2SubscribeRequest(string serverName, string funcName)
+            : base(serverName, funcName) {
+            // Routes requests of this type over the shared L2 subscription connection.
+            _internalSocketClient = SocketFactory.L2SubscribeSocket;
+        }
+    }
+}

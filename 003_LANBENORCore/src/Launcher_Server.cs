@@ -1,0 +1,96 @@
+using System;
+using LANBENOR.Core.Protocol;
+
+namespace LANBENOR.Core
+{
+	public abstract class ServerAddressInfo
+	{
+		private string _downloadBaseUrl;
+		protected string ReleaseDevUrl = "https://dev.aipsk.com:9090/aipskrs/";
+		protected string ReleaseTestUrl = "http://218.1.244.146:38805/aipskrs/";
+		protected string ReleaseProdUrl = "https://aipsk.com:18803/aipskrs/";
+		protected string DownloadDevUrl = "http://dev.aipsk.com:9090/aipskns/";
+		protected string DownloadTestUrl = "http://218.1.244.146:38804/aipskns/";
+		protected string DownloadProdUrl = "http://117.34.85.178:18804/aipskns/";
+		/// <summary>
+		/// Runs inside the base constructor before the switch, so overrides can replace the
+		/// download URLs used; derived constructor bodies and field initializers of derived classes
+		/// have not run yet.
+		/// </summary>
+		public abstract void InitBaseUrl();
+		public ServerAddressInfo(LauncherEnvironment environment)
+		{
+			Environment = environment;
+			InitBaseUrl();
+			switch (Environment)
+			{
+				case LauncherEnvironment.Dev:
+					{
+						// Dev releases to the test server but downloads from the dev server.
+						ReleaseServer = ReleaseTestUrl; //开发就用测试环境释放
+						_downloadBaseUrl = DownloadDevUrl;
+					}
+					break;
+				case LauncherEnvironment.Test:
+				case LauncherEnvironment.UAT:
+					{
+						ReleaseServer = ReleaseTestUrl;
+						_downloadBaseUrl = DownloadTestUrl;
+					}
+					break;
+				case LauncherEnvironment.Product:
+					{
+						ReleaseServer = ReleaseProdUrl;
+						_downloadBaseUrl = DownloadProdUrl;
+					}
+					break;
+				// Any unlisted environment falls back to production addresses.
+				default:
+					{
+						ReleaseServer = ReleaseProdUrl;
+						_downloadBaseUrl = DownloadProdUrl;
+					}
+					break;
+			}
+		}
+
+		public string ReleaseServer { get; private set; }
+		/// <summary>
+		/// Each path is appended to the base with no separator, so the base must end in a slash for
+		/// the result to be a valid URL.
+		/// </summary>
+		public string DownloadUrl { get { return _downloadBaseUrl + "<download path>"; } }
+
+		public string LauncherUrl { get { return _downloadBaseUrl + "Launcher/Version.xml"; } }
+
+		public string CefUrl { get { return _downloadBaseUrl + "CefBin/version.xml"; } }
+		public LauncherEnvironment Environment { get; private set; }
+	}
+	public class ServerAddressInfoLORREREN : ServerAddressInfo
+	{
+		public ServerAddressInfoLORREREN(LauncherEnvironment environment)
+			: base(environment)
+		{
+		}
+		public override void InitBaseUrl()
+		{
+			// These bases end without a slash, so joined paths run straight onto the port number.
+			DownloadDevUrl = "http://115.233.204.131:9090";
+			DownloadTestUrl = "http://115.233.204.134:38804";
+			DownloadProdUrl = "http://115.233.204.134:18804";
+		}
+	}
+	public class ServerAddressInfoGARTAVIA : ServerAddressInfo
+	{
+		public ServerAddressInfoGARTAVIA(LauncherEnvironment environment)
+			: base(environment)
+		{
+		}
+		public override void InitBaseUrl()
+		{
+			DownloadDevUrl = "http://110.89.2.222:9090";
+			DownloadTestUrl = "110.89.2.222:38804";
+			DownloadProdUrl = "http://110.89.2.222:18804";
+		}
+	}
+}

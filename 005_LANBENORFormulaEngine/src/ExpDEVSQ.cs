@@ -1,0 +1,13 @@
+using LANBENOR.Model;
+using MathNet.Numerics.Statistics;
+
+
+namespace LANBENOR.FormulaEngine
+{
+    /// <summary>
+    /// Holds no members.
+    /// </summary>
+    public class ExpDEVSQ
+    {
+    }
+}

@@ -1,0 +1,138 @@
+using LANBENOR.Model;
+using LANBENOR.Utility;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace LANBENOR.FormulaEngine
+{
+    /// <summary>
+    /// FORMATTIME 格式化时间函数
+    /// 函数说明：
+    /// 转化时间格式，可参考案例使用
+    /// 返回值：
+    /// 除非类型是（FORMATTIME(KTIME)）返回数字类型外，其余时间类型返回格式化后的数字型时间
+    /// </summary>
+    public class ExpFORMATTIME : BaseExpUnaryBusiness, IExpHandleData<List<StockItem>>
+    {
+        public ExpFORMATTIME(IExpBase left, FormulaParser parser)
+            : base(left, parser)
+        { }
+
+        public override string ExpName
+        {
+            get
+            {
+                return "FORMATTIME";
+            }
+        }
+
+        public override List<StockItem> Results
+        {
+            get
+            {
+                return TResults;
+            }
+        }
+
+        public override List<StockItem> HandleData(List<StockItem> sources)
+        {
+            // Only null is rejected here; an empty list would fail at First().
+            if (sources.IsNull())
+                return null;
+
+            double type = 1;
+
+
+            ICalcValue calcLeft = Left as ICalcValue;
+           if (calcLeft != null)
+               type = (int) calcLeft.CalcValue;
+     
+            List<StockItem> results = new List<StockItem>();
+
+            if (Parser.KLineType == E_K_LINE_TYPE.MINUTE)
+            {
+                DateTime todayTime = sources.First().Date;
+                // Midday session bounds for the first bar's day, 11:30 and 13:00, used to shift
+                // minute stamps.
+                DateTime zeroTime = todayTime.GetDayTime(11, 30, 0);
+                DateTime halfDayTime = todayTime.GetDayTime(13,0, 0);
+              
+                if (type == 1)
+                {
+                    sources.ForEach(t =>
+                    {
+                        DateTime singleTime = t.Date;
+                        // Morning bars move five minutes later and afternoon bars five minutes
+                        // earlier, so 09:30 becomes 935 and 14:00 becomes 1355. Bars between the
+                        // bounds are unchanged.
+                        if (singleTime <= zeroTime)
+                        {
+                            singleTime = singleTime.AddMinutes(5);
+                            // Encodes the time as HHMM, so 9:35 becomes 935; adding it to t yields
+                            // a StockItem for that bar.
+                            results.Add((double)(singleTime.Hour * 100 + singleTime.Minute) + t);
+                        }
+                        else if(singleTime > halfDayTime)
+                        {
+                            singleTime = singleTime.AddMinutes(-5);
+                            results.Add((double)(singleTime.Hour * 100 + singleTime.Minute) + t);
+                        }
+                        else
+                          results.Add((double)(singleTime.Hour * 100 + singleTime.Minute) + t);
+                    });
+                    return results;
+                }
+                else if(type == 2)
+                {
+                    // Type 2 gives each bar's year offset from the last bar; with a last year of
+                    // 2020, a bar in 2018 gets 2.
+                    double lastDay = Convert.ToDouble(sources.LastOrDefault().Date.ToString("yyyy"));
+                    sources.ForEach(t =>
+                    {
+                        results.Add(lastDay - Convert.ToDouble(t.Date.ToString("yyyy")) + t);
+                    });
+                    return results;
+                }
+                else
+                {
+                    sources.ForEach(t =>
+                    {
+                        results.Add((double)(t.Date.Hour * 100 + t.Date.Minute) + t);
+                    });
+                    return results;
+                }
+            }
+            else
+            {
+                if (type == 1)
+                {
+                    sources.ForEach(t =>
+                    {
+                        // Daily and longer bars encode the date as a yyyyMMdd number, and types 1
+                        // and other types give the same result.
+                        results.Add(Convert.ToDouble(t.Date.ToString("yyyyMMdd")) + t);
+                    });
+                    return results;
+                }
+                else if (type == 2)
+                {
+                    double lastDay = Convert.ToDouble(sources.LastOrDefault().Date.ToString("yyyy"));
+                    sources.ForEach(t =>
+                    {
+                        results.Add(lastDay - Convert.ToDouble(t.Date.ToString("yyyy")) + t);
+                    });
+                    return results;
+                }
+                else
+                {
+                    sources.ForEach(t =>
+                    {
+                        results.Add(Convert.ToDouble(t.Date.ToString("yyyyMMdd")) + t);
+                    });
+                    return results;
+                }
+            }
+        }
+    }
+}

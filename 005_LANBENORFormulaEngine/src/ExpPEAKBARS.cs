@@ -1,0 +1,11 @@
+namespace LANBENOR.FormulaEngine
+{
+    /// <summary>
+    /// Holds no fields or behaviour.
+    /// </summary>
+    public class ExpPEAKBARS
+    {
+        public ExpPEAKBARS() {
+        }
+    }
+}

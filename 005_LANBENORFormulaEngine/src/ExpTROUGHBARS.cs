@@ -1,0 +1,9 @@
+namespace LANBENOR.FormulaEngine
+{
+    /// <summary>
+    /// Type with no members.
+    /// </summary>
+    public class ExpTROUGHBARS
+    {
+    }
+}

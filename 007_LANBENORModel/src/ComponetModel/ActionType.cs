@@ -1,0 +1,13 @@
+namespace LANBENOR.Model.ComponetModel
+{
+    public enum ActionType
+    {
+        /// <summary>
+        /// Null is 0, the value of an unset ActionType field.
+        /// </summary>
+        Null,
+        TrendOrKLine,
+        SwitchingCycle,
+        ShowOrHideAvgLine
+    }
+}

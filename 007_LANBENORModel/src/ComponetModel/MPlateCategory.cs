@@ -1,0 +1,74 @@
+using System.Collections.Generic;
+
+namespace LANBENOR.Model.ComponetModel
+{
+    /// <summary>
+    /// One node in a tree of market sector categories; children sit in lSubCategory, which may nest
+    /// any depth.
+    /// </summary>
+    public class MPlateCategory
+    {
+        private string _sDtSecCode;
+        private string _sSecName;
+        private E_SEC_TYPE _sSecType;
+        /// <summary>
+        /// Left null by the constructor, so a leaf may carry null rather than an empty list and
+        /// walkers must check before looping.
+        /// </summary>
+        private List<MPlateCategory> _lSubCategory;
+
+        public MPlateCategory()
+        {
+
+        }
+
+        public string sDtSecCode
+        {
+            get 
+            {
+                return _sDtSecCode;
+            }
+            set
+            {
+                _sDtSecCode = value;
+            }
+        }
+        public string sSecName 
+        {
+            get
+            {
+                return _sSecName;
+            }
+            set
+            {
+                _sSecName = value;
+            }
+        }
+        public E_SEC_TYPE sSecType
+        {
+            get
+            {
+                return _sSecType;
+            }
+            set
+            {
+                _sSecType = value;
+            }
+        }
+
+        /// <summary>
+        /// Hands out the stored list itself, so changes made through it alter this node's children.
+        /// </summary>
+        public List<MPlateCategory> lSubCategory
+        {
+            get
+            {
+                return _lSubCategory;
+            }
+            set
+            {
+                _lSubCategory = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,177 @@
+namespace LANBENOR.Model
+{
+    /**  
+     Class Name:ETiriMeishiCity   
+    */
+    public enum ETiriMeishiCity
+    {
+        /// <summary>
+        /// The values are six-digit administrative codes, not indices, so they cannot be iterated
+        /// as a range.
+        /// </summary>
+        TIRI_MEISHI_CITY_BEIJING      = 110000,		//北京
+        TIRI_MEISHI_CITY_SHENZHEN     = 440300,		//深圳
+        TIRI_MEISHI_CITY_SHANGHAI     = 310000,		//上海
+        TIRI_MEISHI_CITY_CHENGDU      = 510100,		//成都
+        TIRI_MEISHI_CITY_GUANGZHOU    = 440100,		//广州
+        TIRI_MEISHI_CITY_WUHAN        = 420100,		//武汉
+        TIRI_MEISHI_CITY_TIANJIN      = 120000,		//天津
+        TIRI_MEISHI_CITY_CHONGQING    = 500000,		//重庆
+        TIRI_MEISHI_CITY_XIAN         = 610100,		//西安
+        TIRI_MEISHI_CITY_XIAMEN       = 350200,		//厦门
+        TIRI_MEISHI_CITY_HAERBIN      = 230100,		//哈尔滨
+        TIRI_MEISHI_CITY_HONGKONG     = 810000,		//香港
+        TIRI_MEISHI_CITY_CHANGCHUN    = 220100,		//长春
+        TIRI_MEISHI_CITY_SHENYANG     = 210100,		//沈阳
+        TIRI_MEISHI_CITY_DALIAN       = 210200,		//大连
+        TIRI_MEISHI_CITY_JINAN        = 370100,		//济南
+        TIRI_MEISHI_CITY_HANGZHOU     = 330100,		//杭州
+        TIRI_MEISHI_CITY_NANJING      = 320100,		//南京
+        TIRI_MEISHI_CITY_FUZHOU       = 350100,		//福州
+        TIRI_MEISHI_CITY_CHANGSHA     = 430100,		//长沙
+        TIRI_MEISHI_CITY_HUHEHAOTE    = 150100,		//呼和浩特
+        TIRI_MEISHI_CITY_WULUMUQI     = 650100,		//乌鲁木齐
+        TIRI_MEISHI_CITY_LASA         = 540100,		//拉萨
+        TIRI_MEISHI_CITY_YINCHUAN     = 640100,		//银川
+        TIRI_MEISHI_CITY_NANNING      = 450100,		//南宁
+        TIRI_MEISHI_CITY_SHIJIAZHUANG = 130100,		//石家庄
+        TIRI_MEISHI_CITY_ZHENGZHOU    = 410100,		//郑州
+        TIRI_MEISHI_CITY_TAIYUAN      = 140100,		//太原
+        TIRI_MEISHI_CITY_HEFEI        = 340100,		//合肥
+        TIRI_MEISHI_CITY_NANCHANG     = 360100,		//南昌
+        TIRI_MEISHI_CITY_KUNMING      = 530100,		//昆明
+        TIRI_MEISHI_CITY_GUIYANG      = 520100,		//贵阳
+        TIRI_MEISHI_CITY_LANZHOU      = 620100,		//兰州
+        TIRI_MEISHI_CITY_XINING       = 630100,		//西宁
+        TIRI_MEISHI_CITY_QINGDAO      = 370200,		//青岛
+        TIRI_MEISHI_CITY_MACAO        = 820000,		//澳门
+        TIRI_MEISHI_CITY_ANSHAN       = 210300,		//鞍山
+        TIRI_MEISHI_CITY_ANYANG       = 410500,		//安阳
+        TIRI_MEISHI_CITY_ANQING       = 340800,		//安庆
+        TIRI_MEISHI_CITY_ABA          = 513200,		//阿坝
+        TIRI_MEISHI_CITY_BAOTOU       = 150200,		//包头
+        TIRI_MEISHI_CITY_BAOJI        = 610300,		//宝鸡
+        TIRI_MEISHI_CITY_BAODING      = 130600,		//保定
+        TIRI_MEISHI_CITY_BENGBU       = 340300,		//蚌埠
+        TIRI_MEISHI_CITY_BEIHAI       = 450500,		//北海
+        TIRI_MEISHI_CITY_CHAOZHOU     = 445100,		//潮州
+        TIRI_MEISHI_CITY_CHANGZHOU    = 320400,		//常州
+        TIRI_MEISHI_CITY_CHIFENG      = 150400,		//赤峰
+        TIRI_MEISHI_CITY_CANGZHOU     = 130900,		//沧州
+        TIRI_MEISHI_CITY_CHENGDE      = 130800,		//承德
+        TIRI_MEISHI_CITY_CHUZHOU      = 341100,		//滁州
+        TIRI_MEISHI_CITY_DAQING       = 230600,		//大庆
+        TIRI_MEISHI_CITY_DATONG       = 140200,		//大同
+        TIRI_MEISHI_CITY_DONGGUAN     = 441900,		//东莞
+        TIRI_MEISHI_CITY_DONGYING     = 370500,		//东营
+        TIRI_MEISHI_CITY_DANDONG      = 210600,		//丹东
+        TIRI_MEISHI_CITY_DALI         = 532900,		//大理
+        TIRI_MEISHI_CITY_DEZHOU       = 371400,		//德州
+        TIRI_MEISHI_CITY_DEYANG       = 510600,		//德阳
+        TIRI_MEISHI_CITY_FOSHAN       = 440600,		//佛山
+        TIRI_MEISHI_CITY_FUSHUN       = 210400,		//抚顺
+        TIRI_MEISHI_CITY_GUILIN       = 450300,		//桂林
+        TIRI_MEISHI_CITY_GANZHOU      = 360700,		//赣州
+        TIRI_MEISHI_CITY_HENGYANG     = 430400,		//衡阳
+        TIRI_MEISHI_CITY_HUAIAN       = 320800,		//淮安
+        TIRI_MEISHI_CITY_HANDAN       = 130400,		//邯郸
+        TIRI_MEISHI_CITY_HENGSHUI     = 131100,		//衡水
+        TIRI_MEISHI_CITY_HUIZHOU      = 441300,		//惠州
+        TIRI_MEISHI_CITY_HAIKOU       = 460100,		//海口
+        TIRI_MEISHI_CITY_HANZHONG     = 610700,		//汉中
+        TIRI_MEISHI_CITY_HUZHOU       = 330500,		//湖州
+        TIRI_MEISHI_CITY_HULUDAO      = 211400,		//葫芦岛
+        TIRI_MEISHI_CITY_HUANGGANG    = 421100,		//黄冈
+        TIRI_MEISHI_CITY_JILIN        = 220200,		//吉林
+        TIRI_MEISHI_CITY_JIUJIANG     = 360400,		//九江
+        TIRI_MEISHI_CITY_JIAXING      = 330400,		//嘉兴
+        TIRI_MEISHI_CITY_JINHUA       = 330700,		//金华
+        TIRI_MEISHI_CITY_JIANGMEN     = 440700,		//江门
+        TIRI_MEISHI_CITY_JIAOZUO      = 410800,		//焦作
+        TIRI_MEISHI_CITY_JIEYANG      = 445200,		//揭阳
+        TIRI_MEISHI_CITY_JINING       = 370800,		//济宁
+        TIRI_MEISHI_CITY_JINZHOU      = 210700,		//锦州
+        TIRI_MEISHI_CITY_JINGZHOU     = 421000,		//荆州
+        TIRI_MEISHI_CITY_KAIFENG      = 410200,		//开封
+        TIRI_MEISHI_CITY_LIANYUNGANG  = 320700,		//连云港
+        TIRI_MEISHI_CITY_LIJIANG      = 530700,		//丽江
+        TIRI_MEISHI_CITY_LIUZHOU      = 450200,		//柳州
+        TIRI_MEISHI_CITY_LUOYANG      = 410300,		//洛阳
+        TIRI_MEISHI_CITY_LINYI        = 371300,		//临沂
+        TIRI_MEISHI_CITY_LIAOCHENG    = 371500,		//聊城
+        TIRI_MEISHI_CITY_LINFEN       = 141000,		//临汾
+        TIRI_MEISHI_CITY_LANGFANG     = 131000,		//廊坊
+        TIRI_MEISHI_CITY_LESHAN       = 511100,		//乐山
+        TIRI_MEISHI_CITY_LISHUI       = 331100,		//丽水
+        TIRI_MEISHI_CITY_LONGYAN      = 350800,		//龙岩
+        TIRI_MEISHI_CITY_MAOMING      = 440900,		//茂名
+        TIRI_MEISHI_CITY_MIANYANG     = 510700,		//绵阳
+        TIRI_MEISHI_CITY_MEIZHOU      = 441400,		//梅州
+        TIRI_MEISHI_CITY_MAANSHAN     = 340500,		//马鞍山
+        TIRI_MEISHI_CITY_NANTONG      = 320600,		//南通
+        TIRI_MEISHI_CITY_NINGBO       = 330200,		//宁波
+        TIRI_MEISHI_CITY_NANPING      = 350700,		//南平
+        TIRI_MEISHI_CITY_NANYANG      = 411300,		//南阳
+        TIRI_MEISHI_CITY_NINGDE       = 350900,		//宁德
+        TIRI_MEISHI_CITY_PUTIAN       = 350300,		//莆田
+        TIRI_MEISHI_CITY_PANJIN       = 211100,		//盘锦
+        TIRI_MEISHI_CITY_QINHUANGDAO  = 130300,		//秦皇岛
+        TIRI_MEISHI_CITY_QUANZHOU     = 350500,		//泉州
+        TIRI_MEISHI_CITY_QINGYUAN     = 441800,		//清远
+        TIRI_MEISHI_CITY_QUZHOU       = 330800,		//衢州
+        TIRI_MEISHI_CITY_QIQIHAER     = 230200,		//齐齐哈尔
+        TIRI_MEISHI_CITY_RIZHAO       = 371100,		//日照
+        TIRI_MEISHI_CITY_SUZHOU       = 320500,		//苏州
+        TIRI_MEISHI_CITY_SHAOXING     = 330600,		//绍兴
+        TIRI_MEISHI_CITY_SANMING      = 350400,		//三明
+        TIRI_MEISHI_CITY_SHANTOU      = 440500,		//汕头
+        TIRI_MEISHI_CITY_SANYA        = 460200,		//三亚
+        TIRI_MEISHI_CITY_SHAOGUAN     = 440200,		//韶关
+        TIRI_MEISHI_CITY_SHANGRAO     = 361100,		//上饶
+        TIRI_MEISHI_CITY_SHIYAN       = 420300,		//十堰
+        TIRI_MEISHI_CITY_TANGSHAN     = 130200,		//唐山
+        /// <summary>
+        /// The name has ZJ, but the comment and the code 321200 are for Jiangsu; the Zhejiang
+        /// Taizhou is 331000.
+        /// </summary>
+        TIRI_MEISHI_CITY_ZJTAIZHOU    = 321200,		//台州(江苏)
+        TIRI_MEISHI_CITY_TAIZHOU      = 331000,		//台州(浙江)
+        TIRI_MEISHI_CITY_TAIAN        = 370900,		//泰安
+        TIRI_MEISHI_CITY_WENZHOU      = 330300,		//温州
+        TIRI_MEISHI_CITY_WUXI         = 320200,		//无锡
+        TIRI_MEISHI_CITY_WUHU         = 340200,		//芜湖
+        TIRI_MEISHI_CITY_WEIFANG      = 370700,		//潍坊
+        TIRI_MEISHI_CITY_WEINAN       = 610500,		//渭南
+        TIRI_MEISHI_CITY_WEIHAI       = 371000,		//威海
+        TIRI_MEISHI_CITY_XIANGYANG    = 420600,		//襄阳
+        TIRI_MEISHI_CITY_XINXIANG     = 410700,		//新乡
+        TIRI_MEISHI_CITY_XINYANG      = 411500,		//信阳
+        TIRI_MEISHI_CITY_XUZHOU       = 320300,		//徐州
+        TIRI_MEISHI_CITY_XINGTAI      = 130500,		//邢台
+        TIRI_MEISHI_CITY_XISHUANGBANNA= 532800,		//西双版纳
+        TIRI_MEISHI_CITY_XUCHANG      = 411000,		//许昌
+        TIRI_MEISHI_CITY_XIANGXI      = 433100,		//湘西
+        TIRI_MEISHI_CITY_XIANGTAN     = 430300,		//湘潭
+        TIRI_MEISHI_CITY_YICHANG      = 420500,		//宜昌
+        TIRI_MEISHI_CITY_YANGZHOU     = 321000,		//扬州
+        TIRI_MEISHI_CITY_YANTAI       = 370600,		//烟台
+        TIRI_MEISHI_CITY_YUEYANG      = 430600,		//岳阳
+        TIRI_MEISHI_CITY_YUNCHENG     = 140800,		//运城
+        TIRI_MEISHI_CITY_YINGKOU      = 210800,		//营口
+        TIRI_MEISHI_CITY_YANCHENG     = 320900,		//盐城
+        TIRI_MEISHI_CITY_YANGJIANG    = 441700,		//阳江
+        TIRI_MEISHI_CITY_ZHANGJIAJIE  = 430800,		//张家界
+        TIRI_MEISHI_CITY_ZHANGJIAKOU  = 130700,		//张家口
+        TIRI_MEISHI_CITY_ZHANGZHOU    = 350600,		//漳州
+        TIRI_MEISHI_CITY_ZHENJIANG    = 321100,		//镇江
+        TIRI_MEISHI_CITY_ZHANJIANG    = 440800,		//湛江
+        TIRI_MEISHI_CITY_ZHONGSHAN    = 442000,		//中山
+        TIRI_MEISHI_CITY_ZHUZHOU      = 430200,		//株洲
+        TIRI_MEISHI_CITY_ZHUHAI       = 440400,		//珠海
+        TIRI_MEISHI_CITY_ZIBO         = 370300,		//淄博
+        TIRI_MEISHI_CITY_ZHAOQING     = 441200,		//肇庆
+        TIRI_MEISHI_CITY_ZHOUSHAN     = 330900,		//舟山
+        TIRI_MEISHI_CITY_ZIGONG       = 510300,		//自贡
+        TIRI_MEISHI_CITY_ZAOZHUANG    = 370400,		//枣庄
+    };
+}

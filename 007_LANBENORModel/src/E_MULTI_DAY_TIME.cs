@@ -1,0 +1,32 @@
+namespace LANBENOR.Model
+{
+    /// <summary>
+    /// Each value is the number of days, so 3 means three days. Zero means there is no multi-day
+    /// choice, and the values stop at 10.
+    /// </summary>
+    public enum E_MULTI_DAY_TIME
+    {
+        //没有多日的选择
+        E_MULTI_NONE = 0,
+        //单日
+        E_MULTI_ONE = 1,
+        //两天
+        E_MULTI_TWO = 2,
+        //三天
+        E_MULTI_THREE = 3,
+        //四天
+        E_MULTI_FOUR = 4,
+        //五天
+        E_MULTI_FIVE = 5,
+        //六天
+        E_MULTI_Six = 6,
+        //七天
+        E_MULTI_Seven = 7,
+        //八天
+        E_MULTI_Eight = 8,
+        //九天
+        E_MULTI_Nine = 9,
+        //十天
+        E_MULTI_Ten = 10
+    }
+}

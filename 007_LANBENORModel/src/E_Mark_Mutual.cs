@@ -1,0 +1,12 @@
+namespace LANBENOR.Model
+{
+    public enum E_Mark_Mutual
+    {
+        /// <summary>
+        /// Zero is a real choice here, so an unset value reads as the first board.
+        /// </summary>
+        KCB = 0,//科创板
+        CYB = 1,//创业板
+        SELFSTOCK = 2//自选
+    }
+}

@@ -1,0 +1,57 @@
+namespace LANBENOR.Model
+{
+    /// <summary>
+    /// 指标返回数据类型
+    /// </summary>
+    public enum IndexDataType
+    {
+        /// <summary>
+        /// 空数据
+        /// </summary>
+        Null = 0,
+        /// <summary>
+        /// k线
+        /// </summary>
+        KLine = 1,
+        /// <summary>
+        /// 趋势数据
+        /// </summary>
+        Trend = 2,
+        /// <summary>
+        /// 逐笔
+        /// </summary>
+        Trade = 3,
+        /// <summary>
+        /// 资金流
+        /// </summary>
+        Funds = 4,
+        /// <summary>
+        /// 额外数据，商讨得知
+        /// </summary>
+        ExtraData = 5,
+        /// <summary>
+        /// 小节点/主力券商数据
+        /// </summary>
+        TradingPower = 6,
+        /// <summary>
+        /// 股云策略
+        /// </summary>
+        StockCloudStrategy = 7,
+        /// <summary>
+        /// 资金监控中心
+        /// </summary>
+        CapitalPosition = 8,
+        /// <summary>
+        /// 主力持仓
+        /// </summary>
+        MainPosition = 9,
+        /// <summary>
+        /// 调度策略数据
+        /// </summary>
+        TDPolicy = 10,
+        /// <summary>
+        /// 去除节假日 指标数据
+        /// </summary>
+        Holidays = 11
+    }
+}

@@ -1,0 +1,33 @@
+namespace LANBENOR.Model
+{
+    /// <summary>
+    /// K线更新枚举
+    /// </summary>
+    public enum KlineUpdataType
+    {
+        /// <summary>
+        /// 不需要
+        /// </summary>
+        Null,
+        /// <summary>
+        /// 更新
+        /// </summary>
+        Update,
+        /// <summary>
+        /// 添加
+        /// </summary>
+        Add,
+        /// <summary>
+        /// 重新加载
+        /// </summary>
+        ReLoad,
+        /// <summary>
+        /// 刷新图表
+        /// </summary>
+        RefreshChart,
+        /// <summary>
+        /// 行情接口初始化了
+        /// </summary>
+        QuoteInitialized
+    }
+}

@@ -1,0 +1,33 @@
+namespace LANBENOR.Model
+{
+    /// <summary>
+    /// 加载状态枚举
+    /// </summary>
+    public enum LoadStatusEnum
+    {
+        /// <summary>
+        /// 未开始
+        /// </summary>
+        NotStart,
+        /// <summary>
+        /// 加载中
+        /// </summary>
+        Loading,
+        /// <summary>
+        /// 已加载
+        /// </summary>
+        Loaded,
+        /// <summary>
+        /// 加载失败
+        /// </summary>
+        LoadFailed,
+        /// <summary>
+        /// 部分加载
+        /// </summary>
+        LoadedPart,
+        /// <summary>
+        /// 没有数据了
+        /// </summary>
+        LoadedNoData
+    }
+}

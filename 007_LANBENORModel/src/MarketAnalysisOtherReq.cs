@@ -1,0 +1,93 @@
+using System.Text;
+using LANBENOR.Core.Protocol;
+
+namespace LANBENOR.Model 
+{
+	/// <summary>
+	/// Request for a page of sorted market-analysis rows: sort field, direction, start index and
+	/// row count, encoded under tags 0 to 3.
+	/// </summary>
+	public sealed class MarketAnalysisOtherReq : ProtocolStruct
+	{
+		public MarketAnalysisOtherReq()
+		{
+		}
+		private int _eSortField;
+		public int eSortField
+		{
+			get
+			{
+				return _eSortField;
+			}
+			set
+			{
+				_eSortField = value;
+			}
+		}
+		private int _eDir;
+		public int eDir
+		{
+			get
+			{
+				return _eDir;
+			}
+			set
+			{
+				_eDir = value;
+			}
+		}
+		private int _iStartIdx;
+		public int iStartIdx
+		{
+			get
+			{
+				return _iStartIdx;
+			}
+			set
+			{
+				_iStartIdx = value;
+			}
+		}
+		private int _iWantNum;
+		public int iWantNum
+		{
+			get
+			{
+				return _iWantNum;
+			}
+			set
+			{
+				_iWantNum = value;
+			}
+		}
+		/// <summary>
+		/// Tags written here must match the ones read in ReadFrom; renumbering a field breaks
+		/// decoding by the peer.
+		/// </summary>
+		public override void WriteTo(ProtocolEncodeStream es)
+		{
+			ProtocolEncodeStream _os = new ProtocolEncodeStream(es);
+			_os.Write(this.eSortField, 0);
+			_os.Write(this.eDir, 1);
+			_os.Write(this.iStartIdx, 2);
+			_os.Write(this.iWantNum, 3);
+		}
+		public override void ReadFrom(ProtocolDecodeStream _is)
+		{
+			// Each read passes the current value as the default, so a missing optional tag leaves
+			// the property unchanged.
+			this.eSortField = _is.Read(this.eSortField, 0, false);
+			this.eDir = _is.Read(this.eDir, 1, false);
+			this.iStartIdx = _is.Read(this.iStartIdx, 2, false);
+			this.iWantNum = _is.Read(this.iWantNum, 3, false);
+		}
+		public override void Display(StringBuilder _os, int _level)
+		{
+			ProtocolDisplayer _ds = new ProtocolDisplayer(_os, _level);
+			_ds.Display(this.eSortField, "eSortField");
+			_ds.Display(this.eDir, "eDir");
+			_ds.Display(this.iStartIdx, "iStartIdx");
+			_ds.Display(this.iWantNum, "iWantNum");
+		}
+	}
+}

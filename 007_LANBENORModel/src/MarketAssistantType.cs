@@ -1,0 +1,56 @@
+namespace LANBENOR.Model
+{
+    /// <summary>
+    /// 选中类型
+    /// </summary>
+    public enum MarketAssistantType
+    {
+        /// <summary>
+        /// Null is 0 so an unset field means no list selected; the other values start at 1 and map
+        /// to server list ids.
+        /// </summary>
+        Null = 0,
+        /// <summary>
+        /// 涨停板
+        /// </summary>
+        LimitUpList = 1,
+        /// <summary>
+        /// 次新板
+        /// </summary>
+        NewStockList = 2,
+        /// <summary>
+        /// 跌停板
+        /// </summary>
+        LimitDownPoolList = 3,
+        /// <summary>
+        /// 炸板
+        /// </summary>
+        BreakBoardPoolList = 4,
+        /// <summary>
+        /// 昨日涨停板
+        /// </summary>
+        YtdLimitUpPoolList = 5,
+
+        /// <summary>
+        /// 最近打板
+        /// </summary>
+        RecentOpenBoardList = 6,
+
+        /// <summary>
+        /// 强势股池
+        /// </summary>
+        StrongStockPoolList = 7,
+        /// <summary>
+        /// 主力异动
+        /// </summary>
+        RisingStockPoolList = 8,
+        /// <summary>
+        /// 将要创新高
+        /// </summary>
+        SoonHistoryHighList = 9,
+        /// <summary>
+        /// 用于显示今日/昨日涨停数量
+        /// </summary>
+        LimitUpNumList = 10,
+    }
+}

@@ -1,0 +1,25 @@
+namespace LANBENOR.Model
+{
+    /// <summary>
+    /// 菜单模块打开方式
+    /// </summary>
+    public enum MenuOpenEnum
+    {
+        /// <summary>
+        /// Tab
+        /// </summary>
+        Tab,
+        /// <summary>
+        /// 作为Tab打开，并固定
+        /// </summary>
+        TabToCustom,
+        /// <summary>
+        /// 窗口打开
+        /// </summary>
+        Window,
+        /// <summary>
+        /// 打开自定义的TabItem
+        /// </summary>
+        Custom
+    }
+}

@@ -1,0 +1,49 @@
+using System;
+using System.Text;
+using LANBENOR.Core.Protocol;
+
+namespace LANBENOR.Model
+{
+	/// <summary>
+	/// Request that carries one sector code, written under tag 0.
+	/// </summary>
+	public sealed class PlateChangeStatReq : ProtocolStruct//板块涨跌数统计请求
+	{
+		//协议字段
+		///<summary>
+		///板块编码
+		///</summary>
+		private String _sSecCode = string.Empty;
+
+		public PlateChangeStatReq()
+		{
+		}
+		public String sSecCode
+		{
+			get
+			{
+				return this._sSecCode;
+			}
+			set
+			{
+				this._sSecCode = value;
+			}
+		}
+
+		public override void WriteTo(ProtocolEncodeStream es)
+		{
+			ProtocolEncodeStream es2 = new ProtocolEncodeStream(es);
+			es2.Write((String)this.sSecCode, 0);
+		}
+		public override void ReadFrom(ProtocolDecodeStream _is)
+		{
+			this.sSecCode = _is.Read((String)this.sSecCode, 0, false);
+		}
+
+		public override void Display(StringBuilder _os, Int32 _level)
+		{
+			ProtocolDisplayer pd = new ProtocolDisplayer(_os, _level);
+			pd.Display<String>(this.sSecCode, l.ej(1628061741));
+		}
+	}
+}

@@ -1,0 +1,22 @@
+namespace LANBENOR.Model
+{
+    /// <summary>
+    /// Identifies which screen or control issued a request; values follow declaration order from 0.
+    /// </summary>
+    public enum SenderType
+    {
+        Other,
+        SelfSelectedStock,
+        AIQuoteGrid,
+        Keyboard,
+        HotKey,
+
+        F1,
+        WebBrowser,
+        F10,
+        F10ConceptTheme,
+        Signal,
+        HomeMarketAnalysis,
+        CustomList,
+    }
+}

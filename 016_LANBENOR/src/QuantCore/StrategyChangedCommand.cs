@@ -1,0 +1,11 @@
+namespace LANBENOR.QuantCore
+{
+    /// <summary>
+    /// DelHistoryResult is 0 and so is the default value.
+    /// </summary>
+    public enum StrategyChangedCommand
+    {
+        DelHistoryResult,
+        StrategyMenuUpdate
+    }
+}

@@ -1,0 +1,119 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+
+namespace LANBENOR.Utility
+{
+    public static partial class ObjectCopy
+    {
+        /// <summary>
+        /// This is the visit key. Two objects of the same runtime type with equal GetHashCode share
+        /// one entry, so distinct objects whose override returns the same hash map to one copy.
+        /// </summary>
+        private struct HashkeyPair
+        {
+            private int _hashCode;
+            RuntimeTypeHandle _handle;
+            public HashkeyPair(int hashcode, RuntimeTypeHandle handle)
+            {
+                _hashCode = hashcode;
+                _handle = handle;
+            }
+        }
+
+        /// <summary>
+        /// 字段缓存
+        /// </summary>
+        private static Dictionary<Type, Func<object, Dictionary<HashkeyPair, object>, object>> _fieldsCache = new Dictionary<Type, Func<object, Dictionary<HashkeyPair, object>, object>>();
+
+        private static Dictionary<Type, Action<object, Dictionary<HashkeyPair, object>, object>> _fieldsInjectCache = new Dictionary<Type, Action<object, Dictionary<HashkeyPair, object>, object>>();
+
+        private static List<FieldInfo> _getTypeFields(Type _type_inner)
+        {
+            // Without DeclaredOnly, this includes inherited public and protected instance fields
+            // but not private fields declared on base types.
+            return _type_inner.GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).ToList();
+        }
+        /// <summary>
+        /// 拷贝方法的声明
+        /// </summary>
+        /// <param name="source"></param>
+        /// <param name="hashTable"></param>
+        /// <returns></returns>
+        private static T _objectCopy<T>(T source, Dictionary<HashkeyPair, object> hashTable) where T : class
+        {
+            if (source == null)
+            {
+                return default(T);
+            }
+            // The runtime type, not T, selects the fill function, so a derived instance uses its
+            // own.
+            var type = source.GetType();
+            Func<object, Dictionary<HashkeyPair, object>, object> fillFunc;
+           
+            var hashKey = new HashkeyPair(source.GetHashCode(), type.TypeHandle);
+            object target;
+            // A source already recorded in hashTable returns the recorded object instead of being
+            // filled again.
+            if (!hashTable.TryGetValue(hashKey, out target))
+            {
+                if (!_fieldsCache.TryGetValue(type, out fillFunc))
+                {
+                    fillFunc = _getTypeFields(type, hashTable);
+                    _fieldsCache.Add(type, fillFunc);
+                }
+                target = fillFunc(source, hashTable);
+            }
+            return (T)target;
+        }
+        /// <summary>
+        /// 拷贝方法
+        /// </summary>
+        /// <typeparam name="T"></typeparam>
+        /// <param name="source"></param>
+        /// <returns></returns>
+        public static T ToObjectCopy<T>(this T source) where T : class
+        {
+            // source must not be null, since GetType throws NullReferenceException. hashTable is
+            // new per call, so visit tracking does not carry across calls.
+            var type = source.GetType();
+            var hashTable = new Dictionary<HashkeyPair, object>();
+            Func<object, Dictionary<HashkeyPair, object>, object> fillFunc;
+            if (!_fieldsCache.TryGetValue(type, out fillFunc))
+            {
+                fillFunc = _getTypeFields(type, hashTable);
+                _fieldsCache.Add(type, fillFunc);
+            }
+            var target = (T)fillFunc(source, hashTable);
+            return target;
+        }
+
+        public static void ObjectCopyTo<T>(this T source, T target) where T : class
+        {
+            if (target == null)
+            {
+                throw new Exception("target in ObjectCopyTo can't be null");
+            }
+            var type = source.GetType();
+            // The runtime types must match exactly; a target of a derived type throws.
+            if (type != target.GetType())
+            {
+                throw new Exception("the type of source and target is different");
+            }
+            var hashTable = new Dictionary<HashkeyPair, object>();
+            var hashKey = new HashkeyPair(source.GetHashCode(), type.TypeHandle);
+            // source is registered before filling, so during this call its key maps to source
+            // itself.
+            hashTable.Add(hashKey, source);
+
+            Action<object, Dictionary<HashkeyPair, object>, object> fillFunc;
+            if (!_fieldsInjectCache.TryGetValue(type, out fillFunc))
+            {
+                fillFunc = GetTypeFieldsInject(type, hashTable);
+                _fieldsInjectCache.Add(type, fillFunc);
+            }
+            fillFunc(source, hashTable, target);
+        }
+    }
+}

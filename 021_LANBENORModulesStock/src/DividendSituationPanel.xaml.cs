@@ -1,0 +1,334 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+using System.Windows.Markup;
+using LANBENOR.ControlsLibrary;
+using LANBENOR.Model;
+using LANBENOR.Model.HttpModel;
+using LANBENOR.DataCenter;
+using LANBENOR.DataCenter.Service;
+using LANBENOR.Core;
+using LANBENOR.Utility;
+
+namespace LANBENOR.Modules.Stock
+{
+    public class DividendSituationPanel : AIF10Content, IStockInfo, IComponentConnector
+    {
+        public static readonly DependencyProperty NoDataVisibilityProperty = DependencyProperty.Register("NoDataVisibility", typeof(Visibility), typeof(DividendSituationPanel), new PropertyMetadata((object)Visibility.Visible));
+        public static readonly DependencyProperty DividendChartSourceProperty = DependencyProperty.Register("DividendChartSource", typeof(FinancialChartModel), typeof(DividendSituationPanel), new PropertyMetadata((object)new FinancialChartModel()));
+        public static readonly DependencyProperty TotalProperty = DependencyProperty.Register("Total", typeof(string), typeof(DividendSituationPanel), new PropertyMetadata((object)"0"));
+        public static readonly DependencyProperty CountProperty = DependencyProperty.Register("Count", typeof(string), typeof(DividendSituationPanel), new PropertyMetadata((object)"0"));
+
+        internal DividendSituationPanel UC_DividendSituationPanel;
+        internal Grid root_grid;
+        internal AIF10ContentBorder PART_DividenSituation;
+        internal DividendChart chart_DividendGrid;
+        internal Grid Grid_DividendGrid;
+        internal Grid Grid_DividendSituation;
+        internal Border noData_DividendGrid;
+        internal TextBlock tbHighExecutiveNoData;
+        internal AIF10ContentBorder PART_Increase;
+        internal AIListBox PART_AdditionalList;
+        internal Border noData_AdditionalList;
+        internal TextBlock tbHighNoData;
+        private bool _contentLoaded;
+
+        public ObservableCollection<AdditionalFinaceRsp> AdditionalFinaces { get; set; } = new ObservableCollection<AdditionalFinaceRsp>();
+
+        public DividendSituationPanel()
+        {
+            this.InitializeComponent();
+            this.Loaded += (RoutedEventHandler)((oo, ee) =>
+            {
+                this.UpdateUcLayout(true);
+            });
+            this.DataContext = (object)this;
+            this.DividendChartSource = new FinancialChartModel("分红金额(元)", StringConvertType.BillionAmount, (string)null);
+        }
+
+        public Visibility NoDataVisibility
+        {
+            get
+            {
+                return (Visibility)this.GetValue(DividendSituationPanel.NoDataVisibilityProperty);
+            }
+            set
+            {
+                this.SetValue(DividendSituationPanel.NoDataVisibilityProperty, (object)value);
+            }
+        }
+
+        public FinancialChartModel DividendChartSource
+        {
+            get
+            {
+                return (FinancialChartModel)this.GetValue(DividendSituationPanel.DividendChartSourceProperty);
+            }
+            set
+            {
+                this.SetValue(DividendSituationPanel.DividendChartSourceProperty, (object)value);
+            }
+        }
+
+        public string SecCode { get; set; }
+
+        public string RequestGuid { get; private set; }
+
+        public string Total
+        {
+            get
+            {
+                return (string)this.GetValue(DividendSituationPanel.TotalProperty);
+            }
+            set
+            {
+                this.SetValue(DividendSituationPanel.TotalProperty, (object)value);
+            }
+        }
+
+        public string Count
+        {
+            get
+            {
+                return (string)this.GetValue(DividendSituationPanel.CountProperty);
+            }
+            set
+            {
+                this.SetValue(DividendSituationPanel.CountProperty, (object)value);
+            }
+        }
+
+        public void Init(string secCode)
+        {
+            if (this.SecCode == secCode)
+                return;
+            this.SecCode = secCode;
+            this.RequestGuid = Guid.NewGuid().ToString("N");
+            this.InitDividendSituation(secCode);
+            this.LoadAdditionalFinacing(this.SecCode);
+        }
+
+        private void InitDividendSituation(string secCode)
+        {
+            this.Count = "0";
+            this.Total = "0";
+            List<double> values = new List<double>();
+            List<string> labels = new List<string>();
+            DataCenterContext.Get<IHttpF10Service>((string)null).GetDividendSituation(secCode, this.RequestGuid, (Action<HttpResponseSingleData<DividendSituationData>>)(info =>
+            {
+                if (!this.RequestGuid.Equals(info != null ? info.sign : (string)null))
+                    return;
+                this.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.Render, (Delegate)new Action(() =>
+                {
+                    List<DividendSituation> dividendSituationList = info?.data?.rows?.Take<DividendSituation>(10).ToList<DividendSituation>();
+                    if (info?.data != null)
+                    {
+                        this.Grid_DividendSituation.Children.Clear();
+                        this.Grid_DividendSituation.RowDefinitions.Clear();
+                        double total = 0.0;
+                        int num = 0;
+                        dividendSituationList?.ForEach((Action<DividendSituation>)(row =>
+                        {
+                            if (row == null)
+                                return;
+                            int index = num;
+                            num = index + 1;
+                            this.AddRow(row);
+                            double result1;
+                            if (double.TryParse(row.sumcashrmb, out result1))
+                                total += result1;
+                            double result2 = 0.0;
+                            double.TryParse(row.sumcashrmb, out result2);
+                            values.Add(result2);
+                            labels.Add(row.reportname);
+                        }));
+                        this.Count = num.ToString();
+                        this.Total = total.ConvertToChineseUnitNumber(false, false, true, -1);
+                        this.DividendChartSource = new FinancialChartModel("分红金额(元)", StringConvertType.BillionAmount, (string)null)
+                        {
+                            Values = values,
+                            Labels = labels
+                        };
+                        GridHelper.ShowGridBorder(this.Grid_DividendSituation);
+                    }
+                    else
+                    {
+                        this.Grid_DividendSituation.Children.Clear();
+                        this.Grid_DividendSituation.RowDefinitions.Clear();
+                    }
+                    if (info != null && info.data != null && (info.data.rows.IsNotNull<List<DividendSituation>>() && (info.data.rows.Count != 1 || info.data.rows[0] != null)))
+                    {
+                        this.noData_DividendGrid.Visibility = Visibility.Collapsed;
+                        this.Grid_DividendGrid.Visibility = Visibility.Visible;
+                        this.chart_DividendGrid.Visibility = Visibility.Visible;
+                    }
+                    else
+                    {
+                        this.noData_DividendGrid.Visibility = Visibility.Visible;
+                        this.Grid_DividendGrid.Visibility = Visibility.Collapsed;
+                        this.chart_DividendGrid.Visibility = Visibility.Collapsed;
+                    }
+                }));
+            }));
+        }
+
+        private void AddRow(DividendSituation data)
+        {
+            if (data == null)
+                return;
+            RowDefinition rowDefinition = new RowDefinition();
+            rowDefinition.MinHeight = 30.0;
+            rowDefinition.Height = new GridLength(1.0, GridUnitType.Auto);
+            this.Grid_DividendSituation.RowDefinitions.Add(rowDefinition);
+            int index = this.Grid_DividendSituation.RowDefinitions.IndexOf(rowDefinition);
+            TextBlock element1 = BasicInformation.GetDefaultTextBlock(data.reportname, BasicInformation.F10DefaultTextBrush, HorizontalAlignment.Left, TextAlignment.Left);
+            Grid.SetColumn((UIElement)element1, 0);
+            Grid.SetRow((UIElement)element1, index);
+            this.Grid_DividendSituation.Children.Add((UIElement)element1);
+            TextBlock element2 = BasicInformation.GetDefaultTextBlock(data.assigndscrpt, BasicInformation.F10DefaultTextBrush, HorizontalAlignment.Center, TextAlignment.Center);
+            Grid.SetColumn((UIElement)element2, 1);
+            Grid.SetRow((UIElement)element2, index);
+            this.Grid_DividendSituation.Children.Add((UIElement)element2);
+            string s1 = data.noticedate;
+            DateTime result1;
+            string text1 = DateTime.TryParse(s1, out result1) ? result1.ToString("yyyy-MM-dd") : string.Empty;
+            TextBlock element3 = BasicInformation.GetDefaultDigitalTextBlock(text1, BasicInformation.F10DefaultTextBrush, HorizontalAlignment.Center, TextAlignment.Center);
+            Grid.SetColumn((UIElement)element3, 2);
+            Grid.SetRow((UIElement)element3, index);
+            this.Grid_DividendSituation.Children.Add((UIElement)element3);
+            string s2 = data.rightregdate;
+            string text2 = DateTime.TryParse(s2, out result1) ? result1.ToString("yyyy-MM-dd") : string.Empty;
+            TextBlock element4 = BasicInformation.GetDefaultDigitalTextBlock(text2, BasicInformation.F10DefaultTextBrush, HorizontalAlignment.Center, TextAlignment.Center);
+            Grid.SetColumn((UIElement)element4, 3);
+            Grid.SetRow((UIElement)element4, index);
+            this.Grid_DividendSituation.Children.Add((UIElement)element4);
+            string s3 = data.exdividenddate;
+            string text3 = DateTime.TryParse(s3, out result1) ? result1.ToString("yyyy-MM-dd") : string.Empty;
+            TextBlock element5 = BasicInformation.GetDefaultDigitalTextBlock(text3, BasicInformation.F10DefaultTextBrush, HorizontalAlignment.Center, TextAlignment.Center);
+            Grid.SetColumn((UIElement)element5, 4);
+            Grid.SetRow((UIElement)element5, index);
+            this.Grid_DividendSituation.Children.Add((UIElement)element5);
+            TextBlock element6 = BasicInformation.GetDefaultTextBlock(data.paramchname, BasicInformation.F10DefaultTextBrush, HorizontalAlignment.Center, TextAlignment.Center);
+            Grid.SetColumn((UIElement)element6, 5);
+            Grid.SetRow((UIElement)element6, index);
+            this.Grid_DividendSituation.Children.Add((UIElement)element6);
+        }
+
+        private void LoadAdditionalFinacing(string secCode)
+        {
+            BaseRequestModel<string> req = new BaseRequestModel<string>(secCode, -1);
+            DataCenterContext.Get<IHttpF10Service>((string)null).GetAdditionalFinacing(req, (Action<BaseRequestModel<HttpResponseSingleData<SingleData<AdditionalFinaceRsp>>>>)(result =>
+            {
+                if (result == null || result.RequestId != req.RequestId)
+                    return;
+                this.Dispatcher.BeginInvoke((Delegate)new Action(() =>
+                {
+                    if (result.Content == null || result.Content.data == null || !result.Content.data.rows.IsNotNullAndEmpty<AdditionalFinaceRsp>())
+                    {
+                        this.NoDataVisibility = Visibility.Visible;
+                        this.PART_AdditionalList.Visibility = Visibility.Collapsed;
+                    }
+                    else
+                    {
+                        if (result.Content == null || !(bool)((HttpBaseResponse)result.Content).success || result.Content.data == null)
+                            return;
+                        this.PART_AdditionalList.Visibility = Visibility.Visible;
+                        this.NoDataVisibility = Visibility.Collapsed;
+                        this.AdditionalFinaces.UpdateEx<AdditionalFinaceRsp>(result.Content.data.rows, false);
+                    }
+                }));
+            }));
+        }
+
+        public void ClearData()
+        {
+            this.SecCode = string.Empty;
+            this.Count = "0";
+            this.Total = "0";
+            this.Grid_DividendSituation.Children.Clear();
+            this.Grid_DividendSituation.RowDefinitions.Clear();
+        }
+
+        private void PART_AdditionalList_PreviewMouseWheel(object sender, MouseWheelEventArgs e)
+        {
+            MouseWheelEventArgs args = new MouseWheelEventArgs(e.MouseDevice, e.Timestamp, e.Delta);
+            args.RoutedEvent = UIElement.MouseWheelEvent;
+            args.Source = (object)this.root_grid;
+            this.root_grid.RaiseEvent((RoutedEventArgs)args);
+        }
+
+        [DebuggerNonUserCode]
+        [GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
+        public void InitializeComponent()
+        {
+            if (this._contentLoaded)
+                return;
+            this._contentLoaded = true;
+            Application.LoadComponent((object)this, new Uri("/LANBENOR.Modules.Stock;component/usercontrols/f10/dividendsituationpanel.xaml", UriKind.Relative));
+        }
+
+        [DebuggerNonUserCode]
+        [GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
+        internal Delegate _CreateDelegate(Type delegateType, string handler)
+        {
+            return Delegate.CreateDelegate(delegateType, (object)this, handler);
+        }
+
+        [DebuggerNonUserCode]
+        [GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        void IComponentConnector.Connect(int connectionId, object target)
+        {
+            switch (connectionId)
+            {
+                case 1:
+                    this.UC_DividendSituationPanel = (DividendSituationPanel)target;
+                    break;
+                case 2:
+                    this.root_grid = (Grid)target;
+                    break;
+                case 3:
+                    this.PART_DividenSituation = (AIF10ContentBorder)target;
+                    break;
+                case 4:
+                    this.chart_DividendGrid = (DividendChart)target;
+                    break;
+                case 5:
+                    this.Grid_DividendGrid = (Grid)target;
+                    break;
+                case 6:
+                    this.Grid_DividendSituation = (Grid)target;
+                    break;
+                case 7:
+                    this.noData_DividendGrid = (Border)target;
+                    break;
+                case 8:
+                    this.tbHighExecutiveNoData = (TextBlock)target;
+                    break;
+                case 9:
+                    this.PART_Increase = (AIF10ContentBorder)target;
+                    break;
+                case 10:
+                    this.PART_AdditionalList = (AIListBox)target;
+                    this.PART_AdditionalList.PreviewMouseWheel += new MouseWheelEventHandler(this.PART_AdditionalList_PreviewMouseWheel);
+                    break;
+                case 11:
+                    this.noData_AdditionalList = (Border)target;
+                    break;
+                case 12:
+                    this.tbHighNoData = (TextBlock)target;
+                    break;
+                default:
+                    this._contentLoaded = true;
+                    break;
+            }
+        }
+    }
+}
