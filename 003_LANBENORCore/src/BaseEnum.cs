@@ -36,14 +36,24 @@ namespace LANBENOR.Core
         E_MODULE_FIVE_DAY_TREND,
         E_MODULE_HIS_CAPITAL,
         E_MODULE_CUR_CAPITAL,
-        E_MODULE_MAX
+        E_MODULE_MAX,
+        // Message tokens; not modules, so they stand after E_MODULE_MAX.
+        E_MODULE_TYPE_CACHEKLINE = 100,
+        QuoteCenter = 101,
     };
 
     public enum QuoteLevel
     {
         L1 = 0,
 
-        L2 = 1
+        L2 = 1,
+
+        // Other spellings of L1 and L2.
+        Level1 = L1,
+        LV1 = L1,
+        Basic = L1,
+        NORMAL = L1,
+        Level2 = L2,
     };
 
     public enum E_L2USER_ERROR_TYPE
@@ -66,6 +76,8 @@ namespace LANBENOR.Core
         Base =0, 
         [EnumRemark("股掌柜")]
         GARTAVIA = 1,
+        INVESTOR = 2,
+        PRO = 3,
     };
 
 }

@@ -7,11 +7,11 @@ namespace LANBENOR.Core
 	{
 		private string _downloadBaseUrl;
 		protected string ReleaseDevUrl = "https://dev.aipsk.com:9090/aipskrs/";
-		protected string ReleaseTestUrl = "http://218.1.244.146:38805/aipskrs/";
+		protected string ReleaseTestUrl = $"http://{CoreConfig.UpdateServerHost}:38805/aipskrs/";
 		protected string ReleaseProdUrl = "https://aipsk.com:18803/aipskrs/";
 		protected string DownloadDevUrl = "http://dev.aipsk.com:9090/aipskns/";
-		protected string DownloadTestUrl = "http://218.1.244.146:38804/aipskns/";
-		protected string DownloadProdUrl = "http://117.34.85.178:18804/aipskns/";
+		protected string DownloadTestUrl = $"http://{CoreConfig.UpdateServerHost}:38804/aipskns/";
+		protected string DownloadProdUrl = $"http://{CoreConfig.UpdateServerHost}:18804/aipskns/";
 		/// <summary>
 		/// Runs inside the base constructor before the switch, so overrides can replace the
 		/// download URLs used; derived constructor bodies and field initializers of derived classes
@@ -74,10 +74,9 @@ namespace LANBENOR.Core
 		}
 		public override void InitBaseUrl()
 		{
-			// These bases end without a slash, so joined paths run straight onto the port number.
-			DownloadDevUrl = "http://115.233.204.131:9090";
-			DownloadTestUrl = "http://115.233.204.134:38804";
-			DownloadProdUrl = "http://115.233.204.134:18804";
+			DownloadDevUrl = $"http://{CoreConfig.UpdateServerHost}:9090/";
+			DownloadTestUrl = $"http://{CoreConfig.UpdateServerHost}:38804/";
+			DownloadProdUrl = $"http://{CoreConfig.UpdateServerHost}:18804/";
 		}
 	}
 	public class ServerAddressInfoGARTAVIA : ServerAddressInfo
@@ -88,9 +87,9 @@ namespace LANBENOR.Core
 		}
 		public override void InitBaseUrl()
 		{
-			DownloadDevUrl = "http://110.89.2.222:9090";
-			DownloadTestUrl = "110.89.2.222:38804";
-			DownloadProdUrl = "http://110.89.2.222:18804";
+			DownloadDevUrl = $"http://{CoreConfig.UpdateServerHost}:9090/";
+			DownloadTestUrl = $"http://{CoreConfig.UpdateServerHost}:38804/";
+			DownloadProdUrl = $"http://{CoreConfig.UpdateServerHost}:18804/";
 		}
 	}
 }

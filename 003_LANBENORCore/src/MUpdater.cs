@@ -83,6 +83,12 @@ namespace LANBENOR.Core
             set { _env = value; }
         }
 
+        /// <summary>
+        /// 当前客户端程序所在目录
+        /// </summary>
+        [XmlIgnore]
+        public string CurrentClientExeDirectory => AppDomain.CurrentDomain.BaseDirectory;
+
         private bool _hasDisplayedTips = true;
 
         [XmlElement(ElementName = "display_tips")]

@@ -24,9 +24,20 @@ namespace LANBENOR.Core
         public static string CefCachePath = UserDataPath + "\\Cache\\";
         //python包缓存路径
         public static string AppDataPath = Environment.GetEnvironmentVariable("APPDATA") + @"\";
-        public static string PythonPacketPath = AppDataPath + @"Python\Python36-32\Lib\site-packages";
+        public static string PythonPacketPath = AppDataPath + @"Python\Python36-32\Lib\site-packages\";
 
         public static string BullWealth = Environment.GetFolderPath(Environment.SpecialFolder.UserProfile) + @"\AippUserData";
+        //量化策略文件目录
+        public static string PrideTia = RootPath + @"\PrideTia";
+        //量化服务程序名（进程名）
+        public static string LibName = "quantserver";
+        public static string LibNameByAnaconda = "quantserver_anaconda";
+        //启动程序的根目录
+        public static string LauncherRoot = AppDomain.CurrentDomain.BaseDirectory;
+        //程序复制到可写盘时的目录名、启动程序文件与资源包
+        public static string ExecuteDirectoryName = "AppLauncher";
+        public static string AppLaunherFileName = @"AppLauncher\LANBENOR.exe";
+        public static string ResourcesPackZIP = "Resources.zip";
         #endregion
     }
 }

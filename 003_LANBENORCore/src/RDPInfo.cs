@@ -16,6 +16,11 @@ namespace LANBENOR.Core
 		public static string CLIENTKEY { get; set; }
 		public static string SERVERIP { get; set; }
 		public static string SERVERPORT { get; set; }
+
+		// Context keys under which a response carries these values back.
+		public const string CUSTOMERCODE_KEY = PacketSystemKeyName.CustomerCode;
+		public const string SERVERCODE_KEY = PacketSystemKeyName.ServerCode;
+		public const string CLIENTKEY_KEY = PacketSystemKeyName.ClientKey;
 	}
 
 }

@@ -250,6 +250,24 @@ namespace LANBENOR.Core
             set { type = value; }
         }
 
+        /// <summary>
+        /// 与配置服务器约定的服务器编号
+        /// </summary>
+        [XmlAttribute(AttributeName = "Id")]
+        public int Id { get; set; }
+
+        /// <summary>
+        /// 英文名称
+        /// </summary>
+        [XmlAttribute(AttributeName = "EnglishName")]
+        public string EnglishName { get; set; }
+
+        /// <summary>
+        /// 所属环境
+        /// </summary>
+        [XmlAttribute(AttributeName = "Enever")]
+        public string Enever { get; set; }
+
         private List<ServerInfo> subServers;
 
 

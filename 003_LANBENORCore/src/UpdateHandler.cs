@@ -5,6 +5,7 @@ using Newtonsoft.Json;
 using System;
 using System.Collections.Concurrent;
 using System.IO;
+using System.Net;
 using System.Reflection;
 using System.Threading;
 using System.Diagnostics;

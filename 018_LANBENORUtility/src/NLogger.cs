@@ -43,6 +43,25 @@ namespace LANBENOR.Utility
         {
             get { return _defaultLogger; }
         }
+
+        /// <summary>
+        /// 是否启用Trace级别
+        /// </summary>
+        public bool IsTraceEnabled
+        {
+            get { return _logger.IsTraceEnabled; }
+        }
+
+        /// <summary>
+        /// 等待日志组件就绪：阻塞到NLog载入配置为止
+        /// </summary>
+        public void WaitForComponentReady()
+        {
+            while (LogManager.Configuration == null)
+            {
+                System.Threading.Thread.Sleep(100);
+            }
+        }
         #region 更新配置
 
         /// <summary>

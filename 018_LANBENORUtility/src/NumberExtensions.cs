@@ -422,6 +422,29 @@ namespace LANBENOR.Utility
         }
 
         /// <summary>
+        /// 显示[万/亿]：hasRMB 加"元"，isFlag 正数加"+"，hasNegative 保留负号，
+        /// unit 为 -1 时按大小取单位，0 不带单位，1 万，2 亿；digit 为小数位数
+        /// </summary>
+        public static string ConvertToChineseUnitNumber(this double data, bool hasRMB, bool isFlag, bool hasNegative, int unit, int digit = 2)
+        {
+            string format = "F" + digit;
+            var value = hasNegative ? data : Math.Abs(data);
+            var abs = Math.Abs(data);
+            if (unit < 0)
+            {
+                unit = abs >= 100000000 ? 2 : abs >= 10000 ? 1 : 0;
+            }
+            string text = unit == 2 ? (value / 100000000).ToString(format) + "亿"
+                : unit == 1 ? (value / 10000).ToString(format) + "万"
+                : value.ToString(format);
+            if (isFlag && data > 0)
+            {
+                text = "+" + text;
+            }
+            return hasRMB ? text + "元" : text;
+        }
+
+        /// <summary>
         /// 显示[万/亿]，同原始框架的代码
         /// </summary>
         /// <param name="data"></param>

@@ -193,6 +193,7 @@ namespace LANBENOR.Core.CustomSockets
                 },
                 Compress = 0
             };
+            protocolUniPacket.Put(Const.REQ, sendObj);
             byte[] bytes = protocolUniPacket.Encode();
 
             if (!_pendingRequests.ContainsKey(requestId))

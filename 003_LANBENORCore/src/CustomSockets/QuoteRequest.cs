@@ -1,4 +1,3 @@
-using LANBENOR.Core.Model;
 using LANBENOR.Core.Protocol;
 using LANBENOR.Utility;
 

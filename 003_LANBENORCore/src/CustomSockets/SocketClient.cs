@@ -37,6 +37,15 @@ namespace LANBENOR.Core.CustomSockets
         /// 重新连接成功
         /// </summary>
         Reconnected,
+
+        /// <summary>
+        /// 未初始化（新建尚未连接，同未连接）
+        /// </summary>
+        Uninitialized = Disconnected,
+
+        // Other spellings.
+        DisConnected = Disconnected,
+        ReConnected = Reconnected,
     }
 
     /// <summary>

@@ -349,7 +349,7 @@ namespace LANBENOR.Core.CustomSockets
                         {
                             rsp.Data.stModuleVersion?.vModuleVersion?.ForEach(item =>
                             {
-                                LoggerHelper.Logger.Info($"模块号={item.iModuleId}, 模块名称={item.sModuleName}, 版本号={item.sModuleVersion}");
+                                LoggerHelper.Logger.Info($"模块号={item.eModuleType}, 版本号={item.iVersion}");
                             });
                         }
                     }

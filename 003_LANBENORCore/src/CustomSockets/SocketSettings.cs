@@ -8,7 +8,8 @@ namespace LANBENOR.Core.CustomSockets
 {
     /// <summary>
     /// Endpoint configuration for each socket role. Each value comes from the "Servers" entry of
-    /// the server config, with a hard-coded fallback used when that entry is missing.
+    /// the server config; when that entry is missing, the address comes from the SocketAddress
+    /// setting (CoreConfig) and the port from a built-in fallback.
     /// </summary>
     public static class SocketSettings
     {
@@ -62,21 +63,21 @@ namespace LANBENOR.Core.CustomSockets
                 // 开发环境
                 case "dev":
                     _realmDefault.sServerName = "baseserver";
-                    _realmDefault.sAddrName = "1227.0.1.17";
+                    _realmDefault.sAddrName = CoreConfig.SocketAddress;
                     _realmDefault.sPort = "55556";
                     _realmDefault.sType = "test";
                     break;
                 // 测试环境
                 case "sit":
                     _realmDefault.sServerName = "baseserver";
-                    _realmDefault.sAddrName = "1227.0.1.17";
+                    _realmDefault.sAddrName = CoreConfig.SocketAddress;
                     _realmDefault.sPort = "55556";
                     _realmDefault.sType = "test";
                     break;
                 // 1号生产环境
                 case "pro1":
                     _realmDefault.sServerName = "baseserver";
-                    _realmDefault.sAddrName = "1227.0.1.7";
+                    _realmDefault.sAddrName = CoreConfig.SocketAddress;
                     _realmDefault.sPort = "55556";
                     _realmDefault.sType = "test";
                     break;
@@ -108,7 +109,7 @@ namespace LANBENOR.Core.CustomSockets
                     }
                     else
                     {
-                        return "1227.0.1.17";
+                        return CoreConfig.SocketAddress;
                     }
                 }
 
@@ -193,7 +194,7 @@ namespace LANBENOR.Core.CustomSockets
                     }
                     else
                     {
-                        return "1227.0.1.17";
+                        return CoreConfig.SocketAddress;
                     }
                 }
 
@@ -248,7 +249,7 @@ namespace LANBENOR.Core.CustomSockets
                     }
                     else
                     {
-                        return "1227.0.1.57";
+                        return CoreConfig.SocketAddress;
                     }
                 }
 
@@ -302,7 +303,7 @@ namespace LANBENOR.Core.CustomSockets
                     }
                     else
                     {
-                        return "1227.17.1.7";
+                        return CoreConfig.SocketAddress;
                     }
                 }
 
@@ -391,7 +392,7 @@ namespace LANBENOR.Core.CustomSockets
             }
             else
             {
-                _l2QuoteSocketIpaddress = "1227.0.1.7";
+                _l2QuoteSocketIpaddress = CoreConfig.SocketAddress;
                 _l2QuoteSocketPort = 55556;
             }
 
@@ -403,7 +404,7 @@ namespace LANBENOR.Core.CustomSockets
             }
             else
             {
-                _l2SubscribeSocketIpaddress = "1227.0.1.7";
+                _l2SubscribeSocketIpaddress = CoreConfig.SocketAddress;
                 _l2SubscribeSocketPort = 49992;
             }
         }
@@ -428,7 +429,7 @@ namespace LANBENOR.Core.CustomSockets
                     }
                     else
                     {
-                        return "1227.0.1.57";
+                        return CoreConfig.SocketAddress;
                     }
                 }
 

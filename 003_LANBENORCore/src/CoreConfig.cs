@@ -1,0 +1,81 @@
+using System.Configuration;
+using System.IO;
+using LANBENOR.Utility.Extensions;
+
+namespace LANBENOR.Core
+{
+    /// <summary>
+    /// 客户端配置：品牌版本由启动时设置，其余取自程序配置文件的 appSettings
+    /// </summary>
+    public static class CoreConfig
+    {
+        /// <summary>
+        /// 当前品牌版本
+        /// </summary>
+        public static AppNameEnum CurrentAppVersion { get; set; }
+
+        /// <summary>
+        /// 当前品牌的显示名称
+        /// </summary>
+        public static string AppName => CurrentAppVersion.GetRemark();
+
+        /// <summary>
+        /// 服务器环境（dev、sit、pro1…），未配置时为默认环境
+        /// </summary>
+        public static string ServerEnvironment => Get("ServerEnvironment", ServerConfigHandler.DefaultServerEnv);
+
+        public static string TenantId => Get("TenantId", string.Empty);
+
+        public static string ChanelName => Get("ChanelName", string.Empty);
+
+        /// <summary>
+        /// 服务器列表取不到时各行情/消息连接所用的地址
+        /// </summary>
+        public static string SocketAddress => Get("SocketAddress", "127.0.0.1");
+
+        /// <summary>
+        /// 更新与下载服务器的主机（配置项 UpdateServerHost）
+        /// </summary>
+        public static string UpdateServerHost => Get("UpdateServerHost", "127.0.0.1");
+
+        /// <summary>
+        /// 取服务器列表的地址
+        /// </summary>
+        public static string RealmNameUrl => Get("RealmNameUrl", string.Empty);
+
+        /// <summary>
+        /// 自动登录的用户名
+        /// </summary>
+        public static string UserName => Get("UserName", string.Empty);
+
+        /// <summary>
+        /// 第三方登录地址
+        /// </summary>
+        public static string ThridPartLogin => Get("ThridPartLogin", string.Empty);
+
+        /// <summary>
+        /// 旧缓存目录是否已迁移（以资源目录下的标记文件记录）
+        /// </summary>
+        public static bool IsDataMoved()
+        {
+            return File.Exists(DataMovedFlagPath);
+        }
+
+        /// <summary>
+        /// 记下旧缓存目录已迁移
+        /// </summary>
+        public static void SetDataMoved()
+        {
+            Directory.CreateDirectory(PathConstants.RootPath);
+            File.WriteAllText(DataMovedFlagPath, string.Empty);
+        }
+
+        private static string DataMovedFlagPath => Path.Combine(PathConstants.RootPath, "datamoved.flag");
+
+        private static string Get(string key, string defaultValue)
+        {
+            var value = ConfigurationManager.AppSettings[key];
+            return string.IsNullOrEmpty(value) ? defaultValue : value;
+        }
+    }
+}

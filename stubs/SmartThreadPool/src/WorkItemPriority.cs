@@ -1,0 +1,12 @@
+// Stand-in for the SmartThreadPool library (Amib.Threading, not served): queue order of work items.
+namespace Amib.Threading
+{
+    public enum WorkItemPriority
+    {
+        Lowest,
+        BelowNormal,
+        Normal,
+        AboveNormal,
+        Highest,
+    }
+}
