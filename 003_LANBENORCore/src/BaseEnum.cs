@@ -54,6 +54,7 @@ namespace LANBENOR.Core
         Basic = L1,
         NORMAL = L1,
         Level2 = L2,
+        QuoteMoreAvailable = L2,
     };
 
     public enum E_L2USER_ERROR_TYPE

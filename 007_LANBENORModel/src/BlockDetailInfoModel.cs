@@ -1,9 +1,9 @@
 using System;
+using EStockStatus = LANBENOR.Model.E_SEC_STATUS;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using SqlSugar;
-using LANBENOR.Model.Annotations;
 using LANBENOR.Model.ComponetModel;
 using LANBENOR.Utility;
 
@@ -503,7 +503,7 @@ namespace LANBENOR.Model
             int decimalSite = quote.iTpFlag;
             // The value is mapped through its name, so any name BLOCK_TYPE lacks becomes UNKNOW
             // instead of throwing.
-            eBlockType = Enum.TryParse<BLOCK_TYPE>(blockDetail.eBlockType.ToString(), out BLOCK_TYPE result)? result: BLOCK_TYPE.UNKNOW;
+            eBlockType = System.Enum.TryParse<BLOCK_TYPE>(blockDetail.eBlockType.ToString(), out BLOCK_TYPE result)? result: BLOCK_TYPE.UNKNOW;
             SecCode = quote.sDtSecCode;
             StockName = quote.sSecName;
             // Shows "--" when there is no current price, or when the status is not NORMAL and the

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using Util;
 using LANBENOR.Core;
 using LANBENOR.Core.Protocol;
 using SqlSugar;

@@ -1,6 +1,5 @@
 using System;
 using System.Text;
-using Util;
 using LANBENOR.Core;
 using LANBENOR.Core.Protocol;
 using SqlSugar;

@@ -51,7 +51,7 @@ namespace LANBENOR.Model
             return t;
         }
 
-        public static void SetBuryPointValue(this BuryPointModel bury, Enum value)
+        public static void SetBuryPointValue(this BuryPointModel bury, System.Enum value)
         {
             // The enum value is looked up as a field by its name. A value that is not a named
             // member, such as a combined or out-of-range number, would yield a null field here.

@@ -17,7 +17,7 @@ namespace LANBENOR.Model
             E_SEC_TYPE e_st_unknown = E_SEC_TYPE.E_ST_UNKNOWN;
             // Enum.TryParse also accepts numeric text, so for example "01" maps to the member
             // whose value is 1.
-            return ((dtSecCode?.Length > 4) ? (Enum.TryParse<E_SEC_TYPE>(dtSecCode.Substring(2, 2), out e_st_unknown) ? e_st_unknown : e_st_unknown) : e_st_unknown);
+            return ((dtSecCode?.Length > 4) ? (System.Enum.TryParse<E_SEC_TYPE>(dtSecCode.Substring(2, 2), out e_st_unknown) ? e_st_unknown : e_st_unknown) : e_st_unknown);
         }
 
         public static E_MARKET_TYPE GetMarketType(string dtSecCode)
@@ -27,7 +27,7 @@ namespace LANBENOR.Model
             // E_MT_NO.
             if (dtSecCode?.Length > 4)
             {
-                Enum.TryParse<E_MARKET_TYPE>(dtSecCode.Substring(0, 2), out marketType);
+                System.Enum.TryParse<E_MARKET_TYPE>(dtSecCode.Substring(0, 2), out marketType);
             }
             return marketType;
         }

@@ -1,6 +1,5 @@
 using System.Text;
 using LANBENOR.Core.Protocol;
-using SimpleJson;
 
 namespace LANBENOR.Model
 {

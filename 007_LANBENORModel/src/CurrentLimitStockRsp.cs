@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Text;
 using LANBENOR.Core.Protocol;
-using SimpleJson;
 
 namespace LANBENOR.Model
 {

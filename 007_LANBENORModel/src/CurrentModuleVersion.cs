@@ -1,7 +1,6 @@
 using System.Text;
 using System.Collections.Generic;
 using LANBENOR.Core.Protocol;
-using SimpleJson;
 
 namespace LANBENOR.Model
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using LANBENOR.Core.Protocol;
-using LANBENOR.Core.Utility;
 
 
 namespace LANBENOR.Model

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using LANBENOR.Core.Protocol;
-using LANBENOR.Core.Utility;
 
 
 namespace LANBENOR.Model

@@ -8,6 +8,7 @@ namespace LANBENOR.Model
     {
         //没有多日的选择
         E_MULTI_NONE = 0,
+        None = E_MULTI_NONE,
         //单日
         E_MULTI_ONE = 1,
         //两天

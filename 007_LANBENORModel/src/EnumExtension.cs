@@ -14,7 +14,7 @@ namespace LANBENOR.Model
 			List<T> treeDataList = new List<T>();
 			if (enumType.IsEnum)
 			{
-				var enumValues = Enum.GetValues(enumType);
+				var enumValues = System.Enum.GetValues(enumType);
 				if (enumValues.Length > 0)
 				{
 					foreach (int value in enumValues)
@@ -25,7 +25,7 @@ namespace LANBENOR.Model
 						{
 							// When several names share one value, Enum.GetName returns just one of
 							// them, so the list can show duplicates under a single name.
-							treeDataList.Add(new T { Value = value.ToString(), Display = Enum.GetName(enumType, value) });
+							treeDataList.Add(new T { Value = value.ToString(), Display = System.Enum.GetName(enumType, value) });
 						}
 					}
 				}

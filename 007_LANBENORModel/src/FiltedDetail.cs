@@ -1,9 +1,6 @@
 using System.Linq;
 using System.Text;
 using LANBENOR.Core.Protocol;
-using LANBENOR.Core.JSON;
-using LANBENOR.Core.DataBinding;
-using LANBENOR.Core.Internal;
 
 namespace LANBENOR.Model
 {

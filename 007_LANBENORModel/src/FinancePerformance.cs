@@ -2,9 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using LANBENOR.Core.Protocol;
-using LANBENOR.Core.JSON;
-using LANBENOR.Core.DataBinding;
-using LANBENOR.Core.Internal;
 
 namespace LANBENOR.Model
 {

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Text;
 using LANBENOR.Core.Protocol;
+using Advisor = LANBENOR.Model.InvestAdvisor;
 namespace LANBENOR.Model
 {
 	/// <summary>

@@ -69,7 +69,7 @@ namespace LANBENOR.Model
                         // If parsing fails, TryParse leaves the default value, and the property
                         // tries again on the next read. For example, "01" parses as the enum value
                         // 1.
-                        _ = Enum.TryParse(sDtSecCode.Substring(0, 2), out marketNo);
+                        _ = System.Enum.TryParse(sDtSecCode.Substring(0, 2), out marketNo);
                     }
                 }
                 return this.marketNo;
@@ -93,7 +93,7 @@ namespace LANBENOR.Model
                 {
                     if (sDtSecCode.Length > 4)
                     {
-                        _ = Enum.TryParse(sDtSecCode.Substring(2, 2), out stockType);
+                        _ = System.Enum.TryParse(sDtSecCode.Substring(2, 2), out stockType);
                     }
                 }
                 return this.stockType;

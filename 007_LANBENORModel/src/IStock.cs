@@ -1,4 +1,3 @@
-using LANBENOR.New;
 
 namespace LANBENOR.Model
 {

@@ -1,4 +1,3 @@
-using LANBENOR.Core.Syvania.QxProxy.Libs;
 using LANBENOR.Core.Protocol;
 
 namespace LANBENOR.Model

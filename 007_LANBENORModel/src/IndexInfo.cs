@@ -165,7 +165,7 @@ namespace LANBENOR.Model
             get
             {
                 var sb = new StringBuilder();
-                Params?.ForEach(param => sb.Append(EquipmentType.Code + param.ParamType + param.ParamValue));
+                Params?.ForEach(param => sb.Append(EquipmentType.Code + param.ParamType + param.Value));
                 return IndexName + "&&" + Content + "&&" + sb.ToString();
             }
         }

@@ -74,7 +74,7 @@ namespace LANBENOR.Model
                 return true;
             }
             EnumFDrawLineColor lineColor = EnumFDrawLineColor.NONE;
-            if (Enum.TryParse<EnumFDrawLineColor>(this.LineColor.ToUpper(), out lineColor))//颜色不区分大小写
+            if (System.Enum.TryParse<EnumFDrawLineColor>(this.LineColor.ToUpper(), out lineColor))//颜色不区分大小写
             {
                 ;
             }
@@ -99,7 +99,7 @@ namespace LANBENOR.Model
             Brush result = Brushes.GreenYellow;
 
             EnumFDrawLineColor lineColor = EnumFDrawLineColor.NONE;
-            if (Enum.TryParse<EnumFDrawLineColor>(this.LineColor.ToUpper(), out lineColor))//颜色不区分大小写
+            if (System.Enum.TryParse<EnumFDrawLineColor>(this.LineColor.ToUpper(), out lineColor))//颜色不区分大小写
             {
                 switch (lineColor)
                 {

@@ -1,6 +1,7 @@
 using LANBENOR.Core.Protocol;
 using System.Collections.Generic;
 using System.Text;
+using ProtoBuf;
 using Newtonsoft.Json;
 namespace LANBENOR.Model
 {

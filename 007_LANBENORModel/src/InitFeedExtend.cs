@@ -1,4 +1,5 @@
 using System.Text;
+using ProtoBuf;
 using LANBENOR.Core.Protocol;
 
 namespace LANBENOR.Model

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Text;
+using ProtoBuf;
 using LANBENOR.Core.Protocol;
 
 namespace LANBENOR.Model

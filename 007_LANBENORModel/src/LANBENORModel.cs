@@ -384,7 +384,11 @@ namespace LANBENOR.Model
         /// <summary>
         /// Implicitly 1.
         /// </summary>
-        E_SS_SUSPENDED   //停盘
+        E_SS_SUSPENDED,   //停盘
+        // Other spellings of "normal trading" used by the quote view-models.
+        TradeStatus_Normal = E_SS_NORMAL,
+        E_STATUS_NORMAL = E_SS_NORMAL,
+        NORMAL = E_SS_NORMAL
     }
 
     public enum E_SEC_STAT_TYPE
@@ -417,7 +421,10 @@ namespace LANBENOR.Model
         /// and not simply "next after the last line".
         /// </summary>
         E_ST_FUTURES = 6,   //期货
-        E_ST_KC = 7        //科创板
+        E_ST_KC = 7,        //科创板
+        // Other spellings of "not known (yet)" used by SecInfo and GroupSecInfo.
+        E_ST_NULL = E_ST_UNKNOWN,
+        E_ST_NO = E_ST_UNKNOWN
     }
 
     public enum E_SET_FEED_LIST_TYPE

@@ -1,5 +1,6 @@
 using System.Text;
 using LANBENOR.Core.Protocol;
+using Advisor = LANBENOR.Model.InvestAdvisor;
 
 namespace LANBENOR.Model
 {

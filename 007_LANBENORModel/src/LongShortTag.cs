@@ -85,7 +85,7 @@ namespace LANBENOR.Model
             E_BULL_BEAR_SEC_TAG type;
             // Enum.TryParse also accepts numbers that are not defined members. Those, and the
             // types not listed, fall through to 0 and sort last.
-            if (Enum.TryParse<E_BULL_BEAR_SEC_TAG>(this.iType.ToString(), out type))
+            if (System.Enum.TryParse<E_BULL_BEAR_SEC_TAG>(this.iType.ToString(), out type))
             {
                 switch (type)
                 {

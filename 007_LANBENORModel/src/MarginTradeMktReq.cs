@@ -1,5 +1,4 @@
 using LANBENOR.Core;
-using LANBENOR.Core.Base;
 using LANBENOR.Core.Protocol;
 using LANBENOR.Utility;
 

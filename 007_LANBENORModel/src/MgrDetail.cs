@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using LANBENOR.Core;
-using LANBENOR.Core.Base;
 using LANBENOR.Core.Protocol;
 using LANBENOR.Utility;
 

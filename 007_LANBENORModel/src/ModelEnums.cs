@@ -293,6 +293,7 @@ namespace LANBENOR.Model
         E_BT_SZ_INDEX = 5,
         E_BT_TS = 9,
         E_BT_ALL = 100,
+        UNKNOW = E_BT_NONE,
     }
 
     /// <summary>

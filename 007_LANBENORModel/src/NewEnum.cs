@@ -1,9 +1,7 @@
-  using ECONOMY.DataSource.Proxy.Generated;
 using System;
 using System.Windows;
 using System.Windows.Media;
 using System.Collections.Generic;
-using LANBENOR.Model.MellaVia.NewCoreObjectDefine;
 
 namespace LANBENOR.Model
 {
@@ -132,6 +130,10 @@ namespace LANBENOR.Model
   /// 卖
   /// </summary>
 	    E_TDT_CLOSE = 1,
+        /// <summary>
+        /// Trading window moved to today by the IsSimulatedTradingTime test setting (TradingTimeDesc).
+        /// </summary>
+        SIMULATION = 2,
     }
 
     /// <summary>
@@ -592,7 +594,11 @@ namespace LANBENOR.Model
 
         Multiply = 3,
 
-        Divide = 4
+        Divide = 4,
+        // Other spellings the formula engine uses (aliases keep the value; new members take unused values).
+        ADD = Add,
+        Devide = Divide,
+        Division = Divide,
     }
 
     /// <summary>
@@ -618,7 +624,33 @@ namespace LANBENOR.Model
 
         Brush = 7,
 
-        Return = 8
+        Return = 8,
+        // Other spellings the formula engine uses (aliases keep the value; new members take unused values).
+        DRAW = Draw,
+        FDraw = Draw,
+        String = StringLiteral,
+        Constant = Const,
+        Binary = 100,
+        Bool = 101,
+        CalcValue = 102,
+        Color = 103,
+        ConstantValue = 104,
+        DrawBmp = 105,
+        DrawPct = 106,
+        EXPFUNC = 107,
+        FINANCE = 108,
+        Float = 109,
+        Function = 110,
+        KLineKeyword = 111,
+        MultiOut = 112,
+        None = 113,
+        Normal = 114,
+        Number = 115,
+        OPTIONAL = 116,
+        RGbar = 117,
+        SegLine = 118,
+        UserExp = 119,
+        Variate = 120,
     }
 
     /// <summary>
@@ -812,7 +844,165 @@ namespace LANBENOR.Model
         YEAR,
         TRADETIME,
         FIVEDAYVOL,
-        BLOCKCOUNT
+        BLOCKCOUNT,
+        // Other spellings the formula engine uses (aliases keep the value; new members take unused values).
+        None = Default,
+        Day = DAY,
+        Hour = HOUR,
+        Minute = MINUTE,
+        Month = MONTH,
+        Year = YEAR,
+        Period = PERIOD,
+        Week = WEEKDAY,
+        ALLDDZDESC = 186,
+        FINBZL = 187,
+        FINBZRN = 188,
+        FINCJML = 189,
+        FINCKNH = 190,
+        FINCLY = 191,
+        FINCXCB = 192,
+        FINCZXTZ = 193,
+        FINCZY = 194,
+        FINCZZTZ = 195,
+        FINDFL = 196,
+        FINDHCJ = 197,
+        FINDQL = 198,
+        FINDT = 199,
+        FINDXTZ = 200,
+        FINDYL = 201,
+        FINFHP = 202,
+        FINFTLC = 203,
+        FINFY = 204,
+        FINFZ = 205,
+        FINGXL = 206,
+        FINGYR = 207,
+        FINGZL = 208,
+        FINHJAZ = 209,
+        FINHJYSJBYXZB = 210,
+        FINHYZL = 211,
+        FINHZ = 212,
+        FINJBSYL = 213,
+        FINJLY = 214,
+        FINJYCFJE = 215,
+        FINJZ = 216,
+        FINKCJ = 217,
+        FINKCXZ = 218,
+        FINKCYFJE = 219,
+        FINKZ = 220,
+        FINLD = 221,
+        FINLL = 222,
+        FINMGGJC = 223,
+        FINMGJYXJ = 224,
+        FINMGLY = 225,
+        FINMGXJJE = 226,
+        FINMGXSSY = 227,
+        FINMGYY = 228,
+        FINMGYYLY = 229,
+        FINMGYZ = 230,
+        FINMGZB = 231,
+        FINMGZYLY = 232,
+        FINMQSR = 233,
+        FINMY = 234,
+        FINNBZL = 235,
+        FINPG = 236,
+        FINPXPG = 237,
+        FINQTSY = 238,
+        FINQTYS = 239,
+        FINSJL = 240,
+        FINYWXJYL = 241,
+        FINZL = 242,
+        HISCJL = 243,
+        MarketNo = 244,
+        MinchangeunitDecimal = 245,
+        NULL = 246,
+        ONE_MONTH = 247,
+        RestoreType = 248,
+        Second = 249,
+        THREE_DAY = 250,
+        YearNoZero = 251,
+        fAmout = 252,
+        fAskPrice1 = 253,
+        fAskPrice10 = 254,
+        fAskPrice2 = 255,
+        fAskPrice3 = 256,
+        fAskPrice4 = 257,
+        fAskPrice5 = 258,
+        fAskPrice6 = 259,
+        fAskPrice7 = 260,
+        fAskPrice8 = 261,
+        fAskPrice9 = 262,
+        fAskVol1 = 263,
+        fAskVol10 = 264,
+        fAskVol2 = 265,
+        fAskVol3 = 266,
+        fAskVol4 = 267,
+        fAskVol5 = 268,
+        fAskVol6 = 269,
+        fAskVol7 = 270,
+        fAskVol8 = 271,
+        fAskVol9 = 272,
+        fBidPrice1 = 273,
+        fBidPrice10 = 274,
+        fBidPrice2 = 275,
+        fBidPrice3 = 276,
+        fBidPrice4 = 277,
+        fBidPrice5 = 278,
+        fBidPrice6 = 279,
+        fBidPrice7 = 280,
+        fBidPrice8 = 281,
+        fBidPrice9 = 282,
+        fBidVol1 = 283,
+        fBidVol10 = 284,
+        fBidVol2 = 285,
+        fBidVol3 = 286,
+        fBidVol4 = 287,
+        fBidVol5 = 288,
+        fBidVol6 = 289,
+        fBidVol7 = 290,
+        fBidVol8 = 291,
+        fBidVol9 = 292,
+        fCapitalization = 293,
+        fCirculationmarketvalue = 294,
+        fClose = 295,
+        fHigh = 296,
+        fLow = 297,
+        fNewPrice = 298,
+        fNow = 299,
+        fOpen = 300,
+        fPreClose = 301,
+        fSyl = 302,
+        gh_Group = 303,
+        gh_Retmin = 304,
+        iDownLimitNum = 305,
+        iDownnum = 306,
+        iMarket = 307,
+        iTime = 308,
+        iTotalBidVol = 309,
+        iTotalOfferVol = 310,
+        iUpLimitNum = 311,
+        iUpnum = 312,
+        lBigInVol = 313,
+        lBigOutVol = 314,
+        lBitB = 315,
+        lBitS = 316,
+        lBuyOrderVol = 317,
+        lInside = 318,
+        lMidInVol = 319,
+        lMidOutVol = 320,
+        lNowVolume = 321,
+        lOutside = 322,
+        lSellOrderVol = 323,
+        lSmallInVol = 324,
+        lSmallOutVol = 325,
+        lSuperInVol = 326,
+        lSuperOutVol = 327,
+        lVolume = 328,
+        qh_dqyear = 329,
+        qh_gjgdqhfdd = 330,
+        qh_stgjgdqhfdd1 = 331,
+        sBatchNo = 332,
+        sSecCode = 333,
+        sSecName = 334,
     }
 
     /// <summary>
@@ -837,7 +1027,25 @@ namespace LANBENOR.Model
         COLORLIGREEN = 13,
         COLORLICYAN = 14,
         COLORLIRED = 15,
-        COLORLIMAGENTA = 16
+        COLORLIMAGENTA = 16,
+        // Other spellings the formula engine uses (aliases keep the value; new members take unused values).
+        COLOR_DEF = NONE,
+        COLOR_RED = COLORRED,
+        COLOR_GRREN = COLORGREEN,
+        COLOR_BLUE = COLORBLUE,
+        COLOR_BLACK = COLORBLACK,
+        COLOR_WHITE = COLORWHITE,
+        COLOR_GRAY = COLORGRAY,
+        COLOR_YELLOW = COLORYELLOW,
+        COLOR_CYAN = COLORCYAN,
+        COLOR_MAGENTA = COLORMAGENTA,
+        COLOR_BROWN = COLORBROWN,
+        COLOR_LIGHTGRAY = COLORLIGRAY,
+        COLOR_LIGHTBLUE = COLORLIBLUE,
+        COLOR_LIGHTGREEN = COLORLIGREEN,
+        COLOR_LIGHTCYAN = COLORLICYAN,
+        COLOR_LIGHTRED = COLORLIRED,
+        COLOR_LIGHTPINK = 17,
     }
 
     public enum EnumFDrawParameter
@@ -860,6 +1068,28 @@ namespace LANBENOR.Model
         FillRGNItems,
         LineType,
         ExtendType,
+        // Other spellings the formula engine uses (aliases keep the value; new members take unused values).
+        FillRgnBrushes = FillRGNBrushes,
+        Brush = 100,
+        DrawLineType = 101,
+        FillBrush = 102,
+        FillRgnTypes = 103,
+        FontAlign = 104,
+        FontSize = 105,
+        FontSlant = 106,
+        GBKColor = 107,
+        GBKLASTColor = 108,
+        GBKText = 109,
+        IconType = 110,
+        Items = 111,
+        LINEWIDTH = 112,
+        LineDrawType = 113,
+        LineWidth = 114,
+        MiddleResutls = 115,
+        P1 = 116,
+        P2 = 117,
+        P3 = 118,
+        Text = 119,
     }
 
     /// <summary>
@@ -908,6 +1138,32 @@ namespace LANBENOR.Model
         CodeVolStick = 52,
         // 棒状线
         CodeStick = 53,
+        // Other spellings the formula engine uses (aliases keep the value; new members take unused values).
+        Unkown = Default,
+        BAND = DRAWBAND,
+        BMP = DRAWBMP,
+        GBK = DRAWGBK,
+        GBKLAST = DRAWGBKLAST,
+        ICON = DRAWICON,
+        KLINE = DRAWKLINE,
+        LINE = DRAWLINE,
+        NUMBER = DRAWNUMBER,
+        NUMBER_FIX = DRAWNUMBER_FIX,
+        TEXT = DRAWTEXT,
+        TEXT_FIX = DRAWTEXT_FIX,
+        FDrawPARTLINE = PARTLINE,
+        FDrawPOLYLINE = POLYLINE,
+        FDrawSTICKLINE = STICKLINE,
+        FDrawTEXT = DRAWTEXT,
+        FDrawTEXT_FIX = DRAWTEXT_FIX,
+        FDrawTipText = TIPTEXT,
+        NULL = 100,
+        NULLTEXT = 101,
+        NULLTEXT_FIX = 102,
+        SLINE = 103,
+        YellowLine = 104,
+        RedLine = 105,
+        DrawPartLine = 106,
     }
 
     /// <summary>
@@ -949,7 +1205,16 @@ namespace LANBENOR.Model
         TROUGH,
         TROUGHBARS,
         WINNER,
-        ZIG
+        ZIG,
+        // Other spellings the formula engine uses (aliases keep the value; new members take unused values).
+        BIAS = 12,
+        DMI = 13,
+        EXPMA = 14,
+        MACD = 15,
+        OBV = 16,
+        SAR = 17,
+        STD = 18,
+        WinnersPrice = 19,
     }
 
     public enum EnumLogicalMethod
@@ -990,6 +1255,10 @@ namespace LANBENOR.Model
         /// 取值区间限定
         /// </summary>
         BETWEEN,
+        // Other spellings the formula engine uses (aliases keep the value; new members take unused values).
+        RV = REVERSE,
+        LOG10 = LOG,
+        INT = INTPART,
     }
 
     public enum EnumOtherMethod
@@ -1000,6 +1269,8 @@ namespace LANBENOR.Model
         ISNULL,
         FINANCE,
         INDEXDATA,
+        // Other spellings the formula engine uses (aliases keep the value; new members take unused values).
+        DFS = FINANCE,
     }
 
     public enum EnumRefMethod
@@ -1027,6 +1298,8 @@ namespace LANBENOR.Model
         WMA,
         ZTPRICE,
         DTPRICE,
+        // Other spellings the formula engine uses (aliases keep the value; new members take unused values).
+        DMA = DMA_,
     }
 
     public enum EnumStatisticsMethod

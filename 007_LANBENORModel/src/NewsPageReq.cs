@@ -1,6 +1,5 @@
 using System.Text;
 using LANBENOR.Core.Protocol;
-using LANBENOR.Utility.BasicData;
 
 namespace LANBENOR.Model
 {

@@ -89,7 +89,7 @@ namespace LANBENOR.Model
             E_BULL_BEAR_SEC_TAG tag;
             // Enum.TryParse on a numeric string also succeeds for integers with no named member.
             // Such values fall through the switch, so every type not listed below ranks 0.
-            if (Enum.TryParse<E_BULL_BEAR_SEC_TAG>(iType.ToString(), out tag))
+            if (System.Enum.TryParse<E_BULL_BEAR_SEC_TAG>(iType.ToString(), out tag))
             {
                 switch (tag)
                 {

@@ -276,7 +276,7 @@ namespace LANBENOR.Model
                 // here.
                 if ((this.emarkettype == E_MARKET_TYPE.E_MT_NO) && (this.sDtSecCode.Length > 4))
                 {
-                    Enum.TryParse<E_MARKET_TYPE>(this.sDtSecCode.Substring(0, 2), out this.emarkettype);
+                    System.Enum.TryParse<E_MARKET_TYPE>(this.sDtSecCode.Substring(0, 2), out this.emarkettype);
                 }
                 return this.emarkettype;
             }
@@ -300,7 +300,7 @@ namespace LANBENOR.Model
                 }
                 if ((this.esectype == default(E_SEC_TYPE)) && (this.sDtSecCode.Length > 4))
                 {
-                    Enum.TryParse<E_SEC_TYPE>(this.sDtSecCode.Substring(2, 2), out this.esectype);
+                    System.Enum.TryParse<E_SEC_TYPE>(this.sDtSecCode.Substring(2, 2), out this.esectype);
                 }
                 return this.esectype;
             }

@@ -53,7 +53,7 @@ namespace LANBENOR.Model
         {
             // A security already in the records counts as in trial, so it can be opened again
             // without using another trial.
-            return trialRecords?.Count > 0 && trialRecords.Any(r => r.secCode == stock.Code);
+            return trialRecords?.Count > 0 && trialRecords.Any(r => r.secCode == stock.SecCode);
         }
 
         public bool IsInTrial(string secCode)

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using LANBENOR.Core.Protocol;
+using Advisor = LANBENOR.Model.InvestAdvisor;
 
 namespace LANBENOR.Model
 {

@@ -1,4 +1,3 @@
-using LANBENOR.Core.Framework;
 using LANBENOR.Core.Protocol;
 
 

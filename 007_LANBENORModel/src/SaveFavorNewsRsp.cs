@@ -1,6 +1,5 @@
 using System.Text;
 
-using LANBENOR.Core.Framework;
 using LANBENOR.Core.Protocol;
 
 

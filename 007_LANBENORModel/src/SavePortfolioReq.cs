@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Text;
 
-using LANBENOR.Core.Framework;
 using LANBENOR.Core.Protocol;
 
 

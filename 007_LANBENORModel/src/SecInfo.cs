@@ -62,7 +62,7 @@ namespace LANBENOR.Model
                     // Characters 0-1 of sDtSecCode are parsed as an enum name or number. On a
                     // failed parse TryParse writes the default value, so the lookup is retried on
                     // the next read only if that default is E_MT_NO.
-                    Enum.TryParse(m_sDtSecCode.Substring(0, 2), out m_eMarketNo);
+                    System.Enum.TryParse(m_sDtSecCode.Substring(0, 2), out m_eMarketNo);
                 }
                 return m_eMarketNo;
             }
@@ -78,7 +78,7 @@ namespace LANBENOR.Model
                     // Characters 2-3 of sDtSecCode hold the security type. Codes of four
                     // characters or fewer never trigger the lookup, so the field keeps whatever
                     // was set.
-                    Enum.TryParse(m_sDtSecCode.Substring(2, 2), out m_eStockType);
+                    System.Enum.TryParse(m_sDtSecCode.Substring(2, 2), out m_eStockType);
                 }
                 return m_eStockType;
             }

@@ -171,7 +171,7 @@ namespace LANBENOR.Model
                 {
                     if (sDtSecCode?.Length > 4)
                     {
-                        Enum.TryParse(sDtSecCode.Substring(0, 2), out _marketNo);
+                        System.Enum.TryParse(sDtSecCode.Substring(0, 2), out _marketNo);
                     }
                 }
                 return _marketNo;
@@ -189,7 +189,7 @@ namespace LANBENOR.Model
                 {
                     if (sDtSecCode?.Length > 4)
                     {
-                        Enum.TryParse(sDtSecCode.Substring(2, 2), out _stockType);
+                        System.Enum.TryParse(sDtSecCode.Substring(2, 2), out _stockType);
                     }
                 }
                 return _stockType;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 namespace LANBENOR.Model
 {
     using LANBENOR.Core.Protocol;
+    using LANBENOR.Model.TIRI;
     using System.Text;
 
     /// <summary>

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.Text;
 using LANBENOR.Core.Protocol;
-using LANBENOR.Utility.String;
-using LANBENOR.Utility.Time;
 
 namespace LANBENOR.Model
 {

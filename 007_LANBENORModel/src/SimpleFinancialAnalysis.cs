@@ -1,7 +1,5 @@
 using System.Text;
 using LANBENOR.Core.Protocol;
-using LANBENOR.Utility.String;
-using LANBENOR.Utility.Time;
 
 namespace LANBENOR.Model
 {

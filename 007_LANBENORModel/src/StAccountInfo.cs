@@ -383,14 +383,14 @@ namespace LANBENOR.Model
 			}
 		}
 		/// <summary>
-		/// Has no setter and returns a new MBindTime on every read. Changes made to the returned
+		/// Has no setter and returns a new MbindTime on every read. Changes made to the returned
 		/// object are lost, and two reads never give the same instance.
 		/// </summary>
-		public MBindTime mBindTime
+		public MbindTime mBindTime
 		{
 			get
 			{
-				return new MBindTime();
+				return new MbindTime();
 			}
 		}
 		public double? lExpireDate
@@ -566,8 +566,8 @@ namespace LANBENOR.Model
 			}
 		}
 		/// <summary>
-		/// Like mBindTime, this builds a new MbindTime on each get. MbindTime is a separate type,
-		/// and nothing written into the result is kept.
+		/// Like mBindTime, this builds a new MbindTime on each get, and nothing written into the
+		/// result is kept.
 		/// </summary>
 		public MbindTime mbindTime
 		{

@@ -200,7 +200,7 @@ namespace LANBENOR.Model
                     gsInfo.isDel = gsec.isDel;
                     gsInfo.lUptTimeExt = gsec.lUptTimeExt;
 
-                    gsInfo.g_guid = groupInfo.guid;
+                    gsInfo.g_guid = groupInfo.GetGuid();
                     gsInfo.g_iCreateTime = groupInfo.iCreateTime;
                     gsInfo.g_isDel = groupInfo.isDel;
                     gsInfo.g_IsTop = groupInfo.IsTop;

@@ -1,5 +1,4 @@
 using LANBENOR.Utility;
-using LANBENOR.Utility.APIData;
 using SqlSugar;
 using System.Linq.Expressions;
 

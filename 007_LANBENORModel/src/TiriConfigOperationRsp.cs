@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Text;
 using LANBENOR.Core.Protocol;
-using LANBENOR.Log;
 
 namespace LANBENOR.Model
 {

@@ -1,6 +1,5 @@
 using System.Text;
 using LANBENOR.Core.Protocol;
-using LANBENOR.Log;
 
 namespace LANBENOR.Model
 {

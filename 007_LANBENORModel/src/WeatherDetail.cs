@@ -2,7 +2,6 @@ using System.Text;
 
 using LANBENOR.Core;
 using LANBENOR.Core.Protocol;
-using LANBENOR.Core.Log;
 
 namespace LANBENOR.Model
 {

@@ -3,7 +3,6 @@ using System.Text;
 
 using LANBENOR.Core;
 using LANBENOR.Core.Protocol;
-using LANBENOR.Core.Log;
 
 namespace LANBENOR.Model
 {

@@ -2,7 +2,6 @@ using System.Text;
 using System.Collections.Generic;
 
 using LANBENOR.Core.Protocol;
-using LANBENOR.Core.Data;
 
 
 namespace LANBENOR.Model

@@ -1,7 +1,6 @@
 using System.Text;
 
 using LANBENOR.Core.Protocol;
-using LANBENOR.Core.Data;
 
 
 namespace LANBENOR.Model

@@ -1,4 +1,5 @@
 using LANBENOR.Core.Protocol;
+using LANBENOR.Model.TIRI;
 using System;
 using System.Collections.Generic;
 using System.Text;

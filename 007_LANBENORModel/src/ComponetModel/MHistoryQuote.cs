@@ -1,6 +1,7 @@
 using LANBENOR.Model.ComponetModel;
 using LANBENOR.Utility;
 using System;
+using en_SecStatus = LANBENOR.Model.E_SEC_STATUS;
 using System.Windows.Media;
 
 namespace LANBENOR.Model.ComponetModel

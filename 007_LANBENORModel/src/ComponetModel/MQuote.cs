@@ -1,5 +1,6 @@
 using LANBENOR.Utility;
 using System;
+using SecStatusEnum = LANBENOR.Model.E_SEC_STATUS;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Media;

@@ -1,4 +1,3 @@
-using LANBENOR.Model.Json;
 using System;
 using System.Collections.Generic;
 using System.Text;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using UserBase.Common.Contract.UserInfo;
 using LANBENOR.Core.Protocol;
 
 namespace LANBENOR.Model.HttpModel

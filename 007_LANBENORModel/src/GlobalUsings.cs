@@ -1,0 +1,1 @@
+global using l = Performance.Telemetry.TelemetryChannel.ChannelDelegate;

@@ -1,0 +1,23 @@
+using System.Text;
+using LANBENOR.Core.Protocol;
+
+namespace LANBENOR.Model
+{
+    /// <summary>
+    /// Extra agreement of a user risk evaluation (UserRiskEvalResult tag 5). No field of it is read anywhere, so it carries none; the decoder skips whatever the peer sends in it.
+    /// </summary>
+    public sealed class PayUserAddAgreement : ProtocolStruct
+    {
+        public override void WriteTo(ProtocolEncodeStream es)
+        {
+        }
+
+        public override void ReadFrom(ProtocolDecodeStream _is)
+        {
+        }
+
+        public override void Display(StringBuilder _os, int _level)
+        {
+        }
+    }
+}
