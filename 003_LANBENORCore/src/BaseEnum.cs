@@ -55,6 +55,8 @@ namespace LANBENOR.Core
         NORMAL = L1,
         Level2 = L2,
         QuoteMoreAvailable = L2,
+        Orient = L1,
+        Unknown = -1,
     };
 
     public enum E_L2USER_ERROR_TYPE

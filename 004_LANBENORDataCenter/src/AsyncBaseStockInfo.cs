@@ -75,12 +75,17 @@ namespace LANBENOR.DataCenter
                 default:
                     return null;
             }
-            var recvUserQuote = DataCenterContext.Get<IQuoteService>()?.GetPCQuoteSort(req);
+            var recvUserQuote = DataCenterContext.Get<IQuoteService>()?.GetPCQuoteSort(req, DataCenterContext.QuoteLevel);
             if (recvUserQuote != null && recvUserQuote.ErrorCode == 0)
             {
                 var list = new List<MQuote>();
                 // The server sorts by rise rate, but the list is stored sorted by security code.
-                recvUserQuote.Data.vNFQuoteSortDesc.OrderBy(e => e.sSecCode).ToList().ForEach(e => list.Add(e));
+                recvUserQuote.Data.vNFQuoteSortDesc.OrderBy(e => e.sSecCode).ToList().ForEach(e =>
+                {
+                    var quote = new MQuote(e.sSecCode);
+                    quote.SetData(e);
+                    list.Add(quote);
+                });
                 _data[type] = list;
                 return _data[type];
             }

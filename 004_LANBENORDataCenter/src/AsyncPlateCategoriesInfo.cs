@@ -59,7 +59,7 @@ namespace LANBENOR.DataCenter
             var list2 = new List<MPlateCategory>();
             // A failed request leaves an empty sub-list rather than null, and plates are ordered
             // by plate code.
-            list1?.OrderBy(e => e.sPlateCode).ToList().ForEach(e => list2.Add(e));
+            list1?.OrderBy(e => e.sDtSecCode).ToList().ForEach(e => list2.Add(e));
             list.Add(new MPlateCategory() { sDtSecCode = "839998", sSecName = "概念板块", sSecType = E_SEC_TYPE.SECTYPE_CONCEPT, lSubCategory = list2 });
             // The request object is reused, so only the plate type changes between the three
             // calls.
@@ -68,14 +68,14 @@ namespace LANBENOR.DataCenter
             var resp1 = DataCenterContext.Get<IQuoteService>()?.GetPlateQuote(plateReq);
             var list3 = resp1?.Data?.vPlateQuoteDesc;
             var list4 = new List<MPlateCategory>();
-            list3?.OrderBy(e => e.sPlateCode).ToList().ForEach(e => list4.Add(e));
+            list3?.OrderBy(e => e.sDtSecCode).ToList().ForEach(e => list4.Add(e));
             list.Add(new MPlateCategory() { sDtSecCode = "839997", sSecName = "地区板块", sSecType = E_SEC_TYPE.SECTYPE_CONCEPT, lSubCategory = list4 });
             plateReq.ePlateQuoteReqType = (int)EPlateQuoteReqType.PLATE_REQ_STYLE;
 
             var resp2 = DataCenterContext.Get<IQuoteService>()?.GetPlateQuote(plateReq);
             var list5 = resp2?.Data?.vPlateQuoteDesc;
             var list6 = new List<MPlateCategory>();
-            list5?.OrderBy(e => e.sPlateCode).ToList().ForEach(e => list6.Add(e));
+            list5?.OrderBy(e => e.sDtSecCode).ToList().ForEach(e => list6.Add(e));
             list.Add(new MPlateCategory() { sDtSecCode = "839994", sSecName = "风格板块", sSecType = E_SEC_TYPE.SECTYPE_CONCEPT, lSubCategory = list6 });
             return list;
         }

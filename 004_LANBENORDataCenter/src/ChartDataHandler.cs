@@ -92,7 +92,7 @@ namespace LANBENOR.DataCenter
 				// only the already removed dictionary.
 				value.Values?.ToList()?.ForEach(delegate(IChartDataLoader x)
 				{
-					x.Disopse();
+					((IDisposable)x).Dispose();
 				});
 				QuoteCore.UnSubscribe(stockCode, value, OnQuoteCallBack, QuoteLevel.Basic);
 				LoggerHelper.Logger.Info("退订" + stockCode + "获得数据");
@@ -112,7 +112,7 @@ namespace LANBENOR.DataCenter
 			{
 				value.Values?.ToList()?.ForEach(delegate(IChartDataLoader x)
 				{
-					x.Disopse();
+					((IDisposable)x).Dispose();
 				});
 				LoggerHelper.Logger.Info("删除" + stockCode + "HistoryTrend");
 			}
@@ -141,7 +141,7 @@ namespace LANBENOR.DataCenter
 				if (key.ToShortDateString() == Singleton<QuoteTimeManager>.Instance.ServerTime.ToShortDateString())
 				{
 					value2 = new TrendChartDataLoader(stockCode, E_K_LINE_TYPE.E_K_LINE_TYPE_TREND_DAY, E_RESTORATION_TYPE.BACKWARD, key);
-					QuoteCore.Subscribe(stockCode, value2, OnHistoryTrendUpdateChartDataLoaderCallBack, QuoteLevel.Basic, forwardPush: true);
+					QuoteCore.Subscribe(stockCode, value2, OnHistoryTrendUpdateChartDataLoaderCallBack, QuoteLevel.Basic);
 				}
 				else
 				{
@@ -233,7 +233,7 @@ namespace LANBENOR.DataCenter
 				// first, in which case the subscription must target the stored dictionary.
 				if (chartDatas.TryGetValue(stockCode, out value))
 				{
-					QuoteCore.Subscribe(stockCode, value, OnQuoteCallBack, QuoteLevel.Basic, forwardPush: true);
+					QuoteCore.Subscribe(stockCode, value, OnQuoteCallBack, QuoteLevel.Basic);
 				}
 			}
 			LoggerHelper.Logger.Info("创建" + stockCode + "的" + lineType.ToString() + "K线表");
@@ -254,7 +254,7 @@ namespace LANBENOR.DataCenter
 			{
 				// The loader values are copied first so the check does not observe changes made
 				// while it runs.
-				if (!chartDatas[key].Values.ToList().Any((IChartDataLoader x) => x.IsLock))
+				if (!chartDatas[key].Values.ToList().Any((IChartDataLoader x) => x.RefrenceCount > 0))
 				{
 					DeleteDataLoader(key);
 				}
@@ -273,7 +273,7 @@ namespace LANBENOR.DataCenter
 			}
 			foreach (string key in historyTrendChartDatas.Keys)
 			{
-				if (!historyTrendChartDatas[key].Values.ToList().Any((IChartDataLoader x) => x.IsLock))
+				if (!historyTrendChartDatas[key].Values.ToList().Any((IChartDataLoader x) => x.RefrenceCount > 0))
 				{
 					DeleteHistoryTrendDataLoader(key);
 				}
@@ -297,7 +297,7 @@ namespace LANBENOR.DataCenter
 				value.Values?.ToList()?.ForEach(delegate(IChartDataLoader x)
 				{
 					// Works on a copied list because loaders may be added or removed concurrently.
-					x.ManualCreateKLine_Direct(quoteData);
+					x.HandleQuote(quoteData);
 				});
 			}
 		}
@@ -314,7 +314,7 @@ namespace LANBENOR.DataCenter
 			{
 				value.Values?.ToList()?.ForEach(delegate(IChartDataLoader x)
 				{
-					x.ManualCreateKLine_Direct(quoteData);
+					x.HandleQuote(quoteData);
 				});
 			}
 		}

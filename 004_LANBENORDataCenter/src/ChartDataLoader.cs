@@ -1,5 +1,5 @@
 using LANBENOR.Core;
-using LANBENOR.DataCenter.Model;
+using LANBENOR.DataCenter.Service;
 using LANBENOR.Model;
 using LANBENOR.Utility;
 using Amib.Threading;
@@ -191,29 +191,29 @@ namespace LANBENOR.DataCenter
           
           {
               //取最后x天的k线数据
-              byte[] result = CtrlCoreAPI.GetInstance().CPlatformRequestHisData(new M025.Z_GetKLineByDay() { stockCode = StockCode, count = count, eKLineType = LineType, endDate = this._data.Any() ? this.FirstItemTime.ToString("yyyyMMdd") : string.Empty });
+              var request = new KLineDateReq() { sDtSecCode = StockCode, iWantnum = count, eKLineType = (int)LineType, sEndDate = this._data.Any() ? this.FirstItemTime.ToString("yyyyMMdd") : string.Empty };
+              var responce = DataCenterContext.Get<IKLineService>().GetKLineByDate(request);
 
               if(LoggerHelper.Logger.IsTraceEnabled)
               {
-                  LoggerHelper.Logger.Trace(m005.D.ExtractNetMsg(result));
+                  LoggerHelper.Logger.Trace($"Request KLine {StockCode} error:{responce?.ErrorCode} {responce?.ErrorMsg}");
               }
               //取第一个k线之前100条数据
-              if(m005.D.IsSuccess(result))
+              if(responce != null && responce.ErrorCode == 0)
               {
-                  M025.Z_StockKLine responce = m025.D.ExtractKLineResult(result);
-                  if(responce != null)
+                  if(responce.Data != null)
                   {
                       List<KLineDesc> data = new List<KLineDesc>();
-                      // lPos -1 means the server has nothing older, so later LoadData calls return
-                      // the cached bars without a request.
-                      if(responce.lPos == -1)
+                      // Fewer bars than asked for means the server has nothing older, so later
+                      // LoadData calls return the cached bars without a request.
+                      if((responce.Data.vKLineDesc?.Count ?? 0) < count)
                       {
-                          data = responce.stQuotation;
+                          data = responce.Data.vKLineDesc;
                           LoadStatus = LoadStatusEnum.Completed;
                       }
                       else
                       {
-                          data.AddRange(responce.stQuotation);
+                          data.AddRange(responce.Data.vKLineDesc);
                           LoadStatus = LoadStatusEnum.Waitting;
                       }
 
@@ -222,10 +222,10 @@ namespace LANBENOR.DataCenter
                       // LoadedCount is the total number of bars held, not the size of this batch.
                       LoadedCount = this._data.Count;
 
-                      LoggerHelper.DefaultLogger.Trace($"Request KLine from server result:{responce.lPos},{responce.lDataCount},resquestCount:{count},loaded count : {this._data.Count}");
+                      LoggerHelper.DefaultLogger.Trace($"Request KLine from server result:{responce.Data.vKLineDesc?.Count},resquestCount:{count},loaded count : {this._data.Count}");
                   }
               }
-          }, _lockInt);      
+          }, ref _lockInt);      
         }
         /// <summary>
         /// 本地加载数据

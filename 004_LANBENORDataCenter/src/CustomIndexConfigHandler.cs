@@ -101,7 +101,7 @@ namespace LANBENOR.DataCenter
                     CustomIndexInfoDic.Add(indexInfo.IndexName, indexInfo); CustomIndexInfoList.IndexInfos.Add(indexInfo);
                     break;
                 case IndexControlType.Edit:
-                    // The old entry is found with IndexInfo.Equals, while Delete matches on Guid.
+                    // The old entry is found with IndexInfo.Equals, while Delete matches on UniqueId.
                     // The dictionary entry is removed by the old name, so a rename does not leave
                     // a stale key.
                     var editOld = CustomIndexInfoList.IndexInfos.FirstOrDefault(x => x.Equals(indexInfo));
@@ -109,7 +109,7 @@ namespace LANBENOR.DataCenter
                     CustomIndexInfoDic.Add(indexInfo.IndexName, indexInfo); CustomIndexInfoList.IndexInfos.Add(indexInfo);
                     break;
                 case IndexControlType.Delete:
-                    var deleteOld = CustomIndexInfoList.IndexInfos.FirstOrDefault(x => x.Guid == indexInfo.Guid);
+                    var deleteOld = CustomIndexInfoList.IndexInfos.FirstOrDefault(x => x.UniqueId == indexInfo.UniqueId);
                     if (deleteOld != null) { CustomIndexInfoDic.Remove(deleteOld.IndexName); CustomIndexInfoList.IndexInfos.Remove(deleteOld); }
                     break;
                 case IndexControlType.None:

@@ -81,10 +81,10 @@ namespace LANBENOR.DataCenter
             // The service is called with the code and -1.
             DataCenterContext.Get<IHttpDailyLimitReviewService>().PostDailyLimitReviewKline(new BaseRequestModel<string>(code, -1), result =>
             {
-                if (result.code == 0)
+                if (!result.IsNullOrEmpty())
                 {
                     var model = new DailyLimitReviewModel();
-                    model = model.PareseModel(result.response);
+                    model = model.PareseModel(result.Content);
                     // An empty result still goes through UpdateKlineSource, with null.
                     if (model.data.Count > 0)
                     {
@@ -214,15 +214,15 @@ namespace LANBENOR.DataCenter
 
                 DataCenterContext.Get<IHttpDailyLimitReviewService>().PostInformationMineKline(new BaseRequestModel<string>(code, -1), mInfomationMineKlineStartTime.ToString("yyyyMMdd"), mInfomationMineKlineEndTime.ToString("yyyyMMdd"), result =>
                 {
-                    if (result.code == 0)
+                    if (!result.IsNullOrEmpty())
                     {
                         InformationMineModel model = new InformationMineModel();
-                        model = (InformationMineModel)JsonConvert.DeserializeObject(result.response, model.GetType());
+                        model = (InformationMineModel)JsonConvert.DeserializeObject(result.Content, model.GetType());
                         if (model.code == 0)
                         {
                             if (model.data != null && model.data.Count > 0)
                             {
-                                UpdateInformationMineSource(code, result.response);
+                                UpdateInformationMineSource(code, result.Content);
                             }
                         }
                     }

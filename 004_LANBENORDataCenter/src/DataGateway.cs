@@ -84,7 +84,7 @@ namespace LANBENOR.DataCenter
             foreach (var stockDataCache in stockDataCaches.Values)
             {
                 stockDataCache.GetTimerCaches()?.ForEach(i =>
-                    i.UpdateTimerHandler()); 
+                    i.OnTimerTick()); 
             }
         }
 

@@ -23,16 +23,16 @@ namespace LANBENOR.DataCenter
             ThreadPoolManager.QueueWorkItem(() =>
             {
                 var handler = DataCenterContext.Get<IAppUserLocalDataService>();
-                // The match is on ClassName only, so Update relies on the store finding the row by
+                // The match is on the Guid key (module and function sign), so Update finds the row by
                 // the param's own key.
-                var info = handler.QueryTable<TDataGridParam>(a => a.ClassName == param.ClassName);
+                var info = handler.QueryTable<TDataGridParam>(a => a.Guid == param.Guid);
                 if (info.Count != 0)
                 {
-                    handler.Update(param);
+                    handler.UpdateTable(param);
                 }
                 else
                 {
-                    handler.Insert(param);
+                    handler.InsertTable(param);
                 }
             });
         }

@@ -10,7 +10,6 @@ namespace LANBENOR.DataCenter
 
     using LANBENOR.Core;
     using LANBENOR.Utility;
-    using LANBENOR.Utility.MD5Encry;
 
     /// <summary>
     /// 自定义指标Handler
@@ -110,7 +109,7 @@ namespace LANBENOR.DataCenter
                 customIndexInfo = findIndex.Clone();
                 // Only the clone is reset to defaults, so the stored entry keeps its edited
                 // values.
-                customIndexInfo?.Params?.ForEach(item => { item.LatestVal = item.DefaultVal; });
+                customIndexInfo?.Params?.ForEach(item => { item.Value = item.DefaultValue; });
             }
             return customIndexInfo;
         }
@@ -157,7 +156,7 @@ namespace LANBENOR.DataCenter
         /// </summary>
         /// <param name="indexInfo"></param>
         private void RecurveCustomIndex(IndexInfo indexInfo) {
-            indexInfo?.Params?.ForEach(item => { item.LatestVal = item.DefaultVal; });
+            indexInfo?.Params?.ForEach(item => { item.Value = item.DefaultValue; });
             // Dictionary.Add throws on a repeated name in the file; the constructor's catch logs
             // it and skips the rest of the loading.
             this.DefaultCustomIndexInfoDic.Add(indexInfo.IndexName, indexInfo);

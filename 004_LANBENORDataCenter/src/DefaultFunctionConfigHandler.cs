@@ -8,7 +8,6 @@ namespace LANBENOR.DataCenter {
     using LANBENOR.Core;
     using LANBENOR.Model;
     using LANBENOR.Utility;
-    using LANBENOR.Utility.MD5Encry;
 
     /// <summary>
     /// 公式管理器

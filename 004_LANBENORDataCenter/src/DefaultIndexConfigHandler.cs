@@ -55,7 +55,7 @@ namespace LANBENOR.DataCenter {
                 {
                     var pw = XmlSerializer<ProductWeights>.Read(productAuthorityConfig);
                     if (pw != null) {
-                        var authority = pw.ProductWeightList.FirstOrDefault(a => a.TenantId == tenantId);
+                        var authority = pw.ProductWeightList.FirstOrDefault(a => a.Id == tenantId);
                         // ForAll runs in parallel, which is why CurrentAuthority is a
                         // ConcurrentDictionary; a repeated EnumVal keeps whichever write lands
                         // last.
@@ -92,7 +92,7 @@ namespace LANBENOR.DataCenter {
             if (searchInfo != null) {
                 //深度拷贝
                 indexInfo = searchInfo.Clone();
-                indexInfo?.Params?.ForEach(item => { item.LatestVal = item.DefaultVal; });
+                indexInfo?.Params?.ForEach(item => { item.Value = item.DefaultValue; });
             }
             return indexInfo;
         }
@@ -110,8 +110,8 @@ namespace LANBENOR.DataCenter {
         /// </summary>
         /// <param name="indexInfo"></param>
         private void RecurveFillIndex(IndexInfo indexInfo) {
-            indexInfo?.Params?.ForEach(item => { item.LatestVal = item.DefaultVal; });
-            // The snapshot is taken after LatestVal is reset but before the macd_tour text is
+            indexInfo?.Params?.ForEach(item => { item.Value = item.DefaultValue; });
+            // The snapshot is taken after Value is reset but before the macd_tour text is
             // replaced, so DefaultIndexInfo keeps the placeholder names.
             indexInfo.DefaultIndexInfo = indexInfo.Clone();
             if (indexInfo.IndexName == "macd_tour") {

@@ -8,7 +8,6 @@ namespace LANBENOR.DataCenter {
     using LANBENOR.Core;
     using LANBENOR.Model;
     using LANBENOR.Utility;
-    using LANBENOR.Utility.MD5Encry;
 
     /// <summary>
     /// 自定义指标组合Handler
@@ -83,8 +82,8 @@ namespace LANBENOR.DataCenter {
 
         public List<IndexLayoutInfo> GetIndexLayoutInfo(string type) {
             var indexLayoutInfosList = new List<IndexLayoutInfo>();
-            // GroupType is matched exactly and only the first matching group is used.
-            var indexGroup = this.indexLayoutInfoList?.IndexLayoutGroups?.FirstOrDefault(x => x.GroupType == type);
+            // Type is matched exactly and only the first matching group is used.
+            var indexGroup = this.indexLayoutInfoList?.IndexLayoutGroups?.FirstOrDefault(x => x.Type == type);
             if (indexGroup != null) {
                 // The list is new but its items are the shared configuration objects, not copies.
                 indexGroup.IndexLayoutInfos?.ForEach(x => { indexLayoutInfosList.Add(x); });

@@ -4,8 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using LANBENOR.Model;
-using LANBENOR.Model.IndicatorModel.IndexInfo;
-using LANBENOR.Model.ProductData.Authority;
 using LANBENOR.Utility;
 using Amib.Threading;
 using System.Collections.ObjectModel;
@@ -275,7 +273,7 @@ namespace LANBENOR.DataCenter
             _needModelEvents?.ForEach(p => indices.Add(new MIndexTreeNodeModel(p, p)));
             var pratnerType = ProductCodeHandler.GetAuthority(AuthorityEnum.profession_partner_pos)?.Id;
             // Only when the user has a partner authority id are INNERCODE entries filtered,
-            // keeping those whose implemented formula is in that partner's inner code list.
+            // keeping those whose formula is in that partner's inner code list.
             if (!string.IsNullOrEmpty(pratnerType))
             {
                 // ToList takes a snapshot, so removing items from indices inside ForEach does not
@@ -286,7 +284,7 @@ namespace LANBENOR.DataCenter
                         // several entries cause several calls.
                         var codeList = MdClient.QueryInnerCodeByTypeSync(pratnerType);
                         // A null code list counts as no match, so the entry is removed.
-                        if (codeList?.Contains(((q.BaseIndexInfo as IndexInfo).ImplementIndexInfo as IndexInfo).Formula) != true)
+                        if (codeList?.Contains((q.BaseIndexInfo as IndexInfo).Content) != true)
                         {
                             indices.Remove(q);
                         }
@@ -306,7 +304,7 @@ namespace LANBENOR.DataCenter
                     // children; any other entry stays a top node with its default children.
                     if (Enum.TryParse(item.Display, out FunctionType indicatorKlineType))
                     {
-                        var children = AllFunctions.Where(p => p.TopGroupType == indicatorKlineType.ToString());
+                        var children = AllFunctions.Where(p => p.GroupType == indicatorKlineType.ToString());
                         item.Children = new ObservableCollection<MIndexTreeNodeModel>(children.ToNodeList<MIndexTreeNodeModel>());
                     }
                     item.IsTopNode = true;

@@ -299,6 +299,20 @@ namespace LANBENOR.DataCenter
         //-------------------------活动-------------------------------
         public const string NEW_USER_GIFT = "activities/firstAct/receive";
 
+        //-------------------------消息中心-------------------------------
+        public const string MSG_CLASS_LIST = "message/getMsgClassList";
+        public const string MSG_LIST_BY_USERID_AND_CLASSID = "message/getMsgListByUserIdAndClassId";
+        public const string MSG_CLEAR = "message/clear";
+
+        //-------------------------涨停复盘-------------------------------
+        public const string DAILY_LIMIT_REVIEW_KLINE = "market/dailyLimitReview/kline";
+        public const string DAILY_LIMIT_REVIEW_TREND = "market/dailyLimitReview/trend";
+        public const string INFORMATION_MINE_KLINE = "info/informationMineKline";
+
+        //-------------------------智能选股-------------------------------
+        public const string STOCK_SELECTION_CONDITIONS = "stockSelection/getStockSelectionConditions";
+        public const string STOCK_SELECTIONS = "stockSelection/getStockSelections";
+
     }
 
 }

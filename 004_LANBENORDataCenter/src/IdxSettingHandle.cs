@@ -366,9 +366,9 @@ namespace LANBENOR.DataCenter
                     {
                         indexInfo?.Params?.ForEach(s =>
                         {
-                            // Only parameters marked Show get a default entry. Their double bounds
+                            // Only enabled parameters get a default entry. Their double bounds
                             // and default are cast to int, which drops any fraction.
-                            if (s.Show)
+                            if (s.IsEnable)
                             {
                                 IndexSettingModel setMod = new IndexSettingModel()
                                 {

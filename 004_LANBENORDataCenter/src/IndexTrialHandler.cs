@@ -134,13 +134,13 @@ namespace LANBENOR.DataCenter
         {
             DataCenterContext.Get<IProductTrialService>().GetPorductTrialInfo(productCode, res =>
             {
-                if (res != null && res.IsSucceed())
+                if (res != null && res.success)
                 {
                     var info = res.data;
                     Predicate<ProductTrialInfo> predicateResult = e => e.productCode == productCode;
-                    // A product with no remaining days or with status 3 is dropped, so every
+                    // A product whose trial the server marks unavailable is dropped, so every
                     // lookup below treats it as not in trial.
-                    if (info.remainDay <= 0 || info.status == 3)
+                    if (!info.available)
                     {
                         ListProductTrialedInfo.RemoveAll(predicateResult);
                     }
@@ -199,7 +199,7 @@ namespace LANBENOR.DataCenter
             {
                 if (resClient != null)
                 {
-                    if (resClient.IsSucceed())
+                    if (resClient.success)
                     {
                         UpdateTrialInfo(signalId, true);
                     }
@@ -335,7 +335,7 @@ namespace LANBENOR.DataCenter
                 {
                     // Each name gets a leading comma and the first one is removed below, so
                     // "A","B" gives "A,B"; no records gives an empty string.
-                    sb.Append($",{e.stockName}");
+                    sb.Append($",{e.secName}");
                 });
                 if (sb.Length > 0) sb.Remove(0, 1);
                 stockNameList = sb.ToString();

@@ -138,13 +138,13 @@ namespace LANBENOR.DataCenter
             }
             else
             {
-                ret =this.KLPropertiesCache.Where(e => e.KLType >= E_K_LINE_TYPE.Minute1 && e.KLType <= E_K_LINE_TYPE.FenBi).ToList();
+                ret =this.KLPropertiesCache.Where(e => e.KLType != E_K_LINE_TYPE.BigKLine).ToList();
                 if (klType != E_K_LINE_TYPE.FenShi)
                 {
                     // Only big-chart entries of the current signal group are added, and only for
                     // minute-to-month types, never for the intraday chart.
                     var temp = this.KLPropertiesCache.Where(e => e.KLType == E_K_LINE_TYPE.BigKLine&&e.ZhanfaName==zhanfaName);
-                    if (klType >= E_K_LINE_TYPE.Minute1 && klType <= E_K_LINE_TYPE.Month)
+                    if (klType >= E_K_LINE_TYPE.E_KLT_5_MIN && klType <= E_K_LINE_TYPE.E_KLT_SEASON)
                     {
                         ret.AddRange(temp);
                     }

@@ -266,9 +266,9 @@ KLPropertyEnum propertyName,
             this.Update_KLPropertiesCache();
             foreach (var kv in this.klSettingsManagers)
             {
-                // Each manager only gets the rows whose Key matches its own, and a manager with no
+                // Each manager only gets the rows whose window name matches its key, and a manager with no
                 // stored rows is given an empty list.
-                var properties = this.kLPropertiesCache.Where(p => p.Key == kv.Key).ToList();
+                var properties = this.kLPropertiesCache.Where(p => p.WindowInstanceName == kv.Key).ToList();
                 kv.Value.InitData(properties);
             }
         }
@@ -316,7 +316,7 @@ KLPropertyEnum propertyName,
         private IKLSettingsManager GenKLSettingsManager(string key)
         {
             IKLSettingsManager klSettingsManager = null;
-            var subPropertyModels = this.kLPropertiesCache.Where(p => p.Key == key).ToList();
+            var subPropertyModels = this.kLPropertiesCache.Where(p => p.WindowInstanceName == key).ToList();
             // The global key gets its own manager type, and every other key gets the default type.
             if( key == KLSettingsFactory.KLINE_GLOBAL_SETTINGS_INSNTANCE_NAME)
             {

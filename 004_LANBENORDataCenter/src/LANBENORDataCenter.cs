@@ -1,6 +1,6 @@
 using LANBENOR.Model;
 using LANBENOR.Utility;
-using LANBENOR.Utility.LoggerHelper;
+using static LANBENOR.Utility.LoggerHelper;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -206,7 +206,7 @@ namespace LANBENOR.DataCenter
 
         private void InitSingleData()
         {
-            ThreadUtility.InterLockedHandled(InitSingleData_Async, iSetIsRunned);
+            ThreadUtility.InterLockedHandled(InitSingleData_Async, ref iSetIsRunned);
         }
 
         /// <summary>
@@ -225,15 +225,15 @@ namespace LANBENOR.DataCenter
             {
                 // A failed response, or one with no data or no list, is dropped silently. Nothing
                 // is stored and no one is notified.
-                if (rsp.IsSuccess && rsp.Data != null && rsp.Data.lstWidthIndicatorValue != null)
+                if (rsp.ErrorCode == 0 && rsp.Data != null && rsp.Data.vWidthIndicatorVlaue != null)
                 {
                     Dictionary<E_K_LINE_TYPE, List<WidthIndicatorVlaue>> value = new Dictionary<E_K_LINE_TYPE, List<WidthIndicatorVlaue>>();
-                    value.Add((E_K_LINE_TYPE)rsp.Data.iKlineTpe, rsp.Data.lstWidthIndicatorValue);
+                    value.Add((E_K_LINE_TYPE)rsp.Data.iKlineType, rsp.Data.vWidthIndicatorVlaue);
                     // The key comes from the response's own code and K-line type, not from the
                     // request.
                     widthValues.AddOrUpdate(rsp.Data.sDtSecCode, value, (x, y) =>
                     {
-                        y.AddOrUpdate((E_K_LINE_TYPE)rsp.Data.iKlineTpe, rsp.Data.lstWidthIndicatorValue, (x1, y1) => { return rsp.Data.lstWidthIndicatorValue; });
+                        y.AddOrUpdate((E_K_LINE_TYPE)rsp.Data.iKlineType, rsp.Data.vWidthIndicatorVlaue, (x1, y1) => { return rsp.Data.vWidthIndicatorVlaue; });
                         return y;
                     });
 
@@ -265,13 +265,13 @@ namespace LANBENOR.DataCenter
 
             DataCenterContext.Get<LANBENOR.DataCenter.Service.IQuoteService>().GetWidthIndicator(Request, (rsp) =>
             {
-                if (rsp.IsSuccess && rsp.Data != null && rsp.Data.lstWidthIndicatorValue != null)
+                if (rsp.ErrorCode == 0 && rsp.Data != null && rsp.Data.vWidthIndicatorVlaue != null)
                 {
                     Dictionary<E_K_LINE_TYPE, List<WidthIndicatorVlaue>> value = new Dictionary<E_K_LINE_TYPE, List<WidthIndicatorVlaue>>();
-                    value.Add((E_K_LINE_TYPE)rsp.Data.iKlineTpe, rsp.Data.lstWidthIndicatorValue);
+                    value.Add((E_K_LINE_TYPE)rsp.Data.iKlineType, rsp.Data.vWidthIndicatorVlaue);
                     widthValues.AddOrUpdate(rsp.Data.sDtSecCode, value, (x, y) =>
                     {
-                        y.AddOrUpdate((E_K_LINE_TYPE)rsp.Data.iKlineTpe, rsp.Data.lstWidthIndicatorValue, (x1, y1) => { return rsp.Data.lstWidthIndicatorValue; });
+                        y.AddOrUpdate((E_K_LINE_TYPE)rsp.Data.iKlineType, rsp.Data.vWidthIndicatorVlaue, (x1, y1) => { return rsp.Data.vWidthIndicatorVlaue; });
                         return y;
                     });
                     if (action != null)

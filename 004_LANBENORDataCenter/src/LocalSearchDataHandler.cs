@@ -56,7 +56,7 @@ namespace LANBENOR.DataCenter
                        // Codes are matched exactly against the table snapshot read before the
                        // request. A code that appears twice in vStockList but is absent from the
                        // table is queued for insert twice.
-                       var tCodeInfo = dbList.FirstOrDefault(item => item.Code == x.strcode);
+                       var tCodeInfo = dbList.FirstOrDefault(item => item.sCode == x.sCode);
                        if (tCodeInfo != null)
                        {
                            tCodeInfo.UpdateTable(x);
@@ -528,7 +528,7 @@ namespace LANBENOR.DataCenter
                 keyres = "0";
             }
             //优先级排序
-            StringBuilder stringBuilder = new StringBuilder(" Union select * from (");
+            StringBuilder stringBuilder = new StringBuilder(" select * from (");
             stringBuilder.Append( @" SELECT *,((CASE  WHEN StockCodeIndex =" );
             stringBuilder.Append(" '"+ keyres + "'" + @" THEN 4 ELSE 0 END)");
             stringBuilder.Append(@"+ (CASE  WHEN StockSpellCodeIndex =" + " '" + keyres + "'" + @" THEN 4 ELSE 0 END))As Sequence");

@@ -2,7 +2,6 @@ using LANBENOR.Core.CustomSockets;
 using LANBENOR.DataCenter.Service;
 using LANBENOR.Model;
 using LANBENOR.Utility;
-using LANBENOR.Utility.Utility;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;

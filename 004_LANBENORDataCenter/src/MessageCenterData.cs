@@ -6,7 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using LANBENOR.DataCenter.Service;
-using LANBENOR.Utility.SQLiteManager;
+using static LANBENOR.Utility.SQLiteManager;
 
 namespace LANBENOR.DataCenter
 {
@@ -129,7 +129,7 @@ namespace LANBENOR.DataCenter
             }
             DataCenterContext.Get<IHttpMessageCenter>().Clear(data, e =>
             {
-                callBack(e.Data);
+                callBack(e.data);
             });
 
         }
@@ -276,16 +276,16 @@ namespace LANBENOR.DataCenter
                     {
                         myMessageList.ForEach(obj =>
                         {
-                            var model = e.Data.FirstOrDefault(t => t.classId == obj.ClassId);
+                            var model = e.data.FirstOrDefault(t => t.classId == obj.ClassId);
                             if (model != null)
                             {
-                                obj.Time = model.lastPushTime;
-                                obj.Name = model.displayName;
+                                obj.Time = model.pushTime?.ToString();
+                                obj.ClassName = model.className;
                             }
                         });
                         DataCenterContext.Get<IAppUserLocalDataService>().UpdateTable<TMessageCenter>(myMessageList);
                     }
-                    callBack(e.Data);
+                    callBack(e.data);
                 }
                    );
             }
@@ -317,9 +317,9 @@ namespace LANBENOR.DataCenter
 
             DataCenterContext.Get<IHttpMessageCenter>().GetMsgListByUserIdAndClassId(data, myMessageList =>
             {
-                if (myMessageList.Data.list != null)
+                if (myMessageList.data.list != null)
                 {
-                    myMessageList.Data.list.ForEach(obj =>
+                    myMessageList.data.list.ForEach(obj =>
                     {
                         if (!string.IsNullOrWhiteSpace(obj.data))
                         {
@@ -329,18 +329,18 @@ namespace LANBENOR.DataCenter
                             }
                             catch (Exception e)
                             {
-                                Logger.Print("ERROR:" + e.StackTrace);
+                                LoggerHelper.Logger.Error("ERROR:" + e.StackTrace);
                             }
                         }
                         else
                         {
                             // An empty payload is replaced by a SecNotify placeholder, so the list
                             // still shows a detail model.
-                            obj.model_2 = new SecNotify { id = "data为空！" };
+                            obj.model_2 = new SecNotify { sNotifyMsg = "data为空！" };
                         }
                     });
                 }
-                callBack(myMessageList.Data);
+                callBack(myMessageList.data);
             });
         }
 

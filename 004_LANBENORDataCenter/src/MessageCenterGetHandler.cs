@@ -28,7 +28,22 @@ namespace LANBENOR.DataCenter
         /// <summary>
         /// 结束集合竞价
         /// </summary>
-        EndCallAuction = 4
+        EndCallAuction = 4,
+
+        /// <summary>
+        /// 收盘（Close 的另一写法）
+        /// </summary>
+        Closed = Close,
+
+        /// <summary>
+        /// 停市
+        /// </summary>
+        ShutDown = 5,
+
+        /// <summary>
+        /// 板块开盘前
+        /// </summary>
+        BK_OpenBefore = 6
     }
 
     /// <summary>
@@ -55,6 +70,21 @@ namespace LANBENOR.DataCenter
         /// <summary>
         /// 重连刷新
         /// </summary>
-        Reconnected = 3
+        Reconnected = 3,
+
+        /// <summary>
+        /// 请求返回的刷新（Refresh 的另一写法）
+        /// </summary>
+        Requested = Refresh,
+
+        /// <summary>
+        /// 初始化数据
+        /// </summary>
+        InitData = 4,
+
+        /// <summary>
+        /// 消息数达到上限
+        /// </summary>
+        MaxMsg = 5
     }
 }

@@ -1560,6 +1560,12 @@ namespace LANBENOR.DataCenter
 
 
 
+        // Service implementations (M-Z)
+        /// <summary>
+        /// 短线精灵
+        /// </summary>
+        public const string GET_SHORT_WIZARD_ITEMS = "getShortWizardItems";
+
     }
 
 

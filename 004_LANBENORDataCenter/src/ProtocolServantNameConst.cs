@@ -620,9 +620,20 @@ namespace LANBENOR.DataCenter
 
         public const string STATINFOSERVER = "statinfo";
 
+        /// <summary>
+        /// 龙虎榜与游资（ILHBService）
+        /// </summary>
+        public const string LHB = "lhb";
 
 
 
+
+
+        // Service implementations (M-Z)
+        /// <summary>
+        /// 外部自选股, the name the qcube request types carry (sQCube_CONST).
+        /// </summary>
+        public const string QCUBE = "qcube";
 
     }
 

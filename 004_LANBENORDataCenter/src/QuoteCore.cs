@@ -93,7 +93,7 @@ namespace LANBENOR.DataCenter
         /// </summary>
         public static bool NeedTimerQuote(string stockCode)
         {
-            var market = stockCode.GetMarketType();
+            var market = ComponetConvert.GetMarketType(stockCode);
             switch (market)
             {
                 case E_MARKET_TYPE.E_MARKET_HK:
@@ -329,9 +329,8 @@ namespace LANBENOR.DataCenter
         }
         private static void DoCheckDynLevel2()
         {
-            // timerIndex is passed by value and never changed here, so every tick passes the same
-            // value to the interlocked guard.
-            ThreadUtility.InterLockedHandled(SendDynLevel2, timerIndex);
+            // timerIndex is held while a send runs, so overlapping ticks skip.
+            ThreadUtility.InterLockedHandled(SendDynLevel2, ref timerIndex);
         }
         
 
@@ -850,7 +849,7 @@ namespace LANBENOR.DataCenter
         }
         public static bool IsKCType(string secCode)
         {
-            return QuoteCore.IsKCType(secCode.GetMarketType(), secCode.GetSecType(), secCode);
+            return QuoteCore.IsKCType(ComponetConvert.GetMarketType(secCode), ComponetConvert.GetSecType(secCode), secCode);
         }
         /// <summary>
         /// 是否是创业板
@@ -1014,11 +1013,7 @@ namespace LANBENOR.DataCenter
         {
             //重新动态订阅
             CheckDynLevel2(null);
-            //修正Tcp/Udp Socket的连接
-            if (SocketFactory.QuoteSocket == SocketFactory.QuoteUSocket)
-                SocketFactory.QuoteUSocket.Connect(false);
-            if (SocketFactory.SubscribeSocket == SocketFactory.SubscribeUSocket)
-                SocketFactory.SubscribeUSocket.Connect(false);
+            // Each role has a single TCP socket in SocketFactory, so there is no Tcp/Udp pair to correct.
         }
 
         /// <summary>
@@ -1028,11 +1023,7 @@ namespace LANBENOR.DataCenter
         {
             //关闭动态订阅
             CheckUnDynLevel2(null);
-            //修正Tcp/Udp Socket的连接
-            if (SocketFactory.QuoteSocket == SocketFactory.QuoteUSocket)
-                SocketFactory.QuoteTSocket.Connect(false);
-            if (SocketFactory.SubscribeSocket == SocketFactory.SubscribeUSocket)
-                SocketFactory.SubscribeTSocket.Connect(false);
+            // Each role has a single TCP socket in SocketFactory, so there is no Tcp/Udp pair to correct.
         }
 
         /// <summary>
@@ -1043,25 +1034,14 @@ namespace LANBENOR.DataCenter
             // The timer can fire after the last code was removed, so an empty set sends nothing.
             if (dynLevel2.Keys.Count == 0)
                 return;
-            var stocks = new JceStockIDVecParam();
-            stocks.VStock = new List<SecCellCode>();
+            var stocks = new QuoteReq();
+            stocks.vDtSecCode = new List<string>();
             dynLevel2.Keys.ForEach(s =>
             {
-                stocks.VStock.Add(new SecCellCode(s));
+                stocks.vDtSecCode.Add(s);
             });
-            BizParam bizParam = new BizParam();
-            bizParam.Add(Const.PARAMS, stocks);
-            // The request tag is pinned only for the duration of Send and freed in finally, so the
-            // socket layer must copy or finish with the pointer before Send returns.
-            GCHandle userDataHandle = GCHandle.Alloc(Guid.NewGuid().ToString(), GCHandleType.Pinned);
-            try
-            {
-                SocketFactory.L2QuoteSocket.Send(bizParam, TarsFunctionNames.S_DYN_LEVEL2, GCHandle.ToIntPtr(userDataHandle));
-            }
-            finally
-            {
-                userDataHandle.Free();
-            }
+            // Sent on the L2 quote socket without waiting; the Level-2 data arrives as pushes there.
+            new L2QuoteRequest<QuoteReq, QuoteRsp>(ProtocolServantNameConst.QUOTE, TarsFunctionNames.S_DYN_LEVEL2).SendAsync(stocks, null);
         }
     }
 }

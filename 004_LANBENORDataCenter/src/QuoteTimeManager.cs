@@ -154,9 +154,9 @@ namespace LANBENOR.DataCenter
         /// <returns></returns>
         public bool CheckInCallauctionTime(int time, E_MARKET_TYPE marketType = E_MARKET_TYPE.MARKET_TYPE_SH)
         {
-            // Only auction windows (TimeType_AT) of the given market are checked, each as a
+            // Only auction windows (E_TTT_CALLAUCTION) of the given market are checked, each as a
             // half-open range: open included, close excluded.
-            var YesterdayMarketTimes = TradingTimes?.Where(e => e.MarketType == marketType && e.TimeType == TimeType.TimeType_AT);
+            var YesterdayMarketTimes = TradingTimes?.Where(e => e.MarketType == marketType && e.TradingTimeType == E_TRADING_TIME_TYPE.E_TTT_CALLAUCTION);
             if (YesterdayMarketTimes == null)
             {
                 LoggerHelper.Logger.Error("null market times,check it !!!");
@@ -185,7 +185,7 @@ namespace LANBENOR.DataCenter
         /// <returns></returns>
         public bool CheckInTradingTime(int time, E_MARKET_TYPE marketType = E_MARKET_TYPE.MARKET_TYPE_SH, string secCode = null, bool addDelayTime = true)
         {
-            var YesterdayMarketTimes = TradingTimes?.Where(t => t.MarketType == marketType && t.TimeType == TimeType.TimeType_OE);
+            var YesterdayMarketTimes = TradingTimes?.Where(t => t.MarketType == marketType && t.TradingTimeType == E_TRADING_TIME_TYPE.E_TTT_TRADING);
             if (YesterdayMarketTimes == null)
             {
                 LoggerHelper.Logger.Error("null market times,check it !!!");
@@ -202,7 +202,7 @@ namespace LANBENOR.DataCenter
                 }
             }
             //若品种为科创板 则执行委托时间15：05 - 15：30
-            if (!ObjectExtensions.IsNull(secCode) && QuoteCore.IsKCType(marketType, secCode.GetSecType(), secCode))
+            if (!ObjectExtensions.IsNull(secCode) && QuoteCore.IsKCType(marketType, ComponetConvert.GetSecType(secCode), secCode))
             {
                 //将time转为DateTime，与ServerTime当天的15：05 - 15：30进行比较
                 DateTime yourTime = time.GetDateTime();
@@ -248,9 +248,9 @@ namespace LANBENOR.DataCenter
         public bool CheckInQuoteInitTime(int time, E_MARKET_TYPE marketType = E_MARKET_TYPE.MARKET_TYPE_SH)
         {
             int waittingTime = 15;
-            // The TimeType_QP window is preferred; when present it alone decides, with a window 0
+            // The call-auction window is preferred; when present it alone decides, with a window 0
             // to 15 minutes before open that excludes zero.
-            var marketOpenTimes = TradingTimes?.Where(t => t.MarketType == marketType && t.TimeType == TimeType.TimeType_QP).FirstOrDefault();
+            var marketOpenTimes = TradingTimes?.Where(t => t.MarketType == marketType && t.TradingTimeType == E_TRADING_TIME_TYPE.E_TTT_CALLAUCTION).FirstOrDefault();
             if (marketOpenTimes != null)
             {
                 TimeSpan waitting = marketOpenTimes.OpenTime - ServerTime;
@@ -262,8 +262,8 @@ namespace LANBENOR.DataCenter
                 return false;
             }
 
-            // Fallback when no QP window exists; here zero minutes before open counts as inside.
-            var YesterdayMarketTimes = TradingTimes?.Where(t => t.MarketType == marketType && t.TimeType == TimeType.TimeType_OY).FirstOrDefault();
+            // Fallback when no call-auction window exists; here zero minutes before open counts as inside.
+            var YesterdayMarketTimes = TradingTimes?.Where(t => t.MarketType == marketType && t.TradingTimeType == E_TRADING_TIME_TYPE.E_TTT_TRADING).FirstOrDefault();
             if (YesterdayMarketTimes != null)
             {
                 TimeSpan waitting = YesterdayMarketTimes.OpenTime - ServerTime;

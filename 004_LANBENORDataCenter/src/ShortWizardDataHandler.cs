@@ -233,7 +233,7 @@ namespace LANBENOR.DataCenter
         {
             Events.UnRegister(callback, target);
             // The core subscription is dropped only when the last listener has gone.
-            if (Events.EventCache.Keys.Count == 0)
+            if (Events.Count == 0)
             {
                 ShortWizardCore.Instance.UnsubscribeShortWizard(this, SndCallback);
             }

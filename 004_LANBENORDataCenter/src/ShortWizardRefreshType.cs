@@ -25,6 +25,12 @@ namespace LANBENOR.DataCenter
         /// <summary>
         /// 重连刷新
         /// </summary>
-        Reconnected = 4
+        Reconnected = 4,
+        Initialize = QuoteInit,
+        PushData = Pushed,
+        OnlyNext = 5,
+        RealtimeRefresh = 6,
+        TimeRefresh = 7,
+        UpdateSetting = 8
     }
 }

@@ -72,24 +72,10 @@ namespace LANBENOR.DataCenter
             dict?.Clear();
             items?.ForEach((s) =>
             {
-                // Items whose Market is "-1" are left out; any other Market must parse as an int
-                // or int.Parse throws.
-                if (s.Market.Equals("-1"))
-                {
-                    return;
-                }
-
-                string code = s.Code;
-                // The indexer lets a later duplicate Code overwrite an earlier one.
-                dict[code] = new MUnivereSignal()
-                {
-                    Code = code,
-                    Name = s.Name,
-                    Market = int.Parse(s.Market),
-                    MTSignal = s.bullBearSignal,
-                    CreateTime = s.CreateTime,
-                    MarketCreateTime = s.MarketCreateTime,
-                };
+                string code = s.sSecCode;
+                // The indexer lets a later duplicate code overwrite an earlier one.
+                dict[code] = new MUnivereSignal();
+                dict[code].SetData(s);
             });
 
             OnMTStockPoolUpdated?.Invoke(mtStockPoolList);
@@ -99,7 +85,7 @@ namespace LANBENOR.DataCenter
         {
             // Both timers pass the same flag field, so the trend and policy polls share one guard
             // value.
-            ThreadUtility.InterLockedHandled(MtSignalReq, flag);
+            ThreadUtility.InterLockedHandled(MtSignalReq, ref flag);
         }
 
         #endregion
@@ -138,7 +124,7 @@ namespace LANBENOR.DataCenter
         /// </summary>
         private void MtkTimeoutFn()
         {
-            ThreadUtility.InterLockedHandled(MtkSignalReq, flag);
+            ThreadUtility.InterLockedHandled(MtkSignalReq, ref flag);
         }
 
         /// <summary>
@@ -161,21 +147,9 @@ namespace LANBENOR.DataCenter
             dict?.Clear();
             items?.ForEach((s) =>
             {
-                if (s.Market.Equals("-1"))
-                {
-                    return;
-                }
-
-                string code = s.Code;
-                dict[code] = new MUnivereSignal()
-                {
-                    Code = code,
-                    Name = s.Name,
-                    Market = int.Parse(s.Market),
-                    MTKSignal = s.SignalType,
-                    CreateTime = s.CreateTime,
-                    MarketCreateTime = s.MarketCreateTime,
-                };
+                string code = s.sSecCode;
+                dict[code] = new MUnivereSignal();
+                dict[code].SetData(s);
             });
 
             if (invokeUpdate)

@@ -96,11 +96,10 @@ namespace LANBENOR.DataCenter
         {
             StockStrategyInfo ssi = null;
             List<StockStrategyInfo> lstssi = GetStockStrategyInfos(secCode);
-            // A non-numeric StrategyId makes Convert.ToInt32 throw; an id with no match falls back
-            // to the first strategy.
+            // An id with no match falls back to the first strategy.
             if (!string.IsNullOrEmpty(StrategyId))
             {
-                ssi = lstssi?.FirstOrDefault(p => p.iStrategyId == Convert.ToInt32(StrategyId));
+                ssi = lstssi?.FirstOrDefault(p => p.sStrategyId == StrategyId);
                 if (ssi == null)
                 {
                     ssi = lstssi?.FirstOrDefault();
@@ -289,7 +288,7 @@ namespace LANBENOR.DataCenter
             {
                 var req = new StockQueryReq { vStockCode = new List<string> { quote.SecCode } };
                 var stockCloudStrategy = DataCenterContext.Get<IStockCloudStrategy>();
-                stockCloudStrategy.stockCloudParamKDJQuery(req, (StockCloudParamKDJRsp stockCloudParamKDJRsp) => {
+                stockCloudStrategy.stockCloudParamKDJQuery(req, (Response<StockCloudParamKDJRsp> stockCloudParamKDJRsp) => {
                     if (req.vStockCode.Contains(quote.SecCode))
                     {
                         if (stockCloudParamKDJRsp != null && stockCloudParamKDJRsp.ErrorCode == 0 && stockCloudParamKDJRsp.Data != null)
@@ -308,7 +307,7 @@ namespace LANBENOR.DataCenter
             {
                 var req = new StockQueryReq { vStockCode = new List<string> { quote.SecCode } };
                 var stockCloudStrategy = DataCenterContext.Get<IStockCloudStrategy>();
-                stockCloudStrategy.stockCloudParamMACDQuery(req, (StockCloudParamMACDRsp stockCloudParamMACDRsp) => {
+                stockCloudStrategy.stockCloudParamMACDQuery(req, (Response<StockCloudParamMACDRsp> stockCloudParamMACDRsp) => {
                     if (req.vStockCode.Contains(quote.SecCode))
                     {
                         if (stockCloudParamMACDRsp != null && stockCloudParamMACDRsp.ErrorCode == 0 && stockCloudParamMACDRsp.Data != null)

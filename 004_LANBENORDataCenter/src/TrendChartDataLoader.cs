@@ -480,7 +480,7 @@ namespace LANBENOR.DataCenter
             }
             else
             {
-                CurrentQuote = QuoteCore.GetQuote(StockCode, forceRestortion: false);
+                CurrentQuote = QuoteCore.GetQuote(StockCode, withOutCache: false);
                 if (CurrentQuote != null)
                 {
                     lastClose = CurrentQuote.fClose;
@@ -738,7 +738,7 @@ namespace LANBENOR.DataCenter
                 this.UpdateStockItem(newItem, newItem, secQuote, true);
                 //更新缓存数据，同时新增或者更新行情数据集合竞价数据tick数据包主要用于更新本地缓存，成交量为当前时间段的总量，成交额为总成交额
                 this.TryUpdateCache(this._callAuctionSource, newItem, ref isNew);
-                var args = new ChartDataLoadEventArgs(newItem, this.StockCode, this.LineType, isNew ? KlineUpdataType.New : KlineUpdataType.Updata, secQuote, isCallAuctionData: true);
+                var args = new ChartDataLoadEventArgs(newItem, this.StockCode, this.LineType, isNew ? KlineUpdataType.New : KlineUpdataType.Updata, secQuote, isCallAuction: true);
                 this._quoteUpdated?.Invoke(this, args);
                 
             }
@@ -765,7 +765,7 @@ namespace LANBENOR.DataCenter
                 if (newItem.Date.Minute == 30 && this._needCompleteCallAuction)
                 {
                     LoggerHelper.Logger.Info(LogStockInfoStr + "==========触发补齐集合竞价，集合竞价数据：" + _trendData930);
-                    var args = new ChartDataLoadEventArgs(_trendData930, this.StockCode, this.LineType, outReputDataFlag ? KlineUpdataType.New : KlineUpdataType.Updata, secQuote, isCallAuctionData: false);
+                    var args = new ChartDataLoadEventArgs(_trendData930, this.StockCode, this.LineType, outReputDataFlag ? KlineUpdataType.New : KlineUpdataType.Updata, secQuote, isCallAuction: false);
                     this._quoteUpdated?.Invoke(this, args);
 
                     _trendData930 = null;
@@ -802,7 +802,7 @@ namespace LANBENOR.DataCenter
 
             if (_trendData930 != null)
             {
-                var args = new ChartDataLoadEventArgs(_trendData930, this.StockCode, this.LineType, KlineUpdataType.Updata, secQuote, isCallAuctionData: false);
+                var args = new ChartDataLoadEventArgs(_trendData930, this.StockCode, this.LineType, KlineUpdataType.Updata, secQuote, isCallAuction: false);
                 this._quoteUpdated?.Invoke(this, args);
                 LoggerHelper.Logger.Info(LogStockInfoStr + "==========补齐集合竞价30分数据完成");
 
@@ -842,7 +842,7 @@ namespace LANBENOR.DataCenter
             ThreadUtility.InterLockedHandled(() =>
             {
                 lastMinItem = this.GetLastStockItem();
-            }, this._isReloading);
+            }, ref this._isReloading);
             // Per-minute volume is computed as a difference from the previous minute, so without a
             // previous minute the quote cannot be used and is dropped.
             if (lastMinItem == null)
@@ -1137,6 +1137,14 @@ namespace LANBENOR.DataCenter
         }
 
         /// <summary>
+        /// The latest minute of the intraday line, or null when none is held.
+        /// </summary>
+        protected StockItem GetLastStockItem()
+        {
+            return this._stockItems.Values.OrderBy(p => p.Date).LastOrDefault();
+        }
+
+        /// <summary>
         /// 获取多日分时数据
         /// </summary>
         /// <param name="eMultiDay">多日数据类型</param>
@@ -1236,7 +1244,7 @@ namespace LANBENOR.DataCenter
 
                     if (response != null && response.Data != null && response.Data.vKLineDesc.IsNotNull())
                     {
-                        this.SetMultiTrendDates(response.Data.vKLineDesc.OrderBy(x => x.date).Select(x => x.date.ToString()).ToList());
+                        this.SetMultiTrendDates(response.Data.vKLineDesc.OrderBy(x => x.lYmd).Select(x => x.lYmd.ToString()).ToList());
                     }
                 }
             }
@@ -1367,9 +1375,8 @@ namespace LANBENOR.DataCenter
         {
             if (e != null && e.Data != null && e.Data.vKLineDesc.IsNotNull())
             {
-                // The async result is ordered by iTradeDate, while the sync path orders by date.
-                // Both store the dates as strings.
-                this.SetMultiTrendDates(e.Data.vKLineDesc.OrderBy(x => x.iTradeDate).Select(x => x.date.ToString()).ToList());
+                // Both paths store the yyyymmdd dates as strings.
+                this.SetMultiTrendDates(e.Data.vKLineDesc.OrderBy(x => x.lYmd).Select(x => x.lYmd.ToString()).ToList());
             }
         }
         #endregion

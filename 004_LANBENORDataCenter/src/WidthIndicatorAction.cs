@@ -29,6 +29,16 @@ namespace LANBENOR.DataCenter
         /// 宽度全中
         /// </summary>
         [EnumRemark("宽度全中")]
-        Z_ZS = 4
+        Z_ZS = 4,
+
+        /// <summary>
+        /// 最新回调低点
+        /// </summary>
+        ZuiXinHuiTiaoDiD = 5,
+
+        /// <summary>
+        /// 涨跌提示
+        /// </summary>
+        NotifyUpDown = 6
     }
 }

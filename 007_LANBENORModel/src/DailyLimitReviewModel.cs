@@ -15,12 +15,20 @@ namespace LANBENOR.Model
         /// <summary>
         /// 真实数据
         /// </summary>
-        public ResultData data { get; set; }
+        public List<DailyLimitReviewItem> data { get; set; }
 
         /// <summary>
         /// 承接返回消息
         /// </summary>
         public string msg { get; set; }
+
+        /// <summary>
+        /// 由接口返回的 JSON 文本解析出模型
+        /// </summary>
+        public DailyLimitReviewModel PareseModel(string json)
+        {
+            return Newtonsoft.Json.JsonConvert.DeserializeObject<DailyLimitReviewModel>(json);
+        }
     }
 
     /// <summary>

@@ -31,6 +31,8 @@ namespace LANBENOR.Model
 
         void SetStoredValue();
 
+        void NotifyUpdate();
+
         string WindowInstanceName { get; }
 
         KLMarketTypeEnum L1MarketType { get; }

@@ -69,6 +69,66 @@ namespace LANBENOR.Model
         /// <summary>
         /// 请所有列表
         /// </summary>
-        E_ALL = 999
+        E_ALL = 999,
+        // Other spellings used by the data center (same values).
+        None = E_KLT_DEFULAT,
+        k5Min = E_KLT_5_MIN,
+        K_5MIN = E_KLT_5_MIN,
+        E_K_LINE_5_MINUTE = E_KLT_5_MIN,
+        K_15MIN = E_KLT_15_MIN,
+        E_K_LINE_15_MINUTE = E_KLT_15_MIN,
+        K_30MIN = E_KLT_30_MIN,
+        E_K_LINE_30_MINUTE = E_KLT_30_MIN,
+        K_60MIN = E_KLT_60_MIN,
+        E_K_LINE_HOUR = E_KLT_60_MIN,
+        Day = E_KLT_DAY,
+        DAY = E_KLT_DAY,
+        K_DAY = E_KLT_DAY,
+        k1Day = E_KLT_DAY,
+        E_KLT_DAYK = E_KLT_DAY,
+        E_K_LINE_DAY = E_KLT_DAY,
+        E_K_LINE_TYPE_DAY = E_KLT_DAY,
+        E_TYPE_DAY = E_KLT_DAY,
+        K_WEEK = E_KLT_WEEK,
+        E_K_LINE_WEEK = E_KLT_WEEK,
+        E_K_LINE_TYPE_WEEK = E_KLT_WEEK,
+        Month = E_KLT_MONTH,
+        E_K_LINE_MONTH = E_KLT_MONTH,
+        E_K_LINE_TYPE_MONTH = E_KLT_MONTH,
+        Minute1 = E_KLT_1_MIN,
+        K_1MIN = E_KLT_1_MIN,
+        E_K_LINE_MINUTE = E_KLT_1_MIN,
+        E_K_LINE_YEAR = E_KLT_YEAR,
+        E_K_LINE_TYPE_YEAR = E_KLT_YEAR,
+        E_K_LINE_QUARTER = E_KLT_SEASON,
+        E_K_LINE_TYPE_QUAR = E_KLT_SEASON,
+        FenShi = E_TREND,
+        K_REAL = E_TREND,
+        E_K_LINE_TYPE_TREND_DAY = E_TREND,
+        All = E_ALL,
+        // Periods and chart kinds this enum had no member for (client-side values, outside the wire's 0-9).
+        K_2MIN = 100,
+        K_3MIN = 101,
+        K_10MIN = 102,
+        /// <summary>
+        /// 自定义周期 (stands for the fixed periods of an indicator's settings)
+        /// </summary>
+        K_CUSTOM = 103,
+        /// <summary>
+        /// 多日分时: the intraday line over the week, month, quarter and year
+        /// </summary>
+        E_K_LINE_TYPE_TREND_WEEK = 104,
+        E_K_LINE_TYPE_TREND_MONTH = 105,
+        E_K_LINE_TYPE_TREND_QUAR = 106,
+        E_K_LINE_TYPE_TREND_YEAR = 107,
+        /// <summary>
+        /// 分笔
+        /// </summary>
+        FenBi = 108,
+        K_TICK = FenBi,
+        /// <summary>
+        /// 大K线图
+        /// </summary>
+        BigKLine = 1000
     }
 }

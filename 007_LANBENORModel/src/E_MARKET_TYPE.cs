@@ -44,6 +44,25 @@ namespace LANBENOR.Model
         E_MT_OIL = 43,//石油
         E_MT_TB = 47,//国债
         E_MT_CNY = 48,//B股
-        E_MT_TWN = 98//台湾证券
+        E_MT_TWN = 98,//台湾证券
+        // Other spellings (same values).
+        SH = E_MT_SH,
+        E_MARKET_SH = E_MT_SH,
+        MARKET_TYPE_SH = E_MT_SH,
+        E_MARKET_TYPE_SH = E_MT_SH,
+        MARKET_SSE = E_MT_SH,
+        A_share = E_MT_SH,
+        E_MARKET_SZ = E_MT_SZ,
+        MARKET_TYPE_SZ = E_MT_SZ,
+        MARKET_SZSE = E_MT_SZ,
+        MARKET_NONE = E_MT_NO,
+        COMMON = E_MT_NO,
+        E_MARKET_HK = E_MT_HK,
+        // Markets this enum had no member for (outside the two-digit codes).
+        E_MARKET_HKF = 100,
+        E_MARKET_US = 101,
+        E_MARKET_US_PINK = 102,
+        E_MARKET_US_BB = 103,
+        E_MARKET_US_NQMP = 104
     }
 }

@@ -28,6 +28,9 @@ namespace LANBENOR.Model
         //九天
         E_MULTI_Nine = 9,
         //十天
-        E_MULTI_Ten = 10
+        E_MULTI_Ten = 10,
+        E_MULTI_DAY_TIME_NONE = E_MULTI_NONE,
+        ONE_DAY = E_MULTI_ONE,
+        normal_singleday = E_MULTI_ONE
     }
 }

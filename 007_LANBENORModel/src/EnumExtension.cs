@@ -17,14 +17,14 @@ namespace LANBENOR.Model
 				var enumValues = System.Enum.GetValues(enumType);
 				if (enumValues.Length > 0)
 				{
-					foreach (int value in enumValues)
+					foreach (int value in System.Linq.Enumerable.Distinct(System.Linq.Enumerable.Cast<int>(enumValues)))
 					{
 						// The member with value 0 is skipped unless includeDefaultItem is true;
 						// for an enum A=0, B=1 the result holds only B.
 						if (value != 0 || includeDefaultItem)
 						{
-							// When several names share one value, Enum.GetName returns just one of
-							// them, so the list can show duplicates under a single name.
+							// Names sharing one value (aliases) give one item, under the name
+							// Enum.GetName returns.
 							treeDataList.Add(new T { Value = value.ToString(), Display = System.Enum.GetName(enumType, value) });
 						}
 					}

@@ -147,6 +147,7 @@ namespace LANBENOR.Model
         E_BULLBEAR_TR_IND_NET_VOL_AMT_1DAYS,
         E_BULLBEAR_TR_IND_NET_VOL_AMT_3DAYS,
         E_BULLBEAR_TR_IND_NET_VOL_AMT_10DAYS,
+        微笑之旅 = E_BULLBEAR_TR_IND_COMB3,
     }
 
     public enum E_BULLBEAR_TR_SORT_FIELD
@@ -266,6 +267,8 @@ namespace LANBENOR.Model
         E_CDT_WEEK,
         E_CDT_MONTH,
         E_CDT_YEAR,
+        DAY = E_CDT_DAY,
+        INT_DATE = 0,
 
     }
 
@@ -518,6 +521,7 @@ namespace LANBENOR.Model
         /// </summary>
         Show = 0,
         Hidden,
+        涨停板 = Show,
     }
 
     public enum E_DAILY_NEWS_TYPE

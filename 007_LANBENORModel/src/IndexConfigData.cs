@@ -20,6 +20,8 @@ namespace LANBENOR.Model
         /// <summary>
         /// 选股
         /// </summary>
-        SelectStocks = 3
+        SelectStocks = 3,
+        K线图指标 = KLine,
+        分时图指标 = Trend
     }
 }

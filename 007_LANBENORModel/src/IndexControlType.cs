@@ -24,7 +24,12 @@ namespace LANBENOR.Model
         /// <summary>
         /// 打开编辑框
         /// </summary>
-        Open = 4
+        Open = 4,
+        Edit = Update,
+        Remove = Delete,
+        Selected = 5,
+        LayoutChanged = 6,
+        LayoutIndexInitialized = 7
 
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Xml.Serialization;
 
 namespace LANBENOR.Model
@@ -51,6 +52,11 @@ namespace LANBENOR.Model
 
         [XmlAttribute("ParamType")]
         public ParamTypeEnum ParamType { get; set; }
+
+        /// <summary>
+        /// 参数的可选取值
+        /// </summary>
+        public List<NumberUpDownWithName> ParamRet { get; set; }
 
         /// <summary>
         /// 克隆一份 浅拷贝

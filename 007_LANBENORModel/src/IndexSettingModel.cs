@@ -25,6 +25,21 @@ namespace LANBENOR.Model
         /// </summary>
         public string Color { get; set; }
 
+        /// <summary>
+        /// 默认值
+        /// </summary>
+        public int DefaultValue { get; set; }
+
+        /// <summary>
+        /// 最小值
+        /// </summary>
+        public int MinValue { get; set; }
+
+        /// <summary>
+        /// 最大值
+        /// </summary>
+        public int MaxValue { get; set; }
+
         public IndexSettingModel() { }
 
         public IndexSettingModel(string keyName, int keyValue, string color, bool? isEnable = null)

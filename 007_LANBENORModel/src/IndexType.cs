@@ -21,6 +21,11 @@ namespace LANBENOR.Model
         /// <summary>
         /// 条件选股
         /// </summary>
-        Condition = 3
+        Condition = 3,
+        自定义指标 = Custom,
+        /// <summary>
+        /// 函数
+        /// </summary>
+        函数 = 4
     }
 }

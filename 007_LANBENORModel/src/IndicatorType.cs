@@ -24,6 +24,14 @@ namespace LANBENOR.Model
         /// <summary>
         /// 策略
         /// </summary>
-        自定义条件选股 = 4
+        自定义条件选股 = 4,
+        选股指标 = 条件选股,
+        自定义指标 = 自定义技术指标,
+        CustomIndex = 自定义技术指标,
+        AdvancedSearchIndex = 自定义条件选股,
+        /// <summary>
+        /// 自定义函数
+        /// </summary>
+        自定义函数 = 5
     }
 }

@@ -14,6 +14,18 @@ namespace LANBENOR.Model
         [JsonProperty("list")]
         public List<InformationMineItem> list { get; set; }
 
+        /// <summary>
+        /// 创建时间（自1970年起的毫秒）
+        /// </summary>
+        [JsonProperty("gmtCreate")]
+        public long gmtCreate { get; set; }
+
+        /// <summary>
+        /// gmtCreate 换算出的本地时间
+        /// </summary>
+        [JsonIgnore]
+        public System.DateTime girDateTime { get; set; }
+
     }
 
     /// <summary>

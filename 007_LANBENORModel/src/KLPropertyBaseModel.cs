@@ -335,6 +335,19 @@ namespace LANBENOR.Model
         }
 
         /// <summary>
+        /// 属性值更新后通知订阅者
+        /// </summary>
+        public event System.Action<IKLPropertyModel> Updated;
+
+        /// <summary>
+        /// 触发 Updated
+        /// </summary>
+        public void NotifyUpdate()
+        {
+            this.Updated?.Invoke(this);
+        }
+
+        /// <summary>
         /// 克隆自身
         /// </summary>
         /// <returns>返回克隆的对象</returns>

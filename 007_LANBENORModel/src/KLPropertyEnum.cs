@@ -72,6 +72,11 @@ namespace LANBENOR.Model
         /// <summary>
         /// 跳空信息，显示在K线图上方
         /// </summary>
-        GapInfo = 16
+        GapInfo = 16,
+        restoration = Restoration,
+        CallAuctionDisplay = CallAuction,
+        CallAuctionDisplayMultiple = MultipleStocksCallAuction,
+        HandOrAmount = HandOrAmountWay,
+        KLine_FloatingSetting = FloatingSet
     }
 }

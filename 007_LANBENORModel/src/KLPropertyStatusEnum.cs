@@ -20,6 +20,10 @@ namespace LANBENOR.Model
         /// <summary>
         /// 删除
         /// </summary>
-        Deleted
+        Deleted,
+        Normal = Default,
+        Modify = Updated,
+        Add = Added,
+        Delete = Deleted
     }
 }

@@ -28,6 +28,18 @@ namespace LANBENOR.Model
         /// <summary>
         /// 行情接口初始化了
         /// </summary>
-        QuoteInitialized
+        QuoteInitialized,
+        // Other spellings (same values).
+        None = Null,
+        UpdateLast = Update,
+        Updata = Update,
+        AddNew = Add,
+        New = Add,
+        Refresh = RefreshChart,
+        Reset = ReLoad,
+        // Results of the week and month cycle checks.
+        NoNeedUpdate = 6,
+        CurCycle = 7,
+        PreCycle = 8
     }
 }

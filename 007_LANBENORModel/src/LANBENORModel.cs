@@ -151,6 +151,10 @@ namespace LANBENOR.Model
         Forward = 1,
         //后复权
         Back = 2,
+        E_RESTORATION_NONE = None,
+        FORWARD = Forward,
+        BACKWARD = Back,
+        BACKWARD_RESTORATION = Back,
     }
 
     public enum E_RET_CODE
@@ -424,7 +428,18 @@ namespace LANBENOR.Model
         E_ST_KC = 7,        //科创板
         // Other spellings of "not known (yet)" used by SecInfo and GroupSecInfo.
         E_ST_NULL = E_ST_UNKNOWN,
-        E_ST_NO = E_ST_UNKNOWN
+        E_ST_NO = E_ST_UNKNOWN,
+        SECTYPE_NONE = E_ST_UNKNOWN,
+        Stock = E_ST_STOCK,
+        stock = E_ST_STOCK,
+        E_SEC_TYPE_STOCK = E_ST_STOCK,
+        Index = E_ST_INDEX,
+        SECTYPE_I = E_ST_PLATE,
+        SECTYPE_CONCEPT = E_ST_CONC,
+        E_SEC_TYPE_KCB_REDEMPTION = E_ST_KC,
+        // B shares: no member for them here; outside the two-digit type codes.
+        B_SECURITY = 100,
+        B_SECURITY_EXT = 101
     }
 
     public enum E_SET_FEED_LIST_TYPE
@@ -753,6 +768,9 @@ namespace LANBENOR.Model
         E_STOCK_POLICY_SIGNAL_BEAR = 2,
         E_STOCK_POLICY_SIGNAL_CONTINUE_BULL = 3,
         E_STOCK_POLICY_SIGNAL_CONTINUE_BEAR = 4,
+        UP = E_STOCK_POLICY_SIGNAL_BULL,
+        DOWN = E_STOCK_POLICY_SIGNAL_BEAR,
+        MID = 5,
     }
 
     public enum E_STOCK_POLICY_SORT_FIELD

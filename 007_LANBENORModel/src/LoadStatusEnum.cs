@@ -28,6 +28,13 @@ namespace LANBENOR.Model
         /// <summary>
         /// 没有数据了
         /// </summary>
-        LoadedNoData
+        LoadedNoData,
+        // Other spellings (same values).
+        Completed = Loaded,
+        Success = Loaded,
+        Waitting = LoadedPart,
+        Failed = LoadFailed,
+        UnCompleted = NotStart,
+        Unload = NotStart
     }
 }

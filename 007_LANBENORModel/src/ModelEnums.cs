@@ -161,6 +161,11 @@ namespace LANBENOR.Model
         None = 0,
         StoreCallback = 1,
         ResetCallback = 2,
+        NORMAL = None,
+        RESET = ResetCallback,
+        ADD = 3,
+        UPDATE = 4,
+        DELETE = 5,
     }
 
     public enum AppEventType
@@ -242,6 +247,7 @@ namespace LANBENOR.Model
         DXB_JDFJ = 47,
         DXBK_TG = 48,
         SFZF_TZ = 49,
+        profession_partner_pos = 50,
         Null = 999999,
     }
 
@@ -294,6 +300,9 @@ namespace LANBENOR.Model
         E_BT_TS = 9,
         E_BT_ALL = 100,
         UNKNOW = E_BT_NONE,
+        NONE = E_BT_NONE,
+        INDUSTRY = E_BT_HY,
+        BOARD = E_BT_ALL,
     }
 
     /// <summary>
@@ -405,6 +414,8 @@ namespace LANBENOR.Model
         Hide = 0,
         Display = 1,
         AutoHide = 2,
+        Show = Display,
+        GroupShow = AutoHide,
     }
 
     /// <summary>

@@ -165,6 +165,13 @@ namespace LANBENOR.Model
         /// <summary>
         /// 广告位
         /// </summary>
-        Advertisement = 130000
+        Advertisement = 130000,
+        TransactionDetail = PriceTickDetail,
+        /// <summary>
+        /// Settings shared by all modules
+        /// </summary>
+        All = -2,
+        kLine = 3,
+        Other = 140000
     }
 }

@@ -189,7 +189,13 @@ namespace LANBENOR.Model
         /// <summary>
         /// 白天交易数据
         /// </summary>
-        E_TRT_TRADING
+        E_TRT_TRADING,
+        // Other spellings (same values).
+        INT_DATE = E_TRT_NORMAL,
+        TREND_ALL = E_TRT_NORMAL,
+        E_TYPE_DAY_REQ = E_TRT_NORMAL,
+        E_TYPE_MIN_REQ = E_TRT_INCRE,
+        TREND_AUCTION = E_TRT_CALLAUCTION
     };
 
     /// <summary>
@@ -1481,7 +1487,13 @@ namespace LANBENOR.Model
         /// <summary>
         /// Other is 99 so new config types can be added between 17 and 98 without moving it.
         /// </summary>
-        Other = 99
+        Other = 99,
+        CallAuctionDisplay = CallAuction,
+        KLine_FloatingSetting = FloatingDisplayWay,
+        HandOrAmount = HandOrAmountWay,
+        SelfStockHightLight = SelfStockHighLight,
+        TransQueue = 17,
+        Note = 18
     }
 
     public enum HOT_SEARCH_TYPE

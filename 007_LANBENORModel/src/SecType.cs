@@ -21,5 +21,9 @@ namespace LANBENOR.Model
         HK,
         US,
         KC,
+        SEC_A = 13, // 沪深A股
+        SEC_SSE_A = SHA,
+        SEC_SZSE_A = SZA,
+        SEC_INDEX = Index,
     }
 }

@@ -25,6 +25,10 @@ namespace LANBENOR.Model
         /// by the others.
         /// </summary>
         [EnumSignal("趋势宽度", "成交量、宽度蓝短、宽度蓝中、宽度全短、宽度全中", "VOL,趋势线,股性强弱,机构控盘")]
-        TrendWidth = 4
+        TrendWidth = 4,
+        暂无 = None,
+        Default = None,
+        TaiFei = 5,
+        MACD = 6
     }
 }

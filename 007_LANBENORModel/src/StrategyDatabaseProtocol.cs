@@ -193,6 +193,11 @@ namespace LANBENOR.Model
 
         public string sRetMsg { get; set; } = string.Empty;
 
+        /// <summary>
+        /// The holding history as one text of ';'-separated records, at tag 5.
+        /// </summary>
+        public string sRepInfo { get; set; } = string.Empty;
+
         public override void WriteTo(ProtocolEncodeStream es)
         {
             var os = new ProtocolEncodeStream(es);
@@ -200,8 +205,9 @@ namespace LANBENOR.Model
             os.Write(this.sStockCode, 1);
             os.Write(this.vCapitalVal, 2);
             os.Write(this.iRetCode, 3);
-            // The return message takes the last tag, 4, after the return code at 3.
+            // The return message takes tag 4, after the return code at 3.
             os.Write(this.sRetMsg,4);
+            os.Write(this.sRepInfo, 5);
         }
 
         public override void ReadFrom(ProtocolDecodeStream _is)
@@ -211,6 +217,7 @@ namespace LANBENOR.Model
             this.vCapitalVal = _is.Read(this.vCapitalVal, 2, false);
             this.iRetCode = _is.Read(this.iRetCode, 3, false);
             this.sRetMsg = _is.Read(this.sRetMsg, 4, false);
+            this.sRepInfo = _is.Read(this.sRepInfo, 5, false);
         }
 
         public override void Display(StringBuilder _os, int _level)
@@ -221,6 +228,7 @@ namespace LANBENOR.Model
             _ds.Display(this.vCapitalVal, "vCapitalVal");
             _ds.Display(this.iRetCode, "iRetCode");
             _ds.Display(this.sRetMsg, "sRetMsg");
+            _ds.Display(this.sRepInfo, "sRepInfo");
         }
     }
 

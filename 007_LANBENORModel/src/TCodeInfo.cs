@@ -38,10 +38,71 @@ namespace LANBENOR.Model
         public string sFullSpell { get; set; }
 
         /// <summary>
+        /// 检索列：股票代码（不含市场与类型前缀）
+        /// </summary>
+        [SugarColumn(IsNullable = true)]
+        public string StockCodeIndex { get; set; }
+
+        /// <summary>
+        /// 检索列：完整代码
+        /// </summary>
+        [SugarColumn(IsNullable = true)]
+        public string StockSpellCodeIndex { get; set; }
+
+        /// <summary>
+        /// 检索列：拼音简称
+        /// </summary>
+        [SugarColumn(IsNullable = true)]
+        public string StockSpellIndex { get; set; }
+
+        /// <summary>
+        /// 检索列：名称
+        /// </summary>
+        [SugarColumn(IsNullable = true)]
+        public string StockNameIndex { get; set; }
+
+        /// <summary>
+        /// 检索列：拼音全拼
+        /// </summary>
+        [SugarColumn(IsNullable = true)]
+        public string StockSpellNameIndex { get; set; }
+
+        /// <summary>
+        /// 检索列：历史名称
+        /// </summary>
+        [SugarColumn(IsNullable = true)]
+        public string StockNameHistoryIndex { get; set; }
+
+        /// <summary>
+        /// 证券类型（E_SEC_TYPE 的数值文本）
+        /// </summary>
+        [SugarColumn(IsNullable = true)]
+        public string StockType { get; set; }
+
+        /// <summary>
         /// 是否显示历史名称
         /// </summary>
         [SugarColumn(IsIgnore = true)]
         public bool ShowHistoryName { get; set; }
+
+        /// <summary>
+        /// Takes the five stored fields from the protocol row and derives the search columns from them.
+        /// </summary>
+        public void UpdateTable(codeInfo info)
+        {
+            sCode = info.sCode;
+            sName = info.sName;
+            sHistoryName = info.sHistoryName;
+            sSpell = info.sSpell;
+            sFullSpell = info.sFullSpell;
+            StockCodeIndex = ComponetConvert.GetStockCode(info.sCode);
+            StockSpellCodeIndex = info.sCode;
+            StockSpellIndex = info.sSpell;
+            StockNameIndex = info.sName;
+            StockSpellNameIndex = info.sFullSpell;
+            StockNameHistoryIndex = info.sHistoryName;
+            StockType = ((int)ComponetConvert.GetSecType(info.sCode)).ToString();
+        }
 
         /// <summary>
         /// This copies the five stored fields from the protocol type. ShowHistoryName stays false.
@@ -88,6 +149,13 @@ namespace LANBENOR.Model
             model.sHistoryName = info.sHistoryName;
             model.sSpell = info.sSpell;
             model.sFullSpell = info.sFullSpell;
+            model.StockCodeIndex = info.StockCodeIndex;
+            model.StockSpellCodeIndex = info.StockSpellCodeIndex;
+            model.StockSpellIndex = info.StockSpellIndex;
+            model.StockNameIndex = info.StockNameIndex;
+            model.StockSpellNameIndex = info.StockSpellNameIndex;
+            model.StockNameHistoryIndex = info.StockNameHistoryIndex;
+            model.StockType = info.StockType;
             return model;
         }
     }

@@ -15,7 +15,7 @@ namespace LANBENOR.Utility
         /// <summary>
         /// Unix 秒 → 本地时间
         /// </summary>
-        public static DateTime GetDateTime(int timeStamp)
+        public static DateTime GetDateTime(this int timeStamp)
         {
             return UnixEpoch.AddSeconds(timeStamp).ToLocalTime();
         }

@@ -119,6 +119,33 @@ namespace LANBENOR.Utility
         }
 
         /// <summary>
+        /// 按给定设置与转换器反序列化；settings 为 null 时只用转换器
+        /// </summary>
+        public static T JsonDeserialize<T>(this string json, JsonSerializerSettings settings, params JsonConverter[] converters)
+        {
+            if (settings == null)
+            {
+                return JsonConvert.DeserializeObject<T>(json, converters);
+            }
+            foreach (var converter in converters ?? new JsonConverter[0])
+            {
+                settings.Converters.Add(converter);
+            }
+            return JsonConvert.DeserializeObject<T>(json, settings);
+        }
+
+        /// <summary>
+        /// 对每个元素执行 action
+        /// </summary>
+        public static void ForEach<T>(this IEnumerable<T> items, Action<T> action)
+        {
+            foreach (var item in items)
+            {
+                action(item);
+            }
+        }
+
+        /// <summary>
         /// 深拷贝列表（元素逐个深拷贝）
         /// </summary>
         public static List<T> DeepCopyList<T>(this List<T> list) where T : class
@@ -147,6 +174,21 @@ namespace LANBENOR.Utility
             foreach (EventHandler<T> subscriber in handler.GetInvocationList())
             {
                 Task.Run(() => subscriber(sender, args));
+            }
+        }
+
+        /// <summary>
+        /// 在线程池上逐个调用订阅者，不等待其完成
+        /// </summary>
+        public static void BeginInvokeEx(this Action handler)
+        {
+            if (handler == null)
+            {
+                return;
+            }
+            foreach (Action subscriber in handler.GetInvocationList())
+            {
+                Task.Run(subscriber);
             }
         }
     }

@@ -45,6 +45,14 @@ namespace LANBENOR.Utility
         }
 
         /// <summary>
+        /// 仍存活的订阅数
+        /// </summary>
+        public int Count
+        {
+            get { return Snapshot(null).Count; }
+        }
+
+        /// <summary>
         /// 同步通知所有订阅者
         /// </summary>
         public void Invoke(T args)

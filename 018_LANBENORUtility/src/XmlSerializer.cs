@@ -16,8 +16,16 @@ namespace LANBENOR.Utility
         {
             using (var stream = File.OpenRead(path))
             {
-                return (T)Serializer_.Deserialize(stream);
+                return Read(stream);
             }
+        }
+
+        /// <summary>
+        /// 从流读出对象
+        /// </summary>
+        public static T Read(Stream stream)
+        {
+            return (T)Serializer_.Deserialize(stream);
         }
 
         /// <summary>

@@ -46,6 +46,13 @@ namespace LANBENOR.Core.CustomSockets
         // Other spellings.
         DisConnected = Disconnected,
         ReConnected = Reconnected,
+        OnConnecting = Connecting,
+        OnConnected = Connected,
+        CONNECT_SUCCESS = Connected,
+        ConnectFinish = Connected,
+        LoginSuccess = Connected,
+        ReconnectFinish = Reconnected,
+        Disconnect = Disconnected,
     }
 
     /// <summary>

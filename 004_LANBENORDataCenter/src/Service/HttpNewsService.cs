@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.Windows;
 using LANBENOR.Core;
-using LANBENOR.Core.Expanded;
 using LANBENOR.DataCenter.Service;
 using LANBENOR.Model;
 using LANBENOR.Model.HttpModel;
@@ -74,9 +73,10 @@ namespace LANBENOR.DataCenter.Service
                 .QueueWorkItem(s =>
                 {
                     this.BeginGetHttp(getUrl, baseUrl, callback, HttpMethodType.Get, contentType, WaitHandleTimeout);
+                    return null;
                 },
                         null,
-                        (s, r) =>
+                        s =>
                         {
                             // This completion handler only reports exceptions thrown by the queued
                             // work item. On success it does nothing, so delivering the result is
@@ -92,10 +92,10 @@ namespace LANBENOR.DataCenter.Service
                                 var exception =
                                     new NetworkAccessFailureException(getUrl, exceptionMessage);
 
-                                callbackResult.Exception = exception;
+                                callbackResult.msg = exception.Message;
                                 // The caller receives a failed response instead of an exception,
-                                // so it must check IsSuccess before reading data.
-                                callbackResult.IsSuccess = false;
+                                // so it must check success before reading data.
+                                callbackResult.success = false;
 
                                 callback(callbackResult);
                             }
@@ -134,9 +134,10 @@ namespace LANBENOR.DataCenter.Service
                 .QueueWorkItem(s =>
                 {
                     this.BeginGetHttp(getUrl, baseUrl, callback, HttpMethodType.Get, contentType, WaitHandleTimeout);
+                    return null;
                 },
                         null,
-                        (s, r) =>
+                        s =>
                         {
                             if (s.Exception != null)
                             {
@@ -147,8 +148,8 @@ namespace LANBENOR.DataCenter.Service
                                 var exception =
                                     new NetworkAccessFailureException(getUrl, exceptionMessage);
 
-                                callbackResult.Exception = exception;
-                                callbackResult.IsSuccess = false;
+                                callbackResult.msg = exception.Message;
+                                callbackResult.success = false;
 
                                 callback(callbackResult);
                             }

@@ -1,5 +1,4 @@
 using LANBENOR.Core;
-using LANBENOR.Core.Expanded;
 using LANBENOR.Model.HttpModel;
 using LANBENOR.Utility;
 using System;

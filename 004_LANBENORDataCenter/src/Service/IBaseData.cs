@@ -1,13 +1,9 @@
 using LANBENOR.Core;
 using System;
 using System.Collections.Generic;
-using LANBENOR.Core.Manager;
 using LANBENOR.Model.ComponetModel;
 using LANBENOR.Model;
-using LANBENOR.Core.Log;
 using LANBENOR.Utility;
-using LANBENOR.Utility.QuoteUtility;
-using LANBENOR.Utility.TWSUtility;
 
 namespace LANBENOR.DataCenter.Service
 {

@@ -22,6 +22,20 @@ namespace LANBENOR.Model.ComponetModel
 
         }
 
+        /// <summary>
+        /// A plate of a plate quote list as a leaf category: its code, its name and the security
+        /// type its code carries.
+        /// </summary>
+        public static implicit operator MPlateCategory(PlateQuoteDesc plate)
+        {
+            return new MPlateCategory()
+            {
+                sDtSecCode = plate.sDtSecCode,
+                sSecName = plate.sSecName,
+                sSecType = ComponetConvert.GetSecType(plate.sDtSecCode),
+            };
+        }
+
         public string sDtSecCode
         {
             get 

@@ -1,4 +1,5 @@
-namespace LANBENOR.Model
+// Kept out of LANBENOR.Model: 007 has a different SecType (market classes, numbered from 0) there; this one carries the quant wire values.
+namespace LANBENOR.QuantCore
 {
     /// <summary>
     /// 标的代码的类型。

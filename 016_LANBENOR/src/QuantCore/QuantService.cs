@@ -9,7 +9,6 @@ using LANBENOR.DataCenter;
 using LANBENOR.Core.Protocol;
 using LANBENOR.Core.CustomSockets;
 using LANBENOR.Core;
-using LANBENOR.Core.CustomSockets.Protocols;
 using LANBENOR.DataCenter.Service;
 
 namespace LANBENOR.QuantCore

@@ -40,6 +40,21 @@ namespace LANBENOR.QuantCore
             set { this.data = value; }
         }
 
+        private QuantStrategyStatus status;
+        public QuantStrategyStatus Status
+        {
+            get { return this.status; }
+            set { this.status = value; }
+        }
+
+        /// <summary>
+        /// The strategy the notice is about, taken from its result; null when it carries none.
+        /// </summary>
+        public string GetStrategyId()
+        {
+            return this.data?.sStrategyId;
+        }
+
         #endregion
     }
 

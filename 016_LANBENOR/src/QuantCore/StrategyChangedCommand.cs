@@ -6,6 +6,7 @@ namespace LANBENOR.QuantCore
     public enum StrategyChangedCommand
     {
         DelHistoryResult,
-        StrategyMenuUpdate
+        StrategyMenuUpdate,
+        Update = StrategyMenuUpdate
     }
 }

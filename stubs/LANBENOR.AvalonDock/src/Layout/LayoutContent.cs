@@ -6,5 +6,9 @@ namespace LANBENOR.AvalonDock.Layout
 {
     public abstract class LayoutContent : DependencyObject
     {
+        /// <summary>
+        /// Whether this pane is the active one.
+        /// </summary>
+        public bool IsActive { get; set; }
     }
 }

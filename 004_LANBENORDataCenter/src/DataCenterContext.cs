@@ -1,0 +1,265 @@
+using LANBENOR.Core;
+using LANBENOR.Core.CustomSockets;
+using LANBENOR.DataCenter.Handler;
+using LANBENOR.DataCenter.Service;
+using LANBENOR.Model;
+using LANBENOR.Model.ComponetModel;
+using LANBENOR.Model.HttpModel;
+using LANBENOR.Utility;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using Unity;
+using Unity.Lifetime;
+
+namespace LANBENOR.DataCenter
+{
+    /// <summary>
+    /// Entry of the data center: starts its handlers, holds the service locator and the session
+    /// (login, account, quote level) the screens read.
+    /// </summary>
+    public static class DataCenterContext
+    {
+        private static readonly IUnityContainer _container = new UnityContainer();
+        private static readonly object _initLock = new object();
+        private static bool _initialized;
+        private static QuoteLevel _quoteLevel = QuoteLevel.L1;
+
+        #region 服务
+
+        /// <summary>
+        /// Registers the services, connects the sockets and, the first time, starts what nothing
+        /// else starts. Returns whether the sockets are ready; a later call connects again.
+        /// </summary>
+        public static bool Init()
+        {
+            lock (_initLock)
+            {
+                if (!_initialized)
+                {
+                    RegisterServices();
+                }
+
+                bool ready = SocketFactory.Init();
+
+                if (!_initialized)
+                {
+                    _initialized = true;
+                    Singleton<QuoteTimeManager>.Instance.Init();
+                    Singleton<HolidaysAndFestivalsHandler>.Instance.Init();
+                    Singleton<KLSettingsFactory>.Instance.Init();
+                    Singleton<GlobalSettingsManager>.Instance.Initialize();
+                    Task.Run(() => Singleton<LocalSearchDataHandler>.Instance.Init());
+                    SocketFactory.QuoteSocket?.RegisterOnConnectChanged(Guid.NewGuid(), OnQuoteConnectChanged);
+                }
+                return ready;
+            }
+        }
+
+        private static void RegisterServices()
+        {
+            Register<IGlobalLocalDataService, GlobalLocalDataService>();
+            Register<IGlobalUserLocalDataService, GlobalUserLocalDataService>();
+            Register<IAppLocalDataService, AppLocalDataService>();
+            Register<IAppUserLocalDataService, AppUserLocalDataService>();
+            Register<IHttpF10Service, HttpF10Service>();
+            Register<IHttpNewsService, HttpNewsService>();
+            Register<IHttpTradingService, HttpTradingService>();
+            Register<IMarketAssistantService, MarketAssistantService>();
+            ContainerContext.RegisterInstance<IDataCache>(new DataGateway());
+        }
+
+        /// <summary>
+        /// One shared instance per service interface.
+        /// </summary>
+        public static void Register<TFrom, TTo>() where TTo : TFrom
+        {
+            _container.RegisterType<TFrom, TTo>(new ContainerControlledLifetimeManager());
+        }
+
+        public static T Get<T>(string name = null)
+        {
+            return _container.Resolve<T>(name);
+        }
+
+        #endregion
+
+        #region 会话
+
+        public static LoginRsp LoginInfo { get; set; }
+
+        public static AccountInfo AccountInfo
+        {
+            get { return LoginInfo?.stAccountInfo; }
+        }
+
+        /// <summary>
+        /// The account id as text, the name the user is known by in requests.
+        /// </summary>
+        public static string UserAlias
+        {
+            get { return AccountInfo?.iAccountId.ToString() ?? string.Empty; }
+        }
+
+        public static TokenInfo CurrentToken { get; set; }
+
+        public static LoginType LoginType { get; set; }
+
+        public static E_LOGIN_TYPE E_LoginType { get; set; }
+
+        /// <summary>
+        /// The third-party (QQ, WeChat) login request and the head image it gave.
+        /// </summary>
+        public static AuthorReqModel ThridLoginInfo { get; set; }
+
+        public static string ThridHeadUrl { get; set; }
+
+        public static List<ProductPermission> ProductPermissions { get; set; } = new List<ProductPermission>();
+
+        public static bool IsEnableCYB { get; set; }
+
+        public static string SelfGroupGuid { get; set; }
+
+        public static ModuleIdEnum ModuleId { get; set; }
+
+        public static bool IsAssignList { get; set; }
+
+        public static string AssignListName { get; set; }
+
+        public static MQuote Quote { get; set; }
+
+        public static List<MQuote> Quotes { get; set; }
+
+        public static System.Windows.Window MainWindow { get; set; }
+
+        public static System.Windows.Window ActiveWindow
+        {
+            get
+            {
+                return System.Windows.Application.Current?.Windows.OfType<System.Windows.Window>().FirstOrDefault(w => w.IsActive) ?? MainWindow;
+            }
+        }
+
+        /// <summary>
+        /// Takes a login: with the token the user's account and product permissions are fetched
+        /// and the quote level set. False when the account cannot be read.
+        /// </summary>
+        public static bool LoginedHandle(TokenInfo token)
+        {
+            if (token == null)
+            {
+                return false;
+            }
+            CurrentToken = token;
+            return RefreshAccountInfo();
+        }
+
+        /// <summary>
+        /// Reads the account and the product permissions of the current token again.
+        /// </summary>
+        public static bool RefreshAccountInfo()
+        {
+            var author = Get<IHttpAuthorService>();
+            var user = author.GetUserInfo(CurrentToken?.access_token);
+            if (user == null || !user.success || user.data == null)
+            {
+                return false;
+            }
+            LoginInfo = user.data;
+            ProductPermissions = author.GetProductInfos(CurrentToken?.access_token)?.list ?? new List<ProductPermission>();
+            CheckQuoteLevelLimit();
+            return true;
+        }
+
+        /// <summary>
+        /// True when the user holds an unexpired permission for the product the authority maps to.
+        /// </summary>
+        public static bool IsAllowed(AuthorityEnum authority)
+        {
+            var productId = authority.GetAuthority()?.Id;
+            if (string.IsNullOrEmpty(productId))
+            {
+                return false;
+            }
+            return ProductPermissions?.Any(p => p.productId == productId && p.IsAllowed()) == true;
+        }
+
+        #endregion
+
+        #region 行情级别
+
+        public static event Action<QuoteLevelEventArgs> QuoteLevelChanged;
+
+        public static QuoteLevel QuoteLevel
+        {
+            get { return _quoteLevel; }
+            set
+            {
+                var old = _quoteLevel;
+                _quoteLevel = value;
+                if (old != value)
+                {
+                    QuoteLevelChanged?.Invoke(new QuoteLevelEventArgs(old, value));
+                }
+            }
+        }
+
+        /// <summary>
+        /// Level 2 quotes while the Level-2 permission is valid, level 1 otherwise.
+        /// </summary>
+        public static void CheckQuoteLevelLimit()
+        {
+            QuoteLevel = IsAllowed(AuthorityEnum.LEVEL_2) ? QuoteLevel.L2 : QuoteLevel.L1;
+        }
+
+        #endregion
+
+        #region 事件
+
+        /// <summary>
+        /// Raised when the quote connection has logged in, so caches can load again.
+        /// </summary>
+        public static event EventHandler QuoteInit;
+
+        /// <summary>
+        /// Raised when the trading day rolls over.
+        /// </summary>
+        public static event EventHandler Overnight;
+
+        public static void OvernightInvoke(object sender, EventArgs e)
+        {
+            Overnight?.Invoke(sender, e ?? EventArgs.Empty);
+        }
+
+        private static void OnQuoteConnectChanged(object sender, ConnectStatus status)
+        {
+            if (status == ConnectStatus.LoginSuccess)
+            {
+                QuoteInit?.Invoke(sender, EventArgs.Empty);
+            }
+        }
+
+        /// <summary>
+        /// Posts one usage record in the background; a failure to post is only logged.
+        /// </summary>
+        public static void PostBuryPointInfo(string line)
+        {
+            Task.Run(() => Get<IHttpBuryPointService>().PostBuryPointInfo(new BuryPointInfo(line)))
+                .ContinueWith(t => LoggerHelper.Logger.Error(t.Exception), TaskContinuationOptions.OnlyOnFaulted);
+        }
+
+        /// <summary>
+        /// Asks the main window to open a page (a url, or one of the fixed pages).
+        /// </summary>
+        public static event Action<string, JumpPage> JumpRequested;
+
+        public static void Jump(string url, JumpPage page)
+        {
+            JumpRequested?.Invoke(url, page);
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,8 @@
+namespace LANBENOR.DataCenter.Service
+{
+    public enum HttpMethodType
+    {
+        Get = 0,
+        Post = 1,
+    }
+}

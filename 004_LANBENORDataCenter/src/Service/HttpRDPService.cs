@@ -1,0 +1,18 @@
+using LANBENOR.Core;
+using LANBENOR.Model;
+using System;
+
+namespace LANBENOR.DataCenter.Service
+{
+    /// <summary>
+    /// Whether an account belongs to staff, from the HTTP server.
+    /// </summary>
+    internal sealed class HttpRDPService : HttpPostServiceBase, IHttpRDPService
+    {
+        public void GetUserIdentity(string accountId, Action<HttpResponseSingleData<UserIdentity>> callBack = null)
+        {
+            var reqUrl = HttpServantNameConst.GET_AUTHOR_IDENTITY + "?accountId=" + accountId;
+            BeginGetSingle("UserIdentity", ServerConfigHandler.Instance.DefaultHttpServer, reqUrl, callBack);
+        }
+    }
+}

@@ -1,0 +1,93 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using LANBENOR.DataCenter;
+using LANBENOR.DataCenter.Service;
+using LANBENOR.Model;
+using LANBENOR.Utility;
+using Xunit;
+
+namespace LANBENOR.Tests
+{
+    /// <summary>
+    /// Starts the data center once, over a local database in a temporary folder.
+    /// </summary>
+    public sealed class DataCenterFixture
+    {
+        public DataCenterFixture()
+        {
+            SQLiteManager.CachePath = Path.Combine(Path.GetTempPath(), "lanbenor-dc-" + Guid.NewGuid().ToString("N"));
+            DataCenterContext.Init();
+        }
+    }
+
+    public class DataCenterTests : IClassFixture<DataCenterFixture>
+    {
+        [Fact]
+        public void Get_AfterInit_ReturnsRegisteredLocalDataServices()
+        {
+            var global = DataCenterContext.Get<IGlobalLocalDataService>();
+            Assert.Equal("GlobalLocalDataService", global.GetType().Name);
+            Assert.Same(global, DataCenterContext.Get<IGlobalLocalDataService>());
+            Assert.Equal("AppUserLocalDataService", DataCenterContext.Get<IAppUserLocalDataService>().GetType().Name);
+        }
+
+        [Fact]
+        public void LocalSearch_FindsByCodeAndPinyinInitials_NothingForUnknown()
+        {
+            DataCenterContext.Get<IGlobalLocalDataService>().InsertTable(new List<TCodeInfo>
+            {
+                new TCodeInfo { sCode = "600000", sName = "浦发银行", sSpell = "PFYH", StockCodeIndex = "600000", StockSpellIndex = "PFYH", StockNameIndex = "浦发银行" },
+                new TCodeInfo { sCode = "000001", sName = "平安银行", sSpell = "PAYH", StockCodeIndex = "000001", StockSpellIndex = "PAYH", StockNameIndex = "平安银行" },
+            });
+            var search = new LocalSearchDataHandler { dbExist = true };
+
+            Assert.Equal(new[] { "600000" }, search.FindStockList("600000").Select(x => x.sCode).ToArray());
+            Assert.Equal(new[] { "000001" }, search.FindStockList("payh").Select(x => x.sCode).ToArray());
+            Assert.Empty(search.FindStockList("QQQQ"));
+        }
+
+        [Fact]
+        public void QuoteTimeManager_TradingSessions_InsideBetweenAndAfter()
+        {
+            var day = DateTime.Today;
+            var times = new QuoteTimeManager
+            {
+                TradingTimes = new List<TradingTimeDesc> { Session(day, 9, 30, 11, 30), Session(day, 13, 0, 15, 0) }
+            };
+            int At(int h, int m, int s = 0) => DateTimeUtil.GetTimeStamp(day.AddHours(h).AddMinutes(m).AddSeconds(s));
+
+            Assert.True(times.CheckInTradingTime(At(10, 0)));
+            Assert.False(times.CheckInTradingTime(At(12, 0)));
+            Assert.True(times.CheckInTradingTime(At(15, 0, 30)));
+            Assert.False(times.CheckInTradingTime(At(15, 0, 30), addDelayTime: false));
+            Assert.False(times.CheckInTradingTime(At(15, 30)));
+            Assert.False(times.CheckInTradingTime(At(9, 0)));
+        }
+
+        [Fact]
+        public void GlobalSettings_TransQueueSetting_SavedAndReadBack()
+        {
+            var saved = Task.Run(() => Singleton<GlobalSettingsManager>.Instance.UpdateTransQueueSetting("queue", "5"));
+            Assert.True(saved.Wait(TimeSpan.FromSeconds(30)), "settings cache never loaded");
+            Assert.True(saved.Result);
+
+            var stored = DataCenterContext.Get<IAppUserLocalDataService>().QueryTable<TUserParam>(p => p.ParamName == DataCenterConfig.DB_TransQueue);
+            Assert.Equal("5", Assert.Single(stored).ParamValue);
+            Assert.Equal("5", Singleton<GlobalSettingsManager>.Instance.GetTransQueueSetting().ParamValue);
+        }
+
+        private static TradingTimeDesc Session(DateTime day, int openHour, int openMinute, int closeHour, int closeMinute)
+        {
+            return new TradingTimeDesc
+            {
+                eMarketType = (int)E_MARKET_TYPE.E_MT_SH,
+                eTradingTimeType = (int)E_TRADING_TIME_TYPE.E_TTT_TRADING,
+                iOpenTime = DateTimeUtil.GetTimeStamp(day.AddHours(openHour).AddMinutes(openMinute)),
+                iCloseTime = DateTimeUtil.GetTimeStamp(day.AddHours(closeHour).AddMinutes(closeMinute)),
+            };
+        }
+    }
+}
