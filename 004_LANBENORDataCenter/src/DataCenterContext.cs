@@ -22,7 +22,6 @@ namespace LANBENOR.DataCenter
     /// </summary>
     public static class DataCenterContext
     {
-        private static readonly IUnityContainer _container = new UnityContainer();
         private static readonly object _initLock = new object();
         private static bool _initialized;
         private static QuoteLevel _quoteLevel = QuoteLevel.L1;
@@ -60,28 +59,14 @@ namespace LANBENOR.DataCenter
 
         private static void RegisterServices()
         {
-            Register<IGlobalLocalDataService, GlobalLocalDataService>();
-            Register<IGlobalUserLocalDataService, GlobalUserLocalDataService>();
-            Register<IAppLocalDataService, AppLocalDataService>();
-            Register<IAppUserLocalDataService, AppUserLocalDataService>();
-            Register<IHttpF10Service, HttpF10Service>();
-            Register<IHttpNewsService, HttpNewsService>();
-            Register<IHttpTradingService, HttpTradingService>();
-            Register<IMarketAssistantService, MarketAssistantService>();
+            ServiceRegistration.RegisterAL();
+            ServiceRegistration.RegisterMZ();
             ContainerContext.RegisterInstance<IDataCache>(new DataGateway());
-        }
-
-        /// <summary>
-        /// One shared instance per service interface.
-        /// </summary>
-        public static void Register<TFrom, TTo>() where TTo : TFrom
-        {
-            _container.RegisterType<TFrom, TTo>(new ContainerControlledLifetimeManager());
         }
 
         public static T Get<T>(string name = null)
         {
-            return _container.Resolve<T>(name);
+            return ContainerContext.Get<T>(name);
         }
 
         #endregion
@@ -153,7 +138,13 @@ namespace LANBENOR.DataCenter
                 return false;
             }
             CurrentToken = token;
-            return RefreshAccountInfo();
+            if (!RefreshAccountInfo())
+            {
+                return false;
+            }
+            // The code table, plate statistics and the user's watchlist load once signed in.
+            Task.Run(() => Get<IBaseData>().LoadBaseData());
+            return true;
         }
 
         /// <summary>

@@ -23,7 +23,14 @@ namespace LANBENOR.Tests
         }
     }
 
-    public class DataCenterTests : IClassFixture<DataCenterFixture>
+    /// <summary>
+    /// Tests over the data center's static state share one start and never run in parallel.
+    /// </summary>
+    [CollectionDefinition("DataCenter")]
+    public class DataCenterCollection : ICollectionFixture<DataCenterFixture> { }
+
+    [Collection("DataCenter")]
+    public class DataCenterTests
     {
         [Fact]
         public void Get_AfterInit_ReturnsRegisteredLocalDataServices()

@@ -24,16 +24,21 @@ namespace LANBENOR.DataCenter.Service
         private const int MaxSelfStockCount = 500;
 
         private readonly object _lock = new object();
-        private Dictionary<SecType, List<MQuote>> _baseStockInfo = new Dictionary<SecType, List<MQuote>>();
+        private Dictionary<SecType, List<MQuote>> _baseStockInfo;
+        private List<MPlateCategory> _plateCategories;
         private Dictionary<string, string> _shortSpells;
         private AsyncBaseBlockInfo _asyncBaseBlockInfo;
         private ProSecInfoList _selfSelectedStock = NewProSecInfoList();
 
         public int NextVersion { get; set; }
 
+        /// <summary>
+        /// Made on first use, as are the plate categories: their item types carry WPF members,
+        /// which a service created at start must not load.
+        /// </summary>
         public Dictionary<SecType, List<MQuote>> BaseStockInfo
         {
-            get { return _baseStockInfo; }
+            get { return _baseStockInfo ?? (_baseStockInfo = new Dictionary<SecType, List<MQuote>>()); }
         }
 
         public Action<CommandEnum, GroupInfo> SelfStockUpdated { get; set; }
@@ -57,7 +62,10 @@ namespace LANBENOR.DataCenter.Service
             get { return _selfSelectedStock; }
         }
 
-        public List<MPlateCategory> PlateCategories { get; } = new List<MPlateCategory>();
+        public List<MPlateCategory> PlateCategories
+        {
+            get { return _plateCategories ?? (_plateCategories = new List<MPlateCategory>()); }
+        }
 
         public Dictionary<string, SecStatInfo> SecStatInfoDic { get; private set; } = new Dictionary<string, SecStatInfo>();
 
@@ -112,7 +120,7 @@ namespace LANBENOR.DataCenter.Service
 
         public List<MQuote> GetBaseStockInfo(SecType type, E_MARKET_TYPE markType = E_MARKET_TYPE.COMMON)
         {
-            if (!_baseStockInfo.TryGetValue(type, out List<MQuote> list))
+            if (!BaseStockInfo.TryGetValue(type, out List<MQuote> list))
             {
                 return new List<MQuote>();
             }
