@@ -48,7 +48,7 @@ namespace LANBENOR.ChartControls
             // never reset to false here.
             isDrawSign = true;
             //获取当天分时开始的时间
-            var firstItemForStock = stockItems.FirstOrDefault(p => p.VolValue != 0);
+            var firstItemForStock = stockItems.FirstOrDefault(p => p.Volumn != 0);
             if (firstItemForStock == null) return;
             // Session times are built from the first traded item's date: open at 9:30, breakouts
             // allowed until 14:57, pullbacks only until 10:35.

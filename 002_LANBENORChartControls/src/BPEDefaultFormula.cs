@@ -12,6 +12,11 @@ namespace LANBENOR.ChartControls
     /// </summary>
     public class BPEDefaultFormula
     {
+        public const string BPE_RZRQYE_Name = FormulaEngine.RZRQYE;
+        public const string BPE_JCJF_Name = FormulaEngine.JCJF;
+        public const string BPE_LGTCG_Name = FormulaEngine.LGTCG;
+        public const string DKXH_Name = FormulaEngine.DKXH;
+        public const string ZLFX_Name = FormulaEngine.ZLFX;
         public BPEDefaultFormula()
         {
         }
@@ -78,7 +83,7 @@ namespace LANBENOR.ChartControls
                 param = new List<IndexParam>();
                 indexInfo?.Params?.ForEach(o =>
                 {
-                    param.Add(new IndexParam() { Code = o.CodeName, Name = o.Name, Value = o.DefaultValue });
+                    param.Add(new IndexParam() { Name = o.Name, Value = o.DefaultValue });
                 });
             }
 

@@ -1,5 +1,4 @@
 using LANBENOR.ChartControls.Drawing;
-using LANBENOR.ChartControls.Drawing.Wpf;
 using LANBENOR.Model;
 using LANBENOR.Utility;
 using System;
@@ -124,13 +123,11 @@ namespace LANBENOR.ChartControls
                 //指标公式
                 else
                 {
-                    line.CloseType = line.LineCloseType;
-
                     var chartItemLists = FormulaEngine.ComputeReult(stockItems,
                     LineType, line, cnSettings, eMultiDay);
 
-                    // Dictionary.Add throws if two lines in the group share a LineId.
-                    source.ChartItems.Add(line.LineId, chartItemLists);
+                    // Dictionary.Add throws if two lines in the group share a LineName.
+                    source.ChartItems.Add(line.LineName, chartItemLists);
                 }
 
 
@@ -648,7 +645,7 @@ namespace LANBENOR.ChartControls
             bool showAfterValue = false;
             // Post-market amount and volume are shown only when the index has a parameter with
             // this exact name. Convert.ToBoolean throws if its value is not a boolean string.
-            var param = indexInfo?.Params?.Find(item => item.ParamName == AFTER_VOLUME);
+            var param = indexInfo?.Params?.Find(item => item.Name == AFTER_VOLUME);
             if (param != null)
             {
                 showAfterValue = Convert.ToBoolean(param.Value);

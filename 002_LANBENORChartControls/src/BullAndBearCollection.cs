@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Media;
 using LANBENOR.Model;
-using LANBENOR.Resource;
 using LANBENOR.ChartControls.Drawing;
 using LANBENOR.Core;
 using LANBENOR.Utility;
@@ -759,6 +758,7 @@ namespace LANBENOR.ChartControls
     /// </summary>
     public class BullBearDefaultFormula
     {
+        public const string BullBearName = "BULLBEARPERIOD";
         public BullBearDefaultFormula()
         {
         }

@@ -1,4 +1,3 @@
-using LANBENOR.ChartControls.Attribute;
 using LANBENOR.ChartControls.Drawing;
 using LANBENOR.Model;
 using System;
@@ -29,6 +28,7 @@ namespace LANBENOR.ChartControls
         IPen _bDBlinePen = DrawingObjectFactory.CreatePen(downColor, 1);
         IPen _bNLinePen = DrawingObjectFactory.CreatePen(normalColor, 1);
 
+        private bool isArrowOut = true;
         IPen _TransparentBgLinePen = DrawingObjectFactory.CreatePen(Brushes.Transparent, 1);
 
         /// <summary>

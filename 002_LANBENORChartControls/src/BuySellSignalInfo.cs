@@ -1,4 +1,3 @@
-using LANBENOR.ChartControls.Attribute;
 using LANBENOR.ChartControls.Drawing;
 using LANBENOR.Model;
 using System.Windows;

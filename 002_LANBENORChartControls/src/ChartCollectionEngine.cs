@@ -26,23 +26,16 @@ namespace LANBENOR.ChartControls
         /// </summary>
         public static ChartDataSource UpdateData(E_K_LINE_TYPE  LineType,  ChartLineGroup chartLineGroup,List< StockItem> stockItems,ChartDataSource chartDataSource, bool isMainChart = false)
         {
-            // When any index is the main chart, every index first releases its collections so they
-            // are rebuilt from stockItems.
-            if( chartDataSource.IndexInfos?.FirstOrDefault(t=>t.ImplementIndexType==IndexType.MAINCHART) != null)
-            {
-                chartDataSource.IndexInfos?.ForEach(t => t.ReleaseCollections());
-            }
-                
             //更新数据
             chartDataSource.IndexInfos?.ForEach( t =>
             {
                 switch (t.ImplementIndexType)
                 {
                     case IndexType.SYSTEMINDEX:
-                        sysWrapper.UpdateData(t as SystemIndex, stockItems, chartDataSource, chartLineGroup,isMainChart);
+                        sysWrapper.UpdateData(LineType, chartLineGroup, stockItems, chartDataSource, t, isMainChart);
                         break;
                     case IndexType.FORMULAINDEX:
-                        formulaWrapper.UpdateData(t as FormulaIndex ,stockItems, chartDataSource, chartLineGroup, isMainChart);
+                        formulaWrapper.UpdateData(LineType, chartLineGroup, stockItems, chartDataSource, t, isMainChart);
                         break;
                 }
             });

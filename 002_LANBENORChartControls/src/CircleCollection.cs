@@ -13,6 +13,8 @@ namespace LANBENOR.ChartControls
     /// </summary>
     public class CircleCollection : ChartItemCollection
     {
+        private static readonly IPen RedPen = DrawingObjectFactory.CreatePen(new SolidColorBrush((Color)ColorConverter.ConvertFromString("#E8042E")), 1);
+        private static readonly IPen GreenPen = DrawingObjectFactory.CreatePen(new SolidColorBrush((Color)ColorConverter.ConvertFromString("#3AA614")), 1);
 
         public CircleCollection(CollectionId id, IEnumerable<ChartItem> items, IPen pen, Brush fill, bool isItemConnected = true, bool isItemDynamic = false)
             : base(id, items, pen, fill, isItemConnected, isItemDynamic)

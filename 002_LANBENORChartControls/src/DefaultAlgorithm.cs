@@ -20,6 +20,37 @@ namespace LANBENOR.ChartControls
     public static class DefaultAlgorithm
     {
         /// <summary>
+        /// 逐点比较：从第 start 个起 first[i] &gt; second[i] 为 1，否则为 0
+        /// </summary>
+        public static double[] CalcIsGreater(double[] first, double[] second, int start)
+        {
+            double[] result = new double[first.Length];
+            for (int i = start; i < first.Length && i < second.Length; i++)
+            {
+                result[i] = first[i] > second[i] ? 1 : 0;
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// 创新高：data[i] 大于 compare 前 period 个值的最高值为 1，否则为 0（不足 period 个为 0）
+        /// </summary>
+        public static double[] CalcIsGreater(double[] data, int period, double[] compare)
+        {
+            double[] result = new double[data.Length];
+            for (int i = period; i < data.Length; i++)
+            {
+                double max = double.MinValue;
+                for (int j = i - period; j < i; j++)
+                {
+                    max = Math.Max(max, compare[j]);
+                }
+                result[i] = data[i] > max ? 1 : 0;
+            }
+            return result;
+        }
+
+        /// <summary>
         /// 计算指定日的MA
         /// </summary>
         /// <param name="chartItems">周期内所用数值</param>

@@ -1,5 +1,4 @@
 using LANBENOR.ChartControls.Drawing;
-using LANBENOR.FormulaEngine.Functions;
 using LANBENOR.Model;
 using LANBENOR.Model.Enum;
 using LANBENOR.Utility;

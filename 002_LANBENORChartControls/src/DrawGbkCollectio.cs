@@ -40,10 +40,10 @@ namespace LANBENOR.ChartControls
         {
             base.UpdateFormulaData(drawExtraData,drawParameters);
             
-            if (drawParameters != null && drawParameters.ContainsKey(EnumFDrawParameter.Brush))
+            if (drawParameters != null && drawParameters.ContainsKey(EnumFDrawParameter.GBKColor))
             {
                 //检查是否设置了颜色,若有设置,则实载该颜色
-                m_FillBrush = drawParameters[EnumFDrawParameter.Brush] as SolidColorBrush;
+                m_FillBrush = drawParameters[EnumFDrawParameter.GBKColor] as SolidColorBrush;
 
                 // Any brush that is not a SolidColorBrush becomes null here. The ?. skips freezing
                 // in that case.

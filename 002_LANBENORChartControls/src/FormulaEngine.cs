@@ -102,8 +102,7 @@ namespace LANBENOR.ChartControls
                 #region 指标定义
                 #region KLine
                 case KLineDefaultFormula.CodeName:
-                case KLineFormula.CodeName:
-                    return KLineFormula.Calc(indexInfo, param, data);
+                    return KLineDefaultFormula.Calc(indexInfo, param, data);
                 #endregion
 
                 #region BPE
@@ -191,7 +190,7 @@ namespace LANBENOR.ChartControls
             // and the overwrite persists on indexInfo.
             param?.ForEach(delegate (IndexParam p)
             {
-                IndexParam indexParam = indexInfo.IndexParam?.Find(item => item.Name == p.Name);
+                IndexParam indexParam = indexInfo.Params?.Find(item => item.Name == p.Name);
                 if (indexParam != null)
                 {
                     indexParam.Value = p.Value;
@@ -255,7 +254,7 @@ namespace LANBENOR.ChartControls
             });
         }
 
-        public static ChartLine CreateEmptyLine(List<StockItem> vKLineDesc, DrawType drawType)
+        public static ChartLine CreateEmptyLine(this List<StockItem> vKLineDesc, DrawType drawType)
         {
             ChartLine chartLine = new ChartLine
             {
@@ -263,17 +262,75 @@ namespace LANBENOR.ChartControls
                 LineDrawType = drawType,
                 StockItems = new List<StockItem>()
             };
-            // Only Date and ItemID are copied, so the line keeps the same x positions as the
+            // Only Date is copied, so the line keeps the same x positions as the
             // K-line without carrying any values. A null source gives a line with no items.
             vKLineDesc?.ForEach(delegate (StockItem stockItem)
             {
                 chartLine.StockItems.Add(new StockItem
                 {
-                    Date = stockItem.Date,
-                    ItemID = stockItem.ItemID
+                    Date = stockItem.Date
                 });
             });
             return chartLine;
+        }
+
+        private static readonly string[] MainChartIndexLines = { "rsv", "k", "d", "j", "dif", "macd", "dea" };
+
+        /// <summary>
+        /// 线名带中文（信号、标记线），不作为指标线画出
+        /// </summary>
+        public static bool CheckIsContainsCNIndex(E_K_LINE_TYPE lineType, ChartLine line, IndexInfo indexInfo)
+        {
+            return line == null || (!string.IsNullOrEmpty(line.LineName) && line.LineName.Any(c => c >= 0x4E00 && c <= 0x9FFF));
+        }
+
+        /// <summary>
+        /// 主图指标的线（rsv、k、d、j、dif、macd、dea）；成交量不计算为指标
+        /// </summary>
+        public static bool CheckIsMainChartIndex(string lineName, int dataSource)
+        {
+            if (string.IsNullOrEmpty(lineName) || dataSource == (int)IndexDataType.VOLUME)
+            {
+                return false;
+            }
+            return MainChartIndexLines.Contains(lineName.ToLower());
+        }
+
+        /// <summary>
+        /// 把线的点按日期对齐到 K 线：每根 K 线一个点，线上没有该日期的点为空点。
+        /// isUpdate 为真时对齐后的点也写回线上。
+        /// </summary>
+        public static List<ChartItem> ComputeReult(List<StockItem> stockItems, E_K_LINE_TYPE lineType, ChartLine line, SymmetricSettingBase settings, E_MULTI_DAY_TIME multiDayTime, bool isUpdate = false)
+        {
+            List<ChartItem> result = new List<ChartItem>();
+            if (stockItems == null || line == null)
+            {
+                return result;
+            }
+            Dictionary<DateTime, StockItem> lineItems = new Dictionary<DateTime, StockItem>();
+            line.StockItems?.ForEach(item =>
+            {
+                if (item != null)
+                {
+                    lineItems[item.Date] = item;
+                }
+            });
+            List<StockItem> aligned = new List<StockItem>(stockItems.Count);
+            foreach (StockItem stockItem in stockItems)
+            {
+                StockItem item;
+                if (!lineItems.TryGetValue(stockItem.Date, out item))
+                {
+                    item = new StockItem { Date = stockItem.Date, IsEmptyItem = true };
+                }
+                aligned.Add(item);
+                result.Add(item);
+            }
+            if (isUpdate)
+            {
+                line.StockItems = aligned;
+            }
+            return result;
         }
     }
 }

@@ -1,5 +1,4 @@
 using LANBENOR.ChartControls.Drawing;
-using LANBENOR.FormulaEngines;
 using LANBENOR.Model;
 using LANBENOR.Utility;
 using System;

@@ -89,9 +89,8 @@ namespace LANBENOR.ChartControls
             // The type, count and RangeRatios are replaced before any date is parsed, so a bad
             // date string below leaves them new while DateTimes keeps its old value.
             SetMultipleDayType(multiDayType);
-            // Each day adds 331 points, so the enum's integer value must equal the number of days
-            // before the latest one; a value of 1 gives 662.
-            TradingCount = 331 * ((int)multiDayType + 1);
+            // Each day adds 331 points; the enum's integer value is the number of days.
+            TradingCount = 331 * (int)multiDayType;
 
 
             DateTime dt;

@@ -392,7 +392,7 @@ namespace LANBENOR.ChartControls
                 return;
             }
 
-            CalculatePrecision();
+            CalculateScaleCount();
             double height = collectRect.Height - 1;
             double maxValue = 0;
             double minValue = 0;
@@ -430,7 +430,7 @@ namespace LANBENOR.ChartControls
         /// <returns>Y轴坐标标志.</returns>
         public override IList<Scale<double>> GetYAxisScales(CoordinateType coordinateType)
         {
-            int precision = CalculatePrecision();
+            int precision = CalculateScaleCount();
 
             List<Scale<double>> yScales = new List<Scale<double>>();
             if (IsEmpty)

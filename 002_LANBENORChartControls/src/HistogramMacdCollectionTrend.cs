@@ -317,7 +317,7 @@ namespace LANBENOR.ChartControls
         /// <returns>Y轴坐标标志.</returns>
         public override IList<Scale<double>> GetYAxisScales(CoordinateType coordinateType)
         {
-            int precision = CalculatePrecision();
+            int precision = CalculateScaleCount();
 
             List<Scale<double>> yScales = new List<Scale<double>>();
             if (IsEmpty)

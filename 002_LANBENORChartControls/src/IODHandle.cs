@@ -1,4 +1,5 @@
 using LANBENOR.Model;
+using LANBENOR.Utility;
 using System;
 using System.Collections.Generic;
 
@@ -20,7 +21,7 @@ namespace LANBENOR.ChartControls
             else if (dataSource.ContainsKey(IndexDataType.StockItemList))
                 stockItems = dataSource[IndexDataType.StockItemList] as List<StockItem>;
 
-            if (paramList == null || !paramList.IsNotNullOrEmpty())
+            if (paramList == null || !paramList.IsNotNullAndEmpty())
             {
                 paramList = new List<IndexParam>();
                 indexInfo?.Params?.ForEach(p => paramList.Add(p));
@@ -34,7 +35,7 @@ namespace LANBENOR.ChartControls
             string slowColor = IndexColorList.GetIndexColor(3);
             string signalColor = IndexColorList.GetIndexColor(5);
 
-            if (paramList != null && paramList.IsNotNullOrEmpty())
+            if (paramList != null && paramList.IsNotNullAndEmpty())
             {
                 foreach (IndexParam paramItem in paramList)
                 {

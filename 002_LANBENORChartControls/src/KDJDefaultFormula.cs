@@ -11,6 +11,7 @@ namespace LANBENOR.ChartControls
     /// </summary>
     public class KDJDefaultFormula
     {
+        public const string CodeOtName = "KDJ_OT";
         /// <summary>
         /// KDJ默认公式计算
         /// </summary>
@@ -49,7 +50,7 @@ namespace LANBENOR.ChartControls
             }
 
             // A null or empty parameter list falls back to the indicator's own stored parameters.
-            if (param == null || !param.IsNotNullAndAny()) //使用默认参数
+            if (param == null || !param.IsNotNullAndEmpty()) //使用默认参数
             {
                 param = new List<IndexParam>();
                 indexInfo?.Params?.ForEach(p =>
@@ -68,7 +69,7 @@ namespace LANBENOR.ChartControls
             string dLineColor = "#F9BD64";
             string jLineColor = "#EC10B1";
 
-            if (param != null && param.IsNotNullAndAny())
+            if (param != null && param.IsNotNullAndEmpty())
             {
                 foreach (var p in param)
                 {

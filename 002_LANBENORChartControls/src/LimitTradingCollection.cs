@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Media;
 using LANBENOR.ChartControls.Drawing;
 using LANBENOR.Model;
-using LANBENOR.ChartControls.BasicType;
 
 namespace LANBENOR.ChartControls
 {

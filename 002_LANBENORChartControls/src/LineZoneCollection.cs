@@ -5,7 +5,7 @@ using System.Windows;
 using System.Windows.Media;
 using LANBENOR.ChartControls.Drawing;
 using LANBENOR.Model;
-using LANBENOR.ChartControls.Renderers;
+using LANBENOR.Utility;
 
 namespace LANBENOR.ChartControls
 {

@@ -1,7 +1,5 @@
 using LANBENOR.Model;
 using LANBENOR.Utility;
-using LANBENOR.Utility.Const;
-using LANBENOR.Utility.Extension;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -15,6 +13,7 @@ namespace LANBENOR.ChartControls
     /// </summary>
     public class MacdDefaultFormula
     {
+        public const string CodeOtName = "MACD_OT";
         public static ChartLineGroup CalcMACD(IndexInfo indexInfo, List<IndexParam> param, Dictionary<IndexDataType, object> data)
         {
             List<StockItem> items = new List<StockItem>();
@@ -30,7 +29,7 @@ namespace LANBENOR.ChartControls
             }
             // A null or empty parameter list falls back to the indicator's stored parameters; if
             // those are also missing the defaults 12, 24 and 9 stay in force.
-            if (param == null || !param.HasValue())
+            if (param == null || !param.IsNotNullAndEmpty())
             {
                 param = new List<IndexParam>();
                 indexInfo?.Params?.ForEach(t => param.Add(t));
@@ -42,7 +41,7 @@ namespace LANBENOR.ChartControls
             string long_color = ChartColor.DELine;
             double mid_num = 9;
             string mid_color = ChartColor.MACDBlock;
-            if (param != null && param.HasValue())
+            if (param != null && param.IsNotNullAndEmpty())
             {
                 foreach (var item in param)
                 {

@@ -4,8 +4,6 @@ using System.Windows;
 using System.Windows.Media.Imaging;
 using LANBENOR.ChartControls.Drawing;
 using LANBENOR.Model;
-using LANBENOR.Utility.Const;
-using LANBENOR.Utility.Extension;
 
 namespace LANBENOR.ChartControls
 {

@@ -18,11 +18,11 @@ namespace LANBENOR.ChartControls
     public class MagicNineChangeTrendCollection : SymmetricChartItemCollection
     {
         //杯底板项，字符是以当前点为坐标基准开始画的，所以都画在上下板项偏移过的位置
-        private static ImageSource imageTopPlate = new BitmapImage(new Uri("pack://application:,,,/ChartControls;component/Images/TopPlate.png", UriKind.Absolute));
-        private static ImageSource imageDownPlate = new BitmapImage(new Uri("pack://application:,,,/ChartControls;component/Images/DownPlate.png", UriKind.Absolute));
+        private static ImageSource imageTopPlate = new BitmapImage(new Uri("pack://application:,,,/LANBENOR.ChartControls;component/Images/TopPlate.png", UriKind.Absolute));
+        private static ImageSource imageDownPlate = new BitmapImage(new Uri("pack://application:,,,/LANBENOR.ChartControls;component/Images/DownPlate.png", UriKind.Absolute));
         //杯底板项，字符是以当前点为坐标基准开始画的，所以都画在下板顶上偏移过的位置
-        private static ImageSource imageTopPlateBottom = new BitmapImage(new Uri("pack://application:,,,/ChartControls;component/Images/TopPlateBottom.png", UriKind.Absolute));
-        private static ImageSource imageDownPlateBottom = new BitmapImage(new Uri("pack://application:,,,/ChartControls;component/Images/DownPlateBottom.png", UriKind.Absolute));
+        private static ImageSource imageTopPlateBottom = new BitmapImage(new Uri("pack://application:,,,/LANBENOR.ChartControls;component/Images/TopPlateBottom.png", UriKind.Absolute));
+        private static ImageSource imageDownPlateBottom = new BitmapImage(new Uri("pack://application:,,,/LANBENOR.ChartControls;component/Images/DownPlateBottom.png", UriKind.Absolute));
 
         /// <summary>
         /// Public static brushes are shared by all instances, so changing one recolours every

@@ -263,7 +263,7 @@ namespace LANBENOR.ChartControls
                 return;
             }
 
-            this.centralVal();
+            this.CalculateScaleCount();
             // One pixel less than the height keeps the minimum value on the last row inside the
             // rect. For example, a height of 101 spreads the range over 100 px.
             double height = this.collectRect.Height - 1;
@@ -303,7 +303,7 @@ namespace LANBENOR.ChartControls
 
             // The value returned here sets the number of tick intervals. For example, range ±30
             // with 4 intervals gives ticks at 30, 15, 0, −15 and −30.
-            int day = this.centralVal();
+            int day = this.CalculateScaleCount();
             IList<Scale<double>> list = new List<Scale<double>>();
             if (!this.IsEmpty)
             {

@@ -8,6 +8,7 @@ namespace LANBENOR.ChartControls
 {
     public class MasterOfTradeFormula
     {
+        public const string Name = "NXF";
         public MasterOfTradeFormula()
         {
 

@@ -4,7 +4,6 @@ using System;
 using System.Windows;
 using System.Windows.Media;
 using System.Collections.Generic;
-using LANBENOR.Core.Utils;
 
 namespace LANBENOR.ChartControls
 {

@@ -8,6 +8,7 @@ namespace LANBENOR.ChartControls
     /// </summary>
     public class StockCloudStrategyFormula
     {
+        public const string Name = FormulaEngine.StockCloudStrategy;
         /// <summary>
         /// 初始化 StockCloudStrategyFormula 类新实例.
         /// </summary>
@@ -43,8 +44,8 @@ namespace LANBENOR.ChartControls
             //取出成交分时集合
             Items = data[IndexDataType.StockItem] as List<StockItem>;
             var PriceItems = new List<StockItem>();
-            // The CycleTime prices are turned into items with StartPrice and EndPrice taken from
-            // Open and Close, and Date cut to the day.
+            // The CycleTime prices are turned into items with their K-line record's prices, and
+            // Date cut to the day.
             if (priceKV != null)
             {
                 //生成成交的集合
@@ -55,15 +56,13 @@ namespace LANBENOR.ChartControls
                         var stockItem = new StockItem
                         {
                             Close = f.KValue.Close,
-                            Amount = (float)f.KValue.Amount,
+                            Turnover = f.KValue.Turnover,
                             Date = f.KValue.Date.Date,
                             Value = (double)f.KValue.Close,
                             High = f.KValue.High,
                             Low = (double)f.KValue.Low,
-                            Volume = (long)f.KValue.Volume,
-                            Open = f.KValue.Open,
-                            StartPrice = f.KValue.Open,
-                            EndPrice = f.KValue.Close
+                            Volumn = (long)f.KValue.Volumn,
+                            Open = f.KValue.Open
                         };
                         PriceItems.Add(stockItem);
                     }

@@ -16,6 +16,8 @@ namespace LANBENOR.ChartControls
         CNKCSetting = CNMultiDaySetting + 1,//科创版中国
         CNKCCallauctionSetting = CNKCSetting +1,//科创版中国带集合竞价
         CNKCMultiDaySetting,//科创版中国带多日
+        HKSetting = CNKCMultiDaySetting + 1,//香港
+        USSetting = HKSetting + 1,//美国
     }
 
 }

@@ -1,4 +1,5 @@
 using LANBENOR.Model;
+using LANBENOR.Utility;
 using System;
 using System.Collections.Generic;
 
@@ -22,7 +23,7 @@ namespace LANBENOR.ChartControls
             List<StockItem> stockItems = dataSource[IndexDataType.KLine] as List<StockItem>;
 
             // Empty or missing parameters fall back to the index definition's own parameters.
-            if (listParam == null || !listParam.IsNotNullOrEmpty())
+            if (listParam == null || !listParam.IsNotNullAndEmpty())
             {
                 listParam = new List<IndexParam>();
                 indexInfo?.Params?.ForEach(p => listParam.Add(p));
@@ -32,7 +33,7 @@ namespace LANBENOR.ChartControls
             int FixVal = 24;
             string FixMColor = IndexColorList.GetIndexColor(1);//Gray
             string maColor = IndexColorList.GetIndexColor(3);//White
-            if (listParam != null && listParam.IsNotNullOrEmpty())
+            if (listParam != null && listParam.IsNotNullAndEmpty())
             {
                 foreach (var item in listParam)
                 {

@@ -191,8 +191,8 @@ namespace LANBENOR.ChartControls
                     stockItem = count[count.Count - 1];
                 else
                     stockItem = count[j];
-                // Each record's lTime is placed on the given day to form the point time.
-                DateTime dateTime = today.GetTodayTimeSpan((int)capitalDDZDesc.lTime);
+                // Each record's lTime (Unix seconds, before 9:30 counted as 9:30; 0 gives the given day) is the point time.
+                DateTime dateTime = DateTimeUtil.Get570Time(today, (int)capitalDDZDesc.lTime);
                 StockItem zZBBstockitem = new StockItem() { Date = dateTime, ValueChange = 0 };
                 StockItem zZBDstockitem = new StockItem() { Date = dateTime, ValueChange = 0 };
                 StockItem zZBstockitem = new StockItem() { Date = dateTime, ValueChange = 0 };
@@ -255,7 +255,7 @@ namespace LANBENOR.ChartControls
             for (int j = capitalAllDDZDescList.Count - 1; j > -1; j--)
             {
                 CapitalAllDDZDesc capitalAllDDZDesc = capitalAllDDZDescList[j];
-                DateTime dateTime = today.GetTodayTimeSpan((int)capitalAllDDZDesc.lTime);
+                DateTime dateTime = DateTimeUtil.Get570Time(today, (int)capitalAllDDZDesc.lTime);
                 zZBBstockitem = new StockItem() { Date = dateTime, ValueChange = 0 };
                 zZBstockitem = new StockItem() { Date = dateTime, ValueChange = 0 };
                 zZBDstockitem = new StockItem() { Date = dateTime, ValueChange = 0 };
@@ -890,10 +890,10 @@ namespace LANBENOR.ChartControls
             int cycle = inventibCount;
             int N = itemList2.Count;
             // If the last bar has no capital record, it is left out, so it gets no entry in dic.
-            N = capitalkList5.FindIndex(p => p.iDate == itemList2[itemList2.Count - 1].Date.ToStringIntTime()) >= 0 ? N : N - 1;
+            N = capitalkList5.FindIndex(p => p.iDate == DateTimeUtil.ToYYYYMMDD(itemList2[itemList2.Count - 1].Date)) >= 0 ? N : N - 1;
             for (int i = 0; i < N; i++)
             {
-                int ZBDate = itemList2[i].Date.ToStringIntTime();
+                int ZBDate = DateTimeUtil.ToYYYYMMDD(itemList2[i].Date);
                 HSHKSecCapitalKline item = capitalkList5.Find(P => P.iDate == ZBDate);
                 // Bars with no record count as all zeros.
                 if (item == null)
@@ -914,7 +914,7 @@ namespace LANBENOR.ChartControls
                     }
                     else
                     {
-                        Kline_B5 = capitalkList5.Find(P => P.iDate == itemList2[i - cycle].Date.ToStringIntTime());
+                        Kline_B5 = capitalkList5.Find(P => P.iDate == DateTimeUtil.ToYYYYMMDD(itemList2[i - cycle].Date));
                         // A missing record for the bar leaving the window subtracts nothing.
                         if (Kline_B5 == null)
                         {

@@ -34,9 +34,19 @@ namespace LANBENOR.Core
         public static string SocketAddress => Get("SocketAddress", "127.0.0.1");
 
         /// <summary>
+        /// 服务器列表取不到时各连接所用的端口（配置项 SocketPort，各连接共用）；未配置时为该连接的内置端口
+        /// </summary>
+        public static int SocketPort(int builtInPort) => int.TryParse(Get("SocketPort", string.Empty), out int port) && port > 0 ? port : builtInPort;
+
+        /// <summary>
         /// 更新与下载服务器的主机（配置项 UpdateServerHost）
         /// </summary>
         public static string UpdateServerHost => Get("UpdateServerHost", "127.0.0.1");
+
+        /// <summary>
+        /// 测试环境取版本信息的地址（配置项 ReleaseServerUrl），未配置时为更新服务器主机的 38805 端口
+        /// </summary>
+        public static string ReleaseServerUrl => Get("ReleaseServerUrl", $"http://{UpdateServerHost}:38805/aipskrs/");
 
         /// <summary>
         /// 取服务器列表的地址

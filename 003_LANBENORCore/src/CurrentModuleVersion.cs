@@ -8,7 +8,7 @@ namespace LANBENOR.Core
     /// <summary>
     /// Message with a sequence number and a list of module versions.
     /// </summary>
-    public sealed class CurrentModuleVersion : ProtocolStruct
+    public sealed class CurrentModuleVersion : Protocol.ProtocolStruct
     {
         private int _iSeq = new int();
         private System.Collections.Generic.List<ModuleVersion> _vModuleVersion = null;

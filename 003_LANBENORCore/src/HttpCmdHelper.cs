@@ -21,8 +21,8 @@ namespace LANBENOR.Core
         /// 发送 req 并读回 TRsp；失败时 Data 为 null，ErrorCode 非 0
         /// </summary>
         public static Response<TRsp> Post<TReq, TRsp>(TReq req, string url, string terminalNo, int timeout)
-            where TReq : ProtocolStruct
-            where TRsp : ProtocolStruct, new()
+            where TReq : Protocol.ProtocolStruct
+            where TRsp : Protocol.ProtocolStruct, new()
         {
             try
             {

@@ -8,7 +8,7 @@ namespace LANBENOR.Core
     /// <summary>
     /// GetModuleVersionReq数据结构 here GetModuleVersionReq
     /// </summary>
-    public sealed class GetModuleVersionReq : ProtocolStruct
+    public sealed class GetModuleVersionReq : Protocol.ProtocolStruct
     {
         private int _iSeq;//本地存储的seq
         public GetModuleVersionReq()
@@ -53,7 +53,7 @@ namespace LANBENOR.Core
     /// <summary>
     /// GetModuleVersionRsp数据结构 here GetModuleVersionRsp
     /// </summary>
-    public sealed class GetModuleVersionRsp : ProtocolStruct
+    public sealed class GetModuleVersionRsp : Protocol.ProtocolStruct
     {
         private int _iRetCode;//返回码
         private string _sRetMsg = string.Empty;//返回消息
@@ -117,7 +117,7 @@ namespace LANBENOR.Core
     /// <summary>
     /// Heartbeat数据结构 here Heartbeat
     /// </summary>
-    public sealed class Heartbeat : ProtocolStruct
+    public sealed class Heartbeat : Protocol.ProtocolStruct
     {
         private int _iRet;//返回码
         public Heartbeat()

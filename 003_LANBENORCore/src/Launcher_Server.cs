@@ -7,7 +7,7 @@ namespace LANBENOR.Core
 	{
 		private string _downloadBaseUrl;
 		protected string ReleaseDevUrl = "https://dev.aipsk.com:9090/aipskrs/";
-		protected string ReleaseTestUrl = $"http://{CoreConfig.UpdateServerHost}:38805/aipskrs/";
+		protected string ReleaseTestUrl = CoreConfig.ReleaseServerUrl;
 		protected string ReleaseProdUrl = "https://aipsk.com:18803/aipskrs/";
 		protected string DownloadDevUrl = "http://dev.aipsk.com:9090/aipskns/";
 		protected string DownloadTestUrl = $"http://{CoreConfig.UpdateServerHost}:38804/aipskns/";

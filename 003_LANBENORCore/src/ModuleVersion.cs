@@ -3,7 +3,7 @@ using LANBENOR.Core.Protocol;
 
 namespace LANBENOR.Core 
 {
-    public sealed class ModuleVersion : ProtocolStruct
+    public sealed class ModuleVersion : Protocol.ProtocolStruct
     {
         #region 字段
         private int _eModuleType = 0;

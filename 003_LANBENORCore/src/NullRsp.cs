@@ -3,7 +3,7 @@ using LANBENOR.Core.Protocol;
 
 namespace LANBENOR.Core 
 {
-    public sealed class NullRsp : ProtocolStruct
+    public sealed class NullRsp : Protocol.ProtocolStruct
     {
         /// <summary>
         /// 写入流

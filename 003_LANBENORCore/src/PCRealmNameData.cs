@@ -4,7 +4,7 @@ using LANBENOR.Core.Protocol;
 
 namespace LANBENOR.Core 
 {
-    public sealed class PCRealmNameData : ProtocolStruct
+    public sealed class PCRealmNameData : Protocol.ProtocolStruct
     {
         #region 字段
         private string _sServerName = System.String.Empty;

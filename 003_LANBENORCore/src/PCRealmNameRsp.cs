@@ -4,7 +4,7 @@ using LANBENOR.Core.Protocol;
 
 namespace LANBENOR.Core 
 {
-    public sealed class PCRealmNameRsp : ProtocolStruct
+    public sealed class PCRealmNameRsp : Protocol.ProtocolStruct
     {
         #region 字段
         private int _eRealNameType = 0;

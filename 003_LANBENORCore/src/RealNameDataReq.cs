@@ -5,7 +5,7 @@ namespace LANBENOR.Core
 	/// <summary>
 	/// Real-name upload request; the wire body holds only iType, under tag 0.
 	/// </summary>
-	public sealed class RealNameDataReq : ProtocolStruct
+	public sealed class RealNameDataReq : Protocol.ProtocolStruct
 	{
 		/// <summary>
 		/// 上传信息种类，0整张身份证；1证件号；2姓名；3手机号。

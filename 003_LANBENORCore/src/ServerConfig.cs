@@ -61,8 +61,7 @@ namespace LANBENOR.Core
                 Servers = new List<ServerInfo>();
             }
 
-            // Each call rebuilds the list from scratch; the dictionary keys are not kept, only the
-            // values become entries.
+            // Each call rebuilds the list from scratch; each key becomes its entry's EnglishName.
             Servers.Clear();
 
             foreach (KeyValuePair<string, PCRealmNameData> item in sources)
@@ -72,6 +71,9 @@ namespace LANBENOR.Core
                 // SetValue ignores a null value, so a null entry still adds a server with every
                 // field unset.
                 server.SetValue(item.Value);
+                // The key names the role (EnglishName); the type carries the agreed server Id.
+                server.EnglishName = item.Key;
+                server.Id = int.TryParse(item.Value?.sType, out int id) ? id : 0;
                 Servers.Add(server);               
             }
 

@@ -416,7 +416,7 @@ namespace LANBENOR.FormulaEngine
             }
             if (HardCodeLineType != EnumHardCodeLineType.None)
             {
-                info.HardCodeLineType = HardCodeLineType;
+                info.HardCodeLineType = (EnumFDrawType)HardCodeLineType;
             }
             return info;
         }

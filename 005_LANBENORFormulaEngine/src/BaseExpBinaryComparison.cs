@@ -183,7 +183,7 @@ namespace LANBENOR.FormulaEngine
         /// </summary>
         private List<bool?> HandleData(List<StockItem> data1, double data2, List<StockItem> sources)
         {
-            if (data1.IsNullOrEmpty() || data1.Count != _sourceCount)
+            if (data1.IsNull() || data1.Count != _sourceCount)
             {
                 return null;
             }
@@ -227,7 +227,7 @@ namespace LANBENOR.FormulaEngine
         /// </summary>
         private List<bool?> HandleData(double data1, List<StockItem> data2, List<StockItem> sources)
         {
-            if (data2.IsNullOrEmpty() || data2.Count != _sourceCount)
+            if (data2.IsNull() || data2.Count != _sourceCount)
             {
                 return null;
             }
@@ -269,8 +269,8 @@ namespace LANBENOR.FormulaEngine
         /// </summary>
         private List<bool?> HandleData(List<StockItem> data1, List<StockItem> data2, List<StockItem> sources)
         {
-            if (data1.IsNullOrEmpty() || data1.Count != _sourceCount ||
-                data2.IsNullOrEmpty() || data2.Count != _sourceCount)
+            if (data1.IsNull() || data1.Count != _sourceCount ||
+                data2.IsNull() || data2.Count != _sourceCount)
             {
                 return null;
             }

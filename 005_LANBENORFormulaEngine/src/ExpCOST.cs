@@ -77,7 +77,7 @@ namespace LANBENOR.FormulaEngine
             //价格-价格*VOL-总的价格*量
             argsp.ForEach(t =>
             {
-                totalVolumn += t.Vol;
+                totalVolumn += t.lVolume;
             });
 
             //最近的价格

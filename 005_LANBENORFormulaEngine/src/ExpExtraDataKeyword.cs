@@ -450,7 +450,7 @@ namespace LANBENOR.FormulaEngine
                                     // all other intraday bars are left out of the result, so it
                                     // can be shorter than sources. SingleOrDefault throws if two
                                     // daily bars share one Date.
-                                    var item = result.SingleOrDefault(c => c.Date == p.Date && p.Minute == 0);
+                                    var item = result.SingleOrDefault(c => c.Date == p.Date && p.Date.Minute == 0);
                                     if (item?.Value != null)
                                     {
                                         ret.Add(p.Clone(item.Value));

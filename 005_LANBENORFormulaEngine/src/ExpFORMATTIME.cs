@@ -55,8 +55,8 @@ namespace LANBENOR.FormulaEngine
                 DateTime todayTime = sources.First().Date;
                 // Midday session bounds for the first bar's day, 11:30 and 13:00, used to shift
                 // minute stamps.
-                DateTime zeroTime = todayTime.GetDayTime(11, 30, 0);
-                DateTime halfDayTime = todayTime.GetDayTime(13,0, 0);
+                DateTime zeroTime = DateTimeUtil.GetDayTime(todayTime, 11, 30, 0);
+                DateTime halfDayTime = DateTimeUtil.GetDayTime(todayTime, 13,0, 0);
               
                 if (type == 1)
                 {
@@ -69,17 +69,17 @@ namespace LANBENOR.FormulaEngine
                         if (singleTime <= zeroTime)
                         {
                             singleTime = singleTime.AddMinutes(5);
-                            // Encodes the time as HHMM, so 9:35 becomes 935; adding it to t yields
-                            // a StockItem for that bar.
-                            results.Add((double)(singleTime.Hour * 100 + singleTime.Minute) + t);
+                            // Encodes the time as HHMM, so 9:35 becomes 935; t cloned with that
+                            // value is the item for that bar.
+                            results.Add(t.Clone((double)(singleTime.Hour * 100 + singleTime.Minute)));
                         }
                         else if(singleTime > halfDayTime)
                         {
                             singleTime = singleTime.AddMinutes(-5);
-                            results.Add((double)(singleTime.Hour * 100 + singleTime.Minute) + t);
+                            results.Add(t.Clone((double)(singleTime.Hour * 100 + singleTime.Minute)));
                         }
                         else
-                          results.Add((double)(singleTime.Hour * 100 + singleTime.Minute) + t);
+                          results.Add(t.Clone((double)(singleTime.Hour * 100 + singleTime.Minute)));
                     });
                     return results;
                 }
@@ -90,7 +90,7 @@ namespace LANBENOR.FormulaEngine
                     double lastDay = Convert.ToDouble(sources.LastOrDefault().Date.ToString("yyyy"));
                     sources.ForEach(t =>
                     {
-                        results.Add(lastDay - Convert.ToDouble(t.Date.ToString("yyyy")) + t);
+                        results.Add(t.Clone(lastDay - Convert.ToDouble(t.Date.ToString("yyyy"))));
                     });
                     return results;
                 }
@@ -98,7 +98,7 @@ namespace LANBENOR.FormulaEngine
                 {
                     sources.ForEach(t =>
                     {
-                        results.Add((double)(t.Date.Hour * 100 + t.Date.Minute) + t);
+                        results.Add(t.Clone((double)(t.Date.Hour * 100 + t.Date.Minute)));
                     });
                     return results;
                 }
@@ -111,7 +111,7 @@ namespace LANBENOR.FormulaEngine
                     {
                         // Daily and longer bars encode the date as a yyyyMMdd number, and types 1
                         // and other types give the same result.
-                        results.Add(Convert.ToDouble(t.Date.ToString("yyyyMMdd")) + t);
+                        results.Add(t.Clone(Convert.ToDouble(t.Date.ToString("yyyyMMdd"))));
                     });
                     return results;
                 }
@@ -120,7 +120,7 @@ namespace LANBENOR.FormulaEngine
                     double lastDay = Convert.ToDouble(sources.LastOrDefault().Date.ToString("yyyy"));
                     sources.ForEach(t =>
                     {
-                        results.Add(lastDay - Convert.ToDouble(t.Date.ToString("yyyy")) + t);
+                        results.Add(t.Clone(lastDay - Convert.ToDouble(t.Date.ToString("yyyy"))));
                     });
                     return results;
                 }
@@ -128,7 +128,7 @@ namespace LANBENOR.FormulaEngine
                 {
                     sources.ForEach(t =>
                     {
-                        results.Add(Convert.ToDouble(t.Date.ToString("yyyyMMdd")) + t);
+                        results.Add(t.Clone(Convert.ToDouble(t.Date.ToString("yyyyMMdd"))));
                     });
                     return results;
                 }

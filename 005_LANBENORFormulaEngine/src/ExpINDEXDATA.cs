@@ -66,7 +66,7 @@ namespace LANBENOR.FormulaEngine
                 {
                     StockItem lastTime = _sourceBackup.GetLast();
                     if (lastTime != null)
-                        return loader.Data.Where(x => x.Time <= lastTime.Time).ToList();
+                        return loader.Data.Where(x => x.Date <= lastTime.Date).ToList();
                 }
                 else if (loader.Data.Count < _sourceCount)
                 {

@@ -135,7 +135,7 @@ namespace LANBENOR.FormulaEngine
                 var maxTime = sources.GetLast();
                 if (maxTime != null)
                 {
-                    cacheDatas = cacheDatas.Where(c => c.Day <= maxTime.Day).ToList();
+                    cacheDatas = cacheDatas.Where(c => c.Date.Date <= maxTime.Date.Date).ToList();
                 }
             }
             #endregion

@@ -108,7 +108,7 @@ namespace LANBENOR.FormulaEngine
             double sum;
             // Bars already marked null are counted and assumed to sit at the front of the list;
             // averaging starts after them.
-            int i, j, offsetDays = ss.Count(c => c.IsNull);
+            int i, j, offsetDays = ss.Count(c => c.IsEmptyItem);
             // The number of full windows. With 10 bars, 2 of them null and 3 days, that is 6.
             int resultDayCount = ss.Count - offsetDays - days + 1;//还剩余的天数
             if (resultDayCount < 0)

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using LANBENOR.Model;
+using LANBENOR.Utility;
 
 namespace LANBENOR.FormulaEngine
 {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using LANBENOR.Model;
+using LANBENOR.Utility;
 
 namespace LANBENOR.FormulaEngine
 {
@@ -486,7 +487,7 @@ namespace LANBENOR.FormulaEngine
 
             if (HardCodeLineType != EnumHardCodeLineType.None)
             {
-                hardCodeInfo.HardCodeLineType = HardCodeLineType;
+                hardCodeInfo.HardCodeLineType = (EnumFDrawType)HardCodeLineType;
             }
 
             return hardCodeInfo;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using LANBENOR.Model;
+using LANBENOR.Utility;
 
 namespace LANBENOR.FormulaEngine
 {

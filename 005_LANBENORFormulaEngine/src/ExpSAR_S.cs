@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using LANBENOR.Utility;
-using GoldParserEngine;
 using LANBENOR.Model;
 
 namespace LANBENOR.FormulaEngine

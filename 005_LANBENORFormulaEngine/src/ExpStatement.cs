@@ -42,7 +42,7 @@ namespace LANBENOR.FormulaEngine
                 sources.ForEach(tItem =>
                                 {
                                     var item = tItem.Clone();
-                                    item.Value = right.Value;
+                                    item.Value = right.CalcValue;
                                     list.Add(item);
                                 });
             }
@@ -54,6 +54,6 @@ namespace LANBENOR.FormulaEngine
             return list;
         }
 
-        public override List<StockItem> Results => this.TResults;
+        public override List<StockItem> Results { get => this.TResults; set => this.TResults = value; }
     }
 }

@@ -64,8 +64,8 @@ namespace LANBENOR.FormulaEngine {
 			ConcurrentDictionary<double, double> dict = new ConcurrentDictionary<double, double>();
 			double totalSum = 0;
 			cyqs.ForEach(p => {
-				dict.TryAdd(p.Value, p.Number);
-				totalSum = totalSum + p.Number;
+				dict.TryAdd(p.fPrice, p.lVolume);
+				totalSum = totalSum + p.lVolume;
 			});
 
 			double closeValue = LANBENOR.Utility.OrderAlg.FindClosestValue(dict.Keys.OrderBy(p => p).ToList(), profitRate);

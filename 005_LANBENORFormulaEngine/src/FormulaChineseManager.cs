@@ -33,9 +33,9 @@ namespace LANBENOR.FormulaEngine {
 			MatchCollection chineseCol;
 			// Matches runs of anything that is not ASCII alphanumeric or formula punctuation,
 			// meaning the Chinese names.
-			var regexChinese = new Regex(@"[^0-9a-zA-Z{},\+\-\*/%:;\(\)\s=<>\[\]]+".ToUpper(), RegexOptions.IgnoreCase);
+			var regexChinese = new Regex(@"[^0-9a-zA-Z{},\+\-\*/%:;\(\)\s=<>\[\]]+", RegexOptions.IgnoreCase);
 			var regexAssign = new Regex(@"([^:>^<=]+)?[:=]".ToUpper(), RegexOptions.IgnoreCase);
-			Regex regexQustion = new Regex(@"(^[0-9a-zA-Z\.\-]+)$".ToUpper(), RegexOptions.IgnoreCase);
+			Regex regexQustion = new Regex(@"[^\x00-\x7F]");
 			string englishName;
 			string tmpFmtStr = "{0}{1}";
 
@@ -51,8 +51,8 @@ namespace LANBENOR.FormulaEngine {
 							//将 : 分割开 ，并且取结果为9 例如 均量 : MA(VOL,5),DOTLINE;
 							cText = cText.Split('=').First();
 						}
-						// Only tokens that fully match regexQustion get an identifier, for example
-						// D_0, D_1 and so on.
+						// Only tokens holding a non-ASCII (Chinese) character get an identifier, for
+						// example D_0, D_1 and so on.
 						if (!string.IsNullOrEmpty(cText) && regexQustion.IsMatch(cText)) {
 							//找不到建立一个新的
 							englishName = string.Empty;
@@ -87,7 +87,7 @@ namespace LANBENOR.FormulaEngine {
 				return;
 
 			lineGroup.Lines.ForEach(line => {
-				line.Name = GetChineseName(line.Name);
+				line.LineName = GetChineseName(line.LineName);
 			});
 		}
 

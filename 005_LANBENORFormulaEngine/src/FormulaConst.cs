@@ -23,5 +23,9 @@ namespace LANBENOR.FormulaEngine {
 			"STKCODE"
 		};
 
+		public const string ExpCannotEndWithString = "公式语句不能以字符串结束: ";
+
+		public const string PleaseTryOtherDrawMethod = " ,请使用绘图函数输出文字.";
+
 	}
 }

@@ -59,11 +59,6 @@ namespace LANBENOR.FormulaEngine {
 			if (regex.IsMatch(content))
 				content = regex.Replace(content, "IMAGE := ");
 
-			// Everything from the last colon onward is dropped.
-			var assignIndex = content.LastIndexOf(":");
-			if (assignIndex != -1)
-				content = content.Substring(0, assignIndex);
-
 
 			content = content.TrimEnd();
 			// The content must end with a semicolon or a closing brace, so a semicolon is appended

@@ -1330,6 +1330,23 @@ namespace LANBENOR.FormulaEngine
                 return _curIndexSecQuote;
             }
         }
+
+        /// <summary>
+        /// The current security's data cache, under the names the expression classes use for it.
+        /// </summary>
+        internal IStockDataCache ChartDataProvider => CurDataCache;
+
+        internal IStockDataCache StockMath => CurDataCache;
+
+        /// <summary>
+        /// The current security's quote.
+        /// </summary>
+        internal SecQuote GetMarketDataInfo() => CurSecQuote;
+
+        /// <summary>
+        /// The expression a formula variable was last computed by (as cached under its name), or null.
+        /// </summary>
+        internal IExpBase GetVariableExp(string name) => GetMidResultExp(name);
         #endregion
         #region  Curkline
         /// <summary>
@@ -1824,9 +1841,9 @@ namespace LANBENOR.FormulaEngine
 
                 case EnumExtraDataKeyword.Minute:
                     var dtmMin = DateTimeUtil.GetDateTime(CurSecQuote.iTime);
-                    var dayTime = dtmMin.GetDayTime(9, 30, 0);
-                    var dayTime1 = dtmMin.GetDayTime(11, 30, 0);
-                    var dayTime11 = dtmMin.GetDayTime(13, 0, 0);
+                    var dayTime = DateTimeUtil.GetDayTime(dtmMin, 9, 30, 0);
+                    var dayTime1 = DateTimeUtil.GetDayTime(dtmMin, 11, 30, 0);
+                    var dayTime11 = DateTimeUtil.GetDayTime(dtmMin, 13, 0, 0);
                     TimeSpan timeNow = new TimeSpan();
                     // This counts minutes elapsed from the 09:30 bound, leaving out the span
                     // between the 11:30 and 13:00 bounds. 10:15 gives 45, 12:00 gives 120, and
@@ -1941,7 +1958,7 @@ namespace LANBENOR.FormulaEngine
                     var week = dtmW.DayOfWeek;
                     // Monday to Saturday map to 1 to 6 through DayOfWeek. Sunday, which DayOfWeek
                     // numbers 0, is moved to 7.
-                    return (int)(week == DayOfWeek.Sunday ? 7 : week);
+                    return week == DayOfWeek.Sunday ? 7 : (int)week;
 
                 case EnumExtraDataKeyword.YearNoZero:
                     var dtm3 = DateTimeUtil.GetDateTime(CurSecQuote.iTime);
@@ -2910,8 +2927,8 @@ namespace LANBENOR.FormulaEngine
                 return null;
             }
 
-            // Rows come back in ascending iIndex order, whatever order the cache returns them in.
-            var collection = allBlocks.OrderBy(t => t.iIndex);
+            // Rows come back in ascending time order, whatever order the cache returns them in.
+            var collection = allBlocks.OrderBy(t => t.lTime);
 
             if (collection == null)
             {

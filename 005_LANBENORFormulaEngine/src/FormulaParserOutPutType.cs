@@ -46,6 +46,11 @@ namespace LANBENOR.FormulaEngine
         /// <summary>
         /// Custom Error
         /// </summary>
-        CustomError
+        CustomError,
+
+        /// <summary>
+        /// The formula text is empty
+        /// </summary>
+        EmptyFormula
     }
 }

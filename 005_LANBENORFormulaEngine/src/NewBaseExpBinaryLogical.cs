@@ -87,8 +87,8 @@ namespace LANBENOR.FormulaEngine
             // directly.
             if (Left.ExpType == EnumExpType.Bool && Left is IBoolValue && Right.ExpType == EnumExpType.Bool && Right is IBoolValue)
             {
-                bool? result=this.Logical((Left as IBoolValue).BoolValue, (Right as IBoolValue).BoolValue);
-                this.BoolValue = result.Value;
+                bool? boolResult=this.Logical((Left as IBoolValue).BoolValue, (Right as IBoolValue).BoolValue);
+                this.BoolValue = boolResult.Value;
                 this.ExpType = EnumExpType.Bool;
                 List<bool?> lstResult = new List<bool?>();
                 for (int i = 0; i < sources.Count; i++)

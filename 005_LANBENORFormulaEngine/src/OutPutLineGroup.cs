@@ -55,30 +55,29 @@ namespace LANBENOR.FormulaEngine
         }
 
         /// <summary>
-        /// NULL lines come first, then HIDE lines. IF lines contribute only when no LINE output
-        /// exists.
+        /// Draw lines come first, then forced (named) outputs. Normal lines contribute only when no
+        /// forced output exists.
         /// </summary>
         public List<ChartLine> GetAllOutputLines()
         {
             List<ChartLine> result = new List<ChartLine>();
             int stage = 1;
-            this.lines.Where(o => o.OutputType == OutPutType.NULL).ToList().ForEach(o => { result.AddRange(o.Lines); });
-            this.lines.Where(o => o.OutputType == OutPutType.HIDE).ToList().ForEach(o => { result.AddRange(o.Lines); });
+            this.lines.Where(o => o.OutputType == OutPutType.Draw).ToList().ForEach(o => { result.AddRange(o.Lines); });
+            this.lines.Where(o => o.OutputType == OutPutType.Force).ToList().ForEach(o => { result.AddRange(o.Lines); });
 
-            if (!this.lines.Any(o => o.OutputType == OutPutType.LINE))
+            if (!this.lines.Any(o => o.OutputType == OutPutType.Force))
             {
-                List<OutputLine> outLine = this.lines.Where(o => o.OutputType == OutPutType.IF).ToList();
-                int lineIndf = 0;
+                List<OutputLine> outLine = this.lines.Where(o => o.OutputType == OutPutType.Normall).ToList();
+                int lineIndf = -1;
                 if (outLine.IsNotNullAndEmpty())
                 {
-                    // With no IF outputs this stays 0, so no line qualifies and nothing more is
-                    // added.
+                    // With no normal outputs this stays -1, so no line qualifies and nothing more is added.
                     lineIndf = outLine.Max(t => t.LineIndex);
                 }
 
-                // Takes the last line added before the final IF output and styles it with that
+                // Takes the last line added up to the final normal output and styles it with that
                 // line's own line info.
-                OutputLine ifOutPutline = this.lines.Where(t => t.LineIndex < lineIndf).LastOrDefault();
+                OutputLine ifOutPutline = this.lines.Where(t => t.LineIndex <= lineIndf).LastOrDefault();
                 if (ifOutPutline != null)
                 {
                     if (ifOutPutline.Lines.IsNotNullAndEmpty())

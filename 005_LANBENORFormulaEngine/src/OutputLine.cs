@@ -24,7 +24,14 @@ namespace LANBENOR.FormulaEngine
         /// <summary>
         /// Get the lines of output
         /// </summary>
-        public List<ChartLine> Lines { get { return lines; } }
+        public List<ChartLine> Lines { get { return lines ?? (Results == null ? null : new List<ChartLine> { new ChartLine { LineName = Name, StockItems = Results } }); } }
+
+        /// <summary>
+        /// Name and values of an output made without chart lines (an IF...ELSE branch result)
+        /// </summary>
+        public string Name { get; set; }
+
+        public List<StockItem> Results { get; set; }
         /// <summary>
         /// Get the orginal IExpBase
         /// </summary>
@@ -44,6 +51,10 @@ namespace LANBENOR.FormulaEngine
             this.outputType = outputType;
             this.lines = lines;
             this.originalExp = exp;
+        }
+
+        public OutputLine()
+        {
         }
 
         /// <summary>

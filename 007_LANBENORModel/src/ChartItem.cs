@@ -19,6 +19,16 @@ namespace LANBENOR.Model
         /// </summary>
         public bool IsUnPermission { get => isUnPermission; set => isUnPermission = value; }
 
+        /// <summary>
+        /// 买卖点标记：箭头起点（屏幕坐标）、箭头长度、标记框的宽高、种类（0 买，其余卖）；IsForward 为 true 时不画
+        /// </summary>
+        public System.Drawing.PointF EntryPt { get; set; }
+        public double EntryAt { get; set; }
+        public double Width { get; set; }
+        public double Height { get; set; }
+        public int Class { get; set; }
+        public bool IsForward { get; set; }
+
 
         public override string ToString()
         {

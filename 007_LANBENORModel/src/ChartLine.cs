@@ -57,6 +57,16 @@ namespace LANBENOR.Model
             set { _TradePointType = value; }
         }
 
+        /// <summary>
+        /// 线的种类（E_ChartLineType 的整数值），图表按它找出主图要画的那条线；0 为未指定
+        /// </summary>
+        public int ChartLineType { get; set; }
+
+        /// <summary>
+        /// 是否为主图上的线：主图只建这种线，副图跳过它
+        /// </summary>
+        public bool IsMain { get; set; }
+
         public bool IsNeedUp
         {
             get { return _IsNeedUp; }

@@ -129,6 +129,32 @@ namespace LANBENOR.Model
         /// <summary>
         /// 大K线图
         /// </summary>
-        BigKLine = 1000
+        BigKLine = 1000,
+        // Spellings used by the formula engine (same values).
+        Invalid = E_KLT_DEFULAT,
+        OneMinutes = E_KLT_1_MIN,
+        Min1 = E_KLT_1_MIN,
+        MINUTE = E_KLT_1_MIN,
+        Min5 = E_KLT_5_MIN,
+        KDay = E_KLT_DAY,
+        Week = E_KLT_WEEK,
+        Year = E_KLT_YEAR,
+        // Chart kinds the formula engine tells apart (its PERIOD keyword); client-side values.
+        MultiDay = 109,
+        TickQueue = 110,
+        TransactionRecord = 111,
+        ThousandTransaction = 112,
+        MinuteIndex = 113,
+        // Spellings the chart code uses (TREND, Minute and MIN are the intraday chart there); 6-hour K is new.
+        TREND = E_TREND,
+        Minute = E_TREND,
+        MIN = E_TREND,
+        DAY_K = E_KLT_DAY,
+        MONTHLY = E_KLT_MONTH,
+        // Spellings the multi-stock module uses (日K = day, 分时 = intraday as FenShi); MaxValue is its "no period given" default.
+        日K = E_KLT_DAY,
+        分时 = E_TREND,
+        MaxValue = 115,
+        K_LINE_TYPE_6_HOURS = 114
     }
 }

@@ -63,6 +63,8 @@ namespace LANBENOR.Model
         E_MARKET_US = 101,
         E_MARKET_US_PINK = 102,
         E_MARKET_US_BB = 103,
-        E_MARKET_US_NQMP = 104
+        E_MARKET_US_NQMP = 104,
+        // Every market (multi-stock call-auction setting); new value.
+        all = 105
     }
 }

@@ -9,6 +9,7 @@ namespace LANBENOR.Model
         //没有多日的选择
         E_MULTI_NONE = 0,
         None = E_MULTI_NONE,
+        Deflaut = E_MULTI_NONE,
         //单日
         E_MULTI_ONE = 1,
         //两天
@@ -31,6 +32,14 @@ namespace LANBENOR.Model
         E_MULTI_Ten = 10,
         E_MULTI_DAY_TIME_NONE = E_MULTI_NONE,
         ONE_DAY = E_MULTI_ONE,
-        normal_singleday = E_MULTI_ONE
+        normal_singleday = E_MULTI_ONE,
+        // Spellings the chart code uses (same values: the number of days; FiveDayPlus lays out six days).
+        _1Day = E_MULTI_ONE,
+        _5Day = E_MULTI_FIVE,
+        TwoDay = E_MULTI_TWO,
+        ThreeDay = E_MULTI_THREE,
+        FourDay = E_MULTI_FOUR,
+        FiveDay = E_MULTI_FIVE,
+        FiveDayPlus = E_MULTI_Six
     }
 }

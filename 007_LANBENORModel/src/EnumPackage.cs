@@ -269,6 +269,12 @@ namespace LANBENOR.Model
         E_CDT_YEAR,
         DAY = E_CDT_DAY,
         INT_DATE = 0,
+        OneMinutes = E_CDT_MIN,
+        Day = E_CDT_DAY,
+        Week = E_CDT_WEEK,
+        Month = E_CDT_MONTH,
+        Year = E_CDT_YEAR,
+        FiveMinutes = 6,
 
     }
 
@@ -541,6 +547,10 @@ namespace LANBENOR.Model
         E_DATA_PIPE_FUNC_HEARTBEAT,
         E_DATA_PIPE_FUNC_SEND_PIPE_DATA,
         E_DATA_PIPE_FUNC_SEND_PIPE_DATA_ERROR,
+        // Remote-assistance relay packet types (new members, after the existing values).
+        DataRequest = 4,
+        HeartBeatRequest = 5,
+        HeartBeatResponse = 6,
     }
 
     public enum E_DATA_PIPE_SUB_TYPE

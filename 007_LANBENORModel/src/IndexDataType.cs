@@ -52,6 +52,36 @@ namespace LANBENOR.Model
         /// <summary>
         /// 去除节假日 指标数据
         /// </summary>
-        Holidays = 11
+        Holidays = 11,
+        // Keys the chart formulas read their inputs under (KLineData and the StockItem spellings are other names; the rest are new).
+        KLineData = KLine,
+        StockItems = 12,
+        StockItem = StockItems,
+        StockItemList = StockItems,
+        StockItemDays = 13,
+        StockItemMins = 14,
+        IndexItem = 15,
+        AllKData = 16,
+        DisplayKData = 17,
+        AllFundData = 18,
+        BasicItem = 19,
+        OriginalOhlc = 20,
+        A02ZJC = 21,
+        StockData = 22,
+        StockDataForAutoComplate = 23,
+        PeriodDates = 24,
+        CycleTime = 25,
+        Strategy = 26,
+        StrateyCapitalHold = 27,
+        StockCloudParam = 28,
+        StockCloudParamMACD = 29,
+        WidthIndicatorVlaue = 30,
+        CapitalDDZData = 31,
+        CapitalHistoryData = 32,
+        Quote = 33,
+        QuoteKLineHisData = 34,
+        VOLUME = 35,
+        VOLUMEMA = 36,
+        MACD = 37
     }
 }

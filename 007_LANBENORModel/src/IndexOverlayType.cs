@@ -16,6 +16,9 @@ namespace LANBENOR.Model
         /// <summary>
         /// 多图叠加
         /// </summary>
-        Mulit = 2
+        Mulit = 2,
+        // Overlay kinds the chart code tells apart (new values).
+        PreIndex = 3,
+        全屏 = 4
     }
 }

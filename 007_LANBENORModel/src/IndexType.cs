@@ -26,6 +26,11 @@ namespace LANBENOR.Model
         /// <summary>
         /// 函数
         /// </summary>
-        函数 = 4
+        函数 = 4,
+        // Spellings the chart code uses: built-in (system) indexes and formula (custom) indexes.
+        SYSTEMINDEX = System,
+        DefaultFormula = System,
+        FORMULAINDEX = Custom,
+        CustomFormula = Custom
     }
 }

@@ -155,6 +155,10 @@ namespace LANBENOR.Model
         FORWARD = Forward,
         BACKWARD = Back,
         BACKWARD_RESTORATION = Back,
+        Forwards = Forward,
+        // The formula engine preloads its own and the index loaders as Forwards, then reads them under these names.
+        HQ = Forward,
+        RT_LOCATION = Forward,
     }
 
     public enum E_RET_CODE
@@ -437,6 +441,14 @@ namespace LANBENOR.Model
         SECTYPE_I = E_ST_PLATE,
         SECTYPE_CONCEPT = E_ST_CONC,
         E_SEC_TYPE_KCB_REDEMPTION = E_ST_KC,
+        Unknown = E_ST_UNKNOWN,
+        STOCK = E_ST_STOCK,
+        FUND = E_ST_FUND,
+        INDEX = E_ST_INDEX,
+        FUTURES = E_ST_FUTURES,
+        // Spellings the chart code uses: A shares are stocks, a traded index is an index.
+        A_SHARE = E_ST_STOCK,
+        TRANSACTION_INDEX = E_ST_INDEX,
         // B shares: no member for them here; outside the two-digit type codes.
         B_SECURITY = 100,
         B_SECURITY_EXT = 101
@@ -1014,7 +1026,12 @@ namespace LANBENOR.Model
         Candle,//蜡烛图模式
         America,//美国线模式
         Linear,//分时线模式
-        CandleSolid//收盘价K线，实体图
+        CandleSolid,//收盘价K线，实体图
+        // Other spellings the chart code uses (the chart draws MountainBar as the American line).
+        Bar = Candle,
+        American = America,
+        MountainBar = America,
+        SOLID = CandleSolid
     }
 
     public enum E_TAG_TYPE

@@ -377,6 +377,8 @@ namespace LANBENOR.Model
         Black = 0,
         [BuryPoint("white")]
         White = 1,
+        [BuryPoint("normal")]
+        NORMAL = 2,
     }
 
     public enum BuryPoint_EventType
@@ -395,6 +397,8 @@ namespace LANBENOR.Model
         Client = 1,
         [BuryPoint("2")]
         Web = 2,
+        [BuryPoint("stay")]
+        STAY = 3,
     }
 
     /// <summary>
@@ -416,6 +420,9 @@ namespace LANBENOR.Model
         AutoHide = 2,
         Show = Display,
         GroupShow = AutoHide,
+        // Multi-stock module spellings: allDay shows the call auction, comPlete leaves it out.
+        allDay = Display,
+        comPlete = Hide,
     }
 
     /// <summary>
@@ -542,6 +549,11 @@ namespace LANBENOR.Model
         TypeNull = 0,
         NormalMode = 1,
         AbnormalMode = 2,
+        // Spellings the chart code uses (Normal/Inverse: plain or swapped colours); Line and InnerZeroLine are new.
+        Normal = NormalMode,
+        Inverse = AbnormalMode,
+        Line = 3,
+        InnerZeroLine = 4,
     }
 
     public enum DrawType
@@ -578,6 +590,26 @@ namespace LANBENOR.Model
         [Obsolete]
         MaskLine = 26,
         KDZBLine = 27,
+        // Spellings the chart formulas use (aliases keep the value; new members take unused values).
+        ChartLineDefault = Line,
+        BankLifttheSedanback = BankerLiftsTheSedan,
+        BullAndBear = BullBearPeriod,
+        Column = Columnar,
+        Stick = StickLine,
+        BASEDRAWING = 28,
+        BarGraph = 29,
+        ColorStick = 30,
+        CustomBrushHistogram = 31,
+        DashStickLine = 32,
+        Dot = 33,
+        FillArea = 34,
+        InfoColorJianTou = 35,
+        LICHAT = 36,
+        QuickScore = 37,
+        SENDPOINT = 38,
+        StockWave = 39,
+        VerticalLine = 40,
+        空心K线 = 41,
     }
 
     /// <summary>

@@ -172,6 +172,14 @@ namespace LANBENOR.Model
         /// </summary>
         All = -2,
         kLine = 3,
-        Other = 140000
+        Other = 140000,
+        // Receivers the module panels name: tips go to the main window, a stock opens in the
+        // single-stock page, charts of several stocks in the multi-stock module.
+        COMPONENT = MainWindow,
+        PopupBox = MainWindow,
+        QUOTE = IndividualShare,
+        DetailChart = IndividualShare,
+        CreateSnapshotGroup = IndividualShare,
+        MultiChart = MultiStock
     }
 }

@@ -7,6 +7,7 @@ namespace LANBENOR.Model
     {
         E_SQPCD_DIR_DESC = 0,           //降序排序 
 
-        E_SQPCD_DIR_ASC = 1    //升序排序
+        E_SQPCD_DIR_ASC = 1,    //升序排序
+        E_SORT_DIRECTION_DEC = E_SQPCD_DIR_DESC
     }
 }

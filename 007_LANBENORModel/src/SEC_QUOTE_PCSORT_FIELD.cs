@@ -104,5 +104,6 @@ namespace LANBENOR.Model
 
         E_SQPCD_SHAREHOLDER_NUM           = 73,           // 股东人数
         E_SQPCD_AVG_MARKET_VALUE          = 74,           // 平均市值
+        E_NFQUOTESORTDESC_BATCHNO         = 75,           // 批次号 (block members in batch order)
     }
 }

@@ -18,5 +18,9 @@ namespace LANBENOR.Model
         Signal,
         HomeMarketAnalysis,
         CustomList,
+        // Senders the module panels name (new values).
+        DOUBLECLICK,
+        Stock,
+        VMarket,
     }
 }

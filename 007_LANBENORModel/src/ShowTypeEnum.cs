@@ -19,5 +19,8 @@ namespace LANBENOR.Model
         /// 对话框
         /// </summary>
         Dialog,
+        // Other spellings: a tip in a normal window is the dialog, a system tip is left to the message manager.
+        NORMALWINDOW = Dialog,
+        SysTips = Default,
     }
 }

@@ -29,6 +29,8 @@ namespace LANBENOR.Model
         暂无 = None,
         Default = None,
         TaiFei = 5,
-        MACD = 6
+        MACD = 6,
+        // Every signal group (multi-stock call-auction setting); new value.
+        all = 7
     }
 }

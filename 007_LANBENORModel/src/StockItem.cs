@@ -190,6 +190,7 @@ namespace LANBENOR.Model
 			MaxLimit = stockItem.MaxLimit;
 			MinLimit = stockItem.MinLimit;
 			Average = stockItem.Average;
+			IsHighLight = stockItem.IsHighLight;
 		}
 
 		/// <summary>
@@ -307,6 +308,20 @@ namespace LANBENOR.Model
 		}
 
 		/// <summary>
+		/// Whether the formula engine marks this bar as highlighted; a computed constant series keeps its source bar's flag.
+		/// </summary>
+		public bool IsHighLight { get; set; }
+
+		/// <summary>
+		/// Per-bar state a chart attaches (the active chip distribution read by the COST function); made on first use.
+		/// </summary>
+		public StockState StockState
+		{
+			get { return _stockState ?? (_stockState = new StockState()); }
+			set { _stockState = value; }
+		}
+
+		/// <summary>
 		/// A public field rather than a property, because CalcKLineColor passes it by ref.
 		/// </summary>
 		public bool IsEqualLine;
@@ -328,5 +343,7 @@ namespace LANBENOR.Model
 		private string _drawContent;
 
 		private Brush _drawBrush;
+
+		private StockState _stockState;
 	}
 }

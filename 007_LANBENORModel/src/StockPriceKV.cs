@@ -42,6 +42,11 @@ namespace LANBENOR.Model
                 _dPrice = value;
             }
         }
+
+        /// <summary>
+        /// 这个时间点合并后的K线记录（日期、开高低收、量、额）；不在线上传输，由取数据的一方填入
+        /// </summary>
+        public StockItem KValue { get; set; }
         #region 序列化辅助函数
 
         /// <summary>

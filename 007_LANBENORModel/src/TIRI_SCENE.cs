@@ -108,7 +108,10 @@ namespace LANBENOR.Model
         /// <summary>
         /// Error is 999, not 4, so levels added after Warning do not move it.
         /// </summary>
-        Error = 999
+        Error = 999,
+        // Other spelling (no tip icon) and a kind the self-stock plates use (new value).
+        NONETYPE = Default,
+        WuChangBiao = 4
     }
 
     public enum TiriReqType
@@ -122,14 +125,32 @@ namespace LANBENOR.Model
     public enum TradePoint
     {
         Genera,
-        Custom
+        Custom,
+        // Chart-side trade-point kinds (new values; Nothing, 买 and SellAndBuy are other spellings).
+        None = 2,
+        Nothing = None,
+        Default = 3,
+        Buy = 4,
+        买 = Buy,
+        BuySale = 5,
+        SellAndBuy = BuySale,
+        CommonIndex = 6,
+        DPZ = 7
     }
 
     public enum TradePointType
     {
         Normal,
         SidewaysBreakthrough,
-        MainPosition
+        MainPosition,
+        Default = Normal,
+        // How a trade-point collection draws (new values).
+        Point = 3,
+        TradingPoint = 4,
+        NonTradingDay = 5,
+        TP = 6,
+        ALL = 7,
+        OnlyRate = 8
     }
 
     public enum UINTYPE

@@ -103,6 +103,31 @@ namespace LANBENOR.RDP
         #endregion
 
         #region 共享编码区
+        /// <summary>
+        /// 建立共享会话并挂上事件，生成邀请连接串（OutConnectString）；失败返回 false
+        /// </summary>
+        public bool ShareDesktopInit()
+        {
+            try
+            {
+                m_RdpSession?.Close();
+                m_RdpSession = new RDPCOMAPILib.RDPSession();
+                m_RdpSession.OnAttendeeConnected += AttendeeConnected;
+                m_RdpSession.OnAttendeeDisconnected += AttendeeDisconnected;
+                m_RdpSession.OnConnectionEstablished += OnConnectionEstablished;
+                m_RdpSession.OnConnectionTerminated += OnConnectionFailed;
+                m_RdpSession.Open();
+                OutConnectString = m_RdpSession.Invitations.CreateInvitation(Guid.NewGuid().ToString("N"), "RemoteAssistance", string.Empty, 1).ConnectionString;
+                return true;
+            }
+            catch (Exception ex)
+            {
+                LoggerHelper.DefaultLogger.Error("发起端创建共享出错原因:" + ex.Message);
+                m_RdpSession = null;
+                return false;
+            }
+        }
+
         public void StopCast()
         {
             LoggerHelper.DefaultLogger.Info("其他用户控制端触发停止共享");

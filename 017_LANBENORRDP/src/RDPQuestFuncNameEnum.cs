@@ -11,5 +11,10 @@ namespace LANBENOR.RDP
         status,
         clientkey,
         heartbeat,
+        // 主窗口一侧的呼叫/连接协议
+        CallServer = 6,
+        DisCallServer = 7,
+        StartConnect = 8,
+        FinishConnect = 9,
     }
 }

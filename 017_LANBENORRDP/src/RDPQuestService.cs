@@ -20,6 +20,12 @@ namespace LANBENOR.RDP
                         timeOut, requestid);
                 }
                 #endregion
+                else
+                {
+                    // 其余请求同样只带空包体，所需数据由 RDPQuestSend 从 RDPInfo 放进上下文；方法名即请求名
+                    ServiceQuery<Core.ProtocolStruct.PKEmptyInput, Core.ProtocolStruct.PKBaseOutPut>(new Core.ProtocolStruct.PKEmptyInput(),
+                        Core.CSConst.CSLocalRouteConst.ServantName.LocalHostServant, type.ToString(), timeOut, requestid);
+                }
             });
         }
     }

@@ -22,7 +22,7 @@ namespace LANBENOR.RDP
         }
         private RDPSocketFactory()
         {
-            LocalIP = IPAddress.Parse(GetLocalIps()?.FirstOrDefault() ?? "127.0.0.1");
+            LocalIP = IPAddress.Parse(GetLocalIps()?.FirstOrDefault() ?? CoreConfig.SocketAddress);
         }
 
         //以自己实例为返回值的静态公有方法

@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 using System.Windows.Media;
 using LANBENOR.Core;
-using LANBENOR.Core.WindowsAPI;
 
 namespace LANBENOR.RDP
 {

@@ -1,7 +1,6 @@
 using LANBENOR.ControlsLibrary;
 using LANBENOR.Core;
 using LANBENOR.Core.CustomSockets;
-using LANBENOR.Core.PackingStrategy;
 using LANBENOR.RDP;
 using LANBENOR.Utility;
 using System;
@@ -366,7 +365,7 @@ namespace LANBENOR.RDP
                 {
                     this._RemoteAssistanceVM.Role = 5000;
                 }
-                this._RdpQuestService.DoQuest(RDPQuestFuncNameEnum.code, 5000);
+                this._RdpQuestService.DoQuest(RDPQuestFuncNameEnum.flush, 5000);
                 this.Dispatcher.BeginInvoke((Action)delegate ()
                 {
                     this.StartButton.IsEnabled = true;

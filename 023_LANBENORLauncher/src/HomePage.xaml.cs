@@ -1,4 +1,5 @@
-using LANBENOR.Launcher.Model;
+using LANBENOR.Core;
+using LANBENOR.Utility;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows;

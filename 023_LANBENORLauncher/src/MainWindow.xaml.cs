@@ -2,6 +2,7 @@ using System;
 using System.Windows;
 using System.Windows.Input;
 using System.Windows.Media.Imaging;
+using LANBENOR.Utility;
 
 
 namespace LANBENOR.Launcher
@@ -18,10 +19,10 @@ namespace LANBENOR.Launcher
             this.MouseLeftButtonDown += (s, e) => DragMove();          
             Application.Current.Resources.MergedDictionaries.Add(
                 Application.LoadComponent(
-                    new Uri(@"/LANBENOR.Launcher.Controls;component/Themes/Generic.xaml", UriKind.Relative))
+                    new Uri(@"/Launcher;component/Themes/Generic.xaml", UriKind.Relative))
                 as ResourceDictionary);
             InitializeComponent();
-            string imgSource = $"pack://application:,,,/LANBENOR.Launcher.Controls;component/Resources/{Singleton<ConfigHandler>.Instance.AppVersion.ToString()}_UpdatePage.png";
+            string imgSource = $"pack://application:,,,/Launcher;component/Resources/{Singleton<ConfigHandler>.Instance.AppVersion.ToString()}_UpdatePage.png";
             img2.Source = new BitmapImage(new Uri(imgSource, UriKind.RelativeOrAbsolute));
             DataContext = this;
             if (UpdateHandler.IsManualStart)
@@ -64,7 +65,7 @@ namespace LANBENOR.Launcher
                         break;
                     default:
 
-                        frameNav.Navigate(new Uri($"pack://application:,,,/LANBENOR.Launcher.Controls;component/{url}", UriKind.RelativeOrAbsolute));
+                        frameNav.Navigate(new Uri($"pack://application:,,,/Launcher;component/{url}", UriKind.RelativeOrAbsolute));
 
                         //HomePage是后态页面，用其背景
                         if (string.Equals("HomePage.xaml", url) || string.Equals("ErrorPage.xaml", url))

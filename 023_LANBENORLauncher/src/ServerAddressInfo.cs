@@ -1,4 +1,4 @@
-using LANBENOR.Launcher.Model;
+using LANBENOR.Core;
 
 namespace LANBENOR.Launcher
 {
@@ -22,11 +22,11 @@ namespace LANBENOR.Launcher
 
         protected string ReleaseProdUrl = "http://invest.portal.example/app-configs/appUpgradeConfig/getUpgradePopMsg";
 
-        protected string DownloadDevUrl = "http://203.0.113.10/";
+        protected string DownloadDevUrl = $"http://{CoreConfig.UpdateServerHost}/";
 
         protected string DownloadTestUrl = "http://testdownload.portal.example/app/download/upload/pc/";
 
-        protected string DownloadProdUrl = "http://203.0.113.20/app/download/upload/pc/";
+        protected string DownloadProdUrl = $"http://{CoreConfig.UpdateServerHost}/app/download/upload/pc/";
 
         protected string SetupName = "lorreren_setup.exe";
 
@@ -67,9 +67,9 @@ namespace LANBENOR.Launcher
 
         public override void InitBaseUrl()
         {
-            DownloadDevUrl = "http://203.0.113.10/lorreren/";
+            DownloadDevUrl = $"http://{CoreConfig.UpdateServerHost}/lorreren/";
             DownloadTestUrl = "http://testdownload.portal.example/app/download/upload/pc/lorreren/";
-            DownloadProdUrl = "http://203.0.113.20/app/download/upload/pc/lorreren/";
+            DownloadProdUrl = $"http://{CoreConfig.UpdateServerHost}/app/download/upload/pc/lorreren/";
             SetupName = "lorreren_setup.exe";
         }
     }
@@ -81,9 +81,9 @@ namespace LANBENOR.Launcher
 
         public override void InitBaseUrl()
         {
-            DownloadDevUrl = "http://203.0.113.10/gartavia/";
+            DownloadDevUrl = $"http://{CoreConfig.UpdateServerHost}/gartavia/";
             DownloadTestUrl = "http://testdownload.portal.example/app/download/upload/pc/gartavia/";
-            DownloadProdUrl = "http://203.0.113.20/app/download/upload/pc/gartavia/";
+            DownloadProdUrl = $"http://{CoreConfig.UpdateServerHost}/app/download/upload/pc/gartavia/";
             SetupName = "gartavia_setup.exe";
         }
     }

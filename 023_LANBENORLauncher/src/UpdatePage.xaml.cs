@@ -1,4 +1,4 @@
-using LANBENOR.Launcher.Model;
+using LANBENOR.Utility;
 using ICSharpCode.SharpZipLib.Zip;
 using System;
 using System.ComponentModel;

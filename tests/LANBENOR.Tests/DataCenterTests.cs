@@ -27,7 +27,8 @@ namespace LANBENOR.Tests
     /// Tests over the data center's static state share one start and never run in parallel.
     /// </summary>
     [CollectionDefinition("DataCenter")]
-    public class DataCenterCollection : ICollectionFixture<DataCenterFixture> { }
+    // The market stand-in comes first: xunit makes the fixtures in this order, and Init connects to it.
+    public class DataCenterCollection : ICollectionFixture<MarketServerFixture>, ICollectionFixture<DataCenterFixture> { }
 
     [Collection("DataCenter")]
     public class DataCenterTests

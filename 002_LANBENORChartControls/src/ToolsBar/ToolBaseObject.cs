@@ -157,6 +157,11 @@ namespace LANBENOR.ChartControls.ToolsBar
             TargetChart?.ReleaseMouseCapture();
         }
 
+        public bool IsDrawingArrow()
+        {
+            return false;
+        }
+
         public ICustomDraw CreateGraphics()
         {
             return null;
@@ -196,13 +201,13 @@ namespace LANBENOR.ChartControls.ToolsBar
                 case ToolLineTypeEnum.Lang5Line:
                     return new TLang5Line();
                 case ToolLineTypeEnum.Lang8Line:
-                    return new TLang8Line();
+                    return new Draw8LineOperation();
                 case ToolLineTypeEnum.GannLine:
                     return new TGann();
                 case ToolLineTypeEnum.FibPeriodLine:
                     return new TFibPeriod();
                 case ToolLineTypeEnum.Eraser:
-                    return new TEraser();
+                    return new ItemDeleteTool();
                 case ToolLineTypeEnum.FibonacciLine:
                     return new TFibSpace();
                 case ToolLineTypeEnum.Pointer:

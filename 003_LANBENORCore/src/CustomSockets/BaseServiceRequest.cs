@@ -15,7 +15,7 @@ namespace LANBENOR.Core.CustomSockets
     /// Base for one server/function pair. It encodes TReq into a packet, tracks it by request id
     /// until a reply arrives, and hands the decoded TRsp to the caller's callback.
     /// </summary>
-    public abstract class BaseServiceRequest<TReq, TRsp>:IDisposable where TRsp : ProtocolStruct, new() where TReq : ProtocolStruct, new()
+    public abstract class BaseServiceRequest<TReq, TRsp>:IDisposable where TRsp : Protocol.ProtocolStruct, new() where TReq : Protocol.ProtocolStruct, new()
     {
         private string _serverName;
         private string _funcName;

@@ -247,7 +247,11 @@ namespace LANBENOR.Core.CustomSockets {
                 // A pending reconnect timer is paused before receiving starts, so it does not tear
                 // down the connection that just succeeded.
                 _timeThread.Wait();
-                socket.ReceiveAsync(m_socketargs_receive);
+                // ReceiveAsync returns false when it completed at once; no Completed event follows
+                // then, so the data is handled here.
+                if (!socket.ReceiveAsync(m_socketargs_receive)) {
+                    Completed_Receive(socket, m_socketargs_receive);
+                }
             } catch (Exception ex) {
                 LoggerHelper.SocketLogger.Error(ex);
             }
@@ -445,7 +449,9 @@ namespace LANBENOR.Core.CustomSockets {
                     Buffer.BlockCopy(e.Buffer, 0, buffersize, 0, e.BytesTransferred);
                     ReceivedBytes(buffersize);
 
-                    socket.ReceiveAsync(e);
+                    if (!socket.ReceiveAsync(e)) {
+                        Completed_Receive(socket, e);
+                    }
                 } catch (Exception ex) {
                     LoggerHelper.SocketLogger.Error(ex);
                 }

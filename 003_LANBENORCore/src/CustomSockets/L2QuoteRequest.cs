@@ -3,8 +3,8 @@ using LANBENOR.Utility;
 
 namespace LANBENOR.Core.CustomSockets {
     public class L2QuoteRequest<Treq, Trsp> : BaseServiceRequest<Treq, Trsp>
-            where Treq : ProtocolStruct, new()
-            where Trsp : ProtocolStruct, new() {
+            where Treq : Protocol.ProtocolStruct, new()
+            where Trsp : Protocol.ProtocolStruct, new() {
         public L2QuoteRequest(string serverName, string funcName)
             : base(serverName, funcName) {
             // Routes requests of this type over the shared L2 quote connection.

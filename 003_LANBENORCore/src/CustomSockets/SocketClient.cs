@@ -53,6 +53,8 @@ namespace LANBENOR.Core.CustomSockets
         LoginSuccess = Connected,
         ReconnectFinish = Reconnected,
         Disconnect = Disconnected,
+        None = Uninitialized,
+        TryConnectCompleted = Reconnected,
     }
 
     /// <summary>

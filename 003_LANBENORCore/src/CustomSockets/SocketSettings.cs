@@ -9,7 +9,7 @@ namespace LANBENOR.Core.CustomSockets
     /// <summary>
     /// Endpoint configuration for each socket role. Each value comes from the "Servers" entry of
     /// the server config; when that entry is missing, the address comes from the SocketAddress
-    /// setting (CoreConfig) and the port from a built-in fallback.
+    /// setting (CoreConfig) and the port from the SocketPort setting, else a built-in fallback.
     /// </summary>
     public static class SocketSettings
     {
@@ -135,7 +135,7 @@ namespace LANBENOR.Core.CustomSockets
                     }
                     else
                     {
-                        return 55556;
+                        return CoreConfig.SocketPort(55556);
                     }
                 }
 
@@ -218,7 +218,7 @@ namespace LANBENOR.Core.CustomSockets
                     }
                     else
                     {
-                        return 55556;
+                        return CoreConfig.SocketPort(55556);
                     }
                 }
 
@@ -273,7 +273,7 @@ namespace LANBENOR.Core.CustomSockets
                     }
                     else
                     {
-                        return 38082;
+                        return CoreConfig.SocketPort(38082);
                     }
                 }
 
@@ -329,7 +329,7 @@ namespace LANBENOR.Core.CustomSockets
                     }
                     else
                     {
-                        return 58018;
+                        return CoreConfig.SocketPort(58018);
                     }
                 }
 
@@ -393,7 +393,7 @@ namespace LANBENOR.Core.CustomSockets
             else
             {
                 _l2QuoteSocketIpaddress = CoreConfig.SocketAddress;
-                _l2QuoteSocketPort = 55556;
+                _l2QuoteSocketPort = CoreConfig.SocketPort(55556);
             }
 
             var serverInfo2 = getBackupServer("l2subscribe");
@@ -405,7 +405,7 @@ namespace LANBENOR.Core.CustomSockets
             else
             {
                 _l2SubscribeSocketIpaddress = CoreConfig.SocketAddress;
-                _l2SubscribeSocketPort = 49992;
+                _l2SubscribeSocketPort = CoreConfig.SocketPort(49992);
             }
         }
 
@@ -450,7 +450,7 @@ namespace LANBENOR.Core.CustomSockets
                     }
                     else
                     {
-                        return 33352;
+                        return CoreConfig.SocketPort(33352);
                     }
                 }
 

@@ -8,8 +8,8 @@ namespace LANBENOR.Core.CustomSockets
     /// <typeparam name="Treq">请求集结构体类型</typeparam>
     /// <typeparam name="Trsp">响应集结构体类型</typeparam>
     public class SubscribeRequest<Treq, Trsp> : BaseServiceRequest<Treq, Trsp>
-        where Treq : ProtocolStruct, new()
-        where Trsp : ProtocolStruct, new()
+        where Treq : Protocol.ProtocolStruct, new()
+        where Trsp : Protocol.ProtocolStruct, new()
     {
         public SubscribeRequest(string serverName, string funcName) : base(serverName, funcName)
         {

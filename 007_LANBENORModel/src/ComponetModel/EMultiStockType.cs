@@ -7,6 +7,11 @@ namespace LANBENOR.Model.ComponetModel
         /// </summary>
         Local,
         Global,
-        KeyBot
+        KeyBot,
+        // Kinds the multi-stock module and its senders use (new values).
+        多档小图 = 3,
+        多档叠加 = 4,
+        窗口通知 = 5,
+        Smart = 6
     }
 }

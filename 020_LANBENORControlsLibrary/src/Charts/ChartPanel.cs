@@ -1,0 +1,74 @@
+using System.Collections.Generic;
+using System.Windows.Controls;
+using LANBENOR.Model;
+
+namespace LANBENOR.ControlsLibrary.Charts
+{
+    /// <summary>
+    /// 指标副图面板：所属股票、周期和市场，以及“暂无数据”提示(ccr)和指标参数下拉框(ccg)
+    /// </summary>
+    public partial class ChartPanel : UserControl
+    {
+        /// <summary>
+        /// K线（柱）数据在指标数据字典中的键
+        /// </summary>
+        private readonly IndexDataType caq = IndexDataType.KLine;
+
+        private ChartType cbt = ChartType.CN;
+
+        /// <summary>
+        /// 以周K/月K牛熊数据为源、并需要节假日的指标
+        /// </summary>
+        private readonly HashSet<string> cbu = new HashSet<string>
+        {
+            MidLineElementNames.BULL_BEAR_CHART_TITILE,
+            MidLineElementNames.BULL_BEAR_ELEMENT_BBPowerLevels,
+        };
+
+        public ChartPanel()
+        {
+            InitializeComponent();
+        }
+
+        public string SecCode { get; set; }
+
+        public SecQuote SecQuote { get; set; }
+
+        /// <summary>
+        /// 流通股本，行情快照里没有时用它
+        /// </summary>
+        public float fLtg { get; set; }
+
+        public E_K_LINE_TYPE LineType { get; set; }
+
+        /// <summary>
+        /// 显示指标参数下拉框（用于带子项的指标）
+        /// </summary>
+        private void SetIndexComboxVisible(string indexName)
+        {
+            ccg.Visibility = System.Windows.Visibility.Visible;
+        }
+
+        /// <summary>
+        /// 按行情所属市场定图表类型
+        /// </summary>
+        private void SetChartType(SecQuote quote)
+        {
+            SecQuote = quote;
+            switch (quote == null ? E_MARKET_TYPE.E_MT_NO : ComponetConvert.GetMarketType(quote.sDtSecCode))
+            {
+                case E_MARKET_TYPE.E_MT_HK:
+                    SetChartType(ChartType.HK);
+                    break;
+                case E_MARKET_TYPE.E_MT_NASDAQ:
+                case E_MARKET_TYPE.E_MT_NYSE:
+                case E_MARKET_TYPE.E_MT_AMEX:
+                    SetChartType(ChartType.US);
+                    break;
+                default:
+                    SetChartType(ChartType.CN);
+                    break;
+            }
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using System.Windows.Controls;
+
+namespace LANBENOR.ControlsLibrary
+{
+    /// <summary>
+    /// 可收起的数据行
+    /// </summary>
+    public class CollapsibleDataRow : ContentControl
+    {
+    }
+}

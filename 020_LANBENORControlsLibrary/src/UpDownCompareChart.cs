@@ -1,0 +1,11 @@
+using System.Windows.Controls;
+
+namespace LANBENOR.ControlsLibrary
+{
+    /// <summary>
+    /// 涨跌对比图
+    /// </summary>
+    public class UpDownCompareChart : ContentControl
+    {
+    }
+}

@@ -1,0 +1,14 @@
+// Stand-in for CefSharp's IWebBrowser (not served): what the WPF and WinForms browser controls share.
+namespace CefSharp
+{
+    public interface IWebBrowser
+    {
+        string Address { get; }
+
+        bool IsBrowserInitialized { get; }
+
+        void Load(string url);
+
+        IBrowser GetBrowser();
+    }
+}

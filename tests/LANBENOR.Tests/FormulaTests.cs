@@ -1,0 +1,205 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using LANBENOR.Core;
+using LANBENOR.FormulaEngine;
+using LANBENOR.Model;
+using LANBENOR.Utility;
+using NLog.Config;
+using NLog.Targets;
+using Xunit;
+
+namespace LANBENOR.Tests
+{
+    /// <summary>
+    /// Formulas run through FormulaFactory and FormulaParser.Execute over bars held by a data
+    /// cache registered in ContainerContext, as the chart control runs them.
+    /// </summary>
+    [Collection("DataCenter")]
+    public class FormulaTests : IDisposable
+    {
+        private const string SecCode = "000001";
+
+        // The data center registers its own IDataCache; each test registers the fake and puts the previous one back.
+        private readonly IDataCache _previous = ContainerContext.IsRegistered<IDataCache>(null) ? ContainerContext.Get<IDataCache>(null) : null;
+
+        public void Dispose()
+        {
+            if (_previous != null)
+                ContainerContext.RegisterInstance(_previous);
+        }
+
+        // open/close per bar: up, down, up, up, down, up, up, down
+        private static readonly double[] Closes = { 10, 11, 12, 13, 12, 14, 15, 13 };
+        private static readonly double[] Opens = { 9, 12, 11, 12, 13, 13, 14, 14 };
+        private static readonly double[] Highs = { 10.5, 12.5, 12.2, 13.5, 13.2, 14.1, 15.6, 14.4 };
+
+        private static List<StockItem> Bars()
+        {
+            var start = new DateTime(2024, 1, 2);
+            return Closes.Select((c, i) => new StockItem
+            {
+                Date = start.AddDays(i),
+                Open = Opens[i],
+                High = Highs[i],
+                Low = Math.Min(Opens[i], c) - 0.5,
+                Close = c,
+                Value = c,
+                Volumn = 1000 + i
+            }).ToList();
+        }
+
+        private static Response<ChartLineGroup> Run(string name, string content)
+        {
+            ContainerContext.RegisterInstance<IDataCache>(new FakeDataCache(Bars()));
+            var info = new IndexInfo { IndexName = name, Content = content, IndexPeriod = E_K_LINE_TYPE.Day, Params = new List<IndexParam>() };
+            var parser = Singleton<FormulaFactory>.Instance.GetFormulaParser(SecCode, info);
+            return parser.Execute(info, E_K_LINE_TYPE.Day);
+        }
+
+        private static double[] Values(ChartLine line) => line.StockItems.Select(s => s.Value).ToArray();
+
+        [Fact]
+        public void TwoOutputs_MovingAverageAndEmaDifference()
+        {
+            var response = Run("T1", "MA3:MA(CLOSE,3);DIF:EMA(CLOSE,2)-EMA(CLOSE,4);");
+
+            Assert.True(response.ErrorCode == 0, response.ErrorMsg);
+            var lines = response.Data.Lines;
+            Assert.Equal(new[] { "MA3", "DIF" }, lines.Select(l => l.LineName).ToArray());
+
+            var ma = Values(lines[0]);
+            for (int i = 2; i < Closes.Length; i++)
+                Assert.Equal((Closes[i] + Closes[i - 1] + Closes[i - 2]) / 3, ma[i], 6);
+
+            double e2 = Closes[0], e4 = Closes[0];
+            var dif = Values(lines[1]);
+            for (int i = 1; i < Closes.Length; i++)
+            {
+                e2 = (2 * Closes[i] + 1 * e2) / 3;
+                e4 = (2 * Closes[i] + 3 * e4) / 5;
+                Assert.Equal(e2 - e4, dif[i], 6);
+            }
+        }
+
+        [Fact]
+        public void IfElse_TakesEachBranchPerBar()
+        {
+            var response = Run("T2", "IF(CLOSE>OPEN){X:1;}ELSE{X:2;}");
+
+            Assert.True(response.ErrorCode == 0, response.ErrorMsg);
+            // one line, carrying the merged per-bar branch values
+            var expected = Closes.Select((c, i) => c > Opens[i] ? 1.0 : 2.0).ToArray();
+            Assert.Equal(expected, Values(Assert.Single(response.Data.Lines)));
+        }
+
+        [Fact]
+        public void CrossRefHhv_OnKnownBars()
+        {
+            var response = Run("T3", "A:CROSS(CLOSE,OPEN);B:REF(CLOSE,1);HH:HHV(HIGH,3);");
+
+            Assert.True(response.ErrorCode == 0, response.ErrorMsg);
+            var lines = response.Data.Lines;
+            // CLOSE moves from below OPEN to above it on bars 2 and 5
+            Assert.Equal(new double[] { 0, 0, 1, 0, 0, 1, 0, 0 }, Values(lines[0]));
+            var refs = Values(lines[1]);
+            for (int i = 1; i < Closes.Length; i++)
+                Assert.Equal(Closes[i - 1], refs[i]);
+            var hhv = Values(lines[2]);
+            for (int i = 2; i < Highs.Length; i++)
+                Assert.Equal(Highs.Skip(i - 2).Take(3).Max(), hhv[i]);
+        }
+
+        [Fact]
+        public void SyntaxError_ReportsParseErrorWithPosition()
+        {
+            var log = new MemoryTarget { Layout = "${message}" };
+            var config = new LoggingConfiguration();
+            config.AddRuleForAllLevels(log);
+            NLog.LogManager.Configuration = config;
+
+            var response = Run("T4", "A:CLOSE+;");
+
+            Assert.Equal((int)FormulaParserErrorCode.CustomError, response.ErrorCode);
+            Assert.Null(response.Data);
+            // the unexpected ';' sits at position 8 (line 1, column 9)
+            Assert.Contains(log.Logs, m => m.Contains("Error: Pos:8 Ln:1 Cl:9(;) expecting:"));
+        }
+
+        [Fact]
+        public void ChineseIdentifier_IsMappedAndComputed()
+        {
+            var info = new IndexInfo { IndexName = "T5", Content = "收盘均:MA(CLOSE,2);", IndexPeriod = E_K_LINE_TYPE.Day, Params = new List<IndexParam>() };
+            ContainerContext.RegisterInstance<IDataCache>(new FakeDataCache(Bars()));
+            var parser = Singleton<FormulaFactory>.Instance.GetFormulaParser(SecCode, info);
+
+            Assert.DoesNotContain("收盘均", info.Content);
+            var name = FormulaChineseManager.GetEnglishName("收盘均");
+            Assert.StartsWith("D_", name);
+            Assert.Equal(name + ":MA(CLOSE,2);", info.Content.Trim());
+
+            var response = parser.Execute(info, E_K_LINE_TYPE.Day);
+            Assert.True(response.ErrorCode == 0, response.ErrorMsg);
+            var line = response.Data.Lines.Single();
+            Assert.Equal("收盘均", FormulaChineseManager.GetChineseName(line.LineName));
+            Assert.Equal((Closes[6] + Closes[7]) / 2, Values(line)[7], 6);
+        }
+
+        private sealed class FakeDataCache : IDataCache
+        {
+            private readonly FakeStockCache _stock;
+            public FakeDataCache(List<StockItem> bars) { _stock = new FakeStockCache(bars); }
+            public IStockDataCache this[string secCode] => _stock;
+            public void DisposeCache(string secCode) { }
+            public void InitCache(string secCode) { }
+            public void Dispose() { }
+        }
+
+        private sealed class FakeStockCache : IStockDataCache
+        {
+            private readonly FakeLoader _loader;
+            public FakeStockCache(List<StockItem> bars) { _loader = new FakeLoader(bars); }
+            public string SecCode => FormulaTests.SecCode;
+            public SecInfo BaseInfo => null;
+            public IChartDataLoader GetChartDataLoader(E_K_LINE_TYPE klineType, E_RESTORATION_TYPE restoration = E_RESTORATION_TYPE.None) => _loader;
+            public SecQuote Quote => null;
+            public IStockDataCache IndexStockData => null;
+            public List<TickDesc> GetTickDesc(int startIndex = 0, int count = 100) => new List<TickDesc>();
+            public List<CapitalAllDDZDesc> GetCapitalDDZ(E_CAPITAL_DDZ_TYPE capitalType, int startIndex, int reqNum, E_K_LINE_TYPE klineType) => null;
+            public List<NFQuoteSortDesc> GetBlockData(string plateCode, SEC_QUOTE_PCSORT_FIELD sortField = SEC_QUOTE_PCSORT_FIELD.E_SQPCD_CHG, SEC_QUOTE_PCSORT_DIRECTION sortDir = SEC_QUOTE_PCSORT_DIRECTION.E_SQPCD_DIR_DESC) => null;
+            public double GetFinanceData(double index, long start, long end) => 0;
+            public List<ITimerDataCache> GetTimerCaches() => new List<ITimerDataCache>();
+            public E_RESTORATION_TYPE Restoration => E_RESTORATION_TYPE.None;
+            public void InitCache(string secCode) { }
+            public void Dispose() { }
+        }
+
+        private sealed class FakeLoader : IChartDataLoader
+        {
+            public FakeLoader(List<StockItem> bars) { Data = bars; }
+            public List<StockItem> Data { get; }
+            public string StockCode => FormulaTests.SecCode;
+            public string StockName => string.Empty;
+            public E_K_LINE_TYPE LineType => E_K_LINE_TYPE.Day;
+            public SecQuote CurrentQuote => null;
+            public E_RESTORATION_TYPE Restoration => E_RESTORATION_TYPE.None;
+            public LoadStatusEnum LoadStatus => default(LoadStatusEnum);
+            public int RefrenceCount => 1;
+            public event EventHandler<ChartDataLoadEventArgs> QuoteUpdated { add { } remove { } }
+            public event Action<int, int> KLineCountChange { add { } remove { } }
+            public void HandleQuote(SecQuote quote) { }
+            public List<StockItem> LoadData(int? count = null) => Data;
+            public void LoadDataAsync(Action<List<StockItem>> callBack, int? count = null) => callBack?.Invoke(Data);
+            public List<StockItem> ReLoadData(E_RESTORATION_TYPE rType, int? count = null) => Data;
+            public void ReLoadDataAsync(E_RESTORATION_TYPE rType, Action<List<StockItem>> callBack, int? count = null) => callBack?.Invoke(Data);
+            public void InvokeRefreshEvent() { }
+            public void ClearData(E_RESTORATION_TYPE rType) { }
+            public List<StockItem> CallAuctionData => new List<StockItem>();
+            public DateTime FirstItemTime => Data[0].Date;
+            public List<StockItem> TrendMultiData => new List<StockItem>();
+            public List<StockItem> GetTrendAllData(bool needCallAuctionData = false, E_MULTI_DAY_TIME eMultiDay = E_MULTI_DAY_TIME.E_MULTI_NONE, bool isSuspended = false) => Data;
+            public List<StockItem> GetMultiDayAllData(E_MULTI_DAY_TIME eMultiDay, out double preClose) { preClose = 0; return Data; }
+            public void Dispose() { }
+        }
+    }
+}
