@@ -56,7 +56,14 @@ namespace LANBENOR.Core
         Level2 = L2,
         QuoteMoreAvailable = L2,
         Orient = L1,
+        Snapshot = L1,
+        Six = L1,
         Unknown = -1,
+        // 021 (stock page) spellings.
+        Level5 = L1,
+        None = Unknown,
+        Pro = L2,
+        Resolve = L2,
     };
 
     public enum E_L2USER_ERROR_TYPE

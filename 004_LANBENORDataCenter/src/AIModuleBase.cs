@@ -18,6 +18,8 @@ namespace LANBENOR.DataCenter
     /// </summary>
     public class AIModuleBase : UserControl, IModuleBaseInfo, INotifyPropertyChanged
     {
+        public AIModuleBase() : this(default(ModuleIdEnum)) { }
+
         public AIModuleBase(ModuleIdEnum moduleId)
         {
             ModuleId = moduleId;
@@ -63,6 +65,11 @@ namespace LANBENOR.DataCenter
         #region 状态
 
         public LayoutContent LayoutContent { get; set; }
+
+        /// <summary>
+        /// Whether the pane hosting the module is the active one.
+        /// </summary>
+        public bool IsActived => LayoutContent != null && LayoutContent.IsActive;
 
         public MQuote mQuote { get; set; }
 

@@ -13,6 +13,11 @@ namespace LANBENOR.DataCenter
     {
         private ConcurrentQueue<IMessage> messageCache;
 
+        /// <summary>
+        /// The shared instance, the same one Singleton&lt;CrosslinkManager&gt;.Instance gives.
+        /// </summary>
+        public static CrosslinkManager Instance => LANBENOR.Utility.Singleton<CrosslinkManager>.Instance;
+
         public CrosslinkManager()
         {
             messageCache = new ConcurrentQueue<IMessage>();

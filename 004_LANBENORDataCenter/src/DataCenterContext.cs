@@ -75,6 +75,11 @@ namespace LANBENOR.DataCenter
 
         public static LoginRsp LoginInfo { get; set; }
 
+        /// <summary>
+        /// The login info handed to web pages (registered as a JS object): the same LoginRsp.
+        /// </summary>
+        public static LoginRsp CefLoginInfo => LoginInfo;
+
         public static AccountInfo AccountInfo
         {
             get { return LoginInfo?.stAccountInfo; }
@@ -175,6 +180,14 @@ namespace LANBENOR.DataCenter
                 return false;
             }
             return ProductPermissions?.Any(p => p.productId == productId && p.IsAllowed()) == true;
+        }
+
+        /// <summary>
+        /// True when the user holds an unexpired permission for the product id.
+        /// </summary>
+        public static bool IsAllowed(string productId)
+        {
+            return !string.IsNullOrEmpty(productId) && ProductPermissions?.Any(p => p.productId == productId && p.IsAllowed()) == true;
         }
 
         #endregion

@@ -44,5 +44,41 @@ namespace LANBENOR.DataCenter
         {
             return _menus.Value.FirstOrDefault(m => m.Id == (int)moduleId);
         }
+
+        /// <summary>
+        /// A menu by the id a tab carries as ContentId: the module id as text or the brevity code.
+        /// </summary>
+        public static MenuModel GetMenu(string menuId)
+        {
+            return _menus.Value.FirstOrDefault(m => m.Id.ToString() == menuId || (!string.IsNullOrEmpty(m.BrevityCode) && m.BrevityCode == menuId));
+        }
+
+        /// <summary>
+        /// The visible root menus (no parent): the top menu bar.
+        /// </summary>
+        public static void GetTopMenus(ref List<MenuModel> menus)
+        {
+            menus = _menus.Value.Where(m => m.IsVisible && m.ParentId == 0).ToList();
+        }
+
+        /// <summary>
+        /// The visible menus given a default place (DefaultIndex above 0): the navigation bar.
+        /// </summary>
+        public static void GetHotMenus(out List<MenuModel> menus)
+        {
+            menus = _menus.Value.Where(m => m.IsVisible && m.DefaultIndex > 0).ToList();
+        }
+
+        /// <summary>
+        /// The server's switch shows or hides the menus bound to a product authority; opening one
+        /// still goes through the permission check.
+        /// </summary>
+        public static void SetMenuVisible(bool visible)
+        {
+            foreach (MenuModel menu in _menus.Value.Where(m => !string.IsNullOrEmpty(m.AuthorityId)))
+            {
+                menu.IsVisible = visible;
+            }
+        }
     }
 }

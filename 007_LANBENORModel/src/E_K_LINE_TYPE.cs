@@ -155,6 +155,19 @@ namespace LANBENOR.Model
         日K = E_KLT_DAY,
         分时 = E_TREND,
         MaxValue = 115,
-        K_LINE_TYPE_6_HOURS = 114
+        K_LINE_TYPE_6_HOURS = 114,
+        // Spellings the quant module uses (D_1/HQ_K_LINE_DAY = day, CURRENT = intraday); its daily profit histogram kind is new.
+        D_1 = E_KLT_DAY,
+        HQ_K_LINE_DAY = E_KLT_DAY,
+        CURRENT = E_TREND,
+        K_LINE_HISTOGRAM_INDIVIDUAL = 116,
+        // 021 (stock page) spellings.
+        EKLT_REALT = E_TREND,
+        // 019 (stock selection) spellings: the funds charts switch between intraday and day K.
+        TYPE_TIMELINE = E_TREND,
+        TYPE_DAY = E_KLT_DAY,
+        K_DAY_NOBULE = E_KLT_DAY,
+        E_KLT_TZJX = E_TREND,
+        E_KLT_YZJC = E_KLT_DAY,
     }
 }

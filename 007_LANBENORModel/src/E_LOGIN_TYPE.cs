@@ -16,6 +16,20 @@ namespace LANBENOR.Model
 		E_VERIFY_CODE_LOGIN = 6,//验证码登录
 		E_YDS_WEIXIN_LOGIN = 7,     //另一种微信登陆方式
 		E_ZFB_LOGIN = 8,     //阿里的第三方登陆
+		// Other spellings.
+		ACCOUNT = E_EVRAZO_LOGIN,
+		PASSWORD = E_PHONE_LOGIN,
+		cert = PASSWORD,
+		WECHAT = E_WEIXIN_LOGIN,
+		wechat = WECHAT,
+		QQ = E_QQ_LOGIN,
+		tencent = QQ,
+		MSGVERIFY = E_VERIFY_CODE_LOGIN,
+		msg = MSGVERIFY,
+		// New members.
+		SCAN = 9,
+		AUTO_LOGIN = 10,
+		AUTO_START_MSGCENTER = 11,
 	}
 
 }

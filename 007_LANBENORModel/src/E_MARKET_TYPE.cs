@@ -58,6 +58,9 @@ namespace LANBENOR.Model
         MARKET_NONE = E_MT_NO,
         COMMON = E_MT_NO,
         E_MARKET_HK = E_MT_HK,
+        E_SH = E_MT_SH,
+        E_MARKET_TYPE_HU = E_MT_SH,
+        E_MARKET_TYPE_SHEN = E_MT_SZ,
         // Markets this enum had no member for (outside the two-digit codes).
         E_MARKET_HKF = 100,
         E_MARKET_US = 101,
@@ -65,6 +68,11 @@ namespace LANBENOR.Model
         E_MARKET_US_BB = 103,
         E_MARKET_US_NQMP = 104,
         // Every market (multi-stock call-auction setting); new value.
-        all = 105
+        all = 105,
+        // 021 (stock page) spellings.
+        上海市场 = E_MT_SH,
+        深圳市场 = E_MT_SZ,
+        Undefined = E_MT_NO,
+        AShare = A_share,
     }
 }

@@ -40,6 +40,8 @@ namespace LANBENOR.Model
         ThreeDay = E_MULTI_THREE,
         FourDay = E_MULTI_FOUR,
         FiveDay = E_MULTI_FIVE,
-        FiveDayPlus = E_MULTI_Six
+        FiveDayPlus = E_MULTI_Six,
+        // 021 (stock page) spellings.
+        SingleDayData = E_MULTI_ONE,
     }
 }

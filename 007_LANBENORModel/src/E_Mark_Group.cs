@@ -19,6 +19,16 @@ namespace LANBENOR.Model
         SpeedUpSelected = 3,
 
         //向下加速选中组
-        SpeedDownSelected = 4
+        SpeedDownSelected = 4,
+
+        // Groups of the stare module's settings (another version's names).
+        Nums = NumericUpDown,
+        GROUP = 5,
+        MUTUAL = 6,
+        Mark = 7,
+        PAGEPARAM = 8,
+        SelfSelected = 9,
+        BlockTransactionRaw = 10,
+        ExpressTransactionRaw = 11
     }
 }

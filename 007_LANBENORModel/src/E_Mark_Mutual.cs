@@ -7,6 +7,10 @@ namespace LANBENOR.Model
         /// </summary>
         KCB = 0,//科创板
         CYB = 1,//创业板
-        SELFSTOCK = 2//自选
+        SELFSTOCK = 2,//自选
+        STRONG = 3,
+        WEAK = 4,
+        SinglePhoto = 5,
+        TransactionData = 6
     }
 }

@@ -34,6 +34,20 @@ namespace LANBENOR.Model
         E_RATE_UP_LEFT = 8,
 
         //上涨幅度右边
-        E_RATE_UP_RIGHT = 9
+        E_RATE_UP_RIGHT = 9,
+
+        // Names used as setting keys (Guid = name), so each needs a value of its own.
+        RisingMarket = 10,
+        FallingMarket = 11,
+        turnOverMin = 12,
+        turnOverMax = 13,
+        RisingSpeed5MinLimitMin = 14,
+        RisingSpeed5MinLimitMax = 15,
+        FallingSpeed5MinLimitMin = 16,
+        FallingSpeed5MinLimitMax = 17,
+        RisingDayLimitMin = 18,
+        RisingDayLimitMax = 19,
+        FallingDayLimitMin = 20,
+        FallingDayLimitMax = 21
     }
 }

@@ -6,6 +6,8 @@ namespace LANBENOR.Model
         /// Zero is important, which is the opposite of E_NOTIFY_NEW_TYPE.
         /// </summary>
         E_PNT_IMPORTANT = 0,
-        E_PNT_UNIMPORTANT = 1
+        E_PNT_UNIMPORTANT = 1,
+        PUSH = E_PNT_IMPORTANT,
+        NONE = -1,
     }
 }

@@ -257,7 +257,13 @@ namespace LANBENOR.Model
         E_RECENT_MONTH = 1,
         E_RECENT_THREE_MONTH,
         E_RECENT_HALF_YEAR,
-        E_RECENT_YEAR
+        E_RECENT_YEAR,
+        // 涨停分析的统计周期（当日/5日/10日/30日）: new members, values after the existing ones
+        TODAY = 5,
+        DAY5 = 6,
+        DAY10 = 7,
+        DAY30 = 8,
+        DayCalc = TODAY
     }
 
     public enum E_CAPITAL_DDZ_TYPE
@@ -275,7 +281,9 @@ namespace LANBENOR.Model
         Month = E_CDT_MONTH,
         Year = E_CDT_YEAR,
         FiveMinutes = 6,
-
+        // 021 (stock page) spellings.
+        TYPE_FIVE_DAY = E_CDT_DAY,
+        TYPE_CURRENT_DAY = E_CDT_DAY,
     }
 
     public enum E_CAPITAL_DETAIL_DATA_TYPE
@@ -342,6 +350,10 @@ namespace LANBENOR.Model
         E_RSP_LIMIT_DOWN,
         E_RSP_LIMIT_OPEN_UP,
         E_RSP_LIMIT_OPEN_DOWN,
+        UP = E_RSP_LIMIT_UP,
+        DOWN = E_RSP_LIMIT_DOWN,
+        UP_BREAK_BOARD = E_RSP_LIMIT_OPEN_UP,
+        DOWN_BREAK_BOARD = E_RSP_LIMIT_OPEN_DOWN,
     }
 
     public enum E_COLOR_OP_TYPE
@@ -512,6 +524,11 @@ namespace LANBENOR.Model
         E_CDT_REASON = 0x02,
         E_CDT_SIG_CAOPAN = 0x03,
         E_CDT_BEST_ANALYST = 4,
+        // Other version's names
+        E_CUSTOM_DATA_TYPE_OPERATE_ADVISE = E_CDT_OPADVISE,
+        E_CUSTOM_DATA_TYPE_SELECT_REASON = E_CDT_REASON,
+        E_CUSTOM_DATA_TYPE_SIGNAL_CAOPAN = E_CDT_SIG_CAOPAN,
+        E_CUSTOM_DATA_TYPE_BULL_BEAR_NAME = 5,
     }
 
     public enum E_CYCLE_TYPE

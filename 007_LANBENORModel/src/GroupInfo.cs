@@ -64,6 +64,20 @@ namespace LANBENOR.Model
         /// </summary>
         public List<Tuple<string, int>> SortGuids{get; set;}
 
+        /// <summary>
+        /// 分组类型（P_GROUP），客户端字段，不编码；本版的分组都是自定义分组
+        /// </summary>
+        public int iGrpId { get; set; }
+
+        // Other spellings the module panels use: the order fields are the stored sort index, the
+        // name and id fields the group's own.
+        public int iOrder { get { return NewIndex; } set { NewIndex = value; } }
+        public int iGrpOrder { get { return NewIndex; } set { NewIndex = value; } }
+        public int OrderId { get { return NewIndex; } set { NewIndex = value; } }
+        public string sDtGrpName { get { return sGroupName; } set { sGroupName = value; } }
+        public string sDtGrpId { get { return sGroupId; } set { sGroupId = value; } }
+        public string sGroupNo { get { return sGroupId; } set { sGroupId = value; } }
+
 
         string __sGroupName = string.Empty;
         /// <summary>

@@ -20,6 +20,7 @@ namespace LANBENOR.Model
         /// <summary>
         /// 融资融券
         /// </summary>
-        MarginFinance
+        MarginFinance,
+        OPEN = 4,
     }
 }

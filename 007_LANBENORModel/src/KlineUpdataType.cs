@@ -40,6 +40,10 @@ namespace LANBENOR.Model
         // Results of the week and month cycle checks.
         NoNeedUpdate = 6,
         CurCycle = 7,
-        PreCycle = 8
+        PreCycle = 8,
+        // 021 (stock page) spellings.
+        AddLatest = Add,
+        RepalceLatest = Update,
+        RepalceHistory = ReLoad,
     }
 }

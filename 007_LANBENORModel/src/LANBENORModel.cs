@@ -159,6 +159,10 @@ namespace LANBENOR.Model
         // The formula engine preloads its own and the index loaders as Forwards, then reads them under these names.
         HQ = Forward,
         RT_LOCATION = Forward,
+        HQ_ADJUST_RESTORING_NON = None,
+        // 021 (stock page) spellings.
+        UNRESTORED = None,
+        ERT_AFTER = Back,
     }
 
     public enum E_RET_CODE
@@ -438,6 +442,7 @@ namespace LANBENOR.Model
         stock = E_ST_STOCK,
         E_SEC_TYPE_STOCK = E_ST_STOCK,
         Index = E_ST_INDEX,
+        E_SEC_TYPE_INDEX_E = E_ST_INDEX,
         SECTYPE_I = E_ST_PLATE,
         SECTYPE_CONCEPT = E_ST_CONC,
         E_SEC_TYPE_KCB_REDEMPTION = E_ST_KC,
@@ -448,10 +453,38 @@ namespace LANBENOR.Model
         FUTURES = E_ST_FUTURES,
         // Spellings the chart code uses: A shares are stocks, a traded index is an index.
         A_SHARE = E_ST_STOCK,
+        E_Stock = E_ST_STOCK,
         TRANSACTION_INDEX = E_ST_INDEX,
         // B shares: no member for them here; outside the two-digit type codes.
         B_SECURITY = 100,
-        B_SECURITY_EXT = 101
+        B_SECURITY_EXT = 101,
+        C = 102,
+        H = 103,
+        FUND_INDEX = 104,
+        // Spellings the quant module uses; ETF is new.
+        ST_STOCK = E_ST_STOCK,
+        ST_BOND = E_ST_BOND,
+        ST_FUND = E_ST_FUND,
+        ST_FUTURE = E_ST_FUTURES,
+        ST_BOARD = E_ST_PLATE,
+        ST_INDEX = E_ST_INDEX,
+        ST_ETF = 105,
+        // 021 (stock page) spellings.
+        Bond = E_ST_BOND,
+        CBond = E_ST_BOND,
+        Fund = E_ST_FUND,
+        CN_ETF_FUND = E_ST_FUND,
+        CN_ETF_INDEX = ST_ETF,
+        CN_Index = E_ST_INDEX,
+        CN_Plate = E_ST_PLATE,
+        CN_Stock = E_ST_STOCK,
+        CN_Special_Board = E_ST_KC,
+        ES_ETF = ST_ETF,
+        ES_INDEX = E_ST_INDEX,
+        E_ST_BOARD = E_ST_PLATE,
+        E_SEC_TYPE_CDR = 106,
+        IndexHK = 107,
+        IndexUS = 108,
     }
 
     public enum E_SET_FEED_LIST_TYPE
@@ -841,6 +874,10 @@ namespace LANBENOR.Model
         E_SFVT_INT = 2,
         E_SFVT_STRING = 3,
         E_SFVT_CUSTOM = 4,           //自定义字符串 服务器返回之前已经拼接好
+        E_STRATEGY_FIELD_VALUE_TYPE_DOUBLE = E_SFVT_DOUBLE,
+        E_STRATEGY_FIELD_VALUE_TYPE_INT = E_SFVT_INT,
+        E_STRATEGY_FIELD_VALUE_TYPE_STRING = E_SFVT_STRING,
+        E_STRATEGY_FIELD_VALUE_TYPE_CUSTOM = E_SFVT_CUSTOM,
     }
 
     public enum E_STRATEGY_PAGE_TYPE
@@ -851,6 +888,12 @@ namespace LANBENOR.Model
         /// without reaching it.
         /// </summary>
         E_PAGE_CAOPAN, // 操盘
+        E_STRATEGY_PAGE_TYPE_JX = E_PAGE_STRATEGY, // 精选策略 (other version's name)
+        dKLINE = E_PAGE_STRATEGY,
+        E_STRATEGY_PAGE_TYPE_CPDS = E_PAGE_CAOPAN,
+        dTIME = E_PAGE_CAOPAN,
+        MYSTRATEGY = 999,
+        E_STRATEGY_PAGE_TYPE_NONE = -1, // 无
         E_PAGE_MY = 999 // 本地
     }
 

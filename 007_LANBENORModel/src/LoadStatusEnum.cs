@@ -35,6 +35,15 @@ namespace LANBENOR.Model
         Waitting = LoadedPart,
         Failed = LoadFailed,
         UnCompleted = NotStart,
-        Unload = NotStart
+        Unload = NotStart,
+        // Spellings the quant module uses.
+        None = NotStart,
+        wait = NotStart,
+        Dirty = LoadedPart,
+        error = LoadFailed,
+        SUCCESS = Loaded,
+        NOTRADE = LoadedNoData,
+        // 021 (stock page) spellings.
+        Complete = Loaded,
     }
 }

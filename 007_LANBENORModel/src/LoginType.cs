@@ -24,6 +24,21 @@ namespace LANBENOR.Model
         /// <summary>
         /// 刷新token登录
         /// </summary>
-        RefreshToken
+        RefreshToken,
+        // Other spellings.
+        NORMAL = Normal,
+        PASSWORD = Normal,
+        Password = Normal,
+        MSG = Message,
+        Phone = Message,
+        REFRESH = RefreshToken,
+        SCANNER = QR,
+        Ticket = QR,
+        CodeLast = Third,
+        QQ = Third,
+        Wechat = Third,
+        // New members.
+        WorkNumber = 5,
+        Email = 6,
     }
 }

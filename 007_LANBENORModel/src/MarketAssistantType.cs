@@ -52,5 +52,16 @@ namespace LANBENOR.Model
         /// 用于显示今日/昨日涨停数量
         /// </summary>
         LimitUpNumList = 10,
+
+        // Market assistant tabs of the stare module.
+        AssistantChange = 11,
+        UnusualPlate = 12,
+        AssistantPlateRotate = 13,
+        SurplusChange = 14,
+        SurplusFall = 15,
+        AssistantIntradayBuySell = 16,
+        AssistantActiveBuySell = 17,
+        AssistantBuySellRank = 18,
+        SimpleFollow = 19,
     }
 }

@@ -20,6 +20,14 @@ namespace LANBENOR.Model
         /// <summary>
         /// 打开自定义的TabItem
         /// </summary>
-        Custom
+        Custom,
+        // Other spellings.
+        SingleMenuOpenType = Tab,
+        LayoutOpen = Tab,
+        LinkOpen = TabToCustom,
+        PopMenuOpenType = Window,
+        WindowOpen = Window,
+        FloatMenuOpenType = Custom,
+        PluginOpen = Custom,
     }
 }

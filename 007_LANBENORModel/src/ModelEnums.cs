@@ -19,6 +19,8 @@ namespace LANBENOR.Model
         E_AUCTION_LIMIT_ALL = 0,
         E_AUCTION_LIMIT_UP = 1,
         E_AUCTION_LIMIT_DOWN = 2,
+        AUCTION_LIMIT_INFO_SET_CCF = E_AUCTION_LIMIT_ALL,
+        UP = E_AUCTION_LIMIT_UP,
     }
 
     public enum AccuPointCodeType
@@ -166,6 +168,7 @@ namespace LANBENOR.Model
         ADD = 3,
         UPDATE = 4,
         DELETE = 5,
+        User = 6,
     }
 
     public enum AppEventType
@@ -248,6 +251,11 @@ namespace LANBENOR.Model
         DXBK_TG = 48,
         SFZF_TZ = 49,
         profession_partner_pos = 50,
+        // Other version's names (own values: the name is the permission key, so no aliases)
+        UniverseSiganl = 51,
+        Master = 52,
+        ProTrader = 53,
+        BasicOption = 54,
         Null = 999999,
     }
 
@@ -303,6 +311,8 @@ namespace LANBENOR.Model
         NONE = E_BT_NONE,
         INDUSTRY = E_BT_HY,
         BOARD = E_BT_ALL,
+        ALL = E_BT_ALL,
+        BLOCK_ALL = E_BT_ALL,
     }
 
     /// <summary>
@@ -366,6 +376,14 @@ namespace LANBENOR.Model
         Mouse = 1,
         [BuryPoint("2")]
         Keyboard = 2,
+        // New members (the key is the lower-case name).
+        CLK = 3,
+        ClickOrSelectOrChoose = 4,
+        Register = 5,
+        UrlJump = 6,
+        弹出微信登录页 = 7,
+        微信登录成功 = 8,
+        打开 = 9,
     }
 
     /// <summary>
@@ -379,6 +397,11 @@ namespace LANBENOR.Model
         White = 1,
         [BuryPoint("normal")]
         NORMAL = 2,
+        // New members (the key is the lower-case name).
+        Default = 3,
+        None = 4,
+        灰色 = 5,
+        紫色 = 6,
     }
 
     public enum BuryPoint_EventType
@@ -389,6 +412,20 @@ namespace LANBENOR.Model
         ClickToJump = 2,
         [BuryPoint("3")]
         Show = 3,
+        // New members (the key is the lower-case name).
+        BehaviorDo = 4,
+        BehaviorToNext = 5,
+        Click = 6,
+        ClickEntry = 7,
+        Event = 8,
+        Login = 9,
+        UI按钮 = 10,
+        UI页面 = 11,
+        login = 12,
+        manual = 13,
+        微信登录 = 14,
+        微信登录事件 = 15,
+        浏览器执行事件 = 16,
     }
 
     public enum BuryPoint_LogType
@@ -399,6 +436,12 @@ namespace LANBENOR.Model
         Web = 2,
         [BuryPoint("stay")]
         STAY = 3,
+        // New members (the key is the lower-case name).
+        File = 4,
+        NoReport = 5,
+        UI登录 = 6,
+        UserVisit = 7,
+        用户主动 = 8,
     }
 
     /// <summary>
@@ -443,6 +486,11 @@ namespace LANBENOR.Model
         Null = 0,
         Money = 1,
         Zero = 2,
+        // 021 spellings: Normal/Enums keep the plain colour, DiffColor colours by sign.
+        Normal = Null,
+        Enums = Null,
+        DiffColor = 3,
+        Percent = DiffColor,
     }
 
     /// <summary>
@@ -484,6 +532,15 @@ namespace LANBENOR.Model
         Open = 12,
         Close = 13,
         PushMsgRefresh = 14,
+        Modify = Update, // other version's name
+        Condition = 15, // 条件选股
+        Think = 16, // 推荐策略
+        MyCondition = 17, // 我的策略
+        Select = 18,
+        Unselect = 19,
+        // 021 (stock page) spellings.
+        OpenQuoteSnapshot = 20,
+        CloseQuoteSnapshot = 21,
     }
 
     public enum ConditionSelectIndexType
@@ -554,6 +611,9 @@ namespace LANBENOR.Model
         Inverse = AbnormalMode,
         Line = 3,
         InnerZeroLine = 4,
+        // Spellings the quant module's histograms use (plain colours).
+        GuideLine = NormalMode,
+        Chart = NormalMode,
     }
 
     public enum DrawType

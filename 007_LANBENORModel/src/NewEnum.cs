@@ -355,8 +355,13 @@ namespace LANBENOR.Model
         E_UNUSUAL_SPEED_MIN5 = 3,
         // 10分钟
         E_UNUSUAL_SPEED_MIN10 = 4,
+        ONE_MIN = E_UNUSUAL_SPEED_MIN1,
+        THREE_MIN = E_UNUSUAL_SPEED_MIN3,
+        FIVE_MIN = E_UNUSUAL_SPEED_MIN5,
+        TEN_MIN = E_UNUSUAL_SPEED_MIN10,
         // 15分钟
         E_UNUSUAL_SPEED_MIN15 = 5,
+        FIFTEEN_MIN = E_UNUSUAL_SPEED_MIN15,
         // 最大
         E_UNUSUAL_SPEED_MAX = 6
     }
@@ -1542,7 +1547,10 @@ namespace LANBENOR.Model
         HandOrAmount = HandOrAmountWay,
         SelfStockHightLight = SelfStockHighLight,
         TransQueue = 17,
-        Note = 18
+        Note = 18,
+        // 021 (stock page) spellings.
+        TransQueueSetting = TransQueue,
+        GlobalConfigType_IsFluctuateColor = 19,
     }
 
     public enum HOT_SEARCH_TYPE

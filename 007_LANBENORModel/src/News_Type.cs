@@ -13,6 +13,10 @@ namespace LANBENOR.Model
         Announcement = 2,                      //!< 公司公告
         CompanyReport = 3,                     //!< 公司研报
         IndustryReport = 4,                    //!< 行业研报
-        Report = 5                             //!< 深度研报
+        Report = 5,                            //!< 深度研报
+        // Spellings the self-stock panel uses (same values).
+        NewsAll = News,
+        Notice = Announcement,
+        ResearchReport = CompanyReport
     }
 }

@@ -33,5 +33,6 @@ namespace LANBENOR.Model
         /// 筛选（单）趋势宽度
         /// </summary>
         TrendWidth = 8,
+        BlockMarket = 9,
     }
 }

@@ -22,5 +22,15 @@ namespace LANBENOR.Model
         DOUBLECLICK,
         Stock,
         VMarket,
+        Default = Other,
+        MainMenu = 15,
+        IndexStockSelected = 16,
+        PlateOrTrendSeveral = 17,
+        USignal = Signal,
+        Group = 18,
+        BoardConstituents = 19,
+        // 021 (stock page) spellings.
+        Client = 18,
+        Button_Click = 19,
     }
 }

@@ -22,5 +22,9 @@ namespace LANBENOR.Model
         // Other spellings: a tip in a normal window is the dialog, a system tip is left to the message manager.
         NORMALWINDOW = Dialog,
         SysTips = Default,
+        StayInSide = Default,
+        Dynamic = Fade,
+        StaticWindow = Dialog,
+        MessageBox = Dialog,
     }
 }

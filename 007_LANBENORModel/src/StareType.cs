@@ -41,5 +41,12 @@ namespace LANBENOR.Model
         /// 星空综合排名
         /// </summary>
         ComprehensiveRanking = 8,
+
+        hushen = HuShen,
+        plateHot = PlateHot,
+        plateCapital = PlateCapital,
+        topicInvestment = TopicInvestment,
+        stockCapital = StockCapital,
+        right = ComprehensiveRanking,
     }
 }

@@ -16,5 +16,10 @@ namespace LANBENOR.Model
         /// 乾坤股池
         /// </summary>
         QianKunStockPool,
+
+        // Other version's names
+        StockSelectionStrategy = StrategySelection,
+        UniverseSignalGroup = QianKunStockPool,
+        StockSelectionPanel = 3,
     }
 }

@@ -111,7 +111,9 @@ namespace LANBENOR.Model
         Error = 999,
         // Other spelling (no tip icon) and a kind the self-stock plates use (new value).
         NONETYPE = Default,
-        WuChangBiao = 4
+        WuChangBiao = 4,
+        Normal = 5,
+        Common = 6,
     }
 
     public enum TiriReqType

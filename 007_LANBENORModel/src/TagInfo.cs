@@ -12,6 +12,11 @@ namespace LANBENOR.Model
         public TagInfo()
         {
         }
+        public TagInfo(E_TAG_TYPE_DEF tagType, string tagName)
+        {
+            _eTagType = (int)tagType;
+            _sTagName = tagName;
+        }
         public string sTagName
         {
             get

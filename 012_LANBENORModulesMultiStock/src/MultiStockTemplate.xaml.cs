@@ -22,6 +22,11 @@ namespace LANBENOR.Modules.MultiStock
         private MQuote _stockInfo;
         private List<MQuote> _quotes;
 
+        /// <summary>
+        /// 本格所示证券所在的列表
+        /// </summary>
+        public List<MQuote> mQuotes => _quotes;
+
         public Action<string> StockSelected;
 
         public MultiStockTemplate()

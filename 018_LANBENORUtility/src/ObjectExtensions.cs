@@ -22,6 +22,25 @@ namespace LANBENOR.Utility
         }
 
         /// <summary>
+        /// 字符串为 null、空或空值显示 "--"
+        /// </summary>
+        public static bool IsNullOrNullDisplay(this string value)
+        {
+            return string.IsNullOrEmpty(value) || value == "--";
+        }
+
+        /// <summary>
+        /// 显示长度：汉字等非 ASCII 字符算 2，其余算 1
+        /// </summary>
+        public static int LengthEx(this string value)
+        {
+            int len = 0;
+            foreach (char c in value ?? string.Empty)
+                len += c > 127 ? 2 : 1;
+            return len;
+        }
+
+        /// <summary>
         /// 集合为 null 或没有元素
         /// </summary>
         public static bool IsNull<T>(this IEnumerable<T> list)
@@ -116,6 +135,22 @@ namespace LANBENOR.Utility
         public static T JsonDeserialize<T>(this string json)
         {
             return JsonConvert.DeserializeObject<T>(json);
+        }
+
+        /// <summary>
+        /// 反序列化；串为空或解析失败时返回 defaultValue
+        /// </summary>
+        public static T JsonDeserialize<T>(this string json, T defaultValue)
+        {
+            if (string.IsNullOrEmpty(json)) return defaultValue;
+            try
+            {
+                return JsonConvert.DeserializeObject<T>(json);
+            }
+            catch (JsonException)
+            {
+                return defaultValue;
+            }
         }
 
         /// <summary>

@@ -21,6 +21,20 @@ namespace LANBENOR.ControlsLibrary
             remove { RemoveHandler(ExpandedEvent, value); }
         }
 
+        /// <summary>
+        /// 展开内容区，并发出 Expanded
+        /// </summary>
+        public void Expand()
+        {
+            _isExpanded = true;
+            foreach (var item in Items)
+            {
+                if (ItemContainerGenerator.ContainerFromItem(item) is TabItem tab && tab.Content is UIElement content)
+                    content.Visibility = Visibility.Visible;
+            }
+            RaiseEvent(new GenericRoutedEventArgs<ExpandInfo>(new ExpandInfo(true), ExpandedEvent));
+        }
+
         protected override void OnMouseDoubleClick(MouseButtonEventArgs e)
         {
             base.OnMouseDoubleClick(e);

@@ -14,6 +14,19 @@ namespace LANBENOR.ControlsLibrary
         {
         }
 
+        public QuoteEventArgs()
+        {
+        }
+
+        /// <summary>
+        /// 选中的行情、所属路由事件和所在列表
+        /// </summary>
+        public QuoteEventArgs(MQuote quote, RoutedEvent routedEvent = null, List<MQuote> list = null) : base(routedEvent)
+        {
+            QuoteSnapshot = quote;
+            StockList = list;
+        }
+
         public MQuote QuoteSnapshot { get; set; }
 
         public List<MQuote> StockList { get; set; }

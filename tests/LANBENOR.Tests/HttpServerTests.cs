@@ -21,8 +21,8 @@ namespace LANBENOR.Tests
             // The server list names the market-data stand-in for the socket roles.
             Server = new StandInServer(DataFolder) { SocketPort = LANBENOR.Core.CoreConfig.SocketPort(0) };
             Server.Start();
-            SetAppSetting("RealmNameUrl", Server.RealmNameUrl);
-            SetAppSetting("ReleaseServerUrl", Server.ReleaseUrl);
+            MarketServerFixture.SetAppSetting("RealmNameUrl", Server.RealmNameUrl);
+            MarketServerFixture.SetAppSetting("ReleaseServerUrl", Server.ReleaseUrl);
         }
 
         public string DataFolder { get; }
@@ -32,18 +32,8 @@ namespace LANBENOR.Tests
         public void Dispose()
         {
             Server.Dispose();
-            SetAppSetting("RealmNameUrl", null);
-            SetAppSetting("ReleaseServerUrl", null);
-        }
-
-        /// <summary>Writes (or with null removes) a setting of the test host's config file, where CoreConfig reads it.</summary>
-        private static void SetAppSetting(string key, string value)
-        {
-            var config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
-            config.AppSettings.Settings.Remove(key);
-            if (value != null) config.AppSettings.Settings.Add(key, value);
-            config.Save(ConfigurationSaveMode.Modified);
-            ConfigurationManager.RefreshSection("appSettings");
+            MarketServerFixture.SetAppSetting("RealmNameUrl", null);
+            MarketServerFixture.SetAppSetting("ReleaseServerUrl", null);
         }
     }
 

@@ -41,7 +41,7 @@ namespace LANBENOR.Tests
         }
 
         /// <summary>Writes (or with null removes) a setting of the test host's config file, where CoreConfig reads it.</summary>
-        private static void SetAppSetting(string key, string value)
+        internal static void SetAppSetting(string key, string value)
         {
             var config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
             config.AppSettings.Settings.Remove(key);

@@ -51,10 +51,20 @@ namespace LANBENOR.Core.CustomSockets
         CONNECT_SUCCESS = Connected,
         ConnectFinish = Connected,
         LoginSuccess = Connected,
+        LoginSuccessed = Connected,
+        HandshakeSucess = Connected,
         ReconnectFinish = Reconnected,
         Disconnect = Disconnected,
         None = Uninitialized,
         TryConnectCompleted = Reconnected,
+        // New states (values clear of the others).
+        Disconnecting = 20,
+        DisConnecting = Disconnecting,
+        Reconnecting = 21,
+        RECONNECT = Reconnected,
+        // The quote socket (second data link) has connected; new value.
+        SocketSecondDataConnected = 5,
+        CONNECT_STATUS_REGISTERED = Connected,
     }
 
     /// <summary>

@@ -12,6 +12,8 @@ namespace LANBENOR.Model.ComponetModel
         多档小图 = 3,
         多档叠加 = 4,
         窗口通知 = 5,
-        Smart = 6
+        Smart = 6,
+        EditStock = 7,
+        SubOrderNewStock = 8,
     }
 }

@@ -761,6 +761,11 @@ namespace LANBENOR.Model.ComponetModel
             set { this.Set(nameof(LineType), ref this.lineType, value); }
         }
 
+        /// <summary>
+        /// 所属板块代码（多股同列按它分组）
+        /// </summary>
+        public string BoardCode { get; set; }
+
         public SecQuote Snapshot
         {
             get { return this.snapshot; }

@@ -12,6 +12,13 @@ namespace LANBENOR.Model.Enum
         AnnouncementAndReport,
         SelfReport,
         SelfNews,
-        SelfAnnouncement
+        SelfAnnouncement,
+        // News-list kinds the self-stock panel names: Information is News and ResearchReport is
+        // Report; the others are new values.
+        Information = News,
+        ResearchReport = Report,
+        Research = 8,
+        RelatedInformation = 9,
+        AdviseAlert = 10
     }
 }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Controls;
+using LANBENOR.DataCenter;
 using LANBENOR.Model;
 using LANBENOR.Model.HttpModel;
 
@@ -42,5 +43,65 @@ namespace LANBENOR.ControlsLibrary.Charts
         public List<HSHKSecCapitalKline> GetHHSHKSecCapitalKline() => _hshkSecCapitalKlines;
 
         public QuoteAdaptCapitalDDZRsp GetYZDXCapital() => _yzdxCapital;
+
+        private SecQuote _baseStockInfo;
+
+        /// <summary>
+        /// K线周期
+        /// </summary>
+        public E_K_LINE_TYPE LineType { get; set; }
+
+        /// <summary>
+        /// 是否显示浮动信息窗
+        /// </summary>
+        public bool ShowPopup { get; set; }
+
+        /// <summary>
+        /// 图表所示证券的快照；设置时改订该证券的行情推送，推送到达时更新快照
+        /// </summary>
+        public SecQuote BaseStockInfo
+        {
+            get { return _baseStockInfo; }
+            set
+            {
+                DisposeQuoteUpdated();
+                _baseStockInfo = value;
+                if (value != null)
+                {
+                    QuoteCore.Subscribe(value.sDtSecCode, this, OnQuoteUpdated);
+                }
+            }
+        }
+
+        private void OnQuoteUpdated(SecQuote quote)
+        {
+            if (quote != null && _baseStockInfo != null && quote.sDtSecCode == _baseStockInfo.sDtSecCode)
+            {
+                _baseStockInfo = quote;
+            }
+        }
+
+        /// <summary>
+        /// 重新取当前证券的行情快照
+        /// </summary>
+        public void RefreshStockInfo()
+        {
+            var quote = _baseStockInfo == null ? null : QuoteCore.GetQuote(_baseStockInfo.sDtSecCode);
+            if (quote != null)
+            {
+                _baseStockInfo = quote;
+            }
+        }
+
+        /// <summary>
+        /// 退订当前证券的行情推送
+        /// </summary>
+        public void DisposeQuoteUpdated()
+        {
+            if (_baseStockInfo != null)
+            {
+                QuoteCore.UnSubscribe(_baseStockInfo.sDtSecCode, this, OnQuoteUpdated);
+            }
+        }
     }
 }

@@ -1,0 +1,49 @@
+using System.Collections.Generic;
+using LANBENOR.Model.ComponetModel;
+
+namespace LANBENOR.Model
+{
+    /// <summary>
+    /// 模块间联动消息内容：选中的证券、发送方、所在列表和自选股分组
+    /// </summary>
+    public class MMsgContent
+    {
+        public MMsgContent(MQuote quote, SenderType senderType = default(SenderType), List<MQuote> stockList = null, string groupGuid = null)
+        {
+            Quote = quote;
+            SenderType = senderType;
+            StockList = stockList;
+            GroupGuid = groupGuid;
+        }
+
+        /// <summary>
+        /// 选中的证券
+        /// </summary>
+        public MQuote Quote { get; set; }
+
+        /// <summary>
+        /// 发送方
+        /// </summary>
+        public SenderType SenderType { get; set; }
+
+        /// <summary>
+        /// 证券所在列表
+        /// </summary>
+        public List<MQuote> StockList { get; set; }
+
+        /// <summary>
+        /// 自选股分组唯一标识
+        /// </summary>
+        public string GroupGuid { get; set; }
+
+        /// <summary>
+        /// 附加信息
+        /// </summary>
+        public object Tag { get; set; }
+
+        /// <summary>
+        /// 选中证券的代码
+        /// </summary>
+        public string SecCode => Quote?.SecCode;
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for AvalonEdit's IHighlightingDefinition (ICSharpCode.AvalonEdit, not served): a loaded highlighting.
+namespace ICSharpCode.AvalonEdit.Highlighting
+{
+    public interface IHighlightingDefinition
+    {
+        string Name { get; }
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for LiveCharts.Wpf's DataPointViewModel (LiveCharts 0.9, not served): one point shown in a tooltip.
+namespace LiveCharts.Wpf
+{
+    public class DataPointViewModel
+    {
+        public ChartPoint ChartPoint { get; set; }
+    }
+}

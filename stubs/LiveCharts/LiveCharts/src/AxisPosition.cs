@@ -1,0 +1,9 @@
+// Stand-in for LiveCharts' AxisPosition (LiveCharts 0.9 core, not served).
+namespace LiveCharts
+{
+    public enum AxisPosition
+    {
+        LeftBottom,
+        RightTop,
+    }
+}

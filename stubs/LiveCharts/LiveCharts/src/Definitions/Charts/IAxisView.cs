@@ -1,0 +1,12 @@
+// Stand-in for LiveCharts' IAxisView (LiveCharts 0.9 core, not served): what the core knows of an axis control.
+namespace LiveCharts.Definitions.Charts
+{
+    public interface IAxisView
+    {
+        AxisCore Model { get; }
+
+        double ActualMinValue { get; }
+
+        double ActualMaxValue { get; }
+    }
+}
