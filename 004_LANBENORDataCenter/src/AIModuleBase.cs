@@ -18,7 +18,7 @@ namespace LANBENOR.DataCenter
     /// </summary>
     public class AIModuleBase : UserControl, IModuleBaseInfo, INotifyPropertyChanged
     {
-        public AIModuleBase() : this(default(ModuleIdEnum)) { }
+        public AIModuleBase() : this(ModuleIdEnum.Default) { }
 
         public AIModuleBase(ModuleIdEnum moduleId)
         {

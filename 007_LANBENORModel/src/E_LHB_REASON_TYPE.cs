@@ -7,5 +7,8 @@ namespace LANBENOR.Model
     {
         E_LHB_REASON_ONE = 1,	// 1只
         E_LHB_REASON_THREE = 3,	// 3只
+        // new members used by 009 DragonTigerList (异常换手 / 按只数收盘): values colliding with none
+        abnormal_turnover = 4,
+        close_by_nums = 5,
     }
 }

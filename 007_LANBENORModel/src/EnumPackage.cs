@@ -76,6 +76,10 @@ namespace LANBENOR.Model
 		/// </summary>
 		E_BLOCK_CALC_LIMIT = 1,
 		E_BLOCK_CALC_RISE,
+		// new members used by 009 (板块/题材热度/个股 calculation kinds): values colliding with none
+		BLOCK = 3,
+		HLTZ = 4,
+		Stock = 5,
     }
 
     public enum E_BOOL_TYPE

@@ -45,5 +45,18 @@ namespace LANBENOR.Model
         AddLatest = Add,
         RepalceLatest = Update,
         RepalceHistory = ReLoad,
+        // 015 (stare) spellings.
+        ADD = Add,
+        KLINE_ADDNEW = Add,
+        KLINE_UPDATE = Update,
+        REPLACE = Update,
+        ALL = ReLoad,
+        KLINE_FULLRELOAD_FROMLOCAL = ReLoad,
+        DataUpdata = Update,
+        DateUpdata = Add,
+        Includeds = Add,
+        ReqKLine = Update,
+        OrderByQuoteTimelineChange = RefreshChart,
+        TimeOut = 9,
     }
 }

@@ -45,5 +45,13 @@ namespace LANBENOR.Model
         NOTRADE = LoadedNoData,
         // 021 (stock page) spellings.
         Complete = Loaded,
+        // 015 (stare) spellings.
+        FINISH = Loaded,
+        LoadFinished = Loaded,
+        Downloaded = Loaded,
+        FAILED = LoadFailed,
+        SYSTEMTIME_INVALID = 100,
+        StopDownload = 101,
+        UpdateByTimer = 102,
     }
 }

@@ -17,6 +17,21 @@ namespace LANBENOR.Model
         }
 
         /// <summary>
+        /// 非证券的联动内容（如 AppModel）放在 Tag 里
+        /// </summary>
+        public MMsgContent(object content, SenderType senderType, List<MQuote> stockList, string groupGuid)
+            : this(content as MQuote, senderType, stockList, groupGuid)
+        {
+            if (!(content is MQuote))
+                Tag = content;
+        }
+
+        /// <summary>
+        /// 目标模块
+        /// </summary>
+        public ModuleIdEnum ModuleId { get; set; }
+
+        /// <summary>
         /// 选中的证券
         /// </summary>
         public MQuote Quote { get; set; }

@@ -63,5 +63,6 @@ namespace LANBENOR.Model
         AssistantActiveBuySell = 17,
         AssistantBuySellRank = 18,
         SimpleFollow = 19,
+        ActiveTop = 190, // 019 (funds resonance) grid kind; value clear of the others
     }
 }

@@ -313,6 +313,21 @@ namespace LANBENOR.Model
         BOARD = E_BT_ALL,
         ALL = E_BT_ALL,
         BLOCK_ALL = E_BT_ALL,
+        FIELD = E_BT_HY,
+        CONCEPT = E_BT_GN,
+        AREA = E_BT_DY,
+        // names used by the limit-up review / deduction pages (009)
+        BLOCK_TYPE_HY = E_BT_HY,
+        BLOCK_TYPE_GN = E_BT_GN,
+        BLOCK_TYPE_DYQ = E_BT_DY,
+        ALL_TIERS = E_BT_ALL,
+        CONCEPT_BLOCK = E_BT_GN,
+        INDUSTRY_NODE = E_BT_HY,
+        // really new there (风格, 行业板块, 概念题材, 今日有效): values colliding with none
+        BLOCK_TYPE_FG = 10,
+        INDUSTRY_BLOCK = 11,
+        GNTC_BLOCK = 12,
+        EFFECTIVE = 13,
     }
 
     /// <summary>

@@ -184,6 +184,7 @@ namespace LANBENOR.Model
         DetailCVS = IndividualShare,
         StockDetail = IndividualShare,
         QuotationCenterModule = MarketCenter,
+        QuoteGrid = IndividualShare,
         CreateSnapshotGroup = IndividualShare,
         MultiChart = MultiStock,
         // Other spellings.

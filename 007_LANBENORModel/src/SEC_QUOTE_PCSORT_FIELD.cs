@@ -105,5 +105,24 @@ namespace LANBENOR.Model
         E_SQPCD_SHAREHOLDER_NUM           = 73,           // 股东人数
         E_SQPCD_AVG_MARKET_VALUE          = 74,           // 平均市值
         E_NFQUOTESORTDESC_BATCHNO         = 75,           // 批次号 (block members in batch order)
+
+        // 015 (stare) spellings of existing fields.
+        SQS_CHG_PCT_MIN5 = E_SQPCD_5MIN_CHANGE_SEEP,
+        SQS_CHG_PCT_MIN10 = E_SQPCD_10MIN_CHANGE_SEEP,
+        SQS_CHG_PCT_MIN15 = E_SQPCD_15MIN_CHANGE_SEEP,
+        SectorFieldRisePercent = E_SQPCD_CHG,
+        eChangeRate = E_SQPCD_CHG,
+        ESF_NAME = E_SQPCD_NAME,
+        ESF_FIELD_NONE = E_SQPCD_DEFAULT,
+        // 015 (stare) fields of their own (auction-limit columns sorted on the client, recommendation order).
+        ESF_AUCTION_LIMIT_EVENTDESC = 1001,
+        ESF_AUCTION_LIMIT_AMOUNT = 1002,
+        ESF_UPDOWNSTATUS = 1003,
+        ESF_CONRATIO = 1004,
+        ESF_AUCTION_LIMIT_UPD = 1005,
+        ESF_AUCTION_LIMIT_CONRATIO = 1006,
+        ESF_EM_SELECTREASON = 1007,
+        ESF_AUCTION_LIMIT_OPENNUM = 1008,
+        SORT_QUOTE_RECOMMEND = 1009,
     }
 }

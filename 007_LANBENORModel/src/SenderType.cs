@@ -26,9 +26,16 @@ namespace LANBENOR.Model
         MainMenu = 15,
         IndexStockSelected = 16,
         PlateOrTrendSeveral = 17,
+        // 019 (stock selection) names; values clear of the others.
         USignal = Signal,
-        Group = 18,
-        BoardConstituents = 19,
+        Group = 190,
+        BoardConstituents = 191,
+        StockStratege = 192,
+        PlateDoubleClick = 193,
+        Plate = 194,
+        IndexView = 195,
+        CalendarMarkView = 196,
+        BoardOverlay = 197,
         // 021 (stock page) spellings.
         Client = 18,
         Button_Click = 19,

@@ -128,16 +128,16 @@ namespace LANBENOR.Modules.QuantPlatform
                         item1.Date = DateTimeUtil.GetCurrentCultureDate(resultDate[i].sTradingday, "yyyyMMdd").AddHours(15);//20170103
                         if (resultDate[i].vcOrder.IsNotNullAndEmpty())
                         {
-                            var outOrder = resultDate[i].vcOrder.Where(X => X.iDirection == ((int)E_BT_DIRECTION.OPEN_IN)).ToList();
-                            var InOrder = resultDate[i].vcOrder.Where(X => X.iDirection == ((int)E_BT_DIRECTION.OPEN_OUT)).ToList();
-                            var outturnover = outOrder.Sum(X => X.dTurnover);
-                            var Inturnover = InOrder.Sum(X => X.dTurnover);
+                            var outOrder = resultDate[i].vcOrder.Where(X => X.side == ((int)E_BT_DIRECTION.OPEN_IN)).ToList();
+                            var InOrder = resultDate[i].vcOrder.Where(X => X.side == ((int)E_BT_DIRECTION.OPEN_OUT)).ToList();
+                            var outturnover = outOrder.Sum(X => X.filled_amount);
+                            var Inturnover = InOrder.Sum(X => X.filled_amount);
 
                             item1.Volumn = outturnover;
                             item1.TotalVolumn = Inturnover;
 
-                            item1.Close = outOrder.Sum(X => X.dTurnover);
-                            item1.CloseChange = InOrder.Sum(X => X.dTurnover);
+                            item1.Close = outOrder.Sum(X => X.filled_amount);
+                            item1.CloseChange = InOrder.Sum(X => X.filled_amount);
 
                             // The import-fund chart reads the amounts back from these ExtraData
                             // keys; days without orders add no keys and are drawn as zero.
@@ -209,7 +209,7 @@ namespace LANBENOR.Modules.QuantPlatform
             string code = "000001.SH";
             // The benchmark is the daily K-line series of 000001.SH; it is reloaded when never
             // loaded or marked dirty.
-            IChartDataLoader loader = ChartDataHandler.GetDataLoader(code, E_K_LINE_TYPE.D_1);
+            IChartDataLoader loader = ChartDataHandler.GetDataLoader(code, E_K_LINE_TYPE.D_1, E_RESTORATION_TYPE.None);
             if (loader != null)
             {
                 List<StockItem> data = loader.Data;

@@ -126,7 +126,7 @@ namespace LANBENOR.Modules.QuantPlatform
         {
             this.Dispatcher.BeginInvoke(new Action(() =>
             {
-                this.runLogPanel.AddLog(e);
+                this.runLogPanel.Add(e?.LogInfo);
             }));
         }
 
@@ -134,7 +134,7 @@ namespace LANBENOR.Modules.QuantPlatform
         {
             this.Dispatcher.BeginInvoke(new Action(() =>
             {
-                this.runLogPanel.AddLog(e);
+                this.runLogPanel.Add(e?.LogInfo);
                 // The close event can come after the window was already closed by the user, when
                 // _buyingWindow is null.
                 if (_buyingWindow != null)
@@ -151,7 +151,7 @@ namespace LANBENOR.Modules.QuantPlatform
         {
             this.Dispatcher.BeginInvoke(new Action(() =>
             {
-                this.runLogPanel.AddLog(e);
+                this.runLogPanel.Add(e?.LogInfo);
             }));
         }
 

@@ -129,7 +129,7 @@ namespace LANBENOR.Modules.QuantPlatform
                 {
                     // Groups by plate name and proportion together, so one plate name with two
                     // proportions forms two groups; groups are ordered largest proportion first.
-                    foreach (var group in tempData.vPositionInfo.GroupBy(p => new { PlateName = p.sPlate, PlateProportion = p.dPlateProportion }).OrderByDescending(p => p.Key.PlateProportion))
+                    foreach (var group in tempData.vPositionInfo.GroupBy(p => new { PlateName = p.sPlateName, PlateProportion = p.dPlateRatio }).OrderByDescending(p => p.Key.PlateProportion))
                     {
                         PositionInfoModel parent = new PositionInfoModel();
                         parent.PlateName = group.Key.PlateName;

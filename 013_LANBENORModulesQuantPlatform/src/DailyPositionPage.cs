@@ -73,7 +73,7 @@ namespace LANBENOR.Modules.QuantPlatform
                     foreach (var pos in item.Positions)
                     {
                         System.Data.DataRow newRow = dt.NewRow();
-                        newRow["日期"] = item.TradingDate;
+                        newRow["日期"] = item.Date;
                         newRow["股票代码"] = pos.StockCode;
                         newRow["股票名称"] = pos.StockName;
                         newRow["股票类型"] = pos.StockType;

@@ -1,10 +1,8 @@
 using LANBENOR.ChartControls;
 using LANBENOR.ChartControls.Drawing;
-using LANBENOR.Controls;
+using LANBENOR.DataCenter;
 using LANBENOR.Model;
-using LANBENOR.Model.EventBus;
 using LANBENOR.Utility;
-using ICSharpCode.AvalonEdit.Utils;
 using Microsoft.Win32;
 using System;
 using System.Collections.Generic;
@@ -91,7 +89,7 @@ namespace LANBENOR.Modules.QuantPlatform
             }
 
             _tooltip.Visibility = Visibility.Visible;
-            TooltipModel.timeStr = firstCursor.Item.Date.ToString(E_DATEFORMATER.YMD);
+            TooltipModel.timeStr = firstCursor.Item.Date.ToString("yyyy-MM-dd");
             // "p2" multiplies by 100, so a stored 0.0523 shows as "5.23 %".
             TooltipModel.StrategicProfitRate = firstCursor.Item.Volumn.ToString("p2");
             TooltipModel.BenchmarkProfitRate = firstCursor.Item.Turnover.ToString("p2");
@@ -196,7 +194,7 @@ namespace LANBENOR.Modules.QuantPlatform
                         // Trading days come as yyMMdd strings and are stamped at 15:00.
                         // CreateChart matches benchmark days by Date.Date, so the hour does not
                         // affect matching.
-                        item.Date = stOneDay[i].sTradingday.GetCurrentCultureDate("yyMMdd").AddHours(15);
+                        item.Date = DateTimeUtil.GetCurrentCultureDate(stOneDay[i].sTradingday, "yyMMdd").AddHours(15);
 
                         var profitToday = 0d;
                         if (i > 0)
@@ -234,7 +232,7 @@ namespace LANBENOR.Modules.QuantPlatform
             // Cleared first, so an early return below leaves nothing to export.
             currentData = null;
             var chartName = Constants.SZ_INDEX_CODE;
-            var dataLoader = ChartDataHandler.GetDataLoader(chartName, E_K_LINE_TYPE.DAY);
+            var dataLoader = ChartDataHandler.GetDataLoader(chartName, E_K_LINE_TYPE.DAY, E_RESTORATION_TYPE.None);
             if (dataLoader == null)
             {
                 return;
@@ -381,7 +379,7 @@ namespace LANBENOR.Modules.QuantPlatform
             for (int i = 0; i < currentData.Count; i++)
             {
                 var temp = dt.NewRow();
-                temp[0] = currentData[i].Date.ToString(E_DATEFORMATER.YMD);
+                temp[0] = currentData[i].Date.ToString("yyyy-MM-dd");
                 // "f2" writes the raw fraction, for example 0.0523 becomes "0.05", although the
                 // column header says percent.
                 temp[1] = currentData[i].Value.ToString("f2");

@@ -1,6 +1,6 @@
 using LANBENOR.ControlsLibrary;
 using LANBENOR.Model;
-using LANBENOR.Utility.LoggerHelper;
+using static LANBENOR.Utility.LoggerHelper;
 using Microsoft.Win32;
 using System;
 using System.Collections.Generic;

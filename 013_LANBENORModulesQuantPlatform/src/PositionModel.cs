@@ -2,7 +2,7 @@ using LANBENOR.DataCenter;
 using LANBENOR.Model;
 using LANBENOR.QuantCore;
 using LANBENOR.Utility;
-using LANBENOR.Utility.LoggerHelper;
+using static LANBENOR.Utility.LoggerHelper;
 using System;
 
 namespace LANBENOR.Modules.QuantPlatform

@@ -3,7 +3,7 @@ using LANBENOR.ChartControls.Drawing;
 using LANBENOR.DataCenter;
 using LANBENOR.Model;
 using LANBENOR.Utility;
-using LANBENOR.Utility.LoggerHelper;
+using static LANBENOR.Utility.LoggerHelper;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -179,13 +179,13 @@ namespace LANBENOR.Modules.QuantPlatform
             };
             // order is dereferenced by the initializer above, so the null test here never guards
             // anything; the symbol must be longer than 3 characters.
-            if (!order.symbol.IsEmpty() && order != null && order.symbol?.Length > 3)
+            if (!order.symbol.IsNull() && order != null && order.symbol?.Length > 3)
             {
                 // The symbol is split as two exchange characters, one separator, then the code;
                 // e.g. "AB.123456" gives exchange "AB" and code "123456".
                 var acc = order.symbol.Remove(2, order.symbol.Length - 2); //交易所
                 var code = order.symbol?.Remove(0, 3);//股票代码
-                var sec = QuoteCore.GetSecStatInfo(acc.GetDtSecCode(code));
+                var sec = QuoteCore.GetSecStatInfo(QuantHelper.GetDtSecCode(acc, code));
                 if (sec != null)
                 {
                     s.StockName = sec.sSecName;

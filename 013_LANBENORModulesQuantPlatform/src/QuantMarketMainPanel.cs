@@ -116,7 +116,7 @@ namespace LANBENOR.Modules.QuantPlatform
         }
         private void DownloadStrategyInfo()
         {
-            var lastTradeDay = Convert.ToInt32(DateTime.Now.ToString(Consts.DEFAULT_TRADING_DAY_FORMAT));
+            var lastTradeDay = Convert.ToInt32(DateTime.Now.ToString("yyyyMMdd"));
             var dataServices = DataCenterContext.Get<IQuantMarketService>();
             dataServices.GetStrategyInfoAsync(new StrategyInfoReq { iTradingDate = lastTradeDay }, this.OnStrategyInfoChanged);
         }
@@ -155,7 +155,7 @@ namespace LANBENOR.Modules.QuantPlatform
 
                     if (DataSource.Count > 0)
                     {
-                        Crosslink.SetLinkedContent(this, ModuleIdEnum.STRATEGY_LIST, infoList);
+                        GalaSoft.MvvmLight.Messaging.Messenger.Default.Send(infoList, "StrategyInfoChanged");
                     }
                 }));
             }

@@ -1,7 +1,7 @@
 using LANBENOR.DataCenter;
 using LANBENOR.DataCenter.Service;
 using LANBENOR.Model;
-using LANBENOR.QuantCore.QuantStrategy;
+using LANBENOR.QuantCore;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
@@ -46,7 +46,7 @@ namespace LANBENOR.Modules.QuantPlatform
                 var earningPeriod = reulst.mpEarningPeriod;
                 Dispatcher.InvokeAsync(() =>
                 {
-                    profitChart.SetData(earningPeriod, _profitChartInfos);
+                    profitChart.SetChartData(reulst.vEarnings, reulst.vBenchEarnings);
                     noDataText.Visibility = Visibility.Collapsed;
                     summaryPanel.Visibility = Visibility.Visible;
                     profitChart.Visibility = Visibility.Visible;

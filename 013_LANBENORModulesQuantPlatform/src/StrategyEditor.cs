@@ -184,7 +184,7 @@ namespace LANBENOR.Modules.QuantPlatform
                                         // entries without descriptions.
                                         if (keywords.ColorReference.ReferencedElement == "KeyWord")
                                         {
-                                            Singleton<StrategyFunctionManager>.Instance.GetFunctionInfos()?.Values?.ToList()?.ForEach(e =>
+                                            Singleton<StrategyFunctionCatalog>.Instance.GetFunctionInfos()?.Values?.ToList()?.ForEach(e =>
                                             {
                                                 // Words must be added before
                                                 // HighlightingLoader.Load, because the definition is

@@ -1,7 +1,6 @@
 using LANBENOR.ControlsLibrary;
 using LANBENOR.Core;
 using LANBENOR.Model;
-using LANBENOR.Model.Event;
 using LANBENOR.QuantCore;
 using LANBENOR.Utility;
 using System;
@@ -32,6 +31,14 @@ namespace LANBENOR.Modules.QuantPlatform
 
         public override void OnCrosslinkedMsg(IMessage msg)
         {
+        }
+
+        /// <summary>
+        /// 把一条日志或结果追加到结果框
+        /// </summary>
+        private void printLog(object log)
+        {
+            tb_Result.Text += ((log as StrategyLogModel)?.LogInfo ?? log?.ToString()) + Environment.NewLine;
         }
 
         private void button_RunBackTest_Click(object sender, RoutedEventArgs e)
@@ -70,9 +77,9 @@ namespace LANBENOR.Modules.QuantPlatform
             // the other handlers.
             QuantService.QueryBackResultAsync(_strategyId, _resultTime, (resp) =>
             {
-                if (resp.ErrorCode == ResponseCode.Ok)
+                if (resp.ErrorCode == 0)
                 {
-                    resp.Data?.likeRes?.ForEach(m => printLog(m));
+                    resp.Data?.vcBackresult?.ForEach(m => printLog(m));
                 }
             });
         }
@@ -94,7 +101,7 @@ namespace LANBENOR.Modules.QuantPlatform
             StringBuilder builder = new StringBuilder();
             e?.vcLogInfo?.ForEach(m =>
             {
-                builder.AppendLine($"TradingDay : {m.sTradingday} Info : {m.sText}");
+                builder.AppendLine($"TradingDay : {m.sTime} Info : {m.sMsg}");
             });
             this.Dispatcher.BeginInvoke(new Action(() =>
             {

@@ -75,6 +75,7 @@ namespace LANBENOR.Modules.QuantPlatform
                     var data = res.Data;
                     Dispatcher.InvokeAsync(() =>
                     {
+                        TradingInfos.UpdateEx(data?.vTradingInfo);
                     });
                 }
             });
@@ -90,7 +91,7 @@ namespace LANBENOR.Modules.QuantPlatform
                 {
                     // The chart changes only when a TradingInfo is selected; clearing the
                     // selection leaves the last chart in place.
-                    singleChart.SetData(tradingInfo);
+                    singleChart.SetData(tradingInfo, new System.Collections.Generic.List<TradingInfo>(TradingInfos));
                 }
             }
         }

@@ -62,15 +62,7 @@ namespace LANBENOR.Modules.QuantPlatform
             // trades.
             onedayInfo?.vcOrder?.ForEach(order =>
             {
-                var model2 = new OrderModel
-                {
-                    Direction = order.eAction_direction.ToEnumDescr(),
-                    Exchange = order.eInstrument_id.ToEnumDescr(),
-                    Instrument = order.sWindcode.ToString(),
-                    Price = order.dAction_price.ToString(),
-                    Time = $"{order.iEntrusttime}",
-                    Volume = order.iAction_volume.ToString()
-                };
+                var model2 = OrderModel.Convert(order);
                 model.Orders.Add(model2);
             });
             // The display text counts orders, for example three orders produce "成交笔数：3笔".

@@ -78,16 +78,16 @@ namespace LANBENOR.Modules.QuantPlatform
                 t.Orders.ForEach(order => {
                     DataRow dr = dt.NewRow();
                     dr["下单日期"] = t.Date;
-                    dr["方向"] = order.Direction;
-                    dr["交易所"] = order.Exchange;
-                    dr["交易品种"] = order.Instrument;
-                    dr["合约代码"] = order.Code;
-                    dr["调仓时间"] = order.PositionTime;
-                    dr["开仓时间"] = order.Time;
+                    dr["方向"] = order.Side;
+                    dr["交易所"] = order.StockType;
+                    dr["交易品种"] = order.StockName;
+                    dr["合约代码"] = order.StockCode;
+                    dr["调仓时间"] = order.DateTime;
+                    dr["开仓时间"] = order.DateTime;
                     dr["合同数"] = order.Volume;
-                    dr["成交价"] = order.Price;
-                    dr["成交额度"] = order.TotalPrice;
-                    dr["平仓时间"] = order.CloseTime;
+                    dr["成交价"] = order.Vwap;
+                    dr["成交额度"] = order.Amount;
+                    dr["平仓时间"] = string.Empty;
                     dt.Rows.Add(dr);
                 });
             });

@@ -115,7 +115,7 @@ namespace LANBENOR.Modules.QuantPlatform
                 Grid.SetColumn(tbVwap, 6);
 
                 // Volume is formatted as a share count rather than a money value.
-                TextBlock tbVolume = new TextBlock() { Text =e.Volume.ConvertToChineseUnitNumber(AmountType.SharesAmount), Margin = new Thickness(5, 0, 0, 0), FontSize = 13, TextAlignment = TextAlignment.Center };
+                TextBlock tbVolume = new TextBlock() { Text =((double)e.Volume).ConvertToChineseUnitNumber(false, false, false), Margin = new Thickness(5, 0, 0, 0), FontSize = 13, TextAlignment = TextAlignment.Center };
                 Grid.SetRow(tbVolume, index);
                 Grid.SetColumn(tbVolume, 7);
 

@@ -1,0 +1,15 @@
+using Newtonsoft.Json;
+
+namespace LANBENOR.Utility
+{
+    /// <summary>
+    /// JSON 反序列化
+    /// </summary>
+    public static class JsonHelper
+    {
+        public static T FromJson<T>(string json)
+        {
+            return JsonConvert.DeserializeObject<T>(json);
+        }
+    }
+}
