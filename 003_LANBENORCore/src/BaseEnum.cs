@@ -64,6 +64,9 @@ namespace LANBENOR.Core
         None = Unknown,
         Pro = L2,
         Resolve = L2,
+        // 014 (self-selected stock) levels: the simple template and call-auction data.
+        Simple = 2,
+        Auction = 3,
     };
 
     public enum E_L2USER_ERROR_TYPE

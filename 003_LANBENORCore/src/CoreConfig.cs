@@ -64,6 +64,16 @@ namespace LANBENOR.Core
         public static string ThridPartLogin => Get("ThridPartLogin", string.Empty);
 
         /// <summary>
+        /// 账号系统（个人中心）地址，取自配置项 PersonCentreBaseUrl
+        /// </summary>
+        public static AccountSystemHostConfig AccountSystemHost { get; } = new AccountSystemHostConfig();
+
+        public sealed class AccountSystemHostConfig
+        {
+            public string PersonCentreBaseUrl => Get("PersonCentreBaseUrl", string.Empty);
+        }
+
+        /// <summary>
         /// 旧缓存目录是否已迁移（以资源目录下的标记文件记录）
         /// </summary>
         public static bool IsDataMoved()

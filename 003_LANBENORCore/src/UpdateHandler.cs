@@ -181,6 +181,18 @@ namespace LANBENOR.Core
             return File.Exists(UPDATER_EXE);
         }
 
+        /// <summary>
+        /// Starts the start-up component (../processName.exe) when it is present and not running.
+        /// </summary>
+        public void CheckAndUpdateStartUpdate(string processName)
+        {
+            if (string.IsNullOrEmpty(processName) || Process.GetProcessesByName(processName).Length > 0)
+                return;
+            string exePath = Path.GetFullPath(Path.Combine("..", processName + ".exe"));
+            if (File.Exists(exePath))
+                Process.Start(new ProcessStartInfo { UseShellExecute = true, FileName = exePath, WorkingDirectory = Path.GetDirectoryName(exePath) });
+        }
+
         public void StartUpdate(bool isFromUpdate = true)
         {
             string launchExePath = UPDATER_EXE;

@@ -48,6 +48,22 @@ namespace LANBENOR.DataCenter
         }
 
         /// <summary>
+        /// Posts one record already put together by the caller.
+        /// </summary>
+        public void SendBuryPoint(string content)
+        {
+            DataCenterContext.PostBuryPointInfo(content);
+        }
+
+        /// <summary>
+        /// On shutdown: the windows' module tracking ends.
+        /// </summary>
+        public void CloseHeart()
+        {
+            _windows.Clear();
+        }
+
+        /// <summary>
         /// Posts one record: the fields joined by '|' in the order given.
         /// </summary>
         public void SendBuryPoint(string eventId, BuryPoint_EventType eventType, BuryPoint_ActionType actionType, string fromObject, string targetId, BuryPoint_LogType logType, BuryPoint_Color color)

@@ -118,6 +118,20 @@ namespace LANBENOR.DataCenter
         }
 
         /// <summary>
+        /// Form with the target window: a null uuid targets the main window.
+        /// </summary>
+        public void Send(IModuleBaseInfo sender, ModuleIdEnum receiver, object msgContent, bool forceReceive, string uuid, BuryPointSourceInfo buryPoint)
+        {
+            CrosslinkMessage msg = new CrosslinkMessage(msgContent);
+            msg.Sender = sender;
+            msg.Receiver = new ModuleBaseInfo(receiver);
+            msg.ForceReceive = forceReceive;
+            msg.WindowUuid = uuid != null ? uuid : WindowControler.GetMainWindowUuid();
+            msg.buryPoint = buryPoint;
+            Send(msg);
+        }
+
+        /// <summary>
         /// Broadcast form: no receiver and no WindowUuid, so every module gets the message.
         /// </summary>
         public void Send(IModuleBaseInfo sender, object msgContent)

@@ -246,6 +246,64 @@ namespace LANBENOR.DataCenter
         }
 
         /// <summary>
+        /// Shared data read at start-up (the transfer-port processes by name); null until set.
+        /// </summary>
+        public sealed class ContextInstance
+        {
+            public CommonData CommonDataContext { get; } = new CommonData();
+        }
+
+        public sealed class CommonData
+        {
+            public Dictionary<string, TransferTcpPortConfig> dict_TransferTcpPort { get; set; }
+        }
+
+        public static ContextInstance Instance { get; } = new ContextInstance();
+
+        /// <summary>
+        /// The account service's status code of the last refused profile change.
+        /// </summary>
+        public static int UserAuthor2Status { get; set; }
+
+        public static bool IsClientAccessTokenEmpty => string.IsNullOrEmpty(CurrentToken?.access_token);
+
+        /// <summary>
+        /// Gets an access token before sign-in (QR login) from the newest saved account that kept
+        /// its token; false when none is saved or the server refuses it.
+        /// </summary>
+        public static bool GetClientAccessToken()
+        {
+            LoginInfo saved = LoginHandler.Get()?.Where(i => !string.IsNullOrEmpty(i.Token)).OrderByDescending(i => i.LastUpdateTime).FirstOrDefault();
+            if (saved == null)
+            {
+                return false;
+            }
+            var rsp = Get<IHttpAuthorService>().LoginByRefresh(saved.Token);
+            if (rsp == null || !rsp.success || rsp.data == null)
+            {
+                return false;
+            }
+            CurrentToken = rsp.data;
+            return !IsClientAccessTokenEmpty;
+        }
+
+        /// <summary>
+        /// A session is signed in already, so a second login is refused.
+        /// </summary>
+        public static bool IsIMLocked()
+        {
+            return LoginInfo != null && !IsClientAccessTokenEmpty;
+        }
+
+        /// <summary>
+        /// Posts one usage record with its detail text.
+        /// </summary>
+        public static void PostBuryPointInfo(string line, string detail)
+        {
+            PostBuryPointInfo(line + "|" + detail);
+        }
+
+        /// <summary>
         /// Posts one usage record in the background; a failure to post is only logged.
         /// </summary>
         public static void PostBuryPointInfo(string line)

@@ -14,6 +14,16 @@ namespace LANBENOR.Model
         public string answer { get; set; }
 
         public int score { get; set; }
+
+        public int optionId { get; set; }
+
+        public string optionContent { get; set; }
+
+        public int optionOrder { get; set; }
+
+        public int optionPoints { get; set; }
+
+        public int optionType { get; set; }
     }
 
     /// <summary>
@@ -41,5 +51,24 @@ namespace LANBENOR.Model
         }
 
         private Boolean _isChecked;
+
+        public int Id { get; set; }
+
+        public string OptionContent { get; set; }
+
+        public int OptionOrder { get; set; }
+
+        public int OptionPoints { get; set; }
+
+        public int OptionType { get; set; }
+
+        /// <summary>
+        /// The questionnaire's check box binds this name; it is IsChecked.
+        /// </summary>
+        public bool IsSelected
+        {
+            get { return IsChecked; }
+            set { IsChecked = value; }
+        }
     }
 }

@@ -65,5 +65,13 @@ namespace LANBENOR.Model
         /// </summary>
         /// <remarks>入参为当前的 Key 和 ModifierKeys</remarks>
         public Action<Key, ModifierKeys> DoSomething { get; set; }
+
+        /// <summary>
+        /// 按下的键和修饰键正是本热键
+        /// </summary>
+        public bool IsKeyPress(Key key, ModifierKeys modifierKeys)
+        {
+            return Key == key && ModifierKeys == modifierKeys;
+        }
     }
 }

@@ -92,6 +92,12 @@ namespace LANBENOR.Model
         #region 启动时是否预加载该模块
         [XmlAttribute(AttributeName = "PreLoad")]
         public bool PreLoad { get; set; }
+
+        /// <summary>
+        /// 菜单排列顺序（小的在前）
+        /// </summary>
+        [XmlAttribute(AttributeName = "Order")]
+        public int Order { get; set; }
         #endregion 启动时是否预加载该模块
 
         [XmlElement("Menu")]

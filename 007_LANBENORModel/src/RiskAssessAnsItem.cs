@@ -143,6 +143,19 @@ namespace LANBENOR.Model
             }
         }
 
+        /// <summary>
+        /// Fields of the HTTP paper commit (sent as JSON, not in the tagged stream).
+        /// </summary>
+        public int iSubjectType { get; set; }
+
+        public int iTypeOrder { get; set; }
+
+        public int iSubjectOrder { get; set; }
+
+        public List<int> lOptionIds { get; set; }
+
+        public List<RiskAssessQOption> lAssessDetail { get; set; }
+
         public override void WriteTo(ProtocolEncodeStream es)
         {
             ProtocolEncodeStream _os = new ProtocolEncodeStream(es);

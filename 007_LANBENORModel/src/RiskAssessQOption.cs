@@ -54,6 +54,13 @@ namespace LANBENOR.Model
             }
         }
 
+        /// <summary>
+        /// Fields of the HTTP paper commit (sent as JSON, not in the tagged stream).
+        /// </summary>
+        public int id { get; set; }
+
+        public string sUserInput { get; set; }
+
         public override void WriteTo(ProtocolEncodeStream es)
         {
             ProtocolEncodeStream _os = new ProtocolEncodeStream(es);

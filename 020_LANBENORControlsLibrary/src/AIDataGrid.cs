@@ -23,6 +23,20 @@ namespace LANBENOR.ControlsLibrary
             AddHandler(ScrollViewer.ScrollChangedEvent, new ScrollChangedEventHandler(OnScrollChanged));
         }
 
+        /// <summary>用户点表头主动排序后为 true，数据按新排序刷新完成（UpdateDataCompleted）后复位</summary>
+        public bool IsInitiativeSort { get; private set; }
+
+        protected override void OnSorting(DataGridSortingEventArgs eventArgs)
+        {
+            IsInitiativeSort = true;
+            base.OnSorting(eventArgs);
+        }
+
+        public void UpdateDataCompleted()
+        {
+            IsInitiativeSort = false;
+        }
+
         private void OnScrollChanged(object sender, ScrollChangedEventArgs e)
         {
             if (ScrollBottom.Reached(e))

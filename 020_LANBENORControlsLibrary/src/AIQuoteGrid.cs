@@ -1,4 +1,12 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
 using System.Windows;
+using LANBENOR.Core;
+using LANBENOR.DataCenter;
+using LANBENOR.Model;
+using LANBENOR.Model.ComponetModel;
 using System.Windows.Controls;
 
 namespace LANBENOR.ControlsLibrary
@@ -20,6 +28,100 @@ namespace LANBENOR.ControlsLibrary
         {
             add { AddHandler(QuoteGridSortingEvent, value); }
             remove { RemoveHandler(QuoteGridSortingEvent, value); }
+        }
+
+        /// <summary>表格模板：实时行情 / 多字段</summary>
+        public enum Template
+        {
+            RealTime,
+            MultiFields,
+        }
+
+        /// <summary>当前使用的表格模板</summary>
+        public Template GridTemplate { get; set; }
+
+        private List<MQuote> _itemSource;
+
+        /// <summary>
+        /// 表格的行情列表：换列表时保留原来的排序列和方向，IsDefaultSelected 时默认选中第一行
+        /// </summary>
+        public List<MQuote> ItemSource
+        {
+            get { return _itemSource; }
+            set
+            {
+                var sortedColumn = SortedColumn;
+                var direction = sortedColumn?.SortDirection;
+                _itemSource = value;
+                dgQuote.ItemsSource = value;
+                if (sortedColumn != null && direction.HasValue && !string.IsNullOrEmpty(sortedColumn.SortMemberPath) && dgQuote.Columns.Contains(sortedColumn))
+                {
+                    dgQuote.Items.SortDescriptions.Clear();
+                    dgQuote.Items.SortDescriptions.Add(new SortDescription(sortedColumn.SortMemberPath, direction.Value));
+                    sortedColumn.SortDirection = direction;
+                }
+                if (IsDefaultSelected && dgQuote.SelectedItem == null && value != null && value.Count > 0)
+                    dgQuote.SelectedIndex = 0;
+            }
+        }
+
+        /// <summary>把下一页行情接到列表后面</summary>
+        public void LoadNextPage(List<MQuote> page)
+        {
+            var all = new List<MQuote>(_itemSource ?? new List<MQuote>());
+            if (page != null)
+                all.AddRange(page.Where(q => !all.Any(r => r.SecCode == q.SecCode)));
+            var selected = dgQuote.SelectedItem;
+            ItemSource = all;
+            if (selected != null && all.Contains(selected))
+                dgQuote.SelectedItem = selected;
+            IsLoading = false;
+        }
+
+        /// <summary>按代码列表建行并订阅 Level-2 行情，推送到来时刷新对应行</summary>
+        public void L2Subscribe(List<string> codes)
+        {
+            if (_subscribedCodes != null)
+                QuoteCore.UnSubscribe(_subscribedCodes, this, OnQuotePushed, QuoteLevel.Level2);
+            _subscribedCodes = codes?.Where(c => !string.IsNullOrEmpty(c)).Distinct().ToList() ?? new List<string>();
+            ItemSource = _subscribedCodes.Select(c => new MQuote { SecCode = c }).ToList();
+            if (_subscribedCodes.Count > 0)
+                QuoteCore.Subscribe(_subscribedCodes, this, OnQuotePushed, QuoteLevel.Level2);
+        }
+
+        private List<string> _subscribedCodes;
+
+        private void OnQuotePushed(SecQuote quote)
+        {
+            if (quote == null)
+                return;
+            Dispatcher.BeginInvoke(new Action(() =>
+            {
+                foreach (var row in (_itemSource ?? new List<MQuote>()).Where(r => r.SecCode == quote.sDtSecCode))
+                    row.SetData(quote);
+            }));
+        }
+
+        /// <summary>
+        /// 自选股分组变化：删除时去掉这些股票，其余情况按分组里的顺序重排（已有行保留，新股票补快照）
+        /// </summary>
+        public void Update(List<MQuote> quotes, CommandEnum command, GroupInfo group)
+        {
+            var current = _itemSource ?? new List<MQuote>();
+            List<MQuote> result;
+            if (command == CommandEnum.Delete)
+            {
+                result = current.Where(r => !quotes.Any(q => q.SecCode == r.SecCode)).ToList();
+            }
+            else
+            {
+                result = quotes.Select(q => current.FirstOrDefault(r => r.SecCode == q.SecCode) ?? q).ToList();
+            }
+            var selected = dgQuote.SelectedItem;
+            ItemSource = result;
+            if (selected != null && result.Contains(selected))
+                dgQuote.SelectedItem = selected;
+            UpdateNoQuoteSnapData();
         }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
@@ -46,7 +47,92 @@ namespace LANBENOR.ControlsLibrary
             dgQuote.MouseDoubleClick += (s, e) => RaiseQuoteEvent(QuoteGridDoubleClickedEvent);
             dgQuote.PreviewMouseLeftButtonUp += (s, e) => RaiseEvent(new GenericRoutedEventArgs<object>(dgQuote.SelectedItem, ClickedEvent));
             dgQuote.AddHandler(ScrollViewer.ScrollChangedEvent, new ScrollChangedEventHandler(OnScrollChanged));
+            dgQuote.Sorting += (s, e) => SortedColumn = e.Column;
+            dgQuote.KeyUp += (s, e) =>
+            {
+                if (e.Key == Key.Up || e.Key == Key.Down || e.Key == Key.PageUp || e.Key == Key.PageDown || e.Key == Key.Home || e.Key == Key.End)
+                    KeyBoardSlided?.Invoke();
+            };
             Content = dgQuote;
+        }
+
+        /// <summary>模板应用完成（使用方据此取模板里的快捷菜单等）</summary>
+        public event Action AppliedTemplate;
+
+        /// <summary>用键盘上下移动了选中行</summary>
+        public event Action KeyBoardSlided;
+
+        /// <summary>模板中的快捷菜单宿主（模板没有时为不带模板的空控件）</summary>
+        public Control tblQuickMenu { get; private set; } = new Control();
+
+        /// <summary>最近一次排序的列</summary>
+        public DataGridColumn SortedColumn { get; set; }
+
+        public object SelectedItem { get => dgQuote.SelectedItem; set => dgQuote.SelectedItem = value; }
+
+        public IList SelectedItems => dgQuote.SelectedItems;
+
+        public int SelectedIndex { get => dgQuote.SelectedIndex; set => dgQuote.SelectedIndex = value; }
+
+        public ItemCollection Items => dgQuote.Items;
+
+        /// <summary>装入数据且无选中行时默认选中第一行</summary>
+        public bool IsDefaultSelected { get; set; }
+
+        /// <summary>正在加载（分页时避免重复请求）</summary>
+        public bool IsLoading { get; set; }
+
+        private bool _suppressSelected;
+
+        public override void OnApplyTemplate()
+        {
+            base.OnApplyTemplate();
+            if (GetTemplateChild("tblQuickMenu") is Control quickMenu)
+                tblQuickMenu = quickMenu;
+            AppliedTemplate?.Invoke();
+        }
+
+        /// <summary>换样式后立即应用模板；isVisible 为 true 时同时显示表格</summary>
+        public void ApplyTemplateSetVisible(bool isVisible = false)
+        {
+            if (!ApplyTemplate())
+                OnApplyTemplate();
+            if (isVisible)
+                Visibility = Visibility.Visible;
+        }
+
+        /// <summary>不发选中事件地清除选中（之后重新选中会再发事件）</summary>
+        public void UnSelectedEvent()
+        {
+            _suppressSelected = true;
+            try { dgQuote.UnselectAll(); }
+            finally { _suppressSelected = false; }
+        }
+
+        /// <summary>对当前选中行重发选中事件</summary>
+        public void RaiseSelected()
+        {
+            RaiseQuoteEvent(QuoteGridSelectedEvent);
+        }
+
+        /// <summary>给还没有快照的行取一次行情快照</summary>
+        public void UpdateNoQuoteSnapData()
+        {
+            var rows = (dgQuote.ItemsSource as IEnumerable)?.OfType<MQuote>().Where(q => q.Snapshot == null && !string.IsNullOrEmpty(q.SecCode)).ToList();
+            if (rows == null || rows.Count == 0)
+                return;
+            LANBENOR.DataCenter.QuoteCore.GetQuoteAsync(rows.Select(q => q.SecCode).Distinct().ToList(), rsp =>
+            {
+                var quotes = rsp?.Data?.vSecQuote;
+                if (quotes == null || quotes.Count == 0)
+                    return;
+                Dispatcher.BeginInvoke(new Action(() =>
+                {
+                    foreach (var quote in quotes)
+                        foreach (var row in rows.Where(r => r.SecCode == quote.sDtSecCode))
+                            row.SetData(quote);
+                }));
+            });
         }
 
         public event QuoteEventHandler QuoteGridSelected
@@ -97,6 +183,8 @@ namespace LANBENOR.ControlsLibrary
 
         private void RaiseQuoteEvent(RoutedEvent routedEvent)
         {
+            if (_suppressSelected)
+                return;
             if (dgQuote.SelectedItem is MQuote)
                 RaiseEvent(NewQuoteEventArgs(routedEvent));
         }

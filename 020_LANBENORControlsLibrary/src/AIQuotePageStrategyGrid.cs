@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using LANBENOR.Model;
+
 namespace LANBENOR.ControlsLibrary
 {
     /// <summary>
@@ -5,5 +8,7 @@ namespace LANBENOR.ControlsLibrary
     /// </summary>
     public class AIQuotePageStrategyGrid : AIQuoteStrategyGrid
     {
+        /// <summary>策略的数据源</summary>
+        public IList<IStock> DataSource => Strategy?.DataSource;
     }
 }

@@ -1,5 +1,11 @@
+using System;
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Threading;
+using LANBENOR.Model;
 
 namespace LANBENOR.ControlsLibrary
 {
@@ -16,6 +22,103 @@ namespace LANBENOR.ControlsLibrary
             // DataGrid 在 Sorting 之后才翻转方向：未排序或降序时这次排成升序
             dgQuote.Sorting += (s, e) => RaiseEvent(new SortingEventArgs(QuoteGridSortingEvent, this,
                 e.Column.SortMemberPath, e.Column.SortDirection != ListSortDirection.Ascending));
+            dgQuote.Sorting += OnStrategySorting;
+            dgQuote.LoadingRow += (s, e) => Strategy?.DgQuote_LoadingRow(e);
+            dgQuote.UnloadingRow += (s, e) => Strategy?.DgQuote_UnloadingRow(e, null);
+            Unloaded += (s, e) => StopSortTimer();
+        }
+
+        private IQuoteGridSort<IStock> _strategy;
+
+        /// <summary>排序/刷新策略：表格的数据源是策略的 DataSource，表头排序交给策略</summary>
+        public IQuoteGridSort<IStock> Strategy
+        {
+            get { return _strategy; }
+            set
+            {
+                _strategy = value;
+                dgQuote.ItemsSource = value?.DataSource;
+            }
+        }
+
+        /// <summary>表格里的证券（策略的数据源）</summary>
+        public IEnumerable<IStock> Datas => (IEnumerable<IStock>)_strategy?.DataSource ?? Enumerable.Empty<IStock>();
+
+        /// <summary>默认排序字段和方向（LoadData 重置时使用）</summary>
+        public string DefaultSortField { get; set; }
+
+        public ListSortDirection DefaultSortDirection { get; set; } = ListSortDirection.Descending;
+
+        private void OnStrategySorting(object sender, DataGridSortingEventArgs e)
+        {
+            if (_strategy == null)
+                return;
+            // 排序由策略完成（多为服务端排序），表格只翻转方向
+            e.Handled = true;
+            var direction = e.Column.SortDirection != ListSortDirection.Ascending ? ListSortDirection.Ascending : ListSortDirection.Descending;
+            foreach (var column in dgQuote.Columns)
+                column.SortDirection = null;
+            e.Column.SortDirection = direction;
+            SortedColumn = e.Column;
+            _strategy.Sort(e.Column);
+        }
+
+        /// <summary>
+        /// 加载数据：isReset 时回到默认排序列；有排序列时按它排序，否则由策略默认刷新
+        /// </summary>
+        public void LoadData(bool isReset = false)
+        {
+            if (_strategy == null)
+                return;
+            dgQuote.ItemsSource = _strategy.DataSource;
+            if (isReset && !string.IsNullOrEmpty(DefaultSortField))
+            {
+                var column = dgQuote.Columns.FirstOrDefault(c => c.SortMemberPath == DefaultSortField);
+                foreach (var c in dgQuote.Columns)
+                    c.SortDirection = null;
+                if (column != null)
+                    column.SortDirection = DefaultSortDirection;
+                SortedColumn = column;
+            }
+            if (SortedColumn != null)
+                _strategy.Sort(SortedColumn);
+            else
+                _strategy.DefaultUpdate();
+        }
+
+        private DispatcherTimer _sortTimer;
+
+        /// <summary>启动定时排序刷新（sortNow 时先立即刷新一次）</summary>
+        public void InitializeSortingTimer(bool sortNow = true)
+        {
+            if (_sortTimer == null)
+            {
+                _sortTimer = new DispatcherTimer { Interval = TimeSpan.FromSeconds(3) };
+                _sortTimer.Tick += (s, e) => TimerSort();
+            }
+            if (sortNow)
+                TimerSort();
+            _sortTimer.Start();
+        }
+
+        public void StopSortTimer()
+        {
+            _sortTimer?.Stop();
+        }
+
+        public bool TimerIsEnable()
+        {
+            return _sortTimer != null && _sortTimer.IsEnabled;
+        }
+
+        private void TimerSort()
+        {
+            if (_strategy == null)
+                return;
+            if (SortedColumn != null)
+                _strategy.Sort(SortedColumn, true);
+            else
+                _strategy.DefaultUpdate();
         }
 
         public event SortingEventHandler QuoteGridSorting

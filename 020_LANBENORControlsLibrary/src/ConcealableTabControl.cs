@@ -35,6 +35,9 @@ namespace LANBENOR.ControlsLibrary
             RaiseEvent(new GenericRoutedEventArgs<ExpandInfo>(new ExpandInfo(true), ExpandedEvent));
         }
 
+        /// <summary>打开（展开）内容区</summary>
+        public void Open() => Expand();
+
         protected override void OnMouseDoubleClick(MouseButtonEventArgs e)
         {
             base.OnMouseDoubleClick(e);

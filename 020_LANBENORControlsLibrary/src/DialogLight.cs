@@ -7,5 +7,16 @@ namespace LANBENOR.ControlsLibrary
     /// </summary>
     public class DialogLight : Window
     {
+        /// <summary>
+        /// 标题栏模板（对话框的标题区域用它显示 Title）
+        /// </summary>
+        public static readonly DependencyProperty TitleTemplateProperty = DependencyProperty.Register(
+            nameof(TitleTemplate), typeof(DataTemplate), typeof(DialogLight), new PropertyMetadata(null));
+
+        public DataTemplate TitleTemplate
+        {
+            get => (DataTemplate)GetValue(TitleTemplateProperty);
+            set => SetValue(TitleTemplateProperty, value);
+        }
     }
 }

@@ -35,6 +35,25 @@ namespace LANBENOR.ControlsLibrary
             set { SetValue(ModuleTypeProperty, value); }
         }
 
+        /// <summary>
+        /// 已载入的资讯（即 ItemsSource）
+        /// </summary>
+        public System.Collections.ObjectModel.ObservableCollection<MNews> DataSource
+        {
+            get { return ItemsSource as System.Collections.ObjectModel.ObservableCollection<MNews>; }
+            set { ItemsSource = value; }
+        }
+
+        /// <summary>
+        /// 正在加载下一页时为 true，载入完成后复位
+        /// </summary>
+        public bool IsLoadingData { get; set; }
+
+        /// <summary>
+        /// 本列表资讯所属证券代码（单只证券时）
+        /// </summary>
+        public string StockCode { get; set; }
+
         public event GenericRoutedEventHandler<MNews> NewsListSelected
         {
             add { AddHandler(NewsListSelectedEvent, value); }

@@ -20,6 +20,21 @@ namespace LANBENOR.ControlsLibrary
             Text = "0";
         }
 
+        public static readonly DependencyProperty MinimumProperty =
+            DependencyProperty.Register("Minimum", typeof(decimal), typeof(NumericUpDown), new PropertyMetadata(decimal.MinValue, (d, e) =>
+            {
+                var box = (NumericUpDown)d;
+                if (box.Value < (decimal)e.NewValue)
+                    box.Value = (decimal)e.NewValue;
+            }));
+
+        /// <summary>最小值：输入或设置小于它的值时取它</summary>
+        public decimal Minimum
+        {
+            get { return (decimal)GetValue(MinimumProperty); }
+            set { SetValue(MinimumProperty, value); }
+        }
+
         public decimal Value
         {
             get { return (decimal)GetValue(ValueProperty); }
@@ -36,7 +51,7 @@ namespace LANBENOR.ControlsLibrary
         {
             base.OnTextChanged(e);
             if (decimal.TryParse(Text, out decimal value))
-                Value = value;
+                Value = value < Minimum ? Minimum : value;
         }
 
         private static void OnValueChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)

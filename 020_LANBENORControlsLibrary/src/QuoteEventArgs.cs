@@ -36,6 +36,11 @@ namespace LANBENOR.ControlsLibrary
         public BuryPoint_EventType EventType { get; set; }
 
         public string Other { get; set; }
+
+        /// <summary>
+        /// 指数栏冻结（停止滚动）时为 true
+        /// </summary>
+        public bool IsFreeze { get; set; }
     }
 
     public delegate void QuoteEventHandler(object sender, QuoteEventArgs e);

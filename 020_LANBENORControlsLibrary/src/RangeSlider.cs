@@ -1,5 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Media;
 
 namespace LANBENOR.ControlsLibrary
 {
@@ -37,6 +39,37 @@ namespace LANBENOR.ControlsLibrary
             panel.Children.Add(_lower);
             panel.Children.Add(_higher);
             Content = panel;
+            // 模板在载入后才有滑块：载入时再上一次颜色
+            Loaded += (s, e) =>
+            {
+                SetThumbBackground(_lower, _lowerThumbBackground);
+                SetThumbBackground(_higher, _higherThumbBackground);
+            };
+        }
+
+        /// <summary>下限滑块的颜色</summary>
+        public Brush LowerThumbBackground
+        {
+            get { return _lowerThumbBackground; }
+            set { _lowerThumbBackground = value; SetThumbBackground(_lower, value); }
+        }
+
+        /// <summary>上限滑块的颜色</summary>
+        public Brush HigherThumbBackground
+        {
+            get { return _higherThumbBackground; }
+            set { _higherThumbBackground = value; SetThumbBackground(_higher, value); }
+        }
+
+        private Brush _lowerThumbBackground;
+        private Brush _higherThumbBackground;
+
+        private static void SetThumbBackground(Slider slider, Brush brush)
+        {
+            slider.ApplyTemplate();
+            var thumb = (slider.Template?.FindName("PART_Track", slider) as Track)?.Thumb;
+            if (thumb != null && brush != null)
+                thumb.Background = brush;
         }
 
         public double LowerValue => _lower.Value;

@@ -17,7 +17,6 @@ namespace LANBENOR.Modules.SelfSelectedStock
     using LANBENOR.Model.ComponetModel;
     using LANBENOR.Utility;
 
-    using EventManager = LANBENOR.DataCenter.EventManager;
     using LANBENOR.Core;
     using GalaSoft.MvvmLight.Messaging;
 
@@ -292,9 +291,9 @@ namespace LANBENOR.Modules.SelfSelectedStock
             List<string> codes = new List<string>();
             DataCenterContext.Get<IBaseData>().SelfSelectedStock?.vProSecInfo?.ForEach(it =>
             {
-                if (!codes.Exists(p => p == it.sSecCode))
+                if (!codes.Exists(p => p == it.sDtSecCode))
                 {
-                    codes.Add(it.sSecCode);
+                    codes.Add(it.sDtSecCode);
                 }
             });
             return codes;
@@ -585,7 +584,7 @@ namespace LANBENOR.Modules.SelfSelectedStock
                 return;
             }
 
-            var newslist = sender as NewsList;
+            var newslist = sender as LANBENOR.ControlsLibrary.NewsList;
             if (newslist == null)
             {
                 return;
@@ -615,7 +614,7 @@ namespace LANBENOR.Modules.SelfSelectedStock
                     break;
             }
 
-            var newsIndex = newslist.DataSource.ToList().FindIndex(p => p.News.iNewsID == e.Value.News.iNewsID);
+            var newsIndex = newslist.DataSource.ToList().FindIndex(p => p.News.sNewsID == e.Value.News.sNewsID);
             newsIndex++;
 
             switch (newslist.ModuleType)
@@ -623,7 +622,7 @@ namespace LANBENOR.Modules.SelfSelectedStock
                 case ModuleTypeEnum.Announcement:
                 case ModuleTypeEnum.Information:
                 case ModuleTypeEnum.Research:
-                    headerurl = Ag.Core.Utils.StringUtils.GetPartZS(newslist.StockCode);
+                    headerurl = ComponetConvert.GetStockCode(newslist.StockCode);
                     break;
                 default:
                     break;

@@ -73,7 +73,7 @@ namespace LANBENOR.Modules.SelfSelectedStock
                     quoteGrid.dgQuote.ContextMenu = null;
                     quoteGrid.dgQuote.ContextMenu = (ContextMenu)quoteGrid.tblQuickMenu.Template.FindName("contentQuickMenu", quoteGrid.tblQuickMenu);
 
-                    GenericFuncEventHandler<List<ContextMenuParam>> callback = BuildContextMenu;
+                    Action<List<ContextMenuParam>, bool, MQuote> callback = BuildContextMenu;
                     ((ContextMenu)quoteGrid.tblQuickMenu.Template.FindName("contentQuickMenu", quoteGrid.tblQuickMenu)).ContextMenuAddParam(callback);
                 }
             };
@@ -236,7 +236,7 @@ namespace LANBENOR.Modules.SelfSelectedStock
                 contextMenuParamGroupName.MenuName = t.sGroupName;
                 contextMenuParamGroupName.Tag = t.sGroupId;
                 contextMenuParamGroupName.Action = ContextMenuAddSelfSelectGroup_Click;
-                baseMenu.Add(contextMenuParamGroupName);
+                baseMenu.Items.Add(contextMenuParamGroupName);
             });
         }
 

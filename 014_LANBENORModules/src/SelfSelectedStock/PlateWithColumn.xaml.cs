@@ -11,9 +11,6 @@ using LANBENOR.Model;
 using LANBENOR.Model.ComponetModel;
 using LANBENOR.DataCenter;
 using LANBENOR.DataCenter.Service;
-using LANBENOR.DataCenter.Service.Processor.KeyValues;
-using LANBENOR.Utility.ComponentModel;
-using LANBENOR.Utility.IO;
 
 using System.Collections.Concurrent;
 using LANBENOR.ControlsLibrary;
@@ -33,6 +30,18 @@ namespace LANBENOR.Modules.SelfSelectedStock
         private int _pageCount;
 
         public EventHandler<QuoteEventArgs> Selected;
+
+        /// <summary>
+        /// 打开本面板的自选股主面板；设置时载入自选股分组
+        /// </summary>
+        public static readonly DependencyProperty OwnerPanelProperty = DependencyProperty.Register("OwnerPanel", typeof(UIElement), typeof(PlateWithColumn),
+            new PropertyMetadata(null, (d, e) =>
+            {
+                if (e.NewValue is UIElement owner)
+                {
+                    ((PlateWithColumn)d).SetValue(owner, owner);
+                }
+            }));
 
         /// <summary>
         /// 板块标定数据
@@ -194,7 +203,7 @@ namespace LANBENOR.Modules.SelfSelectedStock
             _pageIndex = 1;
             _pageSize = 4;
             // Indicator entries are left out of the default group's list.
-            var groupData = (List<ProSecInfo>)DataCenterContext.Get<IBaseData>().SelfSelectedStock?.vProSecInfo?.Where(item => item.eMarketType != MarketType.Indicator).ToList();
+            var groupData = (List<ProSecInfo>)DataCenterContext.Get<IBaseData>().SelfSelectedStock?.vProSecInfo?.Where(item => item.StockType != E_SEC_TYPE.E_ST_INDEX).ToList();
             var groupList = DataCenterContext.Get<IBaseData>().SelfSelectedStock?.vGroupInfo?.Where(g => g.isDel == false).OrderByDescending(g => g.iOrder).ToList();
             #region 初始化板块
             if (groupData != null && groupList != null)
@@ -309,7 +318,7 @@ namespace LANBENOR.Modules.SelfSelectedStock
         private List<MQuote> GetMQuote(List<ProSecInfo> sciList)
         {
             var result = new List<MQuote>();
-            sciList?.ForEach(sci => result.Add(sci.Quote));
+            sciList?.ForEach(sci => result.Add(new MQuote(sci.sDtSecCode)));
             return result;
         }
 
@@ -357,6 +366,8 @@ namespace LANBENOR.Modules.SelfSelectedStock
         {
             InitPlateValue();
             this.Visibility = System.Windows.Visibility.Collapsed;
+            // Cleared so the next open sets the owner again and reloads the groups.
+            ClearValue(OwnerPanelProperty);
             _pageIndex = 1;
             _pVGroupInfo = null;
             _pageCount = 0;

@@ -23,6 +23,40 @@ namespace LANBENOR.ControlsLibrary
         /// <summary>
         /// 打开网址
         /// </summary>
+        private static CareDetailWindowNew current;
+
+        /// <summary>
+        /// 关闭时引发：看过的关注消息需要刷新
+        /// </summary>
+        public event System.Action RefreshCare;
+
+        /// <summary>
+        /// 共用的一个窗口，关闭后再取会新建
+        /// </summary>
+        public static CareDetailWindowNew GetWindow()
+        {
+            if (current == null)
+            {
+                current = new CareDetailWindowNew();
+                current.Closed += (s, e) => current = null;
+            }
+            return current;
+        }
+
+        protected override void OnClosed(System.EventArgs e)
+        {
+            base.OnClosed(e);
+            RefreshCare?.Invoke();
+        }
+
+        /// <summary>
+        /// 打开圈子（关注组或投顾圈）详情页
+        /// </summary>
+        public void SetData(string circleId)
+        {
+            SetAdvisorUrl($"{LANBENOR.Core.ServerConfigHandler.Instance.AdvisorDetailUrl}?circleId={System.Uri.EscapeDataString(circleId ?? string.Empty)}");
+        }
+
         public void SetAdvisorUrl(string url)
         {
             _browser.Load(url);

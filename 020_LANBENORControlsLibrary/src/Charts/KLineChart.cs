@@ -1,5 +1,11 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Media;
+using LANBENOR.ChartControls;
+using LANBENOR.ChartControls.Drawing;
 using LANBENOR.DataCenter;
 using LANBENOR.Model;
 using LANBENOR.Model.HttpModel;
@@ -45,6 +51,137 @@ namespace LANBENOR.ControlsLibrary.Charts
         public QuoteAdaptCapitalDDZRsp GetYZDXCapital() => _yzdxCapital;
 
         private SecQuote _baseStockInfo;
+
+        private readonly ChartNoDataText _statusText = new ChartNoDataText { HorizontalAlignment = HorizontalAlignment.Center, VerticalAlignment = VerticalAlignment.Center };
+
+        private IChartDataLoader _loader;
+
+        private List<StockItem> _mainItems = new List<StockItem>();
+
+        private readonly List<string> _smallChartIndexes = new List<string>();
+
+        public KLineChart()
+        {
+            var grid = new Grid();
+            grid.Children.Add(price);
+            grid.Children.Add(_statusText);
+            Content = grid;
+        }
+
+        /// <summary>主图（价格图）</summary>
+        public ChartControl price { get; } = new ChartControl { IsMainChart = true };
+
+        /// <summary>复权方式（取K线时使用）</summary>
+        public E_RESTORATION_TYPE Restoration { get; set; } = E_RESTORATION_TYPE.FORWARD;
+
+        /// <summary>自绘工具条是否显示</summary>
+        public bool IsCustomDrawToolBarVisbile { get; set; }
+
+        /// <summary>历史分时的日期（为空时取当天）</summary>
+        public DateTime? HistoryTrendDate { get; set; }
+
+        /// <summary>SetData 换了K线周期时通知新周期</summary>
+        public event Action<E_K_LINE_TYPE> OnLineTypeChangedNotify;
+
+        /// <summary>小图上打开的指标名（MA、VOL…）</summary>
+        public IList<string> SmallChartIndexes => _smallChartIndexes;
+
+        /// <summary>DrawKState 给的关联个股状态和所画的数据类型</summary>
+        public List<LimitRelateInfo> KStates { get; private set; }
+
+        public E_K_LINE_TYPE KStateType { get; private set; }
+
+        /// <summary>
+        /// 显示某证券某周期的图：换周期时发 OnLineTypeChangedNotify，然后经数据加载器异步取数据画主图；
+        /// isShowStatus 为 true 时数据为空显示空状态
+        /// </summary>
+        public void SetData(E_K_LINE_TYPE lineType, SecQuote quote, bool isShowStatus = true)
+        {
+            var changed = lineType != LineType;
+            LineType = lineType;
+            price.LineType = lineType;
+            BaseStockInfo = quote;
+            if (changed)
+                OnLineTypeChangedNotify?.Invoke(lineType);
+            _loader?.Dispose();
+            _loader = quote == null ? null : ChartDataHandler.GetDataLoader(quote.sDtSecCode, lineType, Restoration, HistoryTrendDate);
+            if (_loader == null)
+            {
+                DrawEmptyChart();
+                return;
+            }
+            var loader = _loader;
+            loader.LoadDataAsync(items => Dispatcher.BeginInvoke(new Action(() =>
+            {
+                if (loader != _loader)
+                    return;
+                _mainItems = items ?? new List<StockItem>();
+                if (_mainItems.Count == 0)
+                {
+                    if (isShowStatus)
+                        ShowEmpty();
+                    else
+                        DrawEmptyChart();
+                    return;
+                }
+                HideStatus();
+                var style = lineType == E_K_LINE_TYPE.E_TREND ? StockItemStyle.Linear : StockItemStyle.CandleSolid;
+                var collection = new StockItemCollection(new CollectionId(quote.sDtSecCode, (int)lineType, stockCode: quote.sDtSecCode), _mainItems,
+                    DrawingObjectFactory.CreatePen(Brushes.Red), DrawingObjectFactory.CreatePen(Brushes.Green), Brushes.Transparent, true, style);
+                price.SetMainCollection(collection);
+            })));
+        }
+
+        /// <summary>画空图（isClearCollections 时同时清掉已载入的数据）</summary>
+        public void DrawEmptyChart(bool isClearCollections = true)
+        {
+            if (isClearCollections)
+                _mainItems = new List<StockItem>();
+            price.DrawEmptyChart(isClearCollections);
+        }
+
+        /// <summary>记下关联个股的状态和数据类型并重画</summary>
+        public void DrawKState(List<LimitRelateInfo> states, E_K_LINE_TYPE type)
+        {
+            KStates = states;
+            KStateType = type;
+            price.ForceDraw();
+        }
+
+        /// <summary>小图上打开指标（已打开则不重复）</summary>
+        public void AddChartForSmallChart(string indexName)
+        {
+            if (!string.IsNullOrEmpty(indexName) && !_smallChartIndexes.Contains(indexName))
+                _smallChartIndexes.Add(indexName);
+        }
+
+        public void RemoveChartForSmallChart(string indexName)
+        {
+            _smallChartIndexes.Remove(indexName);
+        }
+
+        /// <summary>隐藏状态提示</summary>
+        public void HideStatus()
+        {
+            _statusText.ShowNoDataText = null;
+        }
+
+        /// <summary>画空图并显示空状态提示</summary>
+        public void ShowEmpty()
+        {
+            DrawEmptyChart();
+            _statusText.ShowNoDataText = Tuple.Create(true, _statusText.Text);
+        }
+
+        /// <summary>主图上加一层附加数据</summary>
+        public void AddExtraData(IExtraDataDraw extraDataDraw)
+        {
+            price.AddExtraDataGraphic(extraDataDraw);
+        }
+
+        public ChartItem GetLastMainItem() => _mainItems.LastOrDefault();
+
+        public ChartItem GetFirstMainItem() => _mainItems.FirstOrDefault();
 
         /// <summary>
         /// K线周期

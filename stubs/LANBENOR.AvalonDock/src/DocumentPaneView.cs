@@ -59,7 +59,7 @@ namespace LANBENOR.AvalonDock
             var tab = new TabItem { Header = header, Tag = content };
             tab.SetBinding(ContentControl.ContentProperty, new Binding(nameof(LayoutContent.Content)) { Source = content });
             tab.SetBinding(TabItem.IsSelectedProperty, new Binding(nameof(LayoutContent.IsSelected)) { Source = content, Mode = BindingMode.TwoWay });
-            tab.PreviewMouseLeftButtonDown += (s, e) => content.IsActive = true;
+            tab.PreviewMouseLeftButtonDown += (s, e) => { content.IsActive = true; content.RaiseMouseLeftButtonDown(); };
             Items.Insert(index, tab);
         }
     }

@@ -79,6 +79,13 @@ namespace LANBENOR.AvalonDock.Layout
         public event EventHandler Closed;
 
         /// <summary>
+        /// The pane's tab was pressed with the left button (raised by the pane view).
+        /// </summary>
+        public event EventHandler MouseLeftButtonDown;
+
+        internal void RaiseMouseLeftButtonDown() => MouseLeftButtonDown?.Invoke(this, EventArgs.Empty);
+
+        /// <summary>
         /// Asks the Closing handlers; unless one cancels, leaves the pane and tells Closed.
         /// </summary>
         public void Close()

@@ -1,0 +1,48 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using LANBENOR.Utility;
+
+namespace LANBENOR.DataCenter
+{
+    /// <summary>
+    /// 最近浏览的证券：启动时从本地读取，关闭时写回（每行一个代码，最新的在前）
+    /// </summary>
+    public class HistoryStockManager
+    {
+        private const int MaxCount = 50;
+        private static readonly string FilePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", "HistoryStock.txt");
+        private readonly object sync = new object();
+
+        public List<string> HistoryStocks { get; private set; } = new List<string>();
+
+        public void Init()
+        {
+            try
+            {
+                if (File.Exists(FilePath))
+                    lock (sync)
+                        HistoryStocks = File.ReadAllLines(FilePath).Where(i => !string.IsNullOrWhiteSpace(i)).Take(MaxCount).ToList();
+            }
+            catch (Exception ex)
+            {
+                LoggerHelper.Logger.Warn("读取历史证券失败", ex);
+            }
+        }
+
+        public void SaveToLocal()
+        {
+            try
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(FilePath));
+                lock (sync)
+                    File.WriteAllLines(FilePath, HistoryStocks);
+            }
+            catch (Exception ex)
+            {
+                LoggerHelper.Logger.Warn("保存历史证券失败", ex);
+            }
+        }
+    }
+}
