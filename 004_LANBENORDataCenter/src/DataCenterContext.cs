@@ -190,6 +190,31 @@ namespace LANBENOR.DataCenter
             return !string.IsNullOrEmpty(productId) && ProductPermissions?.Any(p => p.productId == productId && p.IsAllowed()) == true;
         }
 
+        /// <summary>
+        /// 取证券的资金分类数据（散户 stShort、游资 stLong 等）。isAuthority 给出用户有无多空权限：
+        /// 没有时不请求，回调得到 null；withShort/withLong 为 false 时回调前去掉对应部分
+        /// </summary>
+        public static void GetPcSortData(List<string> codes, bool withShort, bool withLong, Action<List<NFQuoteSortDesc>> callback, ref bool isAuthority)
+        {
+            isAuthority = IsAllowed(AuthorityEnum.BULL_BEAR);
+            if (!isAuthority || codes == null || codes.Count == 0)
+            {
+                callback?.Invoke(null);
+                return;
+            }
+            var req = new NFQuoteportfiliReq { vSecCode = codes, iWantNum = codes.Count };
+            Get<IQuoteService>().GetPCQuotePortfiliSortAsync(req, QuoteLevel, rsp =>
+            {
+                var list = rsp?.Data?.vNFQuoteSortDesc;
+                list?.ForEach(x =>
+                {
+                    if (!withShort) x.stShort = null;
+                    if (!withLong) x.stLong = null;
+                });
+                callback?.Invoke(list);
+            });
+        }
+
         #endregion
 
         #region 行情级别

@@ -256,6 +256,7 @@ namespace LANBENOR.Model
         Master = 52,
         ProTrader = 53,
         BasicOption = 54,
+        WealthMT = 55,
         Null = 999999,
     }
 

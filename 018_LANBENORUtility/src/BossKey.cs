@@ -30,12 +30,4 @@ namespace LANBENOR.Utility
                 BossLeave?.Invoke(this, new BossKeyLeaveArgs());
         }
     }
-
-    public class BossKeyComeArgs : EventArgs
-    {
-    }
-
-    public class BossKeyLeaveArgs : EventArgs
-    {
-    }
 }

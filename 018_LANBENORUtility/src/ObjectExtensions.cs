@@ -89,7 +89,7 @@ namespace LANBENOR.Utility
         /// 把 collection 的内容换成 items，保留集合实例（绑定不变）。
         /// isClear 为 true 时先清空再添加，否则按位置替换、补足、删去多余
         /// </summary>
-        public static void UpdateEx<T>(this ObservableCollection<T> collection, IEnumerable<T> items, bool isClear = true)
+        public static void UpdateEx<T>(this IList<T> collection, IEnumerable<T> items, bool isClear = true)
         {
             var list = items == null ? new List<T>() : items.ToList();
             if (isClear)

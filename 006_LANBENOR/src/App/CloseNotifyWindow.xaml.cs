@@ -3,7 +3,6 @@ using LANBENOR.Core;
 using LANBENOR.DataCenter;
 using LANBENOR.RDP;
 using LANBENOR.Utility;
-using LANBENOR.Utility.DaemonProcess.DataContract;
 using System.Diagnostics;
 using System.Reflection;
 using System.Windows;

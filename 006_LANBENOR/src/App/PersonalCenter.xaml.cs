@@ -8,7 +8,6 @@ using System.Windows.Input;
 using System.Windows.Media.Imaging;
 using LANBENOR.ControlsLibrary;
 using LANBENOR.Core;
-using LANBENOR.Core.Interface.RDPModule;
 using LANBENOR.Core.Protocol;
 using LANBENOR.DataCenter;
 using LANBENOR.DataCenter.Service;

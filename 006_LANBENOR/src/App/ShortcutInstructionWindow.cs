@@ -8,7 +8,6 @@ using System.Windows;
 using System.Windows.Automation;
 using System.Windows.Controls;
 using System.Windows.Threading;
-using static LANBENOR.DataCenter.Service.WebContainerPackage;
 
 namespace LANBENOR.App
 {

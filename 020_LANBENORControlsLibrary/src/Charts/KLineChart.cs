@@ -125,12 +125,55 @@ namespace LANBENOR.ControlsLibrary.Charts
                     return;
                 }
                 HideStatus();
+                OnKLineItemsChange?.Invoke(_mainItems.Count);
                 var style = lineType == E_K_LINE_TYPE.E_TREND ? StockItemStyle.Linear : StockItemStyle.CandleSolid;
                 var collection = new StockItemCollection(new CollectionId(quote.sDtSecCode, (int)lineType, stockCode: quote.sDtSecCode), _mainItems,
                     DrawingObjectFactory.CreatePen(Brushes.Red), DrawingObjectFactory.CreatePen(Brushes.Green), Brushes.Transparent, true, style);
                 price.SetMainCollection(collection);
+                OnDataLoaderComplete?.Invoke();
             })));
         }
+
+        /// <summary>数据载入并画完主图</summary>
+        public event Action OnDataLoaderComplete;
+
+        /// <summary>载入的K线根数</summary>
+        public event Action<int> OnKLineItemsChange;
+
+        /// <summary>外部切换全屏时通知（true 为全屏）</summary>
+        public event Action<bool> OnFullStockScreenEvent;
+
+        public void OutCall2FullScreen(bool isFullScreen)
+        {
+            OnFullStockScreenEvent?.Invoke(isFullScreen);
+        }
+
+        /// <summary>主图绘图区左边距</summary>
+        public double LeftDisBoundaryValue => price.GetChartDrawZoneRect().Left;
+
+        /// <summary>主图高度</summary>
+        public double MainChartHeight => price.ActualHeight;
+
+        /// <summary>是否使用最新数据</summary>
+        public bool IsUserLatestData { get; set; }
+
+        /// <summary>用户选中的组合信号</summary>
+        public PortfolioTypeEnum UserSelectedPortfolio { get; set; }
+
+        private bool _isSingle;
+
+        public void SetIsSingle(bool isSingle) => _isSingle = isSingle;
+
+        public bool GetIsSingle() => _isSingle;
+
+        /// <summary>所在模块实例的标识</summary>
+        public string InstanceId { get; private set; }
+
+        public void SetInstanceId(string instanceId) => InstanceId = instanceId;
+
+        public void SetFocus() => price.Focus();
+
+        public void ClosePopup() => ShowPopup = false;
 
         /// <summary>画空图（isClearCollections 时同时清掉已载入的数据）</summary>
         public void DrawEmptyChart(bool isClearCollections = true)

@@ -9,6 +9,7 @@ using LANBENOR.Model;
 using LANBENOR.Model.ComponetModel;
 using LANBENOR.Model.HttpModel;
 using LANBENOR.Model.HttpModel.UpdateUserInfo;
+using AccountInfo = LANBENOR.Model.HttpModel.UpdateUserInfo.AccountInfo;
 using LANBENOR.Utility;
 using GalaSoft.MvvmLight.CommandWpf;
 using System;
