@@ -126,6 +126,14 @@ namespace LANBENOR.Modules.Discovery
         }
 
         /// <summary>
+        /// 板块表现页与其它页共用涨停分析的视图模型
+        /// </summary>
+        public void SetViewModel(LimitUpViewModel viewModel)
+        {
+            this.DataContext = viewModel;
+        }
+
+        /// <summary>
         /// update quote.
         /// </summary>
         public void UpdateQuoteData()

@@ -360,7 +360,7 @@ namespace LANBENOR.Modules.Stare
         {
             // Each five-second tick runs SendRequest through ThreadUtility.InterLockedHandled,
             // using requestFlag.
-            ThreadUtility.InterLockedHandled(SendRequest, requestFlag);
+            ThreadUtility.InterLockedHandled(SendRequest, ref requestFlag);
         }
 
         private void SendRequest()
@@ -536,7 +536,7 @@ namespace LANBENOR.Modules.Stare
             {
                 Dispatcher.BeginInvoke(new Action(() =>
                 {
-                    quantSpeedPlate.UpdateInfo(result.Data.vUnusualPlateInfo);
+                    quantSpeedPlate.SetData(result.Data);
                 }));
             }
             else

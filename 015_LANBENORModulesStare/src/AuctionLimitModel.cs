@@ -27,6 +27,21 @@ namespace LANBENOR.Modules.Stare
         #endregion
 
         /// <summary>
+        /// Raw E_CODE_STATUS value of the detail.
+        /// </summary>
+        public int CodeStatus { get; set; }
+
+        /// <summary>
+        /// 1 when the stock is (or was) at limit-up.
+        /// </summary>
+        public int IsUp { get; set; }
+
+        /// <summary>
+        /// 1 when the stock is (or was) at limit-down.
+        /// </summary>
+        public int IsDown { get; set; }
+
+        /// <summary>
         /// 股票代码
         /// </summary>
         public string SecCode
@@ -253,6 +268,9 @@ namespace LANBENOR.Modules.Stare
                 }
                 // This is set after the initializer because the text depends on the parsed status.
                 model.iCodeStatus = temp;
+                model.CodeStatus = info.iCodeStatus;
+                model.IsUp = status == E_CODE_STATUS.UP || status == E_CODE_STATUS.UP_BREAK_BOARD ? 1 : 0;
+                model.IsDown = status == E_CODE_STATUS.DOWN || status == E_CODE_STATUS.DOWN_BREAK_BOARD ? 1 : 0;
             }
             return model;
         }

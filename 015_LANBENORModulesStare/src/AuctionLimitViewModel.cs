@@ -149,14 +149,13 @@ namespace LANBENOR.Modules.Stare
             // A null response, payload or detail list gives an empty list.
             rspJson?.Data?.vAuctionLimitDetailInfo?.ForEach(obj =>
             {
-                AuctionLimitModel model = new AuctionLimitModel();
-                model.SetData(obj);
+                AuctionLimitModel model = AuctionLimitModel.Copy(obj);
                 list.Add(model);
             });
 
             lock (_Sync)
             {
-                DataSource.UpdateEx(list);
+                DataSource = list;
             }
 
             // The event is raised after the lock is released.

@@ -234,7 +234,7 @@ namespace LANBENOR.Modules.Stare
         private void DailyLimitStareChart_MouseDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
             // Any mouse press inside the control closes the tooltip's popup.
-            this.chartToolTip.ztPopup.IsOpen = false;
+            this.chartToolTip.popup.IsOpen = false;
         }
 
         private void DailyLimitStareChart_SizeChanged(object sender, SizeChangedEventArgs e)
@@ -423,9 +423,9 @@ namespace LANBENOR.Modules.Stare
                     // above the top (0).
                     this.Dispatcher.BeginInvoke(new Action(() =>
                     {
-                        if (this.chartToolTip.ztPopup.ActualHeight > this.chartToolTip.ActualHeight)
+                        if (this.chartToolTip.popup.ActualHeight > this.chartToolTip.ActualHeight)
                         {
-                            double t = arg.Position.Y + this.GetToolTipOffset(arg, direction) - (this.chartToolTip.ztPopup.ActualHeight - this.chartToolTip.ActualHeight);
+                            double t = arg.Position.Y + this.GetToolTipOffset(arg, direction) - (this.chartToolTip.popup.ActualHeight - this.chartToolTip.ActualHeight);
 
                             if (t <= 0)
                             {

@@ -135,7 +135,7 @@ namespace LANBENOR.Modules.Stare
 			spDownLimit.Visibility = !b2.IsNull() ? Visibility.Visible : Visibility.Collapsed;
 			spOpenDownLimit.Visibility = !u2.IsNull() ? Visibility.Visible : Visibility.Collapsed;
 			//处理区分开板、封板数据
-			dic = u1.Distinct(p => p.SecCode).ToDictionary(p => p.SecCode, p => p);
+			dic = u1.GroupBy(p => p.SecCode).Select(g => g.First()).ToDictionary(p => p.SecCode, p => p);
 			//触发主动请求
 			QuoteCore.GetQuoteAsync(dic.Keys.ToList(), 
 				rep =>

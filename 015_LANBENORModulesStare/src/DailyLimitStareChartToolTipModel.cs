@@ -10,6 +10,20 @@ namespace LANBENOR.Modules.Stare
     /// </summary>
     public class DailyLimitStareChartToolTipModel : ViewModelBase
 	{
+        public DailyLimitStareChartToolTipModel()
+        {
+        }
+
+        /// <summary>
+        /// 涨停原因
+        /// </summary>
+        public string LimitReason { get; set; }
+
+        /// <summary>
+        /// 席位买入, one entry a line.
+        /// </summary>
+        public string StephenBuy { get; set; }
+
         /// <summary>
         /// hasReason defaults to false.
         /// </summary>

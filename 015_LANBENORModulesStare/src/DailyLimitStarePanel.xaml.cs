@@ -43,7 +43,7 @@ namespace LANBENOR.Modules.Stare
 
             topChart.SetStyle();
             topChart.OnIconButtonClick += TopChart_OnIconButtonClick;
-            dailyLimitStareChart.yo.OnClick += Chart_OnClick;
+            dailyLimitStareChart.chartToolTip.OnClick += Chart_OnClick;
             Singleton<TransActionDetailVm>.Instance.OnStartOrPauseChange += Instance_OnStartOrPauseChange;
             this.transactionDetail.OnSelectionChanged -= OnTransactionDetailSelectedEvt;
             this.transactionDetail.OnSelectionChanged += OnTransactionDetailSelectedEvt;
@@ -133,7 +133,7 @@ namespace LANBENOR.Modules.Stare
 
         void Chart_OnExpand(object sender, GenericRoutedEventArgs<ExpandInfo> e)
         {
-            dailyLimitStareChart.yo.ShowToolTip = true;
+            dailyLimitStareChart.chartToolTip.ShowToolTip = true;
         }
 
         void grid_SizeChanged(object sender, RoutedEventArgs e)

@@ -106,7 +106,7 @@ namespace LANBENOR.Modules.Stare
             base.Dispatcher.BeginInvoke(new Action(() => {
                 if (isConstructor)
                 {
-                    this.aiPlateBarForHS.SetTemplate(this.mModuleId, this.SingletonID, isSelected: true);
+                    this.aiPlateBarForHS.SetTemplate(this.ModuleId, this.SingletonID, isSelected: true);
                     // Detach then attach leaves exactly one handler, because XAML already wired
                     // Selected. Without this the handler would run twice per selection.
                     this.aiPlateBarForHS.Selected -= AiPlateBar_Selected;
@@ -114,7 +114,7 @@ namespace LANBENOR.Modules.Stare
                 }
                 else
                 {
-                    this.aiPlateBarForHS.SetTemplate(this.mModuleId, this.SingletonID);
+                    this.aiPlateBarForHS.SetTemplate(this.ModuleId, this.SingletonID);
                 }
             }));
             

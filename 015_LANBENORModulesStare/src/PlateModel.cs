@@ -69,5 +69,36 @@ namespace LANBENOR.Modules.Stare
                 OnPropertyChanged("BgOpacity");
             }
         }
+
+        public string Code { get; set; }
+
+        public string Name { get; set; }
+
+        /// <summary>
+        /// |change| / 10 as text; SetSize rescales the bar (ws) from it.
+        /// </summary>
+        public string Ratio { get; set; }
+
+        public int RiseFontWeight { get; set; }
+
+        public string RiseColor { get; set; }
+
+        public string OuterFill { get; set; }
+
+        public string InnerFill { get; set; }
+
+        private string _ws;
+        /// <summary>
+        /// Path data of the bar.
+        /// </summary>
+        public string ws
+        {
+            get { return _ws; }
+            set
+            {
+                _ws = value;
+                OnPropertyChanged("ws");
+            }
+        }
     }
 }

@@ -10,7 +10,6 @@ using LANBENOR.Utility;
 using LANBENOR.DataCenter;
 using LANBENOR.Core;
 using LANBENOR.Modules.Stare.Model;
-using LANBENOR.Modules.Stare.ViewModels;
 
 namespace LANBENOR.Modules.Stare
 {
@@ -170,7 +169,7 @@ namespace LANBENOR.Modules.Stare
                 var data = e.AddedItems[0] as RankGroupModel;
                 if (data != null)
                 {
-                    _rankType = data.RankGroupPath;
+                    _rankType = (RankType)data.RankGroupPath;
                     switch (_rankType)
                     {
                         case RankType.ChangePctMin5:

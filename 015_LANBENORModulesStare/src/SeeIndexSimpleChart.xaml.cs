@@ -176,7 +176,8 @@ namespace LANBENOR.Modules.Stare
             var request = new BaseRequestModel<string>(stockCode);
             DataCenterContext.Get<IHttpDailyLimitReviewService>().PostDailyLimitReviewKline(request, r =>
             {
-                HandleKLineReq(stockCode, r?.Content);
+                // The reply is the JSON text of a DailyLimitReviewModel.
+                HandleKLineReq(stockCode, string.IsNullOrEmpty(r?.Content) ? null : Newtonsoft.Json.JsonConvert.DeserializeObject<DailyLimitReviewModel>(r.Content)?.data);
             });
         }
 
@@ -184,7 +185,7 @@ namespace LANBENOR.Modules.Stare
         /// Uses only the first item. Nothing changes when the list is null or empty, or when the
         /// stock changed after the request. If tradeDate is empty, LimitDate keeps its default.
         /// </summary>
-        private void HandleKLineReq(string stockCode, List<Model.DailyLimitReviewItem> itemList)
+        private void HandleKLineReq(string stockCode, List<LANBENOR.Model.DailyLimitReviewItem> itemList)
         {
             if (stockCode.Equals(currentStockCode) && itemList?.Count > 0)
             {

@@ -33,9 +33,9 @@ namespace LANBENOR.Modules.Stare
             // The template bindings BtnStartPause and BtnVisibility resolve against this window.
             DataContext = this;
             // Every subscription here must be removed in Window_Closed.
-            TransActionDetailVm.Instance.OnStartOrPauseChange += Instance_OnStartOrPauseChange;
+            Singleton<TransActionDetailVm>.Instance.OnStartOrPauseChange += Instance_OnStartOrPauseChange;
             mainPanel.OnSelectionChanged += MainPanel_OnSelectionChanged;
-            TransActionDetailVm.Instance.OnUpdateData += Instance_OnUpdateData;
+            Singleton<TransActionDetailVm>.Instance.OnUpdateData += Instance_OnUpdateData;
             this.Loaded += StareDetailWindow_Loaded;
         }
 
@@ -94,7 +94,7 @@ namespace LANBENOR.Modules.Stare
         {
             // Exactly one of the two is visible. poolPanel is the "暂无数据" placeholder, shown when
             // DataSource is empty.
-            if (TransActionDetailVm.Instance.DataSource.Count > 0)
+            if (Singleton<TransActionDetailVm>.Instance.DataSource.Count > 0)
             {
                 mainPanel.Visibility = Visibility.Visible;
                 poolPanel.Visibility = Visibility.Collapsed;
@@ -106,7 +106,7 @@ namespace LANBENOR.Modules.Stare
             }
             // This must stay in step with BtnStartPause_Click. StartOrPause true shows "凝视", false
             // shows "暂停".
-            if (TransActionDetailVm.Instance.StartOrPause)
+            if (Singleton<TransActionDetailVm>.Instance.StartOrPause)
             {
                 BtnStartPause = "凝视";
             }
@@ -184,12 +184,12 @@ namespace LANBENOR.Modules.Stare
             if (BtnStartPause == "凝视")
             {
                 BtnStartPause = "暂停";
-                TransActionDetailVm.Instance.SetStartOrPause(false);
+                Singleton<TransActionDetailVm>.Instance.SetStartOrPause(false);
             }
             else
             {
                 BtnStartPause = "凝视";
-                TransActionDetailVm.Instance.SetStartOrPause(true);
+                Singleton<TransActionDetailVm>.Instance.SetStartOrPause(true);
             }
         }
         /// <summary>
@@ -231,11 +231,11 @@ namespace LANBENOR.Modules.Stare
 
         private void Window_Closed(object sender, EventArgs e)
         {
-            // TransActionDetailVm.Instance outlives this window. Without these removals it would
+            // Singleton<TransActionDetailVm>.Instance outlives this window. Without these removals it would
             // keep the closed window alive and keep calling its handlers.
-            TransActionDetailVm.Instance.OnStartOrPauseChange -= Instance_OnStartOrPauseChange;
+            Singleton<TransActionDetailVm>.Instance.OnStartOrPauseChange -= Instance_OnStartOrPauseChange;
             mainPanel.OnSelectionChanged -= MainPanel_OnSelectionChanged;
-            TransActionDetailVm.Instance.OnUpdateData -= Instance_OnUpdateData;
+            Singleton<TransActionDetailVm>.Instance.OnUpdateData -= Instance_OnUpdateData;
         }
     }
 }

@@ -1,8 +1,6 @@
 using LANBENOR.Model;
-using LANBENOR.Model.Common;
 using LANBENOR.Model.ComponetModel;
 using LANBENOR.Utility;
-using LANBENOR.Utility.LineChartViewModel;
 using LiveCharts;
 using LiveCharts.Helpers;
 using LiveCharts.Wpf;
@@ -22,11 +20,11 @@ namespace LANBENOR.Modules.Stare
         /// Set to -100 when the mouse leaves either chart or its tooltip; every handler that hides
         /// a tooltip also sets this value.
         /// </summary>
-        TopicChartViewModel vmInvestment;
+        TopChartViewModel vmInvestment;
         public TopicChart()
         {
             this.InitializeComponent();
-            vmInvestment = new TopicChartViewModel(this.Dispatcher);
+            vmInvestment = new TopChartViewModel();
             this.DataContext = vmInvestment;
 
             RateChart.DataTooltip.Background = new System.Windows.Media.SolidColorBrush((System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString("#FF000000"));
@@ -50,7 +48,7 @@ namespace LANBENOR.Modules.Stare
 
         public void InitData()
         {
-            vmInvestment.Init();
+            vmInvestment.Init(this.Dispatcher);
         }
 
         /// <summary>

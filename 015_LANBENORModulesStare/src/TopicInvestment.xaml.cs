@@ -1,6 +1,5 @@
 using LANBENOR.Model;
 using LANBENOR.Model.ComponetModel;
-using LANBENOR.Model.Config;
 using LANBENOR.Utility;
 using System.Windows;
 using System.Windows.Controls;

@@ -1,7 +1,6 @@
 using LANBENOR.ControlsLibrary;
 using LANBENOR.DataCenter;
 using LANBENOR.Model;
-using LANBENOR.Model.Common;
 using LANBENOR.Model.ComponetModel;
 using LANBENOR.Utility;
 using System.Collections.Generic;

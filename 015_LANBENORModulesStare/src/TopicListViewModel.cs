@@ -1,9 +1,7 @@
 using LANBENOR.Core;
 using LANBENOR.DataCenter;
 using LANBENOR.Model;
-using LANBENOR.Model.Common;
 using LANBENOR.Model.ComponetModel;
-using LANBENOR.Model.Config;
 using LANBENOR.Utility;
 using System;
 using System.Collections.Concurrent;
@@ -234,7 +232,7 @@ namespace LANBENOR.Modules.Stare
         /// Rows are built on the calling thread and added to DataSource only on the dispatcher.
         /// They are appended after any existing rows.
         /// </summary>
-        private void GetData(Model.HttpModel.TopicListModel data)
+        private void GetData(LANBENOR.Model.HttpModel.TopicListModel data)
         {
             if (data != null)
             {
@@ -306,7 +304,7 @@ namespace LANBENOR.Modules.Stare
             }
         }
 
-        private void LoadNext(Model.HttpModel.TopicListModel data)
+        private void LoadNext(LANBENOR.Model.HttpModel.TopicListModel data)
         {
             if (data != null)
             {

@@ -84,7 +84,7 @@ namespace LANBENOR.Modules.Stare
                         iWantNum = 9
                     };
 
-                    var rsp = DataCenterContext.Get<IQuoteService>().GetPCQuoteSort(req);
+                    var rsp = DataCenterContext.Get<IQuoteService>().GetPCQuoteSort(req, DataCenterContext.QuoteLevel);
 
                     // A failed or empty response leaves that side empty. The other direction still
                     // loads.
@@ -105,7 +105,7 @@ namespace LANBENOR.Modules.Stare
                         iWantNum = 9
                     };
 
-                    var rspDown = DataCenterContext.Get<IQuoteService>().GetPCQuoteSort(reqDown);
+                    var rspDown = DataCenterContext.Get<IQuoteService>().GetPCQuoteSort(reqDown, DataCenterContext.QuoteLevel);
 
                     if ((rspDown.Data != null) && rspDown.ErrorCode == 0)
                     {

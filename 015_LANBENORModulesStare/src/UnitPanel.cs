@@ -9,6 +9,7 @@ using LANBENOR.Utility;
 using LANBENOR.ChartControls;
 using LANBENOR.Utility.Helper;
 using LANBENOR.Model;
+using Label = System.Windows.Controls.Label;
 
 namespace LANBENOR.Modules.Stare
 {

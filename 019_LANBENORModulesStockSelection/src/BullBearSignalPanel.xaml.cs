@@ -368,7 +368,7 @@ namespace LANBENOR.Modules.StockSelection
                     }
                 }
             },
-               _scanRunning);
+               ref _scanRunning);
         }
 
 

@@ -3,11 +3,9 @@ namespace LANBENOR.Modules.StockSelection
     using LANBENOR.ControlsLibrary;
     using LANBENOR.ControlsLibrary.Charts;
     using LANBENOR.DataCenter;
-    using LANBENOR.DataCenter.Extensions;
     using LANBENOR.Model;
     using LANBENOR.Model.ComponetModel;
     using LANBENOR.Utility;
-    using LANBENOR.Utility.Sound;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
@@ -324,7 +322,7 @@ namespace LANBENOR.Modules.StockSelection
                 {
                     // The stamp is the date as a yyyyMMdd integer. It is kept in the view model,
                     // the table query and _lastStamp so the three stay in step.
-                    var yyyyMMdd = DateTimeUtil.ToYYYYMMDD(date, "yyyyMMdd");
+                    var yyyyMMdd = DateTimeUtil.ToYYYYMMDD(date);
                     _dpViewmodel.SelectedStamp = yyyyMMdd;
                     this.TableGrid.QueryByStamp(yyyyMMdd);
                     _lastStamp = yyyyMMdd;

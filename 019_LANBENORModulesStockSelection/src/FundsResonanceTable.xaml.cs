@@ -2,7 +2,6 @@ using LANBENOR.ControlsLibrary;
 using LANBENOR.DataCenter;
 using LANBENOR.Model;
 using LANBENOR.Model.ComponetModel;
-using LANBENOR.Model.ComponetModel.Comparer;
 using LANBENOR.Model.HttpModel;
 using LANBENOR.Utility;
 using System;
@@ -174,10 +173,13 @@ namespace LANBENOR.Modules.StockSelection
             // The strategy's events must be wired before it is given to the grid, so the grid
             // never calls into a strategy with unhandled filters or checks.
             this.BlockDataGrid.Strategy = _blockStrategy;
+            this._blockStrategy.dataGrid = this.BlockDataGrid.dgQuote;
+            this._blockStrategy.QuoteStrategyDataGrid = this.BlockDataGrid;
 
             this._stockStrategy = new HSStockStrategy();
 
             this.HSStockDataGrid.Strategy = this._stockStrategy;
+            this._stockStrategy.dataGrid = this.HSStockDataGrid.dgQuote;
         }
 
         /// <summary>

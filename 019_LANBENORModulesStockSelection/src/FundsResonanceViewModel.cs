@@ -1,5 +1,6 @@
 using LANBENOR.ControlsLibrary;
 using LANBENOR.DataCenter;
+using LANBENOR.Core;
 using LANBENOR.DataCenter.Service;
 using LANBENOR.Model;
 using LANBENOR.Model.ComponetModel;

@@ -1,6 +1,8 @@
+using LANBENOR.Core;
 using LANBENOR.Core.CustomSockets;
 using LANBENOR.DataCenter;
 using LANBENOR.Model;
+using LANBENOR.Model.ComponetModel;
 using LANBENOR.Utility;
 using GalaSoft.MvvmLight.Messaging;
 using System;
@@ -515,7 +517,7 @@ namespace LANBENOR.Modules.StockSelection
         private void IconButton_Click(object sender, RoutedEventArgs e)
         {
             Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.ConditionStockWindow,
-                           new CrosslinkMessage());
+                           new CrosslinkMessage(null));
         }
         #endregion
 

@@ -385,7 +385,7 @@ namespace LANBENOR.Modules.StockSelection
                 {
                     _capitalTimer.Wait();
                 }
-            }, _iTimerScan);
+            }, ref _iTimerScan);
         }
 
         private void QueryBSZJChartData(DateTime date)

@@ -270,7 +270,7 @@ namespace LANBENOR.Modules.StockSelection
             });
             // Subscribes by code only. OnQuoteUpdated maps each incoming code back to the items
             // that hold it.
-            QuoteCore.Subscribe(_subscribeDic.Keys.ToList(), this, OnQuoteUpdated, QuoteLevel.Level1, delayContext: true);
+            QuoteCore.Subscribe(_subscribeDic.Keys.ToList(), this, OnQuoteUpdated, QuoteLevel.Level1);
         }
 
         void OnQuoteUpdated(SecQuote quote)

@@ -404,7 +404,7 @@ namespace LANBENOR.Modules.StockSelection
                 // the most recent session.
                 var date = Singleton<HolidaysAndFestivalsHandler>.Instance.GetLastTradeDay(dt);
                 GetLastTradeDay();
-                var ymd = date.ToStringIntTime();
+                var ymd = DateTimeUtil.ToYYYYMMDD(date);
                 QueryBSZJChartData(ymd,date);
 
                 // After 16:00 the timer is told to wait, which ends the polling for the day.
@@ -412,7 +412,7 @@ namespace LANBENOR.Modules.StockSelection
                 {
                     _capitalTimer.Wait();
                 }
-            }, _iTimerScan);
+            }, ref _iTimerScan);
            
         }
 

@@ -17,7 +17,7 @@ namespace LANBENOR.Modules.StockSelection
         /// <summary>
         /// Stock changed event.
         /// </summary>
-        public event GenericRoutedEventHandler<ComponetModel.MQuote> StockChanged = delegate { };
+        public event GenericRoutedEventHandler<Model.ComponetModel.MQuote> StockChanged = delegate { };
 
         /// <summary>
         /// Gets or sets a value indicating whether enable show advertising.
@@ -250,7 +250,7 @@ namespace LANBENOR.Modules.StockSelection
             // Marked handled so the tab selection change does not bubble to parent selectors.
             e.Handled = true;
         }
-        private void Notification_StockChanged(object sender, GenericRoutedEventArgs<ComponetModel.MQuote> e)
+        private void Notification_StockChanged(object sender, GenericRoutedEventArgs<Model.ComponetModel.MQuote> e)
         {
             if (sender is ITabItemStockNotification notification)
             {

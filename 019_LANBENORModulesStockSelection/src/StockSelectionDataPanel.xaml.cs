@@ -581,13 +581,13 @@ namespace LANBENOR.Modules.StockSelection
             // load, when the news server changes, and before a module close.
             wb = new ChromiumWebBrowser(string.Empty);
             wb.DisplayHandler = new ControlsLibrary.DisplayHandler();
-            wb.DownloadHandler = new ControlsLibrary.DownloadHandler();
+            wb.DownloadHandler = new ControlsLibrary.DownLoadHandler();
             wb.MenuHandler = new ControlsLibrary.MenuHandler();
             //登录信息
             wb.RegisterJsObject("loginInfo", DataCenterContext.CefLoginInfo);
             wb.RegisterJsObject("systemInfo", new ControlsLibrary.SystemInfo());
             wb.RegisterJsObject("bound", new ControlsLibrary.BoundObject());
-            wb.LifeSpanHandler = new ControlsLibrary.AdvertisementLifeHandler();
+            wb.LifeSpanHandler = new ControlsLibrary.CefLifeHandler(Dispatcher);
             wb.Dock = System.Windows.Forms.DockStyle.Fill;
             this.grdH5.Children.Clear();
             var windowsFormsHost = new System.Windows.Forms.Integration.WindowsFormsHost();

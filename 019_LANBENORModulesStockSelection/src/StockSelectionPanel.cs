@@ -26,6 +26,7 @@ namespace LANBENOR.Modules.StockSelection
         /// save over that strategy instead of creating a new one.
         /// </summary>
         CommandEnum command = CommandEnum.Add;
+        string ISingleton.SingletonID { get => SingletonID; set => SetSingletonID(value); }
         #region INotifyPropertyChanged 接口成员
         public event PropertyChangedEventHandler PropertyChanged;
         protected void OnPropertyChanged(string propertyName)

@@ -43,6 +43,7 @@ namespace LANBENOR.Modules.StockSelection
     }
     public class StrategyViewModel : ViewModelBase
     {
+        public static StrategyViewModel Instance => Singleton<StrategyViewModel>.Instance;
         public Dispatcher _dispatcher;
         public Action<string, SelectionModule> Navigation;
 

@@ -1,7 +1,6 @@
 using LANBENOR.ControlsLibrary;
 using LANBENOR.Core;
 using LANBENOR.DataCenter;
-using LANBENOR.DataCenter.Business;
 using LANBENOR.DataCenter.Service;
 using LANBENOR.Model;
 using LANBENOR.Model.ComponetModel;

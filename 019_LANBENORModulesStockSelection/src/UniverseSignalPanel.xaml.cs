@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using LANBENOR.Model;
+using LANBENOR.Model.ComponetModel;
 using LANBENOR.DataCenter;
 using System.ComponentModel;
 using LANBENOR.ControlsLibrary;
@@ -323,7 +324,7 @@ namespace LANBENOR.Modules.StockSelection
                     }
 
                 }
-            }, _scanRunning);
+            }, ref _scanRunning);
         }
 
         private void GetUniverseSignalCalendar()

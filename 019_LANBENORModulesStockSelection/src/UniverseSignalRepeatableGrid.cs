@@ -107,7 +107,7 @@ namespace LANBENOR.Modules.StockSelection
                         data.AddRange(_stockDic[items.Key]);
                     }
 
-                    Dispatcher.BeginInvoke(new Action(() =>
+                    Dispatcher.BeginInvoke(new System.Action(() =>
                     {
                         DataSource.UpdateEx(data, false);
 

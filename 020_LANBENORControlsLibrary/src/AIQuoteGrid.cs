@@ -65,6 +65,51 @@ namespace LANBENOR.ControlsLibrary
             }
         }
 
+        /// <summary>
+        /// 按表头文字显示或隐藏列：visible 里的列显示，hidden 里的列收起，其它列不变
+        /// </summary>
+        public void SetVisibleColumn(List<string> visible, List<string> hidden)
+        {
+            foreach (var column in dgQuote.Columns)
+            {
+                var header = column.Header as string;
+                if (header == null)
+                    continue;
+                if (visible != null && visible.Contains(header))
+                    column.Visibility = Visibility.Visible;
+                else if (hidden != null && hidden.Contains(header))
+                    column.Visibility = Visibility.Collapsed;
+            }
+        }
+
+        /// <summary>板块资金列：各周期涨幅和游资净买</summary>
+        public void SetLightPlate()
+        {
+            AddTextColumns(Tuple.Create("涨幅", nameof(MQuote.Change)), Tuple.Create("5日涨幅", nameof(MQuote.Change5Pct)),
+                Tuple.Create("10日涨幅", nameof(MQuote.Change10Pct)), Tuple.Create("20日涨幅", nameof(MQuote.Change20Pct)),
+                Tuple.Create("游资净买", nameof(MQuote.Hot_NetAmt)), Tuple.Create("5日游资净买", nameof(MQuote.Hot_5DaysNetAmt)),
+                Tuple.Create("10日游资净买", nameof(MQuote.Hot_10DaysNetAmt)), Tuple.Create("20日游资净买", nameof(MQuote.Hot_20DaysNetAmt)));
+        }
+
+        /// <summary>个股外资列：涨幅、各周期外资净买和外资连续增持天数</summary>
+        public void SetForeNet()
+        {
+            AddTextColumns(Tuple.Create("涨幅", nameof(MQuote.Change)), Tuple.Create("外资净买", nameof(MQuote.Fore_NetAmt)),
+                Tuple.Create("5日外资净买", nameof(MQuote.Fore_5DaysNetAmt)), Tuple.Create("10日外资净买", nameof(MQuote.Fore_10DaysNetAmt)),
+                Tuple.Create("20日外资净买", nameof(MQuote.Fore_20DaysNetAmt)), Tuple.Create("连续增持", nameof(MQuote.iDaysOfAmtIncrease)));
+        }
+
+        // 在代码、名称之后加文字列（表头, 绑定与排序字段）
+        private void AddTextColumns(params Tuple<string, string>[] columns)
+        {
+            foreach (var c in columns)
+            {
+                if (dgQuote.Columns.Any(x => Equals(x.Header, c.Item1)))
+                    continue;
+                dgQuote.Columns.Add(new DataGridTextColumn { Header = c.Item1, Binding = new System.Windows.Data.Binding(c.Item2), SortMemberPath = c.Item2 });
+            }
+        }
+
         /// <summary>把下一页行情接到列表后面</summary>
         public void LoadNextPage(List<MQuote> page)
         {

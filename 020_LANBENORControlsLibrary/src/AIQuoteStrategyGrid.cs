@@ -118,10 +118,49 @@ namespace LANBENOR.ControlsLibrary
         {
             if (_strategy == null)
                 return;
+            if (_timerSuspended)
+                return;
             if (SortedColumn != null)
                 _strategy.Sort(SortedColumn, true);
             else
                 _strategy.DefaultUpdate();
+        }
+
+        private List<IStock> _itemSource;
+
+        /// <summary>
+        /// 表格的证券列表：有策略时交给策略装载（按当前排序列），否则直接作为表格数据源；装入新列表后恢复定时刷新
+        /// </summary>
+        public List<IStock> ItemSource
+        {
+            get { return _itemSource; }
+            set
+            {
+                _itemSource = value;
+                _timerSuspended = false;
+                if (_strategy != null)
+                    _strategy.LoadStockList(value ?? new List<IStock>(), SortedColumn);
+                else
+                    dgQuote.ItemsSource = value;
+            }
+        }
+
+        /// <summary>装入证券列表；isReset 时回到默认排序列</summary>
+        public void LoadStockList(IList<IStock> list, bool isReset = false)
+        {
+            ItemSource = list?.ToList();
+            if (isReset)
+                LoadData(true);
+        }
+
+        private bool _timerSuspended;
+
+        /// <summary>
+        /// isSuspend 为 true 时（如清空表格）定时刷新不再排序旧数据，直到装入新列表
+        /// </summary>
+        public void SetTimerCriticalAttach(bool isSuspend)
+        {
+            _timerSuspended = isSuspend;
         }
 
         public event SortingEventHandler QuoteGridSorting

@@ -3,7 +3,6 @@ using LANBENOR.DataCenter;
 using LANBENOR.DataCenter.Service;
 using LANBENOR.Model;
 using LANBENOR.Model.HttpModel;
-using LANBENOR.Model.Kline;
 using System;
 using System.Collections.Generic;
 using System.Text;

@@ -4,7 +4,6 @@ using LANBENOR.DataCenter;
 using LANBENOR.DataCenter.Service;
 using LANBENOR.Model;
 using LANBENOR.Model.HttpModel;
-using LANBENOR.Model.Kline;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -8,7 +8,6 @@ using System.Windows.Threading;
 
 using LANBENOR.Modules.Stock.Model;
 using LANBENOR.Model;
-using LANBENOR.Model.Quote;
 using LANBENOR.Utility;
 
 namespace LANBENOR.Modules.Stock

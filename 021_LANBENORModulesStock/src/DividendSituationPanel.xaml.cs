@@ -19,26 +19,13 @@ using LANBENOR.Utility;
 
 namespace LANBENOR.Modules.Stock
 {
-    public class DividendSituationPanel : AIF10Content, IStockInfo, IComponentConnector
+    public partial class DividendSituationPanel : AIF10Content, IStockInfo
     {
         public static readonly DependencyProperty NoDataVisibilityProperty = DependencyProperty.Register("NoDataVisibility", typeof(Visibility), typeof(DividendSituationPanel), new PropertyMetadata((object)Visibility.Visible));
         public static readonly DependencyProperty DividendChartSourceProperty = DependencyProperty.Register("DividendChartSource", typeof(FinancialChartModel), typeof(DividendSituationPanel), new PropertyMetadata((object)new FinancialChartModel()));
         public static readonly DependencyProperty TotalProperty = DependencyProperty.Register("Total", typeof(string), typeof(DividendSituationPanel), new PropertyMetadata((object)"0"));
         public static readonly DependencyProperty CountProperty = DependencyProperty.Register("Count", typeof(string), typeof(DividendSituationPanel), new PropertyMetadata((object)"0"));
 
-        internal DividendSituationPanel UC_DividendSituationPanel;
-        internal Grid root_grid;
-        internal AIF10ContentBorder PART_DividenSituation;
-        internal DividendChart chart_DividendGrid;
-        internal Grid Grid_DividendGrid;
-        internal Grid Grid_DividendSituation;
-        internal Border noData_DividendGrid;
-        internal TextBlock tbHighExecutiveNoData;
-        internal AIF10ContentBorder PART_Increase;
-        internal AIListBox PART_AdditionalList;
-        internal Border noData_AdditionalList;
-        internal TextBlock tbHighNoData;
-        private bool _contentLoaded;
 
         public ObservableCollection<AdditionalFinaceRsp> AdditionalFinaces { get; set; } = new ObservableCollection<AdditionalFinaceRsp>();
 
@@ -262,73 +249,6 @@ namespace LANBENOR.Modules.Stock
             args.RoutedEvent = UIElement.MouseWheelEvent;
             args.Source = (object)this.root_grid;
             this.root_grid.RaiseEvent((RoutedEventArgs)args);
-        }
-
-        [DebuggerNonUserCode]
-        [GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-        public void InitializeComponent()
-        {
-            if (this._contentLoaded)
-                return;
-            this._contentLoaded = true;
-            Application.LoadComponent((object)this, new Uri("/LANBENOR.Modules.Stock;component/usercontrols/f10/dividendsituationpanel.xaml", UriKind.Relative));
-        }
-
-        [DebuggerNonUserCode]
-        [GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-        internal Delegate _CreateDelegate(Type delegateType, string handler)
-        {
-            return Delegate.CreateDelegate(delegateType, (object)this, handler);
-        }
-
-        [DebuggerNonUserCode]
-        [GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-        [EditorBrowsable(EditorBrowsableState.Never)]
-        void IComponentConnector.Connect(int connectionId, object target)
-        {
-            switch (connectionId)
-            {
-                case 1:
-                    this.UC_DividendSituationPanel = (DividendSituationPanel)target;
-                    break;
-                case 2:
-                    this.root_grid = (Grid)target;
-                    break;
-                case 3:
-                    this.PART_DividenSituation = (AIF10ContentBorder)target;
-                    break;
-                case 4:
-                    this.chart_DividendGrid = (DividendChart)target;
-                    break;
-                case 5:
-                    this.Grid_DividendGrid = (Grid)target;
-                    break;
-                case 6:
-                    this.Grid_DividendSituation = (Grid)target;
-                    break;
-                case 7:
-                    this.noData_DividendGrid = (Border)target;
-                    break;
-                case 8:
-                    this.tbHighExecutiveNoData = (TextBlock)target;
-                    break;
-                case 9:
-                    this.PART_Increase = (AIF10ContentBorder)target;
-                    break;
-                case 10:
-                    this.PART_AdditionalList = (AIListBox)target;
-                    this.PART_AdditionalList.PreviewMouseWheel += new MouseWheelEventHandler(this.PART_AdditionalList_PreviewMouseWheel);
-                    break;
-                case 11:
-                    this.noData_AdditionalList = (Border)target;
-                    break;
-                case 12:
-                    this.tbHighNoData = (TextBlock)target;
-                    break;
-                default:
-                    this._contentLoaded = true;
-                    break;
-            }
         }
     }
 }

@@ -13,7 +13,6 @@ using LANBENOR.Utility;
 using LANBENOR.DataCenter.Service;
 using LANBENOR.DataCenter;
 using LANBENOR.Core;
-using LANBENOR.DataCenter.Model;
 using System.Reflection;
 
 namespace LANBENOR.Modules.Stock

@@ -6,7 +6,6 @@ using LANBENOR.DataCenter.Service;
 using LANBENOR.Model;
 using LANBENOR.Model.ComponetModel;
 using LANBENOR.Utility;
-using LANBENOR.DataCenter.Scanner;
 using System;
 using System.Windows;
 using System.Windows.Controls;

@@ -5,6 +5,7 @@ using System.Threading;
 using System.Timers;
 using System.Windows;
 using System.Windows.Controls;
+using NewsList = LANBENOR.ControlsLibrary.NewsList;
 using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Threading;
@@ -12,18 +13,13 @@ using LANBENOR.ChartControls;
 using LANBENOR.ControlsLibrary;
 using LANBENOR.Core;
 using LANBENOR.DataCenter;
-using LANBENOR.DataCenter.DataSource;
 using LANBENOR.DataCenter.Service;
 using LANBENOR.Model;
 using LANBENOR.Model.ComponetModel;
 using LANBENOR.Model.Enum;
-using LANBENOR.Model.Trans;
-using LANBENOR.Resources;
 using LANBENOR.Utility;
 using LANBENOR.Utility.Extensions;
-using SmartThreadPoolModule.Sdk;
 using Timer = System.Timers.Timer;
-using LANBENOR.Modules.Stock.Event;
 using System.ComponentModel;
 
 namespace LANBENOR.Modules.Stock

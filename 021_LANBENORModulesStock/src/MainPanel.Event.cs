@@ -3,7 +3,6 @@ using LANBENOR.ChartControls;
 using LANBENOR.ControlsLibrary;
 using LANBENOR.Core;
 using LANBENOR.DataCenter;
-using LANBENOR.DataCenter.Scanner;
 using LANBENOR.DataCenter.Service;
 using LANBENOR.Model;
 using LANBENOR.Model.ComponetModel;

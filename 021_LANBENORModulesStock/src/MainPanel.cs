@@ -1,10 +1,7 @@
-using LANBENOR.AvalonDockLib.CustomControl;
 using LANBENOR.ChartControls;
-using LANBENOR.ChartControls.DrawLine;
 using LANBENOR.ChartControls.ToolsBar;
 using LANBENOR.ControlsLibrary;
 using LANBENOR.ControlsLibrary.Charts;
-using LANBENOR.ControlsLibrary.Enums;
 using LANBENOR.Core;
 using LANBENOR.Core.CustomSockets;
 using LANBENOR.DataCenter;
@@ -20,6 +17,7 @@ using System.Threading;
 using System.Timers;
 using System.Windows;
 using System.Windows.Controls;
+using NewsList = LANBENOR.ControlsLibrary.NewsList;
 using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Markup;
@@ -27,7 +25,7 @@ using System.Windows.Threading;
 
 namespace LANBENOR.Modules.Stock
 {
-	public partial class MainPanel : AIModuleBase, IAdvertisingInfo, IComponentConnector
+	public partial class MainPanel : AIModuleBase, IAdvertisingInfo
 	{
 		public string AdvisorId
 		{
@@ -115,253 +113,6 @@ namespace LANBENOR.Modules.Stock
 
 		private PortfolioTypeEnum portfolioType;
 
-		internal DockPanel DockParent;
-
-		internal Border PART_SecRoot;
-
-		internal SecStockListGrid qsbStockList;
-
-		internal Border PART_QuoteRoot;
-
-		internal ColumnDefinition Cd_level2;
-
-		internal Border bd_Level2Panel;
-
-		internal Grid Grid_Level2Panel;
-
-		internal TabControl tcRight;
-
-		internal TabItem tbi_Trans;
-
-		internal Grid Grid_TransPanle;
-
-		internal RowDefinition Grid_TransPanle_SnapshotRow;
-
-		internal TransList Uc_TransList;
-
-		internal TabItem tbi_Position;
-
-		internal Grid Grid_Position;
-
-		internal RowDefinition Grid_Position_SnapshotRow;
-
-		internal QuoteBidOffer quoteBidOffer;
-
-		internal QuoteSnapshot quoteSnapshot;
-
-		internal QuoteTransaction quoteTrans;
-
-		internal AIQuoteGrid quoteSubStock;
-
-		internal TabItem tiCapital;
-
-		internal QuoteCapital quoteCapital;
-
-		internal TabItem tiFinance;
-
-		internal QuoteFinance quoteFinance;
-
-		internal TabItem tiStare;
-
-		internal QuoteSteal QuoteSteal;
-
-		internal TabItem tiChip;
-
-		internal QuoteChip quoteChip;
-
-		internal TabItem tiPriceTick;
-
-		internal QuoteSimpleSnapshot qss;
-
-		internal QuoteSnapshot quoteSnapshot1;
-
-		internal QuotePriceTick quotePriceTick;
-
-		internal Grid RankGridRoot;
-
-		internal TabItem StockRankTab;
-
-		internal StockRankBoard SrBoard;
-
-		internal TabItem AllMarketRankTab;
-
-		internal Run RankBeginRun;
-
-		internal Run RankEndRun;
-
-		internal AIDataGrid AllMarketDataGrid;
-
-		internal RowDefinition PART_RowBottom;
-
-		internal IconButton PART_LeftExpanderButton;
-
-		internal AiPeriodPanel PART_LineTypePanel;
-
-		internal RadioButton rbtnTrend;
-
-		internal RadioButton rbtnDayLine;
-
-		internal RadioButton rbtn1minLine;
-
-		internal RadioButton rbtn5minLine;
-
-		internal RadioButton rbtn15minLine;
-
-		internal RadioButton rbtn30minLine;
-
-		internal RadioButton rbtn60minLine;
-
-		internal RadioButton rbtnWeekLine;
-
-		internal RadioButton rbtnMonthLine;
-
-		internal RadioButton rbtnYearLine;
-
-		internal CheckBoxRadioButton rbEllipsis;
-
-		internal RadioButton rbtnMultiPeriod;
-
-		internal RadioButton rbtnStockInfoDetails;
-
-		internal RadioButton rbtnStockDiagnosis;
-
-		internal StackPanel Sp_ToolPanel;
-
-		internal RadioButton rb_OfflineSignal;
-
-		internal RadioButton rb_Portfolio;
-
-		internal ComboBox PART_cb;
-
-		internal RadioButton rbtnDrawLine;
-
-		internal IconButton PART_RightExpanderButton;
-
-		internal CustomToolBar customToolBar;
-
-		internal StackPanel PanelMessage;
-
-		internal KLineChart kLineChart;
-
-		internal ConcealableTabControl tcBottom;
-
-		internal AITabCheckItem tiQueue;
-
-		internal QueueDetailsControl queuePanel;
-
-		internal TabItem tiPlate;
-
-		internal QuotePlateInfo plateInfo;
-
-		internal TabItem tiDisc;
-
-		internal QuoteDiscanalysis discanalysis;
-
-		internal TabItem tiNews;
-
-		internal NewsList news;
-
-		internal NewsList announcement;
-
-		internal TabItem tiReport;
-
-		internal StockReport StockReport;
-
-		internal TabItem tiIndustry;
-
-		internal Grid GridRoot;
-
-		internal ColumnDefinition Column1;
-
-		internal ColumnDefinition Column2;
-
-		internal NewsList IndustryNews;
-
-		internal NewsList IndustryReport;
-
-		internal TabItem Tb_UniversePortfolio;
-
-		internal StockInfoDetails Uc_StockInfoDetails;
-
-		internal StockDiagnosisPanel StockDiagnosis;
-
-		internal DetailWindow Detail;
-
-		internal ThousandMarket ThousandMk;
-
-		internal QuoteTransactionDetails TransDetail;
-
-		internal MultiPeriodChartUC MultiPeriodChart;
-
-		internal Canvas KLineCanvas;
-
-		internal Border KLineBorder;
-
-		internal RowDefinition part_r1;
-
-		internal TextBlock tbkTrendDate;
-
-		internal IconButton icon_close;
-
-		internal TextBlock tbkPopupTrendPriceFont;
-
-		internal TextBlock tbkPopupTrendPrice;
-
-		internal TextBlock tbkTrendAvgPriceFont;
-
-		internal TextBlock tbkTrendAvgPrice;
-
-		internal TextBlock tbkTrendChangeFont;
-
-		internal TextBlock tbkTrendChange;
-
-		internal TextBlock tbkTrendChangePctFont;
-
-		internal TextBlock tbkTrendChangePct;
-
-		internal TextBlock tbkTrendTotalVolumnFont;
-
-		internal TextBlock tbkTrendTotalVolumn;
-
-		internal TextBlock tbkTrendTotalAmountFont;
-
-		internal TextBlock tbkTrendTotalAmount;
-
-		internal TextBlock tbkLineDate;
-
-		internal TextBlock tbkLineOpenFont;
-
-		internal TextBlock tbkLineOpen;
-
-		internal TextBlock tbkLineHighPriceFont;
-
-		internal TextBlock tbkLineHighPrice;
-
-		internal TextBlock tbkLineLowPriceFont;
-
-		internal TextBlock tbkLineLowPrice;
-
-		internal TextBlock tbkLineCloseFont;
-
-		internal TextBlock tbkLineClose;
-
-		internal TextBlock tbkLineTurnoverRatioFont;
-
-		internal TextBlock tbkLineTurnoverRatio;
-
-		internal TextBlock tbkAfterTotalVolumnFont;
-
-		internal TextBlock tbkAfterTotalVolumn;
-
-		internal TextBlock tbkAfterTotalAmountFont;
-
-		internal TextBlock tbkAfterTotalAmount;
-
-		internal Canvas Canvas_Ad;
-
-		internal AdvertisingTipsControl advertisingTips;
-
-		private bool _contentLoaded;
 
 		/// <summary>
 		/// Every event below is removed before it is added, so one handler is never attached twice

@@ -2,9 +2,7 @@ using LANBENOR.AvalonDock.Layout;
 using LANBENOR.ChartControls;
 using LANBENOR.Model;
 using LANBENOR.Model.ComponetModel;
-using LANBENOR.Model.Configurations;
 using LANBENOR.ControlsLibrary;
-using LANBENOR.ControlsLibrary.Resources.Languages;
 using LANBENOR.Core;
 using LANBENOR.Core.CustomSockets;
 using LANBENOR.DataCenter;
@@ -18,7 +16,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Interop;
-using LANBENOR.Core.UserDataCenter.User;
 
 namespace LANBENOR.Modules.Stock
 {

@@ -3,7 +3,6 @@ using System.Windows.Controls;
 
 using LANBENOR.ControlsLibrary;
 using LANBENOR.Model;
-using LANBENOR.Model.Quote;
 using LANBENOR.Utility;
 using LANBENOR.Modules.Stock.ViewModel;
 

@@ -22,15 +22,15 @@ namespace LANBENOR.Modules.Stock
     /// </summary>
     public partial class QuoteSteal : UserControl
     {
-        private PlateMovementViewModel _viewModle = null;
+        private QuoteStealViewModel _viewModle = null;
         /// <summary>
-        /// Every instance binds to the one shared PlateMovementViewModel, so all sector lists show
+        /// Every instance binds to the one shared QuoteStealViewModel, so all sector lists show
         /// the same data and paging state.
         /// </summary>
         public QuoteSteal()
         {
             InitializeComponent();
-            _viewModle = Singleton<PlateMovementViewModel>.Instance;
+            _viewModle = Singleton<QuoteStealViewModel>.Instance;
             this.DataContext = _viewModle;
         }
 

@@ -23,6 +23,10 @@ namespace LANBENOR.Modules.Stock
 
         public ObservableCollection<DataModel> DataSource { get; set; }
 
+        public QuoteStealViewModel() : this(System.Windows.Threading.Dispatcher.CurrentDispatcher)
+        {
+        }
+
         public QuoteStealViewModel(System.Windows.Threading.Dispatcher dispatcher)
         {
             this._dispatcher = dispatcher;

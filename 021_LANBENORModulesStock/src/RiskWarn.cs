@@ -1,5 +1,4 @@
 using LANBENOR.ControlsLibrary;
-using LANBENOR.ControlsLibrary.Utility;
 using LANBENOR.DataCenter;
 using LANBENOR.DataCenter.Service;
 using LANBENOR.Model;
@@ -136,6 +135,15 @@ namespace LANBENOR.Modules.Stock
         /// </summary>
         /// <param name="obj"></param>
         /// <returns></returns>
+        /// <summary>
+        /// Text of one field of a notice; "--" when the field is absent or empty.
+        /// </summary>
+        private string GetFiled(string name, JObject obj)
+        {
+            string value = obj?[name]?.ToString();
+            return string.IsNullOrEmpty(value) ? "--" : value;
+        }
+
         private JCJHData GetJCJHData(JObject obj)
         {
             // A field equal to "--" passes through unformatted. Any other value must parse as a

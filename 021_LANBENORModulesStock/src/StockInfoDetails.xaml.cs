@@ -1,8 +1,5 @@
 using LANBENOR.ControlsLibrary;
-using LANBENOR.ControlsLibrary.Utility;
 using LANBENOR.Model;
-using LANBENOR.Model.ChartItems;
-using LANBENOR.ChartControls.Core;
 using LANBENOR.Utility;
 using System;
 using System.Windows;
@@ -10,8 +7,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
 using LANBENOR.Model.ComponetModel;
-using LANBENOR.Model.StockModel;
-using LANBENOR.Model.CustomerModel;
 
 namespace LANBENOR.Modules.Stock
 {

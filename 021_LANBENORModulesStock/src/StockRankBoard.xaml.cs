@@ -1,10 +1,8 @@
-using LANBENOR.ControlsLibrary.Header;
 using LANBENOR.Core;
 using LANBENOR.DataCenter;
 using LANBENOR.DataCenter.Service;
 using LANBENOR.Model;
 using LANBENOR.Utility;
-using LANBENOR.Utility.Proto;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -2,7 +2,6 @@ using LANBENOR.ControlsLibrary;
 using LANBENOR.Model;
 using LANBENOR.Model.ComponetModel;
 using LANBENOR.Utility;
-using LANBENOR.Utility.Proto;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

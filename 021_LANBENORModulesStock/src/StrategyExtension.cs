@@ -25,7 +25,7 @@ namespace LANBENOR.Modules.Stock
             return ret;
         }
 
-        internal static string TryConverts(double file, string format)
+        internal static string TryConverts(this double file, string format)
         {
             // Numeric overloads show 暂无 for NaN, while string overloads show -- for text that
             // cannot be parsed.
@@ -52,7 +52,7 @@ namespace LANBENOR.Modules.Stock
             return ret;
         }
 
-        internal static string TryPercentConverts(double file)
+        internal static string TryPercentConverts(this double file)
         {
             string ret = "暂无";
             if (!Double.IsNaN(file))
@@ -76,7 +76,7 @@ namespace LANBENOR.Modules.Stock
             return ret;
         }
 
-        internal static string TryConvertToChineseUnitNumber(double file)
+        internal static string TryConvertToChineseUnitNumber(this double file)
         {
             string ret = "暂无";
             if (!Double.IsNaN(file))

@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using LANBENOR.Utility.DataEngine;
 using LANBENOR.ControlsLibrary;
 using LANBENOR.Model;
 using LANBENOR.Modules.Stock.UserControls;

@@ -6,10 +6,8 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Media;
 using LANBENOR.ControlsLibrary;
-using LANBENOR.Utility.DataEngine;
 using LANBENOR.Model;
 using System.ComponentModel;
-using LANBENOR.Model.Enums;
 
 namespace LANBENOR.Modules.Stock
 {

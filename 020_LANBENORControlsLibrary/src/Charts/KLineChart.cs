@@ -213,7 +213,7 @@ namespace LANBENOR.ControlsLibrary.Charts
         public void ShowEmpty()
         {
             DrawEmptyChart();
-            _statusText.ShowNoDataText = Tuple.Create(true, _statusText.Text);
+            _statusText.ShowNoDataText = Tuple.Create(true, CommonStr.NoData);
         }
 
         /// <summary>主图上加一层附加数据</summary>
@@ -282,6 +282,66 @@ namespace LANBENOR.ControlsLibrary.Charts
             {
                 QuoteCore.UnSubscribe(_baseStockInfo.sDtSecCode, this, OnQuoteUpdated);
             }
+        }
+
+        /// <summary>图中证券的名称</summary>
+        public string StockName => _baseStockInfo?.sSecName;
+
+        /// <summary>主图指标的线型："MA" 或 "趋势线"</summary>
+        public string IndexLineType { get; private set; } = "MA";
+
+        public void SetChartPanelIndexLineType(string lineType)
+        {
+            IndexLineType = lineType;
+            price.ForceDraw();
+        }
+
+        /// <summary>可选的周期（资金图只用分时和日K）</summary>
+        public List<E_K_LINE_TYPE> PeriodRange { get; private set; }
+
+        public void SetPeriodRange()
+        {
+            PeriodRange = new List<E_K_LINE_TYPE> { E_K_LINE_TYPE.E_KLT_TZJX, E_K_LINE_TYPE.E_KLT_YZJC };
+        }
+
+        /// <summary>主图高度；缺省时随容器伸展</summary>
+        public void SetRd_MainHeight(double height = double.NaN)
+        {
+            price.Height = height;
+        }
+
+        /// <summary>按 SmallChartIndexes（小图上打开的指标）重画</summary>
+        public void SetSmallZhanfa()
+        {
+            price.ForceDraw();
+        }
+
+        /// <summary>指标数据入口：按当前证券和周期重新取数据并重画</summary>
+        public void IndexDataEntrance()
+        {
+            if (_baseStockInfo != null)
+                SetData(LineType, _baseStockInfo, false);
+        }
+
+        /// <summary>
+        /// 取证券按当前周期的游资进出资金数据（后台线程），取到后存为 GetYZDXCapital 的数据并重画
+        /// </summary>
+        public void StartYZJCDataFetch(SecQuote quote)
+        {
+            if (quote?.sDtSecCode == null)
+                return;
+            var lineType = LineType;
+            System.Threading.Tasks.Task.Run(() =>
+            {
+                var data = LANBENOR.Utility.Singleton<LargeDataHandle>.Instance.GetQuoteAdaptCapitalDDZ(quote.sDtSecCode, lineType);
+                Dispatcher.BeginInvoke(new Action(() =>
+                {
+                    if (_baseStockInfo?.sDtSecCode != quote.sDtSecCode)
+                        return;
+                    _yzdxCapital = data;
+                    price.ForceDraw();
+                }));
+            });
         }
     }
 }

@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using Label = System.Windows.Controls.Label;
 using System.Windows.Media;
 
 namespace LANBENOR.Modules.Stock.UserControls
@@ -360,6 +361,15 @@ namespace LANBENOR.Modules.Stock.UserControls
             {
                 Grid.SetColumnSpan(element, columnSpan);
             }
+        }
+
+        /// <summary>
+        /// Docks the element at the given side and adds it to the panel.
+        /// </summary>
+        public static void AddChild(this DockPanel panel, UIElement element, Dock dock)
+        {
+            DockPanel.SetDock(element, dock);
+            panel.Children.Add(element);
         }
     }
 }

@@ -19,7 +19,6 @@ using LANBENOR.Utility.Extensions;
 using Newtonsoft.Json;
 using System.Windows.Controls.Primitives;
 using System.Windows.Data;
-using LANBENOR.DataCenter.Service.MarketConfig;
 using System.ComponentModel;
 using System.Linq.Expressions;
 namespace LANBENOR.Modules.Stock.UserControls
@@ -611,8 +610,8 @@ namespace LANBENOR.Modules.Stock.UserControls
 				this.Dispatcher.BeginInvoke(new Action(() =>
 				{
 					_isNeedUpdateQuote = true;
-					_leftSell.Clear();
-					_leftBuy.Clear();
+					_leftSell.Clear(double.NaN);
+					_leftBuy.Clear(double.NaN);
 					_cache.ClearData();
 					foreach (var panel in _listPanles)
 					{

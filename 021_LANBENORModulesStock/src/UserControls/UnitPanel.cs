@@ -6,6 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
+using Label = System.Windows.Controls.Label;
 using System.Windows.Media;
 using System.Windows.Shapes;
 
