@@ -887,6 +887,7 @@ namespace LANBENOR.ChartControls
         {
             base.OnMouseDown(e);
             Focus();
+            foreach (IExtraDataMouse m in extraDataDraws.OfType<IExtraDataMouse>().ToList()) m.OnChartMouse(this, e.GetPosition(this), true);
             ITool tool = CurrentTool();
             if (tool != null)
             {
@@ -906,6 +907,7 @@ namespace LANBENOR.ChartControls
         protected override void OnMouseMove(MouseEventArgs e)
         {
             base.OnMouseMove(e);
+            foreach (IExtraDataMouse m in extraDataDraws.OfType<IExtraDataMouse>().ToList()) m.OnChartMouse(this, e.GetPosition(this), false);
             ITool tool = CurrentTool();
             if (tool != null)
             {

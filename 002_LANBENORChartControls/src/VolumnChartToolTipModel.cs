@@ -5,15 +5,23 @@ namespace LANBENOR.ChartControls
     /// </summary>
     public class VolumnChartToolTipModel
     {
-        public VolumnChartToolTipModel(int total)
+        /// <summary>
+        /// bsFlag：买卖方向
+        /// </summary>
+        public VolumnChartToolTipModel(int bsFlag)
         {
-            Total = total;
+            BsFlag = bsFlag;
         }
 
-        public int Total { get; set; }
+        public int BsFlag { get; set; }
 
-        public int Active { get; set; }
+        /// <summary>
+        /// 已格式化的总量、主动量、被动量（如“12.3万手”）
+        /// </summary>
+        public string Total { get; set; }
 
-        public int Passtive { get; set; }
+        public string Active { get; set; }
+
+        public string Passtive { get; set; }
     }
 }

@@ -67,6 +67,14 @@ namespace LANBENOR.Core
         // 014 (self-selected stock) levels: the simple template and call-auction data.
         Simple = 2,
         Auction = 3,
+        One = L1, // 015 spelling
+        Q0 = L1, // 015 spelling (level 0)
+        SNAP_SHOT = Snapshot,
+        NoLevel = Unknown,
+        // 015: every level at once, and the transaction (tick) feed; new values.
+        All = 6,
+        Transaction = 7,
+        PayLarge = 4, // 021 name: paid large-order level (new value)
     };
 
     public enum E_L2USER_ERROR_TYPE

@@ -22,6 +22,26 @@ namespace LANBENOR.DataCenter
         public string GroupGuid { get; set; }
 
         /// <summary>
+        /// 备注缓存整体更换后（载入或保存）触发
+        /// </summary>
+        public event System.Action OnCacheDictChanged;
+
+        private readonly LANBENOR.Utility.WeakEventCache<TStockNote> noteCallbacks = new LANBENOR.Utility.WeakEventCache<TStockNote>();
+
+        /// <summary>
+        /// 登记备注保存时的回调（只弱引用 recipient）
+        /// </summary>
+        public void Register(System.Action<TStockNote> callback, object recipient)
+        {
+            noteCallbacks.Register(callback, recipient);
+        }
+
+        public void UnRegister(System.Action<TStockNote> callback, object recipient)
+        {
+            noteCallbacks.UnRegister(callback, recipient);
+        }
+
+        /// <summary>
         /// 该证券的备注，没有则为 null
         /// </summary>
         public TStockNote GetNote(string secCode)
@@ -51,6 +71,8 @@ namespace LANBENOR.DataCenter
             var dict = new Dictionary<string, TStockNote>(notes);
             dict[note.SecCode] = note;
             notes = dict;
+            noteCallbacks.Invoke(note);
+            OnCacheDictChanged?.Invoke();
         }
 
         /// <summary>
@@ -66,6 +88,7 @@ namespace LANBENOR.DataCenter
                     dict[note.SecCode] = note;
             }
             notes = dict;
+            OnCacheDictChanged?.Invoke();
         }
 
         /// <summary>

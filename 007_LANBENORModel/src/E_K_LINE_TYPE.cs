@@ -141,6 +141,9 @@ namespace LANBENOR.Model
         Year = E_KLT_YEAR,
         // Chart kinds the formula engine tells apart (its PERIOD keyword); client-side values.
         MultiDay = 109,
+        MULTI_DAY = MultiDay, // 015 spelling
+        KLINE_TYPE_MIN = E_TREND, // 015 spelling: intraday trend
+        KLINE_TREND_NORMAL = E_TREND, // 015 spelling
         TickQueue = 110,
         TransactionRecord = 111,
         ThousandTransaction = 112,
@@ -169,5 +172,20 @@ namespace LANBENOR.Model
         K_DAY_NOBULE = E_KLT_DAY,
         E_KLT_TZJX = E_TREND,
         E_KLT_YZJC = E_KLT_DAY,
+        // 009 (discovery) spellings: real-time minute chart; its market-cap and amount state lines are new.
+        RealMinute = E_TREND,
+        MarketCap = 130,
+        Amount = 131,
+        // 021 (stock page) spellings; MiCanDie is new.
+        K_LINE_DAY = E_KLT_DAY,
+        Day_Line = E_KLT_DAY,
+        Week_Line = E_KLT_WEEK,
+        Month_Line = E_KLT_MONTH,
+        Min_Line = E_KLT_1_MIN,
+        K_LINE_H = E_TREND,
+        K_LINE_TIME = E_TREND,
+        Trend = E_TREND,
+        ETICK = FenBi,
+        MiCanDie = 117,
     }
 }

@@ -74,5 +74,8 @@ namespace LANBENOR.Model
         深圳市场 = E_MT_SZ,
         Undefined = E_MT_NO,
         AShare = A_share,
+        // 021 (stock page) spellings.
+        SS = E_MT_SH,
+        SZ = E_MT_SZ,
     }
 }

@@ -10,8 +10,11 @@ namespace LANBENOR.Model
         E_MULTI_NONE = 0,
         None = E_MULTI_NONE,
         Deflaut = E_MULTI_NONE,
+        Default = E_MULTI_NONE, // 015 spellings
+        MULTI_DAY_NONE = E_MULTI_NONE,
         //单日
         E_MULTI_ONE = 1,
+        SINGLE_DAY = E_MULTI_ONE, // 015 spelling
         //两天
         E_MULTI_TWO = 2,
         //三天

@@ -549,6 +549,7 @@ namespace LANBENOR.Model
         Show = 0,
         Hidden,
         涨停板 = Show,
+        涨停 = Show, // 021 spelling
     }
 
     public enum E_DAILY_NEWS_TYPE

@@ -77,6 +77,7 @@ namespace LANBENOR.Model
         CallAuctionDisplay = CallAuction,
         CallAuctionDisplayMultiple = MultipleStocksCallAuction,
         HandOrAmount = HandOrAmountWay,
-        KLine_FloatingSetting = FloatingSet
+        KLine_FloatingSetting = FloatingSet,
+        FullStockScreen = GFullScreen, // 021 spelling: set under this name, read as GFullScreen
     }
 }

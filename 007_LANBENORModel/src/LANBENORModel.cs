@@ -155,6 +155,8 @@ namespace LANBENOR.Model
         FORWARD = Forward,
         BACKWARD = Back,
         BACKWARD_RESTORATION = Back,
+        NotExcursion = None, // 015 spelling
+        NO_RESTORATION = None, // 015 spelling
         Forwards = Forward,
         // The formula engine preloads its own and the index loaders as Forwards, then reads them under these names.
         HQ = Forward,
@@ -163,6 +165,9 @@ namespace LANBENOR.Model
         // 021 (stock page) spellings.
         UNRESTORED = None,
         ERT_AFTER = Back,
+        // 021 (stock page) spellings.
+        NONE = None,
+        BACK = Back,
     }
 
     public enum E_RET_CODE
@@ -400,7 +405,10 @@ namespace LANBENOR.Model
         // Other spellings of "normal trading" used by the quote view-models.
         TradeStatus_Normal = E_SS_NORMAL,
         E_STATUS_NORMAL = E_SS_NORMAL,
-        NORMAL = E_SS_NORMAL
+        NORMAL = E_SS_NORMAL,
+        // 015 spellings of normal trading (listed, quotes initialised).
+        E_SS_INIT = E_SS_NORMAL,
+        SEC_STATUS_LISTING = E_SS_NORMAL
     }
 
     public enum E_SEC_STAT_TYPE
@@ -485,6 +493,26 @@ namespace LANBENOR.Model
         E_SEC_TYPE_CDR = 106,
         IndexHK = 107,
         IndexUS = 108,
+        // 015 (HuShen plate bar) spellings: none, plate, a sort-set list, a composite index list.
+        STYPE_NONE = E_ST_UNKNOWN,
+        STYPE_PLATE = E_ST_PLATE,
+        STYPE_LIST_SEC_INDEX = E_ST_INDEX,
+        STYPE_FH_INDEX = 109,
+        // 021 (stock page) names; Calendar, SW, Gb and the two industry sub-indexes are new.
+        未知 = E_ST_UNKNOWN,
+        沪深A = E_ST_STOCK,
+        科创板 = E_ST_KC,
+        大盘指数 = E_ST_INDEX,
+        板块指数 = E_ST_PLATE,
+        Block = E_ST_PLATE,
+        Futures = E_ST_FUTURES,
+        ETF_SSE = ST_ETF,
+        FD_SZSE = E_ST_FUND,
+        Calendar = 110,
+        SW = 111,
+        Gb = 112,
+        MKIndex_SubJP_Industry = 113,
+        MKIndex_SubSZ_Industry = 114,
     }
 
     public enum E_SET_FEED_LIST_TYPE

@@ -14,5 +14,6 @@ namespace LANBENOR.Model
         /// 需要接收，一般用于打开列表 
         /// </summary>
         NeedReceive = 1,
+        Auto = Default, // 015 spelling
     }
 }

@@ -60,5 +60,20 @@ namespace LANBENOR.Model
         /// 选中证券的代码
         /// </summary>
         public string SecCode => Quote?.SecCode;
+
+        /// <summary>
+        /// 接收方沿用它当前的周期（不切换周期）
+        /// </summary>
+        public bool IsUsePeriodFlag { get; set; }
+
+        /// <summary>
+        /// 发送方入口所在的周期
+        /// </summary>
+        public E_K_LINE_TYPE EntrancePeriod { get; set; }
+
+        /// <summary>
+        /// 接收方如何处理附带的证券列表
+        /// </summary>
+        public ListDataHandleType ListDataHandle { get; set; }
     }
 }

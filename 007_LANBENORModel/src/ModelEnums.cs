@@ -169,6 +169,8 @@ namespace LANBENOR.Model
         UPDATE = 4,
         DELETE = 5,
         User = 6,
+        // 021 (stock page) name (new value).
+        success = 7,
     }
 
     public enum AppEventType
@@ -258,6 +260,10 @@ namespace LANBENOR.Model
         BasicOption = 54,
         WealthMT = 55,
         Null = 999999,
+        // 021 (stock page) permission names (own values: the name is the permission key).
+        SurveyLevel2 = 56,
+        RealTime = 57,
+        Intraday = 58,
     }
 
     public enum BEACON_STAT_FUNCTION
@@ -400,6 +406,14 @@ namespace LANBENOR.Model
         弹出微信登录页 = 7,
         微信登录成功 = 8,
         打开 = 9,
+        // 021 (stock page) spellings; view is new.
+        None = Default,
+        KeyNormal = Keyboard,
+        Open = 打开,
+        click = CLK,
+        点击 = CLK,
+        按钮点击 = CLK,
+        view = 10,
     }
 
     /// <summary>
@@ -418,6 +432,9 @@ namespace LANBENOR.Model
         None = 4,
         灰色 = 5,
         紫色 = 6,
+        // 021 (stock page) spellings.
+        Normal = NORMAL,
+        无啰嗦无颜色 = None,
     }
 
     public enum BuryPoint_EventType
@@ -442,6 +459,16 @@ namespace LANBENOR.Model
         微信登录 = 14,
         微信登录事件 = 15,
         浏览器执行事件 = 16,
+        // 021 (stock page) spellings; Basic, link and view are new.
+        click = Click,
+        点击 = Click,
+        点击事件 = Click,
+        jump = ClickToJump,
+        show = Show,
+        Basic = 17,
+        link = 18,
+        view = 19,
+        views = view,
     }
 
     public enum BuryPoint_LogType
@@ -458,6 +485,9 @@ namespace LANBENOR.Model
         UI登录 = 6,
         UserVisit = 7,
         用户主动 = 8,
+        // 021 (stock page) names (new values).
+        SendBuryPointMsgLog = 9,
+        功能点击 = 10,
     }
 
     /// <summary>
@@ -495,6 +525,11 @@ namespace LANBENOR.Model
         MasterOfTradersSignal = 4000,
         MasterOfTradersSignal_Offline = 5000,
         TrendWidth = 6000,
+        // 021 (stock page) names: Default, TechIndexCache and UFOSignalCache are new (a switch names Default beside Normal).
+        Default = 7000,
+        TechIndexCache = 7001,
+        UFOSignalCache = 7002,
+        TrendWidthCache = TrendWidth,
     }
 
     public enum ColorConvertType
@@ -557,6 +592,12 @@ namespace LANBENOR.Model
         // 021 (stock page) spellings.
         OpenQuoteSnapshot = 20,
         CloseQuoteSnapshot = 21,
+        Hover = 22, // 015 daily-limit chart: pointer over a marker
+        // 015 self-stock plate: watch-list group changes (new values).
+        SELFSTOCK_GROUP_SORT = 23,
+        SELFSTOCK_PRIV_CHANGED = 24,
+        SELFSTOCK_GROUP_RENAMED = 25,
+        SELFSTOCK_GROUP_DELETE = 26,
     }
 
     public enum ConditionSelectIndexType

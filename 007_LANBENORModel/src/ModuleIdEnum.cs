@@ -220,5 +220,27 @@ namespace LANBENOR.Model
         Quote = IndividualShare,
         TrendIndex = IndividualShare,
         IndexModule = IndividualShare,
+        // 015 (stare) spellings: charts of a stock or plate open in the single-stock page.
+        LANBENOR_MODULE_ASSISTANT = Stare_Assistant,
+        KLineModule = IndividualShare,
+        SimpleTechChart = IndividualShare,
+        LastMinute = IndividualShare,
+        PLATE_QUOTE = IndividualShare,
+        KDaily = IndividualShare,
+        CHART_STOCK_DETAILS = IndividualShare,
+        ThePrivate = IndividualShare,
+        QuoteModuleId = IndividualShare,
+        StockChart = IndividualShare,
+        Mid_JiaoYijie = IndividualShare,
+        STARE = Stare,
+        StockMultiSelStock = MultiStock,
+        // 021 (stock page) names; STOCKHOUSE, Basket, Intelligent and TradePlateInfoPlugin are new.
+        Null = Default,
+        SelfStock = SelfSelectedStock,
+        Stock = IndividualShare,
+        STOCKHOUSE = 150014,
+        Basket = 150015,
+        Intelligent = 150016,
+        TradePlateInfoPlugin = 150017,
     }
 }

@@ -337,7 +337,9 @@ namespace LANBENOR.Model
         // 科创板
         E_UNUSUAL_CODE_RANGE_KCB = 12,
         // 创业板50
-        E_UNUSUAL_CODE_RANGE_CYB50 = 13
+        E_UNUSUAL_CODE_RANGE_CYB50 = 13,
+        // 自选股 (015 bubble chart range)
+        OwnStocks = 14
     }
 
     /// <summary>
@@ -1551,6 +1553,7 @@ namespace LANBENOR.Model
         // 021 (stock page) spellings.
         TransQueueSetting = TransQueue,
         GlobalConfigType_IsFluctuateColor = 19,
+        Basic = 20, // 021 name (new value)
     }
 
     public enum HOT_SEARCH_TYPE

@@ -17,6 +17,13 @@ namespace LANBENOR.Model
         // Spellings the self-stock panel uses (same values).
         NewsAll = News,
         Notice = Announcement,
-        ResearchReport = CompanyReport
+        ResearchReport = CompanyReport,
+        // 021 (stock page) spellings; News_Kuaixun, Guba and Strategy are new.
+        News_Detail = News,
+        News_GGxinxi = Announcement,
+        News_Yanbao = CompanyReport,
+        News_Kuaixun = 6,
+        Guba = 7,
+        Strategy = 8,
     }
 }

@@ -34,5 +34,29 @@ namespace LANBENOR.Model
         /// </summary>
         TrendWidth = 8,
         BlockMarket = 9,
+        /// <summary>
+        /// 集合竞价
+        /// </summary>
+        CallAuction = 20,
+        /// <summary>
+        /// VIP 涨停预判
+        /// </summary>
+        VIP_LIMIT_UP_PRE = 21,
+        // 021 (stock page) spellings; the rest are new values.
+        None = Default,
+        Null = Default,
+        BullAndBear = BullAndBearSignal,
+        BullBear = BullAndBearSignal,
+        MasterOfTraders = MasterOfTradersSignal,
+        MasterOnline = MasterOfTradersSignal,
+        MasterOfTradersOffline = MasterOfTradersSignal_Offline,
+        MasterOffline = MasterOfTradersSignal_Offline,
+        ThreeAxes = 30,
+        IntelligentPriority = 31,
+        MastersOfThreeSwords = 32,
+        Track = 33,
+        Technology = 34,
+        LongShortLine = 35,
+        BullBearPeriod = 36,
     }
 }

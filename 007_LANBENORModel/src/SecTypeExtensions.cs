@@ -5,6 +5,14 @@ namespace LANBENOR.Model
     public static class SecTypeExtensions
     {
         /// <summary>
+        /// 代码所属市场（同 ComponetConvert.GetMarketType）
+        /// </summary>
+        public static E_MARKET_TYPE GetMarketType(this string dtSecCode)
+        {
+            return ComponetConvert.GetMarketType(dtSecCode);
+        }
+
+        /// <summary>
         /// Sorts a code into a market or board, returning Unknown for anything no branch matches.
         /// </summary>
         public static SecType GetSecType(this string dtSecCode)

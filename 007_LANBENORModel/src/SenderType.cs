@@ -39,5 +39,33 @@ namespace LANBENOR.Model
         // 021 (stock page) spellings.
         Client = 18,
         Button_Click = 19,
+        // 015 (stare) names: PlateStock and List are the plate and list senders; System and CrossLingModuleID are new.
+        PlateStock = Plate,
+        List = CustomList,
+        System = 150,
+        CrossLingModuleID = 151,
+        REALTIME_QUOTE = AIQuoteGrid,
+        Stock_List_Double_Click = DOUBLECLICK,
+        LeftDoubleClick = DOUBLECLICK,
+        DoubleClickIndex = DOUBLECLICK,
+        StockSelected = Stock,
+        AutoSwitchContent = 152,
+        AIStockSuperDetailMsg = 153,
+        // 021 (stock page) senders (new values).
+        Null = 210,
+        Normal = 211,
+        QSBLeft = 212,
+        QSBMain = 213,
+        LineLegend = 214,
+        UserChanged = 215,
+        OuterClicked = 216,
+        BankuaiClicked = 217,
+        Diagnosis = 218,
+        FilterStrategy = 219,
+        ModuleChange = 220,
+        Operator = 221,
+        Portfolio = 222,
+        UserCode = 223,
+        WidthIndicator = 224,
     }
 }

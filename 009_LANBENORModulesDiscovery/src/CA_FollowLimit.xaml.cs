@@ -1,22 +1,17 @@
-using LANBENOR.Bases;
 using LANBENOR.ControlsLibrary;
 using LANBENOR.ControlsLibrary.Charts;
 using LANBENOR.Core;
 using LANBENOR.DataCenter;
 using LANBENOR.DataCenter.Service;
-using LANBENOR.Model.Discovery;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using LANBENOR.ControlsLibrary.Charts.ViewModel;
 using LANBENOR.Model;
 using LANBENOR.Utility;
 using System.Collections.ObjectModel;
 using LANBENOR.Model.ComponetModel;
-using LANBENOR.Model.Discovery.Enum;
-using LANBENOR.DataCenter.CallService;
 using Amib.Threading;
 
 namespace LANBENOR.Modules.Discovery
@@ -386,7 +381,7 @@ namespace LANBENOR.Modules.Discovery
                     KLineChart.DrawKState(vRelateInfos, E_K_LINE_TYPE.MarketCap);
                     KLineChart1.DrawKState(vRelateInfos, E_K_LINE_TYPE.Amount);
                 }
-            }, _recordTotal);
+            }, ref _recordTotal);
         }
 
         private void UniformGrid_SizeChanged(object sender, SizeChangedEventArgs e)

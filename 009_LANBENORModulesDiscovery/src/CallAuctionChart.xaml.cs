@@ -1,4 +1,3 @@
-using LANBENOR.ControlsLibrary.Charts.ViewModel;
 using LiveCharts;
 using LiveCharts.Defaults;
 using LiveCharts.Helpers;

@@ -4,9 +4,7 @@ namespace LANBENOR.Modules.Discovery
 {
     using LANBENOR.ControlsLibrary;
     using LANBENOR.DataCenter;
-    using LANBENOR.DataCenter.DataCenterHandler;
     using LANBENOR.DataCenter.Handler;
-    using LANBENOR.DataCenter.JLMessageCenter;
     using LANBENOR.Model;
     using System.Windows;
     using System.Windows.Controls;

@@ -851,7 +851,7 @@ namespace LANBENOR.Modules.Discovery
             ThreadUtility.InterLockedHandled(() =>
             {
                 GetHistoryDate();
-            }, this.iRepeat);
+            }, ref this.iRepeat);
 
         }
 

@@ -13,9 +13,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;
 using LANBENOR.ControlsLibrary;
-using LANBENOR.ControlsLibrary.Extension;
-using LANBENOR.DataCenter.Extension;
-using LANBENOR.DataCenter.Strategy;
 using LANBENOR.ControlsLibrary.Charts;
 
 namespace LANBENOR.Modules.Discovery
@@ -206,7 +203,7 @@ namespace LANBENOR.Modules.Discovery
             {
                 if (rsp?.IsSuccess ?? false)
                 {
-                    foreach (HSHKSortDesc data in rsp.Data.vHSHKSortItem)
+                    foreach (HSHKSortDesc data in rsp.Data.vHSHKSortDesc)
                     {
                         // Rows are matched by SecCode in the grid's current data. Codes not in the
                         // grid, and rows of another type, are skipped.

@@ -1,4 +1,3 @@
-using LANBENOR.ContantDefinition;
 using LANBENOR.ControlsLibrary;
 using LANBENOR.DataCenter;
 using LANBENOR.Model;
@@ -15,6 +14,9 @@ namespace LANBENOR.Modules.Discovery
     /// </summary>
     public class LgtRankGridModel : ViewModelBase, IStock
     {
+        // Display constants: missing value, two-decimal number, fraction shown as percent, "F"+decimals, percent sign.
+        private const string NaStr = "--", priceFormatter = "F2", LessFormatter = "P2", LSFormatter = "F", PlantPtr = "%";
+
         public LgtRankGridModel()
         {
         }

@@ -162,12 +162,11 @@ namespace LANBENOR.Modules.Discovery
         {
             if (result?.data != null)
             {
-                // Cleared first because Add throws on an existing key; GetGlance callers must use
-                // these exact three keys.
+                // Cleared first because Add throws on an existing key; keys are the ones TradeMarketGlance reads.
                 glance.Clear();
-                glance.Add("融资融券余额(亿元)", result?.data.ls);
-                glance.Add("沪市融资融券余额(亿元)", result?.data.sh);
-                glance.Add("深市融资融券余额(亿元)", result?.data.sz);
+                glance.Add("51006", result?.data.ls); // 融资融券余额(亿元)
+                glance.Add("51007", result?.data.sh); // 沪市融资融券余额(亿元)
+                glance.Add("51005", result?.data.sz); // 深市融资融券余额(亿元)
 
                 // The displayed date comes from the first item of the ls list; a failed "yyyyMMdd"
                 // parse shows an empty date.

@@ -385,7 +385,7 @@ namespace LANBENOR.Modules.Discovery
                             SubMinAmount = e.subMinAmount,
                             UnderwriteSum = e.underwriteSum,
                         };
-                        if (!o.AssetType.IsNullOrEmpty())
+                        if (!o.AssetType.IsNull())
                         {
                             // For asset type "2", volume uses double division and keeps the
                             // fraction: 155000 gives "15.5万股". The amount is passed through ToInt,
@@ -398,23 +398,23 @@ namespace LANBENOR.Modules.Discovery
                             }
                             else
                             {
-                                if (!o.SubMaxVolume.IsNullOrEmpty())
+                                if (!o.SubMaxVolume.IsNull())
                                 {
                                     // Integer division truncates: 155000 gives "15万股". The value
                                     // must be an integer string, otherwise int.Parse throws.
                                     o.SubLimitvolume = (int.Parse(o.SubMaxVolume) / 10000) + "万股";
                                 }
-                                if (!o.SubMinAmount.IsNullOrEmpty())
+                                if (!o.SubMinAmount.IsNull())
                                 {
                                     // SubLimitamount holds the minimum amount and SubLimitamount2
                                     // the maximum, each in units of 10000 yuan.
                                     o.SubLimitamount = ((o.SubMinAmount.ToDouble(0) / 10000).ToInt(0)) + "万元";
                                 }
-                                if (!o.SubMaxAmount.IsNullOrEmpty())
+                                if (!o.SubMaxAmount.IsNull())
                                 {
                                     o.SubLimitamount2 = ((o.SubMaxAmount.ToDouble(0) / 10000).ToInt(0)) + "万元";
                                 }
-                                if (!o.SubLotVolume.IsNullOrEmpty())
+                                if (!o.SubLotVolume.IsNull())
                                 {
                                     // The unit depends on asset type: A gives 万股 and B gives 万张.
                                     // Any other type leaves SubLimitvolume3 unset.
@@ -503,7 +503,7 @@ namespace LANBENOR.Modules.Discovery
                             SubMinAmount = e.subMinAmount,
                             UnderwriteSum = e.underwriteSum,
                         };
-                        if (!o.AssetType.IsNullOrEmpty())
+                        if (!o.AssetType.IsNull())
                         {
                             if (o.AssetType == "2")
                             {
@@ -513,19 +513,19 @@ namespace LANBENOR.Modules.Discovery
                             }
                             else
                             {
-                                if (!o.SubMaxVolume.IsNullOrEmpty())
+                                if (!o.SubMaxVolume.IsNull())
                                 {
                                     o.SubLimitvolume = (int.Parse(o.SubMaxVolume) / 10000) + "万股";
                                 }
-                                if (!o.SubMinAmount.IsNullOrEmpty())
+                                if (!o.SubMinAmount.IsNull())
                                 {
                                     o.SubLimitamount = ((o.SubMinAmount.ToDouble(0) / 10000).ToInt(0)) + "万元";
                                 }
-                                if (!o.SubMaxAmount.IsNullOrEmpty())
+                                if (!o.SubMaxAmount.IsNull())
                                 {
                                     o.SubLimitamount2 = ((o.SubMaxAmount.ToDouble(0) / 10000).ToInt(0)) + "万元";
                                 }
-                                if (!o.SubLotVolume.IsNullOrEmpty())
+                                if (!o.SubLotVolume.IsNull())
                                 {
                                     if (o.AssetType == "A")
                                     {

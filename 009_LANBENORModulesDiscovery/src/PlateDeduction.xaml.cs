@@ -91,7 +91,7 @@ namespace LANBENOR.Modules.Discovery
 
         private void TimerWork()
         {
-            ThreadUtility.InterLockedHandled(TimeWork, _timerWorking);
+            ThreadUtility.InterLockedHandled(TimeWork, ref _timerWorking);
         }
 
         public void InitData()
@@ -207,9 +207,9 @@ namespace LANBENOR.Modules.Discovery
                     var lstQuote = new List<NFQuoteSortDesc>();
                     foreach (var item in rsp.Data.vNFQuoteSortDesc)
                     {
-                        if (FilterSt && item.sSecCode.IsSTStcok())
+                        if (FilterSt && QuoteCore.IsSTStcok(item.sSecCode))
                             continue;
-                        if (FilterNew && item.sSecCode.IsNewStcok())
+                        if (FilterNew && QuoteCore.IsNewStcok(item.sSecCode))
                             continue;
                         lstQuote.Add(item);
                     }
@@ -341,9 +341,9 @@ namespace LANBENOR.Modules.Discovery
                     {
                         foreach (var subinfo in lstSub)
                         {
-                            if (FilterSt && subinfo.sDtSecCode.IsSTStcok())
+                            if (FilterSt && QuoteCore.IsSTStcok(subinfo.sDtSecCode))
                                 continue;
-                            if (FilterNew && subinfo.sDtSecCode.IsNewStcok())
+                            if (FilterNew && QuoteCore.IsNewStcok(subinfo.sDtSecCode))
                                 continue;
                             var topic = new StringBuilder();
                             // The first four characters of the code are dropped for display. A

@@ -2,7 +2,6 @@ using LANBENOR.ControlsLibrary;
 using LANBENOR.DataCenter;
 using LANBENOR.Model;
 using LANBENOR.Model.ComponetModel;
-using LANBENOR.Model.Internal;
 using LANBENOR.Utility;
 using LiveCharts;
 using System;

@@ -1,7 +1,6 @@
 using LANBENOR.Core;
 using LANBENOR.DataCenter;
 using LANBENOR.DataCenter.Service;
-using LANBENOR.LogHub;
 using LANBENOR.Model;
 using LANBENOR.Model.ComponetModel;
 using LANBENOR.Utility;

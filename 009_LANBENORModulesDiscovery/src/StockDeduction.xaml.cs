@@ -247,7 +247,7 @@ namespace LANBENOR.Modules.Discovery
         private TimerThread _timerThread;
         private void _timerThread_Action()
         {
-            ThreadUtility.InterLockedHandled(LoadConceptLink, lockTag);
+            ThreadUtility.InterLockedHandled(LoadConceptLink, ref lockTag);
         }
         #endregion
 

@@ -8,7 +8,6 @@ using System.Windows.Input;
 using System.Windows.Media;
 using LANBENOR.DataCenter;
 using LANBENOR.Model;
-using LANBENOR.Model.App.Minute;
 using LANBENOR.Model.ComponetModel;
 using LANBENOR.ControlsLibrary;
 using LANBENOR.Model.HttpModel;

@@ -125,7 +125,7 @@ namespace LANBENOR.Modules.Discovery
                     // carries all three switches together.
                     view._viewModel.QueryPlateConstituentStock(blockDetailInfo, view.IsOnlyLimitupOn ? 1 : 0, view._hsStockStrategy, view.IsSTStockOn, isEnabled, view._viewModel.SelectedStamp);
 
-                    view._blockDetailStrategy.UpdateData(view._viewModel.SelectedStamp);
+                    view._blockDetailStrategy.GetReviewDataByDate(view._viewModel.SelectedStamp);
                 }
             }
         }
@@ -153,7 +153,7 @@ namespace LANBENOR.Modules.Discovery
 
                     view._viewModel.QueryPlateConstituentStock(blockDetailInfo, view.IsOnlyLimitupOn ? 1 : 0, view._hsStockStrategy, isEnabled, view.IsNewStockOn, view._viewModel.SelectedStamp);
 
-                    view._blockDetailStrategy.UpdateData(view._viewModel.SelectedStamp);
+                    view._blockDetailStrategy.GetReviewDataByDate(view._viewModel.SelectedStamp);
                 }
             }
         }
@@ -288,7 +288,7 @@ namespace LANBENOR.Modules.Discovery
                 {
                     _blockDetailStrategy.AddDefaultSortDescriptions();
                     _blockDetailStrategy.SetStrategyTimer(_blockDetailStrategy._stamp);
-                    _blockDetailStrategy.UpdateData(_blockDetailStrategy._stamp);
+                    _blockDetailStrategy.GetReviewDataByDate(_blockDetailStrategy._stamp);
 
                     this._blockDetailStrategy.dataGrid.SelectionChanged += DataGrid_SelectionChanged;
                 }
@@ -599,7 +599,7 @@ namespace LANBENOR.Modules.Discovery
             List<IStock> localData = new List<IStock>();
             list.ForEach(detail => localData.Add(detail));
 
-            this._blockDetailStrategy?.UpdateData(localData);
+            this._blockDetailStrategy?.UpdateBlockDetailData(localData);
         }
 
         public void SetSortField(AIDataGrid grid, string sortMemberPath, System.ComponentModel.ListSortDirection direction)
@@ -626,14 +626,14 @@ namespace LANBENOR.Modules.Discovery
             // type on this refresh.
             filterType = blockType;
             this._blockDetailStrategy.IsFlushLetter = true;
-            this._blockDetailStrategy?.UpdateData();
+            this._blockDetailStrategy?.UpdateActualData();
         }
 
         public void QueryByStamp(int stamp)
         {
             // The timer is re-armed for the new stamp before the immediate load.
             this._blockDetailStrategy.SetStrategyTimer(stamp);
-            this._blockDetailStrategy.UpdateData(stamp);
+            this._blockDetailStrategy.GetReviewDataByDate(stamp);
 
             // The overlay result is recomputed only while overlay is on.
             if (IsOverlayOn)

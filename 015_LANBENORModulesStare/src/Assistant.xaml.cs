@@ -393,8 +393,8 @@ namespace LANBENOR.Modules.Stare
                 //所有自选股
                 proSecInfoList.vProSecInfo?.Where(s =>
                 {
-                    return s.E_SEC_TYPE == MsCommon.STOCK_TYPE;
-                }).ToList().ForEach(s => { ls.Add(s.SecCode); });
+                    return s.StockType == E_SEC_TYPE.E_ST_STOCK;
+                }).ToList().ForEach(s => { ls.Add(s.sDtSecCode); });
 
                 //所有自选股分组
                 if (proSecInfoList.vGroupInfo?.Count > 0)
@@ -653,7 +653,7 @@ namespace LANBENOR.Modules.Stare
 
             // Saved sorts for this module are applied to matching grids and strategies. A saved
             // sort set by the user replaces the Sortcolumn and IsAscending values assigned above.
-            var list = Singleton<DataGridSortingHandler>.Instance.GetSorting()?.Where(x => x.ModuleID == (int)ModuleIdEnum.LANBENOR_MODULE_ASSISTANT)?.ToList();
+            var list = Singleton<DataGridSortingHandler>.Instance.GetSorting()?.Where(x => x.ModuleId == ModuleIdEnum.LANBENOR_MODULE_ASSISTANT)?.ToList();
             list?.ForEach(InitSortStrategy);
         }
 
@@ -1375,8 +1375,10 @@ namespace LANBENOR.Modules.Stare
         {
             // Grids are matched by control name and strategies by type name. No grid name equals a
             // type name, so one GridType matches a grid or a strategy, never both.
-            var strategyGrid = StrategyGrids?.FirstOrDefault(x => x.Name == param.GridType);
-            var strategy = StrategyList?.FirstOrDefault(x => x.Type.ToString() == param.GridType);
+            // The grid name is the last part of the saved FunctionSign (see SortingEventHandler).
+            var gridType = param.FunctionSign?.Replace("MarketAssistant_ListViewSortingParameters_", "");
+            var strategyGrid = StrategyGrids?.FirstOrDefault(x => x.Name == gridType);
+            var strategy = StrategyList?.FirstOrDefault(x => x.Type.ToString() == gridType);
             if (strategyGrid != null)
             {
                 strategyGrid.DefaultSortDirection = param.IsAscending ? ListSortDirection.Ascending : ListSortDirection.Descending;

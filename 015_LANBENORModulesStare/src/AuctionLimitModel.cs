@@ -289,16 +289,16 @@ namespace LANBENOR.Modules.Stare
             int digist = (int)quote.iTpFlag;
             // In the INIT status a zero volume ratio is shown as "0.00". In any other status a
             // zero ratio is shown as "--".
-            this.VolumeRate = quote.eSecStatus != E_SecStatus.E_SS_INIT && quote.fVolumeRatio == 0 ? "--" : ((float)Math.Round((double)quote.fVolumeRatio, 2)).ToString("f2");
+            this.VolumeRate = quote.eSecStatus != (int)E_SEC_STATUS.E_SS_INIT && quote.fVolumeRatio == 0 ? "--" : ((float)Math.Round((double)quote.fVolumeRatio, 2)).ToString("f2");
             // The change is shown only when there is a current price and either the status is INIT
             // or the price differs from the close. Otherwise the field is "--".
-            this.QuoteChange = quote.fNow != 0 && (quote.eSecStatus == E_SecStatus.E_SS_INIT || quote.fNow - quote.fClose != 0) ?
+            this.QuoteChange = quote.fNow != 0 && (quote.eSecStatus == (int)E_SEC_STATUS.E_SS_INIT || quote.fNow - quote.fClose != 0) ?
                     Math.Round((double)((quote.fNow - quote.fClose) / quote.fClose * 100), digist).ToString("f2") + "%"
                     : "--";
-            this.HandTurnoverRate = quote.eSecStatus != E_SecStatus.E_SS_INIT && quote.fFhsl == 0 ? "--" : ((float)Math.Round(quote.fFhsl * 100, 2)).ToString("f2") + "%";
+            this.HandTurnoverRate = quote.eSecStatus != (int)E_SEC_STATUS.E_SS_INIT && quote.fFhsl == 0 ? "--" : ((float)Math.Round(quote.fFhsl * 100, 2)).ToString("f2") + "%";
             // The seal status is recomputed only in the INIT status with nonzero current and max
             // prices. Otherwise the previous text is kept. The down branch compares against fMin.
-            if (quote.fNow != 0 && quote.fMax != 0 && quote.eSecStatus == E_SecStatus.E_SS_INIT)
+            if (quote.fNow != 0 && quote.fMax != 0 && quote.eSecStatus == (int)E_SEC_STATUS.E_SS_INIT)
             {
                 if (type == AUCTION_LIMIT_INFO_SET.UP)
                 {
@@ -340,15 +340,15 @@ namespace LANBENOR.Modules.Stare
             this.SealTransactionRadio = quote.fSealTransactionRadio == 0 ? "--" : quote.fSealTransactionRadio.ToString("f2");
             this.SealOrderAmount = quote.fSealOrderAmount == 0 ? "--" : quote.fSealOrderAmount.ConvertToChineseUnitNumber();
             this.Amount = quote.fAmout == 0 ? "--" : quote.fAmout.ConvertToChineseUnitNumber();
-            this.QuoteChange = quote.fNow != 0 && (quote.eSecStatus == E_SecStatus.E_SS_INIT || quote.fNow - quote.fPreClose != 0) ?
+            this.QuoteChange = quote.fNow != 0 && (quote.eSecStatus == (int)E_SEC_STATUS.E_SS_INIT || quote.fNow - quote.fPreClose != 0) ?
                     Math.Round((double)((quote.fNow - quote.fPreClose) / quote.fPreClose * 100), digist).ToString("f2") + "%"
                     : "--";
-            this.HandTurnoverRate = quote.eSecStatus != E_SecStatus.E_SS_INIT && quote.fFhsl == 0 ? "--" : ((float)Math.Round(quote.fFhsl * 100, 2)).ToString("f2") + "%";
+            this.HandTurnoverRate = quote.eSecStatus != (int)E_SEC_STATUS.E_SS_INIT && quote.fFhsl == 0 ? "--" : ((float)Math.Round(quote.fFhsl * 100, 2)).ToString("f2") + "%";
             // A zero volume ratio shows "--" in every status, unlike the SecQuote overload.
             this.VolumeRate = quote.fVolumeRatio == 0 ? "--" : quote.fVolumeRatio.ToString("f2");
             // In the INIT status an empty or null limit-up text is passed through unchanged rather
             // than replaced by "--".
-            this.sStockLimitUpInfo = quote.eSecStatus != E_SecStatus.E_SS_INIT && string.IsNullOrEmpty(quote.sStockLimitUpInfo) ? "--" : quote.sStockLimitUpInfo;
+            this.sStockLimitUpInfo = quote.eSecStatus != (int)E_SEC_STATUS.E_SS_INIT && string.IsNullOrEmpty(quote.sStockLimitUpInfo) ? "--" : quote.sStockLimitUpInfo;
         }
 
 

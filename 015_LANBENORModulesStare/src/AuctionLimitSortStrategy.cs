@@ -51,6 +51,12 @@ namespace LANBENOR.Modules.Stare
             GlobalSettingsManager.Instance.ParamUpdated += Instance_ParamUpdated;
         }
 
+        // The list tag ("ST股", "3日上市", ...) of an auction-limit row is its limit-up info.
+        private static string Industry(IStock stock)
+        {
+            return (stock as AuctionLimitModel)?.sStockLimitUpInfo ?? string.Empty;
+        }
+
         public Action OnLoopCompleted { get; set; }
 
         public SelectionChangedEventHandler DgQuote_SelectionChanged { get; set; }
@@ -135,19 +141,19 @@ namespace LANBENOR.Modules.Stare
                             var buffer = SourceListInner.ToList();
                             if (_isFilterSTStock)
                             {
-                                buffer = buffer.Where(obj => !obj.Name.Contains(StockSecurityUtils.ST_PREFIX1)).ToList();
+                                buffer = buffer.Where(obj => !obj.StockName.Contains(StockSecurityUtils.ST_PREFIX1)).ToList();
                             }
 
                             if (_isFilterNewStock)
                             {
                                 // A stock counts as newly listed when its Industry text carries
                                 // "0日上市" through "5日上市".
-                                buffer = buffer.Where(obj => !obj.Industry.Contains("0日上市")
-                                && !obj.Industry.Contains("1日上市")
-                                && !obj.Industry.Contains("2日上市")
-                                && !obj.Industry.Contains("3日上市")
-                                && !obj.Industry.Contains("4日上市")
-                                && !obj.Industry.Contains("5日上市")).ToList();
+                                buffer = buffer.Where(obj => !Industry(obj).Contains("0日上市")
+                                && !Industry(obj).Contains("1日上市")
+                                && !Industry(obj).Contains("2日上市")
+                                && !Industry(obj).Contains("3日上市")
+                                && !Industry(obj).Contains("4日上市")
+                                && !Industry(obj).Contains("5日上市")).ToList();
                             }
                             
                             Application.Current.Dispatcher.InvokeAsync(() => _sourceListInner.InsertRange(buffer));
@@ -428,7 +434,7 @@ namespace LANBENOR.Modules.Stare
             List<IStock> stockList = new List<IStock>();
 
             // On an error or a null payload, stockList stays empty and the grid is cleared.
-            if (result.Data != null && result.ErrorCode == (int)ResultCode.Success)
+            if (result.Data != null && result.ErrorCode == 0)
             {
                 vNFQuoteSortDesc = result.Data?.vNFQuoteSortDesc;
                 if (vNFQuoteSortDesc == null)
@@ -525,12 +531,12 @@ namespace LANBENOR.Modules.Stare
                     {
                         // Rows are dropped only when Industry is exactly "ST股". Every other row is
                         // always kept.
-                        if (item.Industry == "ST股")
+                        if (Industry(item) == "ST股")
                         {
                             if (_isFilterSTStock)
                             {
                                 // 屏蔽StIndustry
-                                if (item.Name.Contains(StockSecurityUtils.ST_PREFIX1))
+                                if (item.StockName.Contains(StockSecurityUtils.ST_PREFIX1))
                                 {
                                     continue;
                                 }
@@ -538,12 +544,12 @@ namespace LANBENOR.Modules.Stare
                             if (_isFilterNewStock)
                             {
                                 // 屏蔽NewlistStockIndustry
-                                if (item.Industry.Contains("0日上市")
-                                    || item.Industry.Contains("1日上市")
-                                    || item.Industry.Contains("2日上市")
-                                    || item.Industry.Contains("3日上市")
-                                    || item.Industry.Contains("4日上市")
-                                    || item.Industry.Contains("5日上市"))
+                                if (Industry(item).Contains("0日上市")
+                                    || Industry(item).Contains("1日上市")
+                                    || Industry(item).Contains("2日上市")
+                                    || Industry(item).Contains("3日上市")
+                                    || Industry(item).Contains("4日上市")
+                                    || Industry(item).Contains("5日上市"))
                                 {
                                     continue;
                                 }

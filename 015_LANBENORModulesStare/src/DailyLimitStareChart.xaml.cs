@@ -42,7 +42,7 @@ namespace LANBENOR.Modules.Stare
             this.shortWizardHandler.SubscribeShortWizard(new Action<ShortWizardEventArgs>(this.ShortWizardHandler_OnRefresh), this);
 
             // ToDictionary throws if two setting items share an ItemType.
-            this.settingItems = this.shortWizardHandler.SettingItems.ToDictionary(f => f.ItemType, f => f);
+            this.settingItems = this.shortWizardHandler.SettingItems.ToDictionary(f => (E_MONITOR_TYPE)f.eMonitorType, f => f);
             this.dailyLimitDraw.SettingItems = settingItems;
 
             // Setting IsChecked from code does not raise Click, so these initial values are not
@@ -267,14 +267,14 @@ namespace LANBENOR.Modules.Stare
                 }
                 else if (e.RefreshType == ShortWizardRefreshType.UpdateSetting)
                 {
-                    Dictionary<E_MONITOR_TYPE, ShortWizardItemType> newSettingItems = this.shortWizardHandler.SettingItems.ToDictionary(f => f.ItemType, f => f);
+                    Dictionary<E_MONITOR_TYPE, ShortWizardItemType> newSettingItems = this.shortWizardHandler.SettingItems.ToDictionary(f => (E_MONITOR_TYPE)f.eMonitorType, f => f);
                     // dailyLimitDraw was given the original dictionary at construction. Copying
                     // IsChecked into the old objects keeps its filter in step, even though this
                     // field then points to a new dictionary. A type that exists only in the new
                     // settings never reaches dailyLimitDraw.
                     this.settingItems?.Values.ToList()?.ForEach(f =>
                     {
-                        if (newSettingItems.TryGetValue(f.ItemType, out ShortWizardItemType newItem))
+                        if (newSettingItems.TryGetValue((E_MONITOR_TYPE)f.eMonitorType, out ShortWizardItemType newItem))
                         {
                             f.IsChecked = newItem.IsChecked;
                         }
@@ -677,7 +677,7 @@ namespace LANBENOR.Modules.Stare
         private void DrawClick()
         {
             this.dailyLimitDraw.RestCanChange();
-            this.kLineChart.price.ForceDraw(force: false, scaleChange: true, isFirst: false, foreChange: true, marketSwitch: false, outSideYScale: null);
+            this.kLineChart.price.ForceDraw(isRecalculate: true, force: false);
         }
 
         private void ShowSettingWindow(bool show)

@@ -5,8 +5,6 @@ using LANBENOR.DataCenter;
 using LANBENOR.Model;
 using LANBENOR.Model.ComponetModel;
 using LANBENOR.Utility;
-using LANBENOR.Utility.Log;
-using LANBENOR.Utility.Logging;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -3,7 +3,6 @@ using LANBENOR.DataCenter;
 using LANBENOR.Model;
 using LANBENOR.Model.ComponetModel;
 using LANBENOR.Utility;
-using LANBENOR.Utility.Logger;
 using System;
 using System.Collections.Generic;
 using System.Reflection.Emit;

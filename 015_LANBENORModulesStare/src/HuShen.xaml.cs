@@ -6,7 +6,6 @@ using LANBENOR.Model;
 using LANBENOR.Model.ComponetModel;
 using LANBENOR.Model.HttpModel;
 using LANBENOR.Utility;
-using LANBENOR.Utility.Tools;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -234,7 +233,7 @@ namespace LANBENOR.Modules.Stare
                             case QuickSortType.Remove:
                                 // Only the first row with this code is removed. If the code is not
                                 // in the grid, nothing is removed or reloaded.
-                                var _quoteWant = this.aiQuoteGridDefault.QuoteGridList.FindIndex(p => p.m_cCode == model.m_cCode);
+                                var _quoteWant = this.aiQuoteGridDefault.QuoteGridList.FindIndex(p => p.SecCode == model.SecCode);
                                 if (_quoteWant >= 0)
                                 {
                                     var _willRemoves = new List<MQuote>();
@@ -248,9 +247,9 @@ namespace LANBENOR.Modules.Stare
                                 // QuickSortType is mapped to a sort field by member name. When no
                                 // field has that name, _setType is the default value.
                                 var _sortType = Enum.TryParse(model.sortType.ToString(), out SEC_QUOTE_PCSORT_FIELD _setType);
-                                // The stock is looked up by m_cHKCode. If it is already present,
+                                // The stock is looked up by SecCode. If it is already present,
                                 // the grid is rebound to that source's list and re-sorted.
-                                var _dataSource = this.aiQuoteGridDefault.QuoteSource.Find(p => p.m_cHKCode == model.m_cHKCode);
+                                var _dataSource = this.aiQuoteGridDefault.QuoteSource.Find(p => p.SecCode == model.SecCode);
                                 if (_dataSource != null)
                                 {
                                     this.aiQuoteGridDefault.ItemSource = _dataSource.QuoteGridList;
@@ -259,8 +258,8 @@ namespace LANBENOR.Modules.Stare
                                 else
                                 {
                                     //增加，必须要先将此股票加入到自选股里
-                                    AddStockList(model.m_cCode, () => {
-                                        var _addedSource = this.aiQuoteGridDefault.QuoteSource.Find(p => p.m_cHKCode == model.m_cHKCode);
+                                    AddStockList(model.SecCode, () => {
+                                        var _addedSource = this.aiQuoteGridDefault.QuoteSource.Find(p => p.SecCode == model.SecCode);
                                         if (_addedSource != null)
                                         {
                                             this.aiQuoteGridDefault.ItemSource = _addedSource.QuoteGridList;
@@ -435,6 +434,17 @@ namespace LANBENOR.Modules.Stare
         /// MStareMsgParam with both cType and sType re-sorts. With only cType it reloads. With
         /// neither it is ignored. OwnPlateModel messages go to the watch-list handling.
         /// </summary>
+        /// <summary>
+        /// Jump from the stare main panel: shows the sort set, if one is given.
+        /// </summary>
+        public void OnCrosslinkedMsg(SEC_QUOTE_PCSORT_SET? cType)
+        {
+            if (cType != null)
+            {
+                this.SetType(cType.Value);
+            }
+        }
+
         public override void OnCrosslinkedMsg(IMessage msg)
         {
             var content = msg.MsgContent;
@@ -444,11 +454,11 @@ namespace LANBENOR.Modules.Stare
                 {
                     if (param.cType != null && param.sType != null)
                     {
-                        this.SetType(param.cType, param.sType, param.SortDirection);
+                        this.SetType(param.cType.Value, param.sType.Value, param.SortDirection);
                     }
                     else if (param.cType != null)
                     {
-                        this.SetType(param.cType);
+                        this.SetType(param.cType.Value);
                     }
                 }
                 else if (content is OwnPlateModel value2)

@@ -4,7 +4,6 @@ using LANBENOR.Core;
 using LANBENOR.ControlsLibrary;
 using LANBENOR.DataCenter;
 using LANBENOR.Model;
-using LANBENOR.DataCenter.Http;
 using LANBENOR.Utility;
 
 using LANBENOR.Model.ComponetModel;
@@ -67,8 +66,8 @@ namespace LANBENOR.Modules.Stare
         {
             this.Dispatcher.BeginInvoke(new Action(() =>
             {
-                Template temp = isConstructor ? Template.RealTime : stockPlateZXGListRealtime.IsChecked == true ? Template.RealTime : Template.MultiFields;
-                quoteGrid.Template = temp;
+                AIQuoteGrid.Template temp = isConstructor ? AIQuoteGrid.Template.RealTime : stockPlateZXGListRealtime.IsChecked == true ? AIQuoteGrid.Template.RealTime : AIQuoteGrid.Template.MultiFields;
+                quoteGrid.GridTemplate = temp;
             }));
         }
         private void Plateclick(object sender, RoutedEventArgs e)

@@ -12,9 +12,6 @@ using System.Windows.Input;
 using LANBENOR.Model.ComponetModel;
 
 using LANBENOR.ControlsLibrary;
-using LANBENOR.Model.WebSocketMsgModel.Struct;
-using LANBENOR.Model.WebSocketMsgModel.IndexDataPush;
-using LANBENOR.DataCenter.WebSocketExService;
 
 namespace LANBENOR.Modules.Stare
 {
@@ -81,6 +78,18 @@ namespace LANBENOR.Modules.Stare
             SetData(quote.sDtSecCode);
         }
 
+        /// <summary>
+        /// A click on a movement marker opens the moving plate in the stock page.
+        /// </summary>
+        private void extraData_OnClick(MarketLiveEx live)
+        {
+            string code = live?.stChangeMsg?.stSec?.sDtSecCode;
+            if (!string.IsNullOrEmpty(code))
+            {
+                Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.IndividualShare, new MMsgContent(new MQuote(code)));
+            }
+        }
+
         private void SetData(string secCode)
         {
             if (string.IsNullOrEmpty(secCode))
@@ -93,7 +102,7 @@ namespace LANBENOR.Modules.Stare
             {
                 _stockDataLoader.QuoteUpdated -= new EventHandler<ChartDataLoadEventArgs>(DataLoader_QuoteUpdated);
             }
-            _stockDataLoader = ChartDataHandler.GetDataLoader(secCode, E_K_LINE_TYPE.MULTI_DAY);
+            _stockDataLoader = ChartDataHandler.GetDataLoader(secCode, E_K_LINE_TYPE.MULTI_DAY, E_RESTORATION_TYPE.None);
             // Finished or failed loaders are drawn at once. Others draw when the async load
             // completes.
             if (_stockDataLoader.LoadStatus == LoadStatusEnum.FINISH || _stockDataLoader.LoadStatus == LoadStatusEnum.FAILED)
@@ -125,7 +134,7 @@ namespace LANBENOR.Modules.Stare
                 chart.DrawEmptyChart(true);
                 return;
             }
-            list = _stockDataLoader.GetTrendAllData(false, default(E_MULTI_DAY_TIME), mQuote.eSecStatus == SEC_STATUS.SEC_STATUS_LISTING);
+            list = _stockDataLoader.GetTrendAllData(false, default(E_MULTI_DAY_TIME), mQuote.eSecStatus == (int)E_SEC_STATUS.SEC_STATUS_LISTING);
             multiDayDatas = new List<StockItem>();
             list?.ForEach(item =>
             {
@@ -137,7 +146,7 @@ namespace LANBENOR.Modules.Stare
              });
             var collec = new CollectionId(mQuote.sDtSecCode, (int)E_K_LINE_TYPE.MULTI_DAY, "板块指数1", null, null, mQuote.sDtSecCode);
             var transparentPen = DrawingObjectFactory.CreatePen(BaseIndexWrapper.TransparentBrush);
-            if (mQuote!=null&&mQuote.eSecStatus==SEC_STATUS.SEC_STATUS_LISTING)
+            if (mQuote!=null&&mQuote.eSecStatus==(int)E_SEC_STATUS.SEC_STATUS_LISTING)
             {
                 transparentPen = DrawingObjectFactory.CreatePen(BaseIndexWrapper.TransparentBrush);
             }

@@ -111,7 +111,7 @@ namespace LANBENOR.Modules.Stare
                 assignListName = (this.MTKControl.SelectedItems[0] as MQuote)?.StockName;
             }
             GenericRoutedEventArgs<MQuote> e2 = null;
-            LANBENOR.Model.IMessage msg = new LANBENOR.Model.MMsgContent(e.QuoteSnapshot, LANBENOR.Model.SenderType.PlateStock, e.StockList, null)
+            var msg = new LANBENOR.Model.MMsgContent(e.QuoteSnapshot, LANBENOR.Model.SenderType.PlateStock, e.StockList, null)
             {
                 Tag = assignListName
             };

@@ -114,7 +114,7 @@ namespace LANBENOR.Modules.Stare
         private void Grid_QuoteGridDoubleClicked(object sender, QuoteEventArgs e)
         {
             //用于更新K线的数据
-            LANBENOR.Model.IMessage message = new LANBENOR.Model.MMsgContent(e.QuoteSnapshot, LANBENOR.Model.SenderType.PlateStock, e.StockList);//板块：线路图=2行情联K线  
+            var message = new LANBENOR.Model.MMsgContent(e.QuoteSnapshot, LANBENOR.Model.SenderType.PlateStock, e.StockList);//板块：线路图=2行情联K线  
             Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.KLineModule, message);
         }
 

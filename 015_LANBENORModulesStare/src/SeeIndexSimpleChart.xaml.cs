@@ -7,7 +7,6 @@ using LANBENOR.DataCenter.Service;
 using LANBENOR.Model;
 using LANBENOR.Utility;
 using LANBENOR.Utility.Helper;
-using LANBENOR.Utility.Const;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -272,7 +271,7 @@ namespace LANBENOR.Modules.Stare
             if (loader != null)
                 loader.QuoteUpdated -= HandleQuoteUpdated;
 
-            loader = ChartDataHandler.GetDataLoader(stockCode, E_K_LINE_TYPE.KLINE_TREND_NORMAL);
+            loader = ChartDataHandler.GetDataLoader(stockCode, E_K_LINE_TYPE.KLINE_TREND_NORMAL, E_RESTORATION_TYPE.None);
             if (loader == null)
                 return;
             // A loader that already holds data is drawn at once. Otherwise drawing waits for the

@@ -195,7 +195,7 @@ namespace LANBENOR.Modules.Stare
                     if (s.Data.vNFQuoteSortDesc == null || s.Data.vNFQuoteSortDesc.IsNull()) return;
                     s.Data.vNFQuoteSortDesc?.ForEach(k =>
                     {
-                        stocks.Add(new MQuote(k.tQuote));
+                        var quote = new MQuote(k.sSecCode); quote.SetData(k); stocks.Add(quote);
                     });
                     //数据填充异步执行
                     Dispatcher?.BeginInvoke(new Action(() =>
@@ -241,7 +241,7 @@ namespace LANBENOR.Modules.Stare
                     if (s.Data.vNFQuoteSortDesc.IsNull()) return;
                     s.Data.vNFQuoteSortDesc?.ForEach(k =>
                     {
-                        stocks.Add(new MQuote(k.tQuote));
+                        var quote = new MQuote(k.sSecCode); quote.SetData(k); stocks.Add(quote);
                     });
                     //数据填充异步执行
                     Dispatcher?.BeginInvoke(new Action(() =>

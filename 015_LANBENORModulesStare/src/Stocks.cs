@@ -58,6 +58,31 @@ namespace LANBENOR.Modules.Stare
                 OnPropertyChanged("StockColor");
             }
         }
+        private float price;
+        private float multiple;
+
+        /// <summary>最新价</summary>
+        public float Price
+        {
+            get => price;
+            set
+            {
+                price = value;
+                OnPropertyChanged("Price");
+            }
+        }
+
+        /// <summary>涨跌幅（小数，0.0235 为 2.35%）</summary>
+        public float Multiple
+        {
+            get => multiple;
+            set
+            {
+                multiple = value;
+                OnPropertyChanged("Multiple");
+            }
+        }
+
         public string ImageKey
         {
             get => imageKey;

@@ -885,11 +885,11 @@ namespace LANBENOR.Modules.Stare
                 {
                     var tChangeStatDesc = changeList[0];
 
-                    // sDate and sTime are joined and parsed with Common.TimeFormatYMDHMS. If
+                    // sDate and sTime are joined and parsed as yyyyMMddHHmmss. If
                     // parsing fails, the pointer falls back to the server time instead, and the
                     // date check against yesterday's data is skipped.
                     if (DateTime.TryParseExact(tChangeStatDesc.sDate + tChangeStatDesc.sTime,
-                        Common.TimeFormatYMDHMS, null, DateTimeStyles.None, out DateTime quoteTime))
+                        "yyyyMMddHHmmss", null, DateTimeStyles.None, out DateTime quoteTime))
                     {
                         //时间指针
                         UpdateQuoteTime(quoteTime);
@@ -1266,12 +1266,12 @@ namespace LANBENOR.Modules.Stare
                 // are overwritten.
                 for (int i = 0; i < TimeQRVals.Count; i++)
                 {
-                    // If iMinute does not match Common.TimeFormatHM, ParseExact throws a
+                    // Three-digit minutes (930) get a leading zero. If iMinute does not match HHmm, ParseExact throws a
                     // FormatException. That leaves the callback before ShowTodayTrend is queued,
                     // with the series partly rewritten.
                     var quoteTime = DateTime.ParseExact(
                         TimeQRVals[i].iMinute.ToString().Length < 4 ?
-                        string.Empty + TimeQRVals[i].iMinute : TimeQRVals[i].iMinute.ToString(), Common.TimeFormatHM, null);
+                        "0" + TimeQRVals[i].iMinute : TimeQRVals[i].iMinute.ToString(), "HHmm", null);
 
                     // The point is written into the slot matching its position in the response,
                     // not its minute.

@@ -152,11 +152,11 @@ namespace LANBENOR.Modules.Stare
                         {
                             foreach (var ee in ele.StockS)
                             {
-                                if (ee.StockCode == e.Securitycode)
+                                if (ee.StockCode == e.sDtSecCode)
                                 {
-                                    ee.Price = item.StockClose;
-                                    // Fluctuation is divided by 100, so 2.35 becomes 0.0235.
-                                    ee.Multiple = item.Fluctuation / 100;
+                                    ee.Price = e.fNow;
+                                    // The change percent is divided by 100, so 2.35 becomes 0.0235.
+                                    ee.Multiple = (float)(item.ChangePctSort / 100);
                                 }
                             }
                         }

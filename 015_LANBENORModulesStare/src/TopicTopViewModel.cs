@@ -59,17 +59,19 @@ namespace LANBENOR.Modules.Stare
 
                     Func<NFQuoteSortDesc, PlateModel> createModel = item =>
                     {
+                        // cjZdf: change in percent against the previous close.
+                        float cjZdf = item.fPreClose == 0 ? 0 : (item.fNow - item.fPreClose) / item.fPreClose * 100;
                         var fallColor = ColorHelper.ColorToHexString(ColorHelper.GetRiseFallColor(0));
                         return new PlateModel
                         {
                             Code = item.sSecCode,
                             Name = item.sSecName,
                             RiseFontWeight = 600,
-                            RiseColor = item.cjZdf >= 0 ? ColorHelper.ColorToHexString(ColorHelper.GetRiseFallColor(1)) : fallColor,
-                            Ratio = ((item.cjZdf>= 0 ? item.cjZdf - 0 : -(item.cjZdf - 0)) / 10).ToString("0.##########"),    //涨跌幅需要显示的进度条
+                            RiseColor = cjZdf >= 0 ? ColorHelper.ColorToHexString(ColorHelper.GetRiseFallColor(1)) : fallColor,
+                            Ratio = ((cjZdf>= 0 ? cjZdf - 0 : -(cjZdf - 0)) / 10).ToString("0.##########"),    //涨跌幅需要显示的进度条
                             OuterFill = ColorHelper.ColorToHexString(ColorHelper.GetRiseFallColor(0)),
-                            InnerFill = item.cjZdf >= 0 ? ColorHelper.ColorToHexString(ColorHelper.GetRiseFallColor(1)) : fallColor,
-                            ws = item.cjZdf >=0? $"M0,5 L {Math.Round(digit*Math.Abs(item.cjZdf),0)},5 {Math.Round(digit * Math.Abs(item.cjZdf), 0)-5},0,4 V 0 z" : $"M0,5 L {Math.Round(digit * Math.Abs(item.cjZdf), 0)},5 {Math.Round(digit * Math.Abs(item.cjZdf), 0) - 5},0,4 V 0 z"  //绘制平行四边形
+                            InnerFill = cjZdf >= 0 ? ColorHelper.ColorToHexString(ColorHelper.GetRiseFallColor(1)) : fallColor,
+                            ws = cjZdf >=0? $"M0,5 L {Math.Round(digit*Math.Abs(cjZdf),0)},5 {Math.Round(digit * Math.Abs(cjZdf), 0)-5},0,4 V 0 z" : $"M0,5 L {Math.Round(digit * Math.Abs(cjZdf), 0)},5 {Math.Round(digit * Math.Abs(cjZdf), 0) - 5},0,4 V 0 z"  //绘制平行四边形
                         };
                     };
 
@@ -78,7 +80,7 @@ namespace LANBENOR.Modules.Stare
                     var req = new NFQuoteSortReq
                     {
                         iSortSet = 100,     
-                        eSortField = (int)QuotePriceFieldEnum.CJ_ZDF,       //涨跌幅排序
+                        eSortField = (int)SEC_QUOTE_PCSORT_FIELD.E_SQPCD_CHG,       //涨跌幅排序
                         eSortDir = 0,    //降序
                         iStartIdx = 0,
                         iWantNum = 9
@@ -99,7 +101,7 @@ namespace LANBENOR.Modules.Stare
                     var reqDown = new NFQuoteSortReq
                     {
                         iSortSet = 100,
-                        eSortField = (int)QuotePriceFieldEnum.CJ_ZDF,       //涨跌幅排序
+                        eSortField = (int)SEC_QUOTE_PCSORT_FIELD.E_SQPCD_CHG,       //涨跌幅排序
                         eSortDir = 1,    //升序
                         iStartIdx = 0,
                         iWantNum = 9

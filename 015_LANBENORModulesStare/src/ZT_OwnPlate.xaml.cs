@@ -11,7 +11,6 @@ using LANBENOR.DataCenter;
 using LANBENOR.DataCenter.Service;
 using LANBENOR.Model;
 using LANBENOR.Model.ComponetModel;
-using LANBENOR.Model.OriginalModel;
 using LANBENOR.Utility;
 using System.Windows.Controls.Primitives;
 

@@ -10,6 +10,14 @@ namespace LANBENOR.Utility
     /// </summary>
     public static class DateTimeUtil
     {
+        /// <summary>
+        /// 题材列表的时间：当天只显示时:分，其余显示月-日
+        /// </summary>
+        public static string GetDataTimeForTopicList(DateTime time)
+        {
+            return time.Date == DateTime.Today ? time.ToString("HH:mm") : time.ToString("MM-dd");
+        }
+
         private static readonly DateTime UnixEpoch = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
 
         /// <summary>
@@ -114,7 +122,7 @@ namespace LANBENOR.Utility
         /// <summary>
         /// HHmmssfff（前导零可省）→ 当天的该时刻
         /// </summary>
-        public static DateTime ConvertFromHHmmssfff(string time)
+        public static DateTime ConvertFromHHmmssfff(this string time)
         {
             return DateTime.Today.Add(DateTime.ParseExact(time.PadLeft(9, '0'), "HHmmssfff", CultureInfo.InvariantCulture).TimeOfDay);
         }

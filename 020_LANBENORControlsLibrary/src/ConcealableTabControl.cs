@@ -15,6 +15,11 @@ namespace LANBENOR.ControlsLibrary
 
         private bool _isExpanded = true;
 
+        /// <summary>
+        /// 内容区是否展开
+        /// </summary>
+        public bool IsExpanded => _isExpanded;
+
         public event GenericRoutedEventHandler<ExpandInfo> Expanded
         {
             add { AddHandler(ExpandedEvent, value); }

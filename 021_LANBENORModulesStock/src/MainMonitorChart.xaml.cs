@@ -120,7 +120,7 @@ namespace LANBENOR.Modules.Stock
             }
             // Redraws with the current data only; used when overlay data in the view model
             // changes.
-            this.PART_MainChart?.ForceDraw(drawall: false, needrefreshdata: false, isloadfinishdraw: false, refreshcollectioncolumsinfo: true, needreruncommand: false, singlerefreshyscale: null);
+            this.PART_MainChart?.ForceDraw(isRecalculate: false);
         }
 
         public void Dispose()
@@ -223,7 +223,7 @@ namespace LANBENOR.Modules.Stock
             
             this.PART_MainChart.SetMainCollection(symCol, false, false);
 
-            this.PART_MainChart.ForceDraw(drawall: false, needrefreshdata: true, isloadfinishdraw: false, refreshcollectioncolumsinfo: true, needreruncommand: false, singlerefreshyscale: null);
+            this.PART_MainChart.ForceDraw(isRecalculate: true);
         }
 
         private void OnQuoteUpdated(object sender, ChartDataLoadEventArgs e)
@@ -307,10 +307,10 @@ namespace LANBENOR.Modules.Stock
             }
             else if (trendData.UpdateType == KlineUpdataType.RepalceLatest)
             {
-                PART_MainChart.MainCollection?.UpdateLatestChartItem(trendData.StockItem, trendData.Quote);
+                PART_MainChart.MainCollection?.UpdateLatestChartItem(trendData.StockItem);
             }
             
-            this.PART_MainChart.ForceDraw(drawall: false, needrefreshdata: false, isloadfinishdraw: false, refreshcollectioncolumsinfo: true, needreruncommand: false, singlerefreshyscale: null);
+            this.PART_MainChart.ForceDraw(isRecalculate: false);
             
             // When the cursor sits on the last point, stepping back and forward refreshes its
             // readout for the new value.

@@ -303,7 +303,7 @@ namespace LANBENOR.Modules.Stock
                     // plus StockReport, send a stock code; the rest send an empty one.
                     if (selectNews.ModuleType <= ModuleTypeEnum.HotPlates || selectNews.ModuleType == ModuleTypeEnum.StockReport)
                     {
-                        stockCode = selectNews.StockCode.FirstOrDefault();
+                        stockCode = selectNews.StockCode;
                     }
                     // Converts the 1-based position into 30-item pages. For example, theIndex 30
                     // gives page 1 and index 29, while theIndex 31 gives page 2 and index 0.

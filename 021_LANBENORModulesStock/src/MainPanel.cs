@@ -422,9 +422,10 @@ namespace LANBENOR.Modules.Stock
 				{
 					_widthIndicator.NotifyWidthIndiator -= _widthIndicator_NotifyWidthIndiator;
 				}
-				// Replace returns the handle under the new id. The handler is removed from the old
+				// Replace moves the handle to the new id. The handler is removed from the old
 				// handle first so the old instance no longer calls into this panel.
-				_widthIndicator = SingletonManager<WidthIndicatorHandle>.Replace(base.SingletonID, singletonId);
+				SingletonManager<WidthIndicatorHandle>.Replace(base.SingletonID, singletonId);
+				_widthIndicator = SingletonManager<WidthIndicatorHandle>.Instance(singletonId);
 				if (_widthIndicator != null)
 				{
 					// Removing the handler before adding it again keeps it to a single

@@ -501,7 +501,7 @@ namespace LANBENOR.Modules.Stock
             // at Background so they run after the data is shown.
             Dispatcher.BeginInvoke(new Action(() =>
             {
-                this.CommitData(msg.MsgContent);
+                this.MessageBroker(msg);
                 System.Windows.Application.Current.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.Background, new Action(() =>
                 { Singleton<HistoryManager>.Instance.DealHistory(msg); }));
             }), System.Windows.Threading.DispatcherPriority.Input);

@@ -21,7 +21,7 @@ namespace LANBENOR.Modules.Stock
         {
             InitializeComponent();
 
-            FontColor = ConvertConst.normalColor;
+            FontColor = (SolidColorBrush)ConvertConst.normalColor;
             IsShowUpDwon = Singleton<GlobalSettingsManager>.Instance.GetShowUpDown();
 
             // Unsubscribing before subscribing keeps one handler per grid instance.
@@ -58,12 +58,12 @@ namespace LANBENOR.Modules.Stock
                 if (model.Title.Contains("买"))
                 {
                     this.QueueType = QueueType.Buy;
-                    FontColor = ConvertConst.upColor;
+                    FontColor = (SolidColorBrush)ConvertConst.upColor;
                 }
                 else
                 {
                     this.QueueType = QueueType.Sell;
-                    FontColor = ConvertConst.downColor;
+                    FontColor = (SolidColorBrush)ConvertConst.downColor;
                 }
                 tb_Title.Text = model.Title;
                 // A NaN or zero price means no price.
@@ -152,11 +152,11 @@ namespace LANBENOR.Modules.Stock
         {
             //白点：成交价等于昨收价；或者其他无效的成交价
             if (currentPrice > PreClosePrice)
-                return ConvertConst.upColor;
+                return (SolidColorBrush)ConvertConst.upColor;
             else if (currentPrice == PreClosePrice)
-                return ConvertConst.normalColor;
+                return (SolidColorBrush)ConvertConst.normalColor;
             else
-                return ConvertConst.downColor;
+                return (SolidColorBrush)ConvertConst.downColor;
         }
 
         private float PreClosePrice { get; set; }

@@ -303,7 +303,7 @@ namespace LANBENOR.Modules.Stock
                 QueryPlateQuote(quote, 0, 300);
                 return; 
             }
-            var sdc = DataCenterContext.Get<IBaseData>().GetStockPlateDetailAsync(quote.sDtSecCode, result =>
+            DataCenterContext.Get<IBaseData>().GetStockPlateDetailAsync(quote.sDtSecCode, result =>
              {
                  // Any error or empty result clears both grids, so a stock with no sector data
                  // does not keep showing the previous stock's lists.
@@ -380,7 +380,7 @@ namespace LANBENOR.Modules.Stock
                 iWantnum = count//想要个数
             };
 
-            var sdc = DataCenterContext.Get<IQuoteService>().GetPlateQuoteAsync(input, result =>
+            DataCenterContext.Get<IQuoteService>().GetPlateQuoteAsync(input, result =>
             {
                 // On failure nothing is dispatched, so both grids keep their current contents.
                 if(result.Data != null && result.ErrorCode == 0)

@@ -8,6 +8,7 @@ namespace LANBENOR.Model.ComponetModel
         Null,
         TrendOrKLine,
         SwitchingCycle,
-        ShowOrHideAvgLine
+        ShowOrHideAvgLine,
+        None = Null, // 021 spelling
     }
 }

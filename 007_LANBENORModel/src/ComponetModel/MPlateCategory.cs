@@ -47,6 +47,9 @@ namespace LANBENOR.Model.ComponetModel
                 _sDtSecCode = value;
             }
         }
+        /// <summary>所属市场（自选板块按它找当前市场的"自定义"板块）</summary>
+        public string sMarketNow { get; set; }
+
         public string sSecName 
         {
             get

@@ -19,6 +19,13 @@ namespace LANBENOR.Model.Enum
         ResearchReport = Report,
         Research = 8,
         RelatedInformation = 9,
-        AdviseAlert = 10
+        AdviseAlert = 10,
+        // 021 (stock page) news sources (new values; order kept: IndividualStock..HotPlates send a stock code).
+        IndividualStock = 11,
+        CustomPlatePackage = 12,
+        HotPlates = 13,
+        PlateInfo = 14,
+        StockReport = 15,
+        PlatesReport = 16,
     }
 }

@@ -239,7 +239,7 @@ namespace LANBENOR.Modules.Stock.ViewModel
             {
                 TimerLoop();
                 return true;
-            }, (result) =>
+            }, null, (result) =>
             {
 
             });
