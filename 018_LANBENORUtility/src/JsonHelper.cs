@@ -1,5 +1,3 @@
-using Newtonsoft.Json;
-
 namespace LANBENOR.Utility
 {
     /// <summary>
@@ -7,9 +5,6 @@ namespace LANBENOR.Utility
     /// </summary>
     public static class JsonHelper
     {
-        public static T FromJson<T>(string json)
-        {
-            return JsonConvert.DeserializeObject<T>(json);
-        }
+        public static T FromJson<T>(string json) => json.JsonDeserialize<T>();
     }
 }
