@@ -7,6 +7,7 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using LANBENOR.Core;
 using LANBENOR.Core.Protocol;
@@ -57,6 +58,13 @@ namespace HttpServer
 
         private Reply Answer(Request request)
         {
+            // Each further group of paths stands in a file of its own (StandInServer.<Group>.cs) with a
+            // method Route<Group>(request) that answers its paths and gives null for any other.
+            foreach (var route in typeof(StandInServer).GetMethods(BindingFlags.NonPublic | BindingFlags.Instance)
+                .Where(m => m.Name.StartsWith("Route", StringComparison.Ordinal) && m.ReturnType == typeof(Reply)))
+            {
+                if (route.Invoke(this, new object[] { request }) is Reply routed) return routed;
+            }
             var path = request.Path;
             if (request.Method == "POST" && path == RealmNamePath) return ServerList(request.Body);
             if (request.Method == "POST" && path == "auth/oauth/token") return Json(Token(Encoding.UTF8.GetString(request.Body)));

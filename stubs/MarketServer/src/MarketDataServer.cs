@@ -8,6 +8,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using LANBENOR.Core;
@@ -66,6 +67,13 @@ namespace MarketServer
                     stModuleVersion = new LANBENOR.Core.CurrentModuleVersion { iSeq = Data.ModulesSeq, vModuleVersion = Data.ReadModules() },
                 },
             };
+            // Each further servant stands in a file of its own (MarketDataServer.<Servant>.cs) with a
+            // method Register<Servant>(handlers) that adds its functions.
+            foreach (MethodInfo register in typeof(MarketDataServer).GetMethods(BindingFlags.NonPublic | BindingFlags.Instance)
+                .Where(m => m.Name.StartsWith("Register", StringComparison.Ordinal) && m.GetParameters().Length == 1))
+            {
+                register.Invoke(this, new object[] { _handlers });
+            }
         }
 
         public MarketData Data { get; }
