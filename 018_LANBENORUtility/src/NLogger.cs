@@ -53,14 +53,20 @@ namespace LANBENOR.Utility
         }
 
         /// <summary>
-        /// 等待日志组件就绪：阻塞到NLog载入配置为止
+        /// 等待日志组件就绪：阻塞到NLog载入配置为止，至多等 timeoutMs 毫秒（没有配置文件时不再死等）
         /// </summary>
-        public void WaitForComponentReady()
+        public bool WaitForComponentReady(int timeoutMs = 5000)
         {
+            var deadline = Stopwatch.StartNew();
             while (LogManager.Configuration == null)
             {
+                if (deadline.ElapsedMilliseconds >= timeoutMs)
+                {
+                    return false;
+                }
                 System.Threading.Thread.Sleep(100);
             }
+            return true;
         }
         #region 更新配置
 

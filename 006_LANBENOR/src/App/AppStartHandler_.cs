@@ -59,6 +59,8 @@ namespace LANBENOR.App
             // the warm-ups.
             AppLauncherSW.Start();
 
+            // The server list names every HTTP and socket role; the data center connects through it.
+            ServerConfigHandler.Instance.LoadServiceAddresses();
             DataCenterContext.Init();
 
             // This is a one-time migration. The flag is set even when the copy throws, so a failed
