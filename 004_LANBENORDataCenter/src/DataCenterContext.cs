@@ -309,6 +309,14 @@ namespace LANBENOR.DataCenter
                 return false;
             }
             CurrentToken = rsp.data;
+            // The server gives a new refresh token for the one it took: keep it, or the next start
+            // (and this account's auto-login) holds a used one.
+            saved.Token = rsp.data.refresh_token;
+            LoginHandler.AddOrModify(saved);
+            if (Singleton<AppConfig>.Instance.UserName == saved.Username)
+            {
+                Singleton<AppConfig>.Instance.RefreshToken = saved.Token;
+            }
             return !IsClientAccessTokenEmpty;
         }
 

@@ -11,8 +11,10 @@ namespace LANBENOR.Utility
     /// </summary>
     public class EncryptHelper
     {
-        private const string Key_64 = "KEY_BASE64_PLACEHOLDER";
-        private const string IV_64 = "IV_BASE64_PLACEHOLDER";
+        // The key and IV of the saved accounts (8 bytes each, Base64); what the repo carried was no
+        // Base64 at all, so saving an account threw. The data is only read back by this program.
+        private const string Key_64 = "TEFOQkVOT1I=";
+        private const string IV_64 = "TG9jYWxJVjg=";
 
         private readonly SymmetricAlgorithm mobjCryptoService;
 

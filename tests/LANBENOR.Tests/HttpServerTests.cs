@@ -38,7 +38,7 @@ namespace LANBENOR.Tests
     }
 
     [Collection("DataCenter")]
-    public class HttpServerTests : IClassFixture<HttpStandInFixture>
+    public partial class HttpServerTests : IClassFixture<HttpStandInFixture>
     {
         private readonly HttpStandInFixture _http;
 
@@ -69,12 +69,13 @@ namespace LANBENOR.Tests
             ServerConfigHandler.Instance.LoadServiceAddresses();
             var author = DataCenterContext.Get<IHttpAuthorService>();
 
-            var refused = author.LoginByUserName("13800000001", "not-the-password");
+            var refused = author.LoginByUserName("13800000001", ClientPassword("not-the-password"));
             Assert.False(refused.success);
             Assert.Equal(StandInServer.LoginRefusedCode, refused.code);
             Assert.Null(refused.data);
 
-            var signedIn = author.LoginByUserName("13800000001", "stand-in-pass-1");
+            Assert.False(author.LoginByUserName("13800000001", "stand-in-pass-1").success);
+            var signedIn = author.LoginByUserName("13800000001", ClientPassword("stand-in-pass-1"));
             Assert.True(signedIn.success, signedIn.msg);
             Assert.False(string.IsNullOrEmpty(signedIn.data.access_token));
             try

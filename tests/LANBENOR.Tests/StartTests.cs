@@ -5,9 +5,15 @@ using System.IO;
 using System.Linq;
 using System.Reflection.Metadata;
 using System.Reflection.PortableExecutable;
+using System.Net.Http;
 using System.Xml.Serialization;
+using HttpServer;
+using LANBENOR.Core;
+using LANBENOR.Core.Protocol;
 using LANBENOR.DataCenter;
+using LANBENOR.DataCenter.Service;
 using LANBENOR.Model;
+using LANBENOR.Model.HttpModel;
 using Xunit;
 
 namespace LANBENOR.Tests
@@ -146,6 +152,84 @@ namespace LANBENOR.Tests
             public string GetFunctionPointerType(MethodSignature<string> signature) => "fnptr";
             public string GetModifiedType(string modifier, string unmodifiedType, bool isRequired) => unmodifiedType;
             public string GetPinnedType(string elementType) => elementType;
+        }
+    }
+
+    /// <summary>
+    /// Sign-in against the HTTP stand-in, each request as the client builds it (HttpServerTests'
+    /// stand-in: the server list's addresses stay cached, so one stand-in serves every class).
+    /// </summary>
+    public partial class HttpServerTests
+    {
+        /// <summary>The password as LoginViewModel sends it: DES, then Base64.</summary>
+        internal static string ClientPassword(string typed)
+        {
+            var buffer = EncryptUtil.EncodeDES(typed);
+            return Convert.ToBase64String(buffer, 0, buffer.Length);
+        }
+
+        [Fact]
+        public void SmsCode_RequestedByTheButton_SignsInOnce()
+        {
+            ServerConfigHandler.Instance.LoadServiceAddresses();
+            var author = DataCenterContext.Get<IHttpAuthorService>();
+            Assert.Equal(StandInServer.NoAccountCode, author.SendPhoneVerifyCode("13900000009", string.Empty).code);
+
+            // MsgCodeButton's request, then the confirmation_code grant as HandlerMsgVerifyCodeLogin builds it.
+            Assert.True(author.SendPhoneVerifyCode("13800000002", string.Empty).success);
+            var code = _http.Server.IssuedCode("13800000002");
+            var request = new AuthorReqModel { mobile_num = "13800000002", confirmation_code = code, grant_type = "confirmation_code" };
+            var wrong = new AuthorReqModel { mobile_num = "13800000002", confirmation_code = code == "000000" ? "000001" : "000000", grant_type = "confirmation_code" };
+
+            Assert.False(author.Login(wrong).success);
+            var signedIn = author.Login(request);
+            Assert.True(signedIn.success, signedIn.msg);
+            Assert.False(author.Login(request).success);
+        }
+
+        [Fact]
+        public void QrSignIn_ConfirmsOnlyAfterThePhoneScans_AndTheSavedRefreshTokenIsKept()
+        {
+            ServerConfigHandler.Instance.LoadServiceAddresses();
+            var author = DataCenterContext.Get<IHttpAuthorService>();
+            // A saved account with its refresh token, as the login window leaves it.
+            var first = author.LoginByUserName("13800000001", ClientPassword("stand-in-pass-1"));
+            Assert.True(first.success, first.msg);
+            var saved = new LoginInfo { Username = "13800000001", Token = first.data.refresh_token, LastUpdateTime = DateTime.Now };
+            LoginHandler.AddOrModify(saved);
+            try
+            {
+                // QRCodeWindow: the client token from the saved account, twice (each window opening).
+                Assert.True(DataCenterContext.GetClientAccessToken());
+                Assert.True(DataCenterContext.GetClientAccessToken());
+
+                var scanToken = author.GetScanToken(DataCenterContext.CurrentToken.access_token);
+                Assert.True(scanToken.success, scanToken.msg);
+                var token = scanToken.data.token;
+                var pending = author.GetScanAccountId(DataCenterContext.CurrentToken.access_token, token);
+                Assert.False(pending.success);
+                Assert.Equal(StandInServer.ScanPendingCode, pending.code);
+                Assert.False(author.LoginByScan("10002").success);
+
+                // The phone, signed in as the second account, opens the address the QR code carries.
+                var phone = author.LoginByUserName("13800000002", ClientPassword("stand-in-pass-2"));
+                var qrContent = string.Format("{0}/app/download?scanToken={1}", ServerConfigHandler.Instance.DefaultTServer + "/app/tokendownload", token);
+                using (var client = new HttpClient())
+                {
+                    Assert.Contains("\"success\":true", client.GetStringAsync(qrContent + "&access_token=" + phone.data.access_token).Result);
+                }
+
+                var scanned = author.GetScanAccountId(DataCenterContext.CurrentToken.access_token, token);
+                Assert.True(scanned.success, scanned.msg);
+                Assert.Equal("10002", scanned.data.accountId);
+                var signedIn = author.LoginByScan(scanned.data.accountId);
+                Assert.True(signedIn.success, signedIn.msg);
+            }
+            finally
+            {
+                LoginHandler.Remove(saved);
+                DataCenterContext.CurrentToken = null;
+            }
         }
     }
 }

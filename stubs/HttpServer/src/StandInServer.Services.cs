@@ -1,6 +1,6 @@
 // Stand-in, not the real service: what the loopback HTTP server answers. The server list names
 // this machine for every role in servers.txt; sign-in accepts the accounts in accounts.txt and
-// issues tokens; the release info comes from release.json; purchases and product permissions
+// issues tokens (password, SMS code, QR scan and refresh grants; StandInServer.Login.cs); the release info comes from release.json; purchases and product permissions
 // answer unpaid: a product is granted only through GrantProduct, called by a test.
 using System;
 using System.Collections.Concurrent;
@@ -85,12 +85,11 @@ namespace HttpServer
                 case "user/account/getAccountScanToken":
                     if (account == null) return Json(Refused<ScanTokenRsp>(TokenInvalidCode, "invalid access token"));
                     var scanToken = Guid.NewGuid().ToString("N");
-                    _scanTokens[scanToken] = account;
+                    // Nobody has scanned it yet: the phone's scan step names the account (StandInServer.Login.cs).
+                    _scanTokens[scanToken] = null;
                     return Json(Ok(new ScanTokenRsp { token = scanToken }));
                 case "user/account/getAccountByToken":
-                    return Json(request.Query.TryGetValue("token", out var token) && _scanTokens.TryGetValue(token, out var scanned)
-                        ? Ok(new ScanAccountRsp { accountId = scanned.Id.ToString() })
-                        : Refused<ScanAccountRsp>(LoginRefusedCode, "unknown scan token"));
+                    return Json(ScanResult(request.Query.TryGetValue("token", out var token) ? token : null));
                 case "product-store/store/qryUserOrder":
                     // No order was ever paid here.
                     return Json(Ok(new QryUserOrder { total = 0, rows = new List<OrderRow>(), pages = 0, pageNo = 1, pageSize = 0 }));
@@ -135,7 +134,16 @@ namespace HttpServer
             switch (Field("grant_type"))
             {
                 case "password":
-                    account = accounts.FirstOrDefault(a => a.UserName == Field("username") && a.Password == Field("password"));
+                    // The client sends the password DES-encrypted and Base64-encoded (LoginViewModel).
+                    var password = DecodePassword(Field("password"));
+                    account = password == null ? null : accounts.FirstOrDefault(a => a.UserName == Field("username") && a.Password == password);
+                    break;
+                case "confirmation_code":
+                    // The code sendPhoneVerifyCode issued to this phone, good for one sign-in.
+                    if (TakeCode(Field("mobile_num"), Field("confirmation_code")))
+                    {
+                        account = accounts.FirstOrDefault(a => a.Phone == Field("mobile_num"));
+                    }
                     break;
                 case "refresh_token":
                     if (Field("refresh_token") != null && _refreshTokens.TryRemove(Field("refresh_token"), out var known))
@@ -144,7 +152,11 @@ namespace HttpServer
                     }
                     break;
                 case "client_credentials":
-                    account = accounts.FirstOrDefault(a => a.Id.ToString() == Field("account_id"));
+                    // Only an account whose phone confirmed a QR scan (StandInServer.Login.cs), once.
+                    if (Field("account_id") != null && _scanConfirmed.TryRemove(Field("account_id"), out _))
+                    {
+                        account = accounts.FirstOrDefault(a => a.Id.ToString() == Field("account_id"));
+                    }
                     break;
             }
             if (account == null)
