@@ -78,9 +78,10 @@ namespace LANBENOR.DataCenter
                     // Queued before the load request goes out, so the message is already waiting
                     // when InitializeCompleted runs for the target module.
                     messageCache.Enqueue(e);
+                    // The key the main window reads the module to load under (a hidden key: the same accessor, the same id).
                     var loadModuleMsg = new CrosslinkMessage(new System.Collections.Generic.Dictionary<string, ModuleIdEnum>()
                     {
-                        { "LoadModuleModel", e.Receiver.ModuleId }
+                        { LANBENOR.App.StringResources.dd(2132801683), e.Receiver.ModuleId }
                     });
                     loadModuleMsg.Receiver = new ModuleBaseInfo(ModuleIdEnum.Other);
                     loadModuleMsg.WindowUuid = e.WindowUuid;

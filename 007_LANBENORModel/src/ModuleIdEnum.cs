@@ -172,7 +172,8 @@ namespace LANBENOR.Model
         /// </summary>
         All = -2,
         kLine = 3,
-        Other = 140000,
+        // The receiver of CrosslinkManager's load request: the main window, which registers as _Unknown.
+        Other = _Unknown,
         // Receivers the module panels name: tips go to the main window, a stock opens in the
         // single-stock page, charts of several stocks in the multi-stock module.
         COMPONENT = MainWindow,

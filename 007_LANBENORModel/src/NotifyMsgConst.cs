@@ -7,6 +7,9 @@ namespace LANBENOR.Model
     {
         public const string UserInfo_RefreshName = nameof(UserInfo_RefreshName);
 
-        public const string UserInfo_ChangedHeadImg = nameof(UserInfo_ChangedHeadImg);
+        /// <summary>
+        /// 头像已改：主窗口以隐藏键 2132798713 注册（ChangeUserInfo），发送端用同一个键
+        /// </summary>
+        public static readonly string UserInfo_ChangedHeadImg = LANBENOR.App.StringResources.dd(2132798713);
     }
 }
