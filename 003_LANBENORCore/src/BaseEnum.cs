@@ -75,6 +75,9 @@ namespace LANBENOR.Core
         All = 6,
         Transaction = 7,
         PayLarge = 4, // 021 name: paid large-order level (new value)
+        // 020 (ChartPanel): the basic snapshot level, and the level above L2 whose capital data is the full (CapitalAllDDZDesc) kind (new value).
+        Level0 = L1,
+        Level3 = 8,
     };
 
     public enum E_L2USER_ERROR_TYPE

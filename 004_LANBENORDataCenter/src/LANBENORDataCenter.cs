@@ -119,6 +119,11 @@ namespace LANBENOR.DataCenter
     public class WidthIndicatorHandle : IDisposable
     {
         /// <summary>
+        /// 宽度指标1/2 所取的固定代码
+        /// </summary>
+        public const string DefaultWinCode = "999999";
+
+        /// <summary>
         /// The four parameters are sent as iPValue. Pairs 1/2 go with the fixed-code series and
         /// pairs 3/4 with the current security's series.
         /// </summary>

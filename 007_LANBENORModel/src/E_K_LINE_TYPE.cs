@@ -95,6 +95,7 @@ namespace LANBENOR.Model
         Month = E_KLT_MONTH,
         E_K_LINE_MONTH = E_KLT_MONTH,
         E_K_LINE_TYPE_MONTH = E_KLT_MONTH,
+        E_K_LINE_TYPE_MON = E_KLT_MONTH,
         Minute1 = E_KLT_1_MIN,
         K_1MIN = E_KLT_1_MIN,
         E_K_LINE_MINUTE = E_KLT_1_MIN,

@@ -152,6 +152,7 @@ namespace LANBENOR.Model
         E_BULLBEAR_TR_IND_NET_VOL_AMT_3DAYS,
         E_BULLBEAR_TR_IND_NET_VOL_AMT_10DAYS,
         微笑之旅 = E_BULLBEAR_TR_IND_COMB3,
+        E_BULLBEAR_TR_IND_DAY = E_BULLBEAR_TR_IND_DEFAULT, // 020 spelling: the default (day) signal
     }
 
     public enum E_BULLBEAR_TR_SORT_FIELD

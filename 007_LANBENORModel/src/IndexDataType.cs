@@ -82,6 +82,15 @@ namespace LANBENOR.Model
         QuoteKLineHisData = 34,
         VOLUME = 35,
         VOLUMEMA = 36,
-        MACD = 37
+        MACD = 37,
+        // 020 ChartPanel spellings of the keys above (DataSource holds the quote or the indicator's own list, QuoteAdaptCapital the capital data,
+        // Level2TrendHighCaptial the optimal cloud parameters or multi-day data); BulletFrame and MapData are new.
+        DataSource = Quote,
+        QuoteAdaptCapital = CapitalDDZData,
+        StockStrategy = Strategy,
+        CapitalHold = StrateyCapitalHold,
+        Level2TrendHighCaptial = StockCloudParam,
+        BulletFrame = 38,
+        MapData = 39
     }
 }

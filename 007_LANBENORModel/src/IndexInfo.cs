@@ -52,6 +52,20 @@ namespace LANBENOR.Model
     [Serializable]
     public class IndexInfo : BaseIndexInfo
     {
+        // 副图指标名（ChartPanel 按它们取数据）；与 002 FormulaEngine 的同名指标同值
+        public const string k_strKDJ = "KDJ";
+        public const string kMACD = "MACD";
+        public const string k_strRZRQ = "融资融券余额";   // FormulaEngine.RZRQYE
+        public const string k_strBSZJ = "北向资金";       // FormulaEngine.BXZJ
+        public const string k_strYZDX = "游资动向";       // FormulaEngine.YZJC
+        public const string k_strZJLX = "资金流向";       // CommonConstants.INDEXNAME_CAPITAL_FLOW
+        public const string k_strMagicWave = "T-Wave";
+        public const string TDIndex = "TD";
+        public const string k_strNXZJ = "南向资金";
+        public const string k_strBSJLR = "北向净流入";
+        public const string k_SEHK_DETAIL = "沪港通个股排行";
+        public const string k_strBullBearT = "牛熊趋势";
+
         /// <summary>
         /// Backing field for ProductId. Writing it directly skips InitProductIds, so ProductIds is
         /// not updated.

@@ -360,6 +360,9 @@ namespace LANBENOR.Model
         E_SEC_ATTR_SSCQ, // 上市尝试 2019.3.22
         E_SEC_ATTR_ISRE, // 是否房地产 2019.3.22
         E_SEC_ATTR_ISVIE, // 是否维尔京群岛 2019.3.22
+        // 020 spellings: Shanghai and Shenzhen connect attributes.
+        E_SEC_ATTR_IS_SHSC = E_SEC_ATTR_SHHK,
+        E_SEC_ATTR_IS_SZSC = E_SEC_ATTR_SZHK,
     }
 
     public enum E_SEC_CHANGE_STATUS
@@ -513,6 +516,11 @@ namespace LANBENOR.Model
         Gb = 112,
         MKIndex_SubJP_Industry = 113,
         MKIndex_SubSZ_Industry = 114,
+        // 020 (ChartPanel) spellings: SH/SZ A shares are stocks, the HK index; SEHK_BP (the connect board) is new.
+        E_SEC_TYPE_SH_A = E_ST_STOCK,
+        E_SEC_TYPE_SZ_A = E_ST_STOCK,
+        E_SEC_TYPE_HK_IDX = IndexHK,
+        E_SEC_TYPE_SEHK_BP = 115,
     }
 
     public enum E_SET_FEED_LIST_TYPE

@@ -183,6 +183,15 @@ namespace LANBENOR.Utility
         /// <summary>
         /// 深拷贝列表（元素逐个深拷贝）
         /// </summary>
+        /// <summary>
+        /// 表中第一项的副本；表为空时给 null
+        /// </summary>
+        public static T Copy<T>(List<T> list) where T : class
+        {
+            var first = list?.FirstOrDefault();
+            return first == null ? null : first.ToObjectCopy();
+        }
+
         public static List<T> DeepCopyList<T>(this List<T> list) where T : class
         {
             return list?.Select(item => item == null ? null : item.ToObjectCopy()).ToList();

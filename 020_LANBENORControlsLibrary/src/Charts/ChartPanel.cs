@@ -12,7 +12,7 @@ namespace LANBENOR.ControlsLibrary.Charts
         /// <summary>
         /// K线（柱）数据在指标数据字典中的键
         /// </summary>
-        private readonly IndexDataType caq = IndexDataType.KLine;
+        private readonly IndexDataType caq = IndexDataType.StockItems;
 
         private ChartType cbt = ChartType.CN;
 
