@@ -20,11 +20,11 @@ namespace LANBENOR.Modules.Stare
         /// Set to -100 when the mouse leaves either chart or its tooltip; every handler that hides
         /// a tooltip also sets this value.
         /// </summary>
-        TopChartViewModel vmInvestment;
+        ControlsLibrary.MarketStrengthChartVm vmInvestment;
         public TopicChart()
         {
             this.InitializeComponent();
-            vmInvestment = new TopChartViewModel();
+            vmInvestment = new ControlsLibrary.MarketStrengthChartVm();
             this.DataContext = vmInvestment;
 
             RateChart.DataTooltip.Background = new System.Windows.Media.SolidColorBrush((System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString("#FF000000"));

@@ -7,16 +7,16 @@ using System.Windows;
 using System.Windows.Controls;
 using LANBENOR.DataCenter;
 using LANBENOR.DataCenter.Service;
-using LANBENOR.ControlsLibrary;
 using LANBENOR.Model;
 using LANBENOR.Model.ComponetModel;
 
-namespace LANBENOR.Modules.Stare
+namespace LANBENOR.ControlsLibrary
 {
     /// <summary>
     /// Grid strategy of one market assistant tab (Type). It asks the server for the ranking of its
     /// board set, drops the boards the filter flags hide, orders the rows by Sortcolumn
     /// (IsAscending) and tells LoadDataCompleted which stocks it shows. Realized rows get quotes.
+    /// Used by the Stare assistant tabs and, as base class, by the Discovery deduction grid.
     /// </summary>
     public class MarketAssistantSortStrategy : IQuoteGridSort<IStock>
     {
@@ -48,7 +48,7 @@ namespace LANBENOR.Modules.Stare
 
         private bool IsPlateType => Type == MarketAssistantType.UnusualPlate || Type == MarketAssistantType.AssistantPlateRotate;
 
-        public void DefaultUpdate()
+        public virtual void DefaultUpdate()
         {
             var req = new NFQuoteSortReq
             {
@@ -104,7 +104,7 @@ namespace LANBENOR.Modules.Stare
         }
 
         // Codes carry the market in front: the last six digits are the exchange code.
-        private bool IsFiltered(IStock stock)
+        protected virtual bool IsFiltered(IStock stock)
         {
             if (IsPlateType)
                 return false;

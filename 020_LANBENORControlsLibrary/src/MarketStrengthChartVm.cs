@@ -7,7 +7,6 @@ using System.Text;
 using System.Threading;
 using System.Windows;
 using System.Windows.Media;
-using LANBENOR.ControlsLibrary;
 using LANBENOR.Core;
 using LANBENOR.DataCenter;
 using LANBENOR.DataCenter.Service;
@@ -17,9 +16,9 @@ using LiveCharts;
 using LiveCharts.Configurations;
 using LiveCharts.Wpf;
 
-namespace LANBENOR.Modules.Stare
+namespace LANBENOR.ControlsLibrary
 {
-    public partial class TopChartViewModel : ViewModelBase, IDisposable
+    public partial class MarketStrengthChartVm : ViewModelBase, IDisposable
     {
         /// <summary>
         /// The UI dispatcher. Every change to bound chart properties is posted through it, because
