@@ -1,5 +1,8 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Controls;
+using LANBENOR.ChartControls;
+using LANBENOR.DataCenter;
 using LANBENOR.Model;
 
 namespace LANBENOR.ControlsLibrary.Charts
@@ -40,6 +43,40 @@ namespace LANBENOR.ControlsLibrary.Charts
         public float fLtg { get; set; }
 
         public E_K_LINE_TYPE LineType { get; set; }
+
+        /// <summary>
+        /// 本副图所示的指标
+        /// </summary>
+        public IndexInfo Index { get; set; }
+
+        /// <summary>
+        /// 用K线 items 算本副图的指标并画出：取数据(GetChartPanelSourceData) → 算指标(CalcIndexFormula) → 生成数据集(CreateChartDataSource)
+        /// </summary>
+        public void LoadIndex(List<StockItem> items)
+        {
+            chart.ClearAssistCollections();
+            if (Index == null || items == null || items.Count == 0)
+            {
+                chart.DrawEmptyChart();
+                return;
+            }
+            var data = GetChartPanelSourceData(items, Index);
+            var lines = LANBENOR.ChartControls.FormulaEngine.CalcIndexFormula(SecCode, LineType, Index, Index.Params, data, items.Count);
+            var source = ChartCollectionEngine.CreateChartDataSource(SecCode, LineType, Index, items, lines, null, E_MULTI_DAY_TIME._1Day,
+                LANBENOR.Utility.Singleton<QuoteTimeManager>.Instance.ServerTime, SecQuote);
+            var collections = new List<ChartItemCollection> { source?.MainCollection };
+            collections.AddRange(source?.AssistCollection ?? new List<ChartItemCollection>());
+            collections.AddRange(source?.SubCollection ?? new List<ChartItemCollection>());
+            collections = collections.Where(c => c != null).ToList();
+            if (collections.Count == 0)
+            {
+                chart.DrawEmptyChart();
+                return;
+            }
+            chart.SetMainCollection(collections[0], false);
+            collections.Skip(1).ToList().ForEach(c => chart.AddAssistCollection(c, false));
+            chart.ForceDraw(true);
+        }
 
         /// <summary>
         /// 显示指标参数下拉框（用于带子项的指标）

@@ -9,6 +9,7 @@ using LANBENOR.ChartControls.Drawing;
 using LANBENOR.DataCenter;
 using LANBENOR.Model;
 using LANBENOR.Model.HttpModel;
+using LANBENOR.Utility;
 
 namespace LANBENOR.ControlsLibrary.Charts
 {
@@ -60,13 +61,72 @@ namespace LANBENOR.ControlsLibrary.Charts
 
         private readonly List<string> _smallChartIndexes = new List<string>();
 
+        // 主图在第一行，各指标副图依次在其下各占一行
+        private readonly Grid _layout = new Grid();
+
+        private readonly List<ChartPanel> _panels = new List<ChartPanel>();
+
+        private E_K_LINE_TYPE _lineType;
+
         public KLineChart()
         {
+            _layout.RowDefinitions.Add(new RowDefinition { Height = new GridLength(3, GridUnitType.Star) });
+            _layout.Children.Add(price);
             var grid = new Grid();
-            grid.Children.Add(price);
+            grid.Children.Add(_layout);
             grid.Children.Add(_statusText);
             Content = grid;
         }
+
+        /// <summary>副图所示的指标：小图上打开了指标时是它们，否则是默认布局（期货 Fx，其余 Gg）的副图</summary>
+        public List<string> PaneIndexes
+        {
+            get
+            {
+                if (_smallChartIndexes.Count > 0)
+                    return _smallChartIndexes.ToList();
+                var type = ComponetConvert.GetSecType(_baseStockInfo?.sDtSecCode) == E_SEC_TYPE.E_ST_FUTURES ? "Fx" : "Gg";
+                return Singleton<DefaultIndexLayoutConfigHandler>.Instance.GetIndexLayoutInfo(type).OrderBy(x => x.Order).Select(x => x.IndexName).ToList();
+            }
+        }
+
+        /// <summary>各副图（ChartPanel），自上而下</summary>
+        public IReadOnlyList<ChartPanel> Panels => _panels;
+
+        // 按 PaneIndexes 重建副图：每个指标配置里有的指标一个 ChartPanel
+        private void BuildPanels()
+        {
+            _panels.ForEach(p => _layout.Children.Remove(p));
+            _panels.Clear();
+            while (_layout.RowDefinitions.Count > 1)
+                _layout.RowDefinitions.RemoveAt(1);
+            foreach (var name in PaneIndexes)
+            {
+                var info = Singleton<DefaultIndexConfigHandler>.Instance.GetIndexInfo(name);
+                if (string.IsNullOrEmpty(info?.IndexName))
+                    continue;
+                var panel = new ChartPanel { Index = info };
+                _layout.RowDefinitions.Add(new RowDefinition { Height = new GridLength(1, GridUnitType.Star) });
+                Grid.SetRow(panel, _layout.RowDefinitions.Count - 1);
+                _layout.Children.Add(panel);
+                _panels.Add(panel);
+                price.AddConnection(panel.chart);
+            }
+        }
+
+        // 各副图用已载入的K线算指标并画出
+        private void DrawPanels()
+        {
+            foreach (var panel in _panels)
+            {
+                panel.SetStockCode(_baseStockInfo?.sDtSecCode, _baseStockInfo);
+                panel.LineType = LoadLineType;
+                panel.LoadIndex(_mainItems);
+            }
+        }
+
+        // 未给周期（MaxValue）时按日K取
+        private E_K_LINE_TYPE LoadLineType => LineType == E_K_LINE_TYPE.MaxValue ? E_K_LINE_TYPE.E_KLT_DAY : LineType;
 
         /// <summary>主图（价格图）</summary>
         public ChartControl price { get; } = new ChartControl { IsMainChart = true };
@@ -98,11 +158,19 @@ namespace LANBENOR.ControlsLibrary.Charts
         public void SetData(E_K_LINE_TYPE lineType, SecQuote quote, bool isShowStatus = true)
         {
             var changed = lineType != LineType;
-            LineType = lineType;
+            _lineType = lineType;
             price.LineType = lineType;
-            BaseStockInfo = quote;
+            ChangeStock(quote);
             if (changed)
                 OnLineTypeChangedNotify?.Invoke(lineType);
+            Load(isShowStatus);
+        }
+
+        // 经数据加载器异步取当前证券、当前周期的K线，画主图和各副图
+        private void Load(bool isShowStatus)
+        {
+            var quote = _baseStockInfo;
+            var lineType = LoadLineType;
             _loader?.Dispose();
             _loader = quote == null ? null : ChartDataHandler.GetDataLoader(quote.sDtSecCode, lineType, Restoration, HistoryTrendDate);
             if (_loader == null)
@@ -130,6 +198,8 @@ namespace LANBENOR.ControlsLibrary.Charts
                 var collection = new StockItemCollection(new CollectionId(quote.sDtSecCode, (int)lineType, stockCode: quote.sDtSecCode), _mainItems,
                     DrawingObjectFactory.CreatePen(Brushes.Red), DrawingObjectFactory.CreatePen(Brushes.Green), Brushes.Transparent, true, style);
                 price.SetMainCollection(collection);
+                BuildPanels();
+                DrawPanels();
                 OnDataLoaderComplete?.Invoke();
             })));
         }
@@ -181,6 +251,7 @@ namespace LANBENOR.ControlsLibrary.Charts
             if (isClearCollections)
                 _mainItems = new List<StockItem>();
             price.DrawEmptyChart(isClearCollections);
+            _panels.ForEach(p => p.chart.DrawEmptyChart(isClearCollections));
         }
 
         /// <summary>记下关联个股的状态和数据类型并重画</summary>
@@ -227,9 +298,21 @@ namespace LANBENOR.ControlsLibrary.Charts
         public ChartItem GetFirstMainItem() => _mainItems.FirstOrDefault();
 
         /// <summary>
-        /// K线周期
+        /// K线周期；已有证券时换周期即重新载入
         /// </summary>
-        public E_K_LINE_TYPE LineType { get; set; }
+        public E_K_LINE_TYPE LineType
+        {
+            get { return _lineType; }
+            set
+            {
+                if (_lineType == value)
+                    return;
+                _lineType = value;
+                price.LineType = value;
+                if (_baseStockInfo != null)
+                    Load(true);
+            }
+        }
 
         /// <summary>
         /// 是否显示浮动信息窗
@@ -237,19 +320,25 @@ namespace LANBENOR.ControlsLibrary.Charts
         public bool ShowPopup { get; set; }
 
         /// <summary>
-        /// 图表所示证券的快照；设置时改订该证券的行情推送，推送到达时更新快照
+        /// 图表所示证券的快照；设置时改订该证券的行情推送（推送到达时更新快照），并按当前周期载入图表
         /// </summary>
         public SecQuote BaseStockInfo
         {
             get { return _baseStockInfo; }
             set
             {
-                DisposeQuoteUpdated();
-                _baseStockInfo = value;
-                if (value != null)
-                {
-                    QuoteCore.Subscribe(value.sDtSecCode, this, OnQuoteUpdated);
-                }
+                ChangeStock(value);
+                Load(true);
+            }
+        }
+
+        private void ChangeStock(SecQuote quote)
+        {
+            DisposeQuoteUpdated();
+            _baseStockInfo = quote;
+            if (quote != null)
+            {
+                QuoteCore.Subscribe(quote.sDtSecCode, this, OnQuoteUpdated);
             }
         }
 
@@ -310,9 +399,11 @@ namespace LANBENOR.ControlsLibrary.Charts
             price.Height = height;
         }
 
-        /// <summary>按 SmallChartIndexes（小图上打开的指标）重画</summary>
+        /// <summary>按 SmallChartIndexes（小图上打开的指标）重建副图并画出</summary>
         public void SetSmallZhanfa()
         {
+            BuildPanels();
+            DrawPanels();
             price.ForceDraw();
         }
 
