@@ -13,6 +13,11 @@ namespace LANBENOR.DataCenter
         private int serverConfSwitch;
 
         /// <summary>
+        /// 核心价值行情产品的产品代码（015 个股资金按它筛选权限变化）；未配置时为空
+        /// </summary>
+        public string ProductPermissionString { get; set; } = string.Empty;
+
+        /// <summary>
         /// 权限变化，参数为当前账号的产品权限
         /// </summary>
         public event EventHandler<List<ProductPermission>> PermissionUpdated;

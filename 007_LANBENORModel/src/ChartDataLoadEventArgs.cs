@@ -45,6 +45,11 @@ namespace LANBENOR.Model
         public bool IsCallAuction { get => isCallAuction; set => isCallAuction = value; }
 
         /// <summary>
+        /// 数据项时间（StockItem.Date）
+        /// </summary>
+        public DateTime ItemTime => stockItem?.Date ?? default(DateTime);
+
+        /// <summary>
         /// The parameterless constructor leaves every field at its default, with Quote null.
         /// CheckValid then returns false.
         /// </summary>

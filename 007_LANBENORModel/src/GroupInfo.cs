@@ -72,6 +72,13 @@ namespace LANBENOR.Model
         // Other spellings the module panels use: the order fields are the stored sort index, the
         // name and id fields the group's own.
         public int iOrder { get { return NewIndex; } set { NewIndex = value; } }
+        [SugarColumn(IsIgnore = true)]
+        public int iGroupOrder { get { return NewIndex; } set { NewIndex = value; } }
+        [SugarColumn(IsIgnore = true)]
+        public int iGroupSort { get { return NewIndex; } set { NewIndex = value; } }
+        /// <summary>015: only mixed groups are offered; every group of this version may hold any security.</summary>
+        [SugarColumn(IsIgnore = true)]
+        public int iIsMixGroup { get; set; } = 1;
         public int iGrpOrder { get { return NewIndex; } set { NewIndex = value; } }
         public int OrderId { get { return NewIndex; } set { NewIndex = value; } }
         public string sDtGrpName { get { return sGroupName; } set { sGroupName = value; } }

@@ -145,6 +145,13 @@ namespace LANBENOR.Model
             }
         }
 
+        /// <summary>
+        /// Code ranges the entry belongs to (015 bubble chart), keyed by E_UNUSUAL_CODE_RANGE: an entry of
+        /// the watchlist is one of the user's own stocks. Not sent.
+        /// </summary>
+        [SugarColumn(IsIgnore = true)]
+        public System.Collections.Generic.Dictionary<int, int> mRangeTag { get; } = new System.Collections.Generic.Dictionary<int, int> { { (int)E_UNUSUAL_CODE_RANGE.OwnStocks, 1 } };
+
         long __lUptTimeExt;
         /// <summary>
         /// 客户端和服务器同步最后修改时间

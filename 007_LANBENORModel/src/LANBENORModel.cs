@@ -521,6 +521,7 @@ namespace LANBENOR.Model
         E_SEC_TYPE_SZ_A = E_ST_STOCK,
         E_SEC_TYPE_HK_IDX = IndexHK,
         E_SEC_TYPE_SEHK_BP = 115,
+        s_SEC_TYPE_A = E_ST_STOCK, // 015 (A shares)
     }
 
     public enum E_SET_FEED_LIST_TYPE

@@ -264,6 +264,7 @@ namespace LANBENOR.Model
         SurveyLevel2 = 56,
         RealTime = 57,
         Intraday = 58,
+        PlateAndStocks = 59, // 015 (market assistant: plates and stocks tab)
     }
 
     public enum BEACON_STAT_FUNCTION

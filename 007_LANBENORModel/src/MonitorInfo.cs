@@ -135,6 +135,33 @@ namespace LANBENOR.Model
             }
         }
 
+        // The names the limit-up tooltip (015) reads; derived from the fields above, not sent.
+        public string secCode => sDtSecCode;
+
+        public string secName => sSecName;
+
+        /// <summary>iDate (yyyyMMdd) with iTime (HHmmss); null when they are no time.</summary>
+        public System.DateTime? date
+        {
+            get
+            {
+                System.DateTime time;
+                return System.DateTime.TryParseExact(iDate.ToString("00000000") + iTime.ToString("000000"), "yyyyMMddHHmmss",
+                    null, System.Globalization.DateTimeStyles.None, out time) ? time : (System.DateTime?)null;
+            }
+        }
+
+        /// <summary>The plates the record names (vBlockInfo), joined by "、".</summary>
+        public string limitReason => vBlockInfo == null ? string.Empty
+            : string.Join("、", System.Linq.Enumerable.Select(System.Linq.Enumerable.Where(System.Linq.Enumerable.SelectMany(vBlockInfo,
+                b => b.vBlockDTCode ?? new List<PlateInfo>()), p => !string.IsNullOrEmpty(p.sPlateName)), p => p.sPlateName));
+
+        /// <summary>Buy notes of the record; this version's record carries none.</summary>
+        public List<string> staticBuyList { get; set; }
+
+        /// <summary>The record's parameters (secCode): the record itself in this version.</summary>
+        public MonitorItem citiaoParam => this;
+
         /// <summary>
         /// Each field goes out under a fixed numeric tag, and ReadFrom looks fields up by that same
         /// tag, so a tag must never be reused or renumbered once data has been written with it.

@@ -339,7 +339,9 @@ namespace LANBENOR.Model
         // 创业板50
         E_UNUSUAL_CODE_RANGE_CYB50 = 13,
         // 自选股 (015 bubble chart range)
-        OwnStocks = 14
+        OwnStocks = 14,
+        // ST 股 (015 bubble chart filter)
+        STGSTStocks = 15
     }
 
     /// <summary>
@@ -1554,6 +1556,10 @@ namespace LANBENOR.Model
         TransQueueSetting = TransQueue,
         GlobalConfigType_IsFluctuateColor = 19,
         Basic = 20, // 021 name (new value)
+        // 015 (stare) names: Async and OPTION_SORT_TYPE are new, the daily chart parameter is DailyLimit.
+        Async = 21,
+        OPTION_SORT_TYPE = 22,
+        DAILY_CHART_PARAM = DailyLimit,
     }
 
     public enum HOT_SEARCH_TYPE
@@ -1567,6 +1573,7 @@ namespace LANBENOR.Model
     {
         Null = 0,
         Plate = 1,
+        VOTE = 2, // 015 (limit-up stare: vote page)
     }
    
     #region 业务数据

@@ -58,5 +58,6 @@ namespace LANBENOR.Model
         Technology = 34,
         LongShortLine = 35,
         BullBearPeriod = 36,
+        P1001 = 1001, // 015 (limit-up stare advisor product)
     }
 }

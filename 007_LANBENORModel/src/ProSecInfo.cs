@@ -203,6 +203,12 @@ namespace LANBENOR.Model
             }
         }
 
+        /// <summary>
+        /// Code ranges the entry belongs to (015 bubble chart), keyed by E_UNUSUAL_CODE_RANGE: an entry of
+        /// the watchlist is one of the user's own stocks. Not sent.
+        /// </summary>
+        public Dictionary<int, int> mRangeTag { get; } = new Dictionary<int, int> { { (int)E_UNUSUAL_CODE_RANGE.OwnStocks, 1 } };
+
         public bool isDKAlert
         {
             get

@@ -27,5 +27,9 @@ namespace LANBENOR.Model
         E_SQPCS_PLATE_GN  = 102,    
         E_SQPCS_PLATE_DY  = 103,    
         E_SQPCS_PLATE_TS  = 104,    
+        // 015 (stare) plate lists: default order, by 1-minute rise, hottest of the day.
+        SEC_QUOTE_PCSORT_DEFAULT = 105,
+        SEC_QUOTE_PCSORT_1_MIN_UP = 106,
+        SEC_QUOTE_PC_ORDER_DAILYHOTEST = 107,
     }
 }

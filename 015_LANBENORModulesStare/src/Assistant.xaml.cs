@@ -403,7 +403,7 @@ namespace LANBENOR.Modules.Stare
                     {
                         if (!group.isDel && group.vGroupSecInfo != null && group.vGroupSecInfo?.Count > 0)
                         {
-                            group.vGroupSecInfo.Where(v => v.SecType == (int)E_SECU_TYPE.STOCK).ToList().ForEach(v => ls.Add(v.SecCode));
+                            group.vGroupSecInfo.Where(v => v.StockType == E_SEC_TYPE.E_ST_STOCK).ToList().ForEach(v => ls.Add(v.sDtSecCode));
                         }
                     }
                 }

@@ -123,6 +123,18 @@ namespace LANBENOR.Modules.Stare
         public static readonly RoutedEvent DataHoverLeaveEvent = EventManager.RegisterRoutedEvent(
          "DataHoverLeave", RoutingStrategy.Bubble, typeof(GenericRoutedEventHandler<Object>), typeof(BubbleChart));
 
+        public event GenericRoutedEventHandler<Object> OnDataHover
+        {
+            add { AddHandler(DataHoverEvent, value); }
+            remove { RemoveHandler(DataHoverEvent, value); }
+        }
+
+        public event GenericRoutedEventHandler<Object> OnDataHoverLeave
+        {
+            add { AddHandler(DataHoverLeaveEvent, value); }
+            remove { RemoveHandler(DataHoverLeaveEvent, value); }
+        }
+
         public BubbleChart()
         {
             InitializeComponent();
@@ -540,7 +552,7 @@ namespace LANBENOR.Modules.Stare
             {
                 foreach (var plateAssitHolder in _assitDic.Values)
                 {
-                    if (plateAssitHolder.FindIndex(e => e.sSecCode == item.sSecCode) != -1)
+                    if (plateAssitHolder.FindIndex(e => e.SecCode == item.sSecCode) != -1)
                     {
                         ss.Stroke = ConvertConst.signalTextColor;
                         ss.StrokeThickness = 1;
@@ -1677,7 +1689,7 @@ namespace LANBENOR.Modules.Stare
                     if (item.Guid == string.Empty)
                     {
                         //Group默认值不设置为0 ，设置为String.Empty 等于空的都属于自选个股
-                        selfPro?.vProSecInfo?.Where(e => e.mRangeTag.ContainsKey((int)E_UNUSUAL_CODE_RANGE.OwnStocks))?.ToList().ForEach(p => result.Add(p.sSecCode));
+                        selfPro?.vProSecInfo?.Where(e => e.mRangeTag.ContainsKey((int)E_UNUSUAL_CODE_RANGE.OwnStocks))?.ToList().ForEach(p => result.Add(p.sDtSecCode));
                     }
                     else
                     {
@@ -1685,7 +1697,7 @@ namespace LANBENOR.Modules.Stare
                         var selfGroup = selfPro?.vGroupInfo?.Find(e => e.sGroupName == item.Guid.ToString());
                         if (selfGroup != null)
                         {
-                            selfGroup.vGroupSecInfo?.Where(p => p.mRangeTag.ContainsKey((int)E_UNUSUAL_CODE_RANGE.OwnStocks))?.ToList().ForEach(p => result.Add(p.sSecCode));
+                            selfGroup.vGroupSecInfo?.Where(p => p.mRangeTag.ContainsKey((int)E_UNUSUAL_CODE_RANGE.OwnStocks))?.ToList().ForEach(p => result.Add(p.sDtSecCode));
 
                         }
                     }

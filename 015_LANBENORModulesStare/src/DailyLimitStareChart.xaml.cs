@@ -452,7 +452,7 @@ namespace LANBENOR.Modules.Stare
         /// </summary>
         private double GetToolTipOffset(DailyLimitSingleEventArg arg, ExpandDirection direction)
         {
-            if (arg.Direction == DailyLimitDirection.Up)
+            if (arg.Direction == ExpandDirection.Up)
             {
                 return 20;
             }

@@ -2,6 +2,7 @@ using LANBENOR.ChartControls;
 using LANBENOR.ControlsLibrary;
 using LANBENOR.Core;
 using LANBENOR.DataCenter;
+using LANBENOR.DataCenter.Service;
 using LANBENOR.Model;
 using LANBENOR.Model.ComponetModel;
 using LANBENOR.Utility;
@@ -138,7 +139,7 @@ namespace LANBENOR.Modules.Stare
 			QuoteCore.GetQuoteAsync(dic.Keys.ToList(), 
 				rep =>
 				{
-					if (rep != null && rep.ErrorCode == (int)ErrorCode.ERR_OK)
+					if (rep != null && rep.ErrorCode == 0)
 					{
 						rep.Data?.vSecQuote?.ForEach(item =>
 						{
@@ -379,6 +380,26 @@ namespace LANBENOR.Modules.Stare
 			{
 				//获取涨停板情况
 				L2LimitStudy(model.SecCode, model.Date, model.LimitReason, finished);
+			});
+		}
+
+		/// <summary>
+		/// 获取涨停板情况：请求个股实时涨停数据，在界面线程上填入弹框后执行 finished；
+		/// 请求失败或无数据时弹框保持原样
+		/// </summary>
+		private void L2LimitStudy(string secCode, DateTime date, string limitReason, Action finished)
+		{
+			DataCenterContext.Get<IHttpDailyLimitReviewService>().GetRealTimeLimitData(secCode, rep =>
+			{
+				if (rep == null || rep.code != 0 || rep.data == null)
+				{
+					return;
+				}
+				Dispatcher.BeginInvoke(new Action(() =>
+				{
+					GetLD(rep);
+					finished?.Invoke();
+				}));
 			});
 		}
 

@@ -554,5 +554,47 @@ namespace LANBENOR.Modules.Stare
 
             #endregion
         }
+    
+        /// <summary>
+        /// 加入自选股（后台保存），保存成功后重新装入当前列表并回到界面线程执行 done
+        /// </summary>
+        private void AddStockList(string secCode, Action done)
+        {
+            var group = new GroupInfo { vProSecInfo = new List<ProSecInfo> { new ProSecInfo { sDtSecCode = secCode } } };
+            System.Threading.Tasks.Task.Run(() =>
+            {
+                var rsp = DataCenterContext.Get<IPortfolioService>().AddPortfolio(group);
+                if (rsp == null || rsp.ErrorCode != 0)
+                {
+                    return;
+                }
+                base.Dispatcher.BeginInvoke(new Action(() =>
+                {
+                    this.aiQuoteGridDefault.ItemSource = this.aiQuoteGridDefault.QuoteGridList.Concat(new[] { new MQuote(secCode) }).ToList();
+                    done?.Invoke();
+                }));
+            });
+        }
+
+        /// <summary>
+        /// 从自选股删除（后台保存）；保存成功后从表格移去这些行
+        /// </summary>
+        private void RemoveStock(List<MQuote> quotes)
+        {
+            var codes = quotes.Select(q => q.SecCode).ToList();
+            var group = new GroupInfo { vProSecInfo = codes.Select(c => new ProSecInfo { sDtSecCode = c }).ToList() };
+            System.Threading.Tasks.Task.Run(() =>
+            {
+                var rsp = DataCenterContext.Get<IPortfolioService>().DelPortfolio(group);
+                if (rsp == null || rsp.ErrorCode != 0)
+                {
+                    return;
+                }
+                base.Dispatcher.BeginInvoke(new Action(() =>
+                {
+                    this.aiQuoteGridDefault.ItemSource = this.aiQuoteGridDefault.QuoteGridList.Where(q => !codes.Contains(q.SecCode)).ToList();
+                }));
+            });
+        }
     }
 }

@@ -148,5 +148,14 @@ namespace LANBENOR.Modules.Stare
         {
             new MouseRightMenuHelperEx<MQuote>(ZXSKControl, false);
         }
+
+        /// <summary>
+        /// 双击后的证券成为当前证券，并通知所在页签
+        /// </summary>
+        private void UpdateStockReplay(object sender, GenericRoutedEventArgs<MQuote> e)
+        {
+            mQuote = e.Value;
+            StockChanged?.Invoke(sender, e);
+        }
     }
 }

@@ -448,24 +448,25 @@ namespace LANBENOR.Modules.Stare
 
             DataCenterContext.Get<IStatInfoService>().GetMarketRelateStock(marketRelateStockReq, p =>
             {
-                if (p.Result == ResultCode.Success)
+                if (p != null && p.ErrorCode == 0)
                 {
                     List<PlateListModel> li1 = new List<PlateListModel>();
-                    li.ForEach(q => { li1.Add(new PlateListModel { PlateName = q.PlateName }); });
+                    li.ForEach(q => { li1.Add(new PlateListModel { PlateName = q.PlateName, PlateCode = q.PlateCode }); });
 
-                    List<GetMarketRelateStockInfo> _vGetMarketRelateStockInfo = p?.Rsp?.m_MarketRelateStockRsp?.vGetMarketRelateStockInfo;
+                    // This version answers per code: each pair is a plate code with its related stocks.
+                    List<MarketRelateStockPair> _vGetMarketRelateStockInfo = p.Data?.vRelate;
 
                     if (_vGetMarketRelateStockInfo != null)
                     {
                         foreach (var item in li1)
                         {
-                            var q = _vGetMarketRelateStockInfo.Find(t => t.sPlateName == item.PlateName);
-                            if (q?.vRelateStock != null)
+                            var q = _vGetMarketRelateStockInfo.Find(t => t.sDtSecCode == item.PlateCode);
+                            if (q?.vRelate != null)
                             {
                                 item.StockS = new List<Stocks>();
-                                q.vRelateStock.ForEach(t =>
+                                q.vRelate.ForEach(t =>
                                 {
-                                    item.StockS.Add(new Stocks { StockCode = t.sSecCode, StockName = t.sSecName });
+                                    item.StockS.Add(new Stocks { StockCode = t.sDtSecCode, StockName = t.sSecName });
                                 });
                             }
                         }

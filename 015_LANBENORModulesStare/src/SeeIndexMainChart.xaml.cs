@@ -335,7 +335,7 @@ namespace LANBENOR.Modules.Stare
             collectionItems = new List<StockItem>(list);
             var id = new CollectionId(secQuote.sDtSecCode, 99, E_RESTORATION_TYPE.NotExcursion.ToString(), null, null, secQuote.sDtSecCode);
             IPen pen = DrawingObjectFactory.CreatePen(BaseIndexWrapper.SeeIndexTrendBrush, 1);
-            if (secQuote != null && secQuote.eSecStatus == (int)SecSecurityStatus.Suspended)
+            if (secQuote != null && secQuote.eSecStatus == (int)E_SEC_STATUS.E_SS_SUSPENDED)
                 pen = DrawingObjectFactory.CreatePen(BaseIndexWrapper.TrendEqualBrush, 1);
 
             var symmetric = SymmetricFactory.GetSymmetricSetting(secQuote.sDtSecCode, true, false, false);

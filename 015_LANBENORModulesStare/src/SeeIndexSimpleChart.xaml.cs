@@ -317,6 +317,17 @@ namespace LANBENOR.Modules.Stare
         /// A null list draws an empty chart. Drawing is skipped when there is no secQuote, because
         /// the collection id, pen and start value come from it.
         /// </summary>
+        /// <summary>
+        /// 数据源从本地整体重新加载：按加载器当前的行情与数据重画
+        /// </summary>
+        private void HandleFullReloadFromLocal()
+        {
+            if (loader == null)
+                return;
+            this.HandleSecQuote(loader.CurrentQuote);
+            this.HandleDataLoaded(loader.Data);
+        }
+
         private void HandleDataLoaded(List<StockItem> kItemCol)
         {
             if (_mainChart.Disposed)
@@ -374,7 +385,7 @@ namespace LANBENOR.Modules.Stare
                 // turns into an update.
                 int count = klineData.RemoveAll(t =>
                 {
-                    DateTime currentDate = DateTimeUtil.GetDateTime(t.Quote.iTime);
+                    DateTime currentDate = t.Date;
                     return currentDate.Hour == date.Hour && currentDate.Minute == date.Minute;
                 });
                 klineData.Add(quote.StockItem);
@@ -384,7 +395,7 @@ namespace LANBENOR.Modules.Stare
             {
                 klineData.RemoveAll(t =>
                 {
-                    DateTime currentDate = DateTimeUtil.GetDateTime(t.Quote.iTime);
+                    DateTime currentDate = t.Date;
                     return currentDate.Hour == date.Hour && currentDate.Minute == date.Minute;
                 });
                 klineData.Add(quote.StockItem);

@@ -284,5 +284,18 @@ namespace LANBENOR.Modules.Stare
             //重写右键菜单
             new MouseRightMenuHelperEx<MQuote>(quoteGrid);
         }
+
+        /// <summary>
+        /// 刷新后的列表成为当前列表；原选中的证券仍在列表中时保持选中
+        /// </summary>
+        private void RefreshListContent()
+        {
+            mQuotes = quoteGrid.ItemSource;
+            var current = mQuote == null ? null : quoteGrid.ItemSource?.FirstOrDefault(q => q.SecCode == mQuote.SecCode);
+            if (current != null)
+            {
+                quoteGrid.SelectedItem = current;
+            }
+        }
     }
 }

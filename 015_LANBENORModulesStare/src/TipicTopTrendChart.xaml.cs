@@ -310,14 +310,14 @@ namespace LANBENOR.Modules.Stare
                 // existed, it is replaced and the chart updates its last item. Otherwise the bar
                 // is appended. For example, a list ending at 10:01 and a quote at 10:01 removes
                 // one bar, so this becomes ReqKLine.
-                int num = currentDataList.RemoveAll(x => x.Time == e.Quote.iTime);
+                int num = currentDataList.RemoveAll(x => x.Date == e.StockItem.Date);
                 currentDataList.Add(e.StockItem);
                 e.UpdateType = (num > 0) ? KlineUpdataType.ReqKLine : KlineUpdataType.Includeds;
             }
             else if (e.UpdateType == KlineUpdataType.ReqKLine)
             {
                 // This matches on the bar's own time, not the quote time.
-                currentDataList.RemoveAll(x => x.Time == e.StockItem.Time);
+                currentDataList.RemoveAll(x => x.Date == e.StockItem.Date);
                 currentDataList.Add(e.StockItem);
             }
 

@@ -193,7 +193,7 @@ namespace LANBENOR.Modules.Stare
             int sortType = sortedColumn != null && sortedColumn.SortDirection == ListSortDirection.Ascending ? 2 : 1;
 
             PlateQuoteReq req = new PlateQuoteReq();
-            req.ePlateQuoteReqType = (int)E_QUERY_TYPE.PLATE_FIXPART;
+            req.ePlateQuoteReqType = (int)E_PLATE_QUOTE_REQ_TYPE.E_PQT_PLATE;
             req.ePlateQuoteSortType = sortType;
             req.eMarketType = (int)secQuote.MarketNo;
             req.iStartxh = currentIndex;
@@ -206,7 +206,7 @@ namespace LANBENOR.Modules.Stare
                 {
                     // Converted on the callback thread; only the binding is queued to the UI
                     // thread.
-                    List<MQuote> sourceMQuoteList = result.Data.vMStockInfo.ToMQuotes();
+                    List<MQuote> sourceMQuoteList = (result.Data.vPlateQuoteDesc ?? new List<PlateQuoteDesc>()).Select(p => new MQuote(p.sDtSecCode) { StockName = p.sSecName }).ToList();
                     Dispatcher.BeginInvoke(new Action(() =>
                     {
                         //数据绑定
@@ -273,12 +273,12 @@ namespace LANBENOR.Modules.Stare
             if (response.Data != null && response.ErrorCode == 0)
             {
                 List<string> list = new List<string>();
-                StockPlateDetail stockPlateDetail = JsonHelper.DeSerialize<StockPlateDetail>(response.Data.vPlateDetail);
+                StockPlateDetail stockPlateDetail = response.Data.vPlateDetail?.FirstOrDefault();
                 // Missing or undeserializable detail yields an empty code list.
                 if (stockPlateDetail != null && stockPlateDetail.vPlateData != null)
                 {
                     if (stockPlateDetail.vPlateData != null)
-                        stockPlateDetail.vPlateData.ForEach(m => list.Add(m.sStockCode));
+                        stockPlateDetail.vPlateData.ForEach(m => list.Add(m.sDtCode));
                 }
                 Dispatcher.BeginInvoke(new Action(() =>
                 {

@@ -346,7 +346,7 @@ namespace LANBENOR.Modules.Stare
                 (result) =>
                 {
                     List<ComponetModel.MQuote> mQuotes = new List<ComponetModel.MQuote>();
-                    result.tData.vPlatequoteListDesc?.ForEach((e) =>
+                    result.Data?.vPlateQuoteDesc?.ForEach((e) =>
                     {
                         var quote = new ComponetModel.MQuote();
                         quote.SecCode = e.sDtSecCode;

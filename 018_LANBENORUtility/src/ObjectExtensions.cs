@@ -70,6 +70,14 @@ namespace LANBENOR.Utility
         }
 
         /// <summary>
+        /// 集合为 null 或没有元素
+        /// </summary>
+        public static bool IsNullOrEmpty<T>(this IEnumerable<T> list)
+        {
+            return !IsNotNullAndEmpty(list);
+        }
+
+        /// <summary>
         /// 空内容时返回占位文本
         /// </summary>
         public static string GetSafeContent(this string value, string defaultValue = "--")

@@ -13,6 +13,9 @@ namespace LANBENOR.ControlsLibrary
         /// <summary>表格当前的行情行</summary>
         public List<MQuote> QuoteGridList => ItemSource ?? new List<MQuote>();
 
+        /// <summary>表格中的每只证券及其所在列表（当前行情行）</summary>
+        public List<QuoteSourceItem> QuoteSource => QuoteGridList.Select(q => new QuoteSourceItem(q.SecCode, QuoteGridList)).ToList();
+
         /// <summary>按服务端排序结果重排表格：已有的行沿用并刷新数据，新代码补新行</summary>
         public void UpdateListBySort(List<NFQuoteSortDesc> sortDescs)
         {

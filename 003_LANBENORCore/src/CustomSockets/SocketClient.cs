@@ -68,6 +68,7 @@ namespace LANBENOR.Core.CustomSockets
         // The quote socket (second data link) has connected; new value.
         SocketSecondDataConnected = 5,
         CONNECT_STATUS_REGISTERED = Connected,
+        Auto_Connect = Reconnected, // 015: connected again by the automatic reconnect
         Opened = Connected, // 021 spelling
     }
 

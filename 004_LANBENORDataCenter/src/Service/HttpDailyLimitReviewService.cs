@@ -45,6 +45,11 @@ namespace LANBENOR.DataCenter.Service
             return PostText(HttpServantNameConst.DAILY_LIMIT_REVIEW_TREND, "stockCode=" + stockCode);
         }
 
+        public void GetRealTimeLimitData(string stockCode, Action<HttpResponseSingleData<RealTimeLimitData>> callBack = null)
+        {
+            BeginPost(BaseUrl, HttpServantNameConst.GETREALTIMELIMITDATA, "stockCode=" + stockCode, callBack, FormContentType);
+        }
+
         public void PostInformationMineKline(BaseRequestModel<string> stockCode, string startDate, string endDate, Action<BaseRequestModel<string>> callBack = null)
         {
             Task.Run(() =>

@@ -1,3 +1,4 @@
+using LANBENOR.Core;
 using LANBENOR.Model;
 using System;
 
@@ -23,6 +24,11 @@ namespace LANBENOR.DataCenter.Service
         /// 查询股票当天分时行情信息
         /// </summary>
         string PostDailyLimitReviewTrend(string stockCode);
+
+        /// <summary>
+        /// 个股实时涨停情况（涨停原因、封板时间、相关股）
+        /// </summary>
+        void GetRealTimeLimitData(string stockCode, Action<HttpResponseSingleData<RealTimeLimitData>> callBack = null);
 
         /// <summary>
         /// 查询股票指定时段K线行情信息

@@ -15,5 +15,6 @@ namespace LANBENOR.Model.ComponetModel
         Smart = 6,
         EditStock = 7,
         SubOrderNewStock = 8,
+        ZT = 9, // 015 (limit-up transaction detail)
     }
 }

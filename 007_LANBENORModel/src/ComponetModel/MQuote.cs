@@ -749,6 +749,16 @@ namespace LANBENOR.Model.ComponetModel
             this.SecCode = secCode;
         }
 
+        /// <summary>
+        /// 由排序行情建一条行情
+        /// </summary>
+        public static MQuote Bulid(NFQuoteSortDesc desc)
+        {
+            var quote = new MQuote(desc.sSecCode);
+            quote.SetData(desc);
+            return quote;
+        }
+
         public ActionType ActionType
         {
             get { return this.action; }

@@ -12,6 +12,11 @@ namespace LANBENOR.Model.HttpModel
         public string beginTime { get; set; }
         public string endTime { get; set; }
         public int? days { get; set; }
+
+        // The names the stare panels (015) filter permission updates by: all are the product id here.
+        public string ProductCode => productId;
+        public string Tag => productId;
+        public string DefaultType => productId;
         /// <summary>
         /// Compares every field, so two records for one product with different times are not equal.
         /// </summary>
