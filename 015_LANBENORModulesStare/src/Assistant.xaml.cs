@@ -57,7 +57,7 @@ namespace LANBENOR.Modules.Stare
         /// </summary>
         protected List<AIQuoteStrategyGrid> StrategyGrids = new List<AIQuoteStrategyGrid>();
 
-        public Assistant()
+        public Assistant() : this(ModuleIdEnum.Stare_Assistant, null)
         {
         }
 

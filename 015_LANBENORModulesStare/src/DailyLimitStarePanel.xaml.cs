@@ -24,7 +24,7 @@ namespace LANBENOR.Modules.Stare
         /// InitializeComponent is not called here, so named elements stay null; only the
         /// two-argument constructor builds a working panel.
         /// </summary>
-        public DailyLimitStarePanel() { }
+        public DailyLimitStarePanel() : this(ModuleIdEnum.Stare_DailyLimitStarePanel, null) { }
 
         private TabItemState _tabItemState;
         private DailyLimitStareChartToolTipModel limitStareChart;

@@ -40,7 +40,7 @@ namespace LANBENOR.Modules.Stare
         /// </summary>
         private List<int> ReqField = new List<int> { 0, 2 };
 
-        public HuShen()
+        public HuShen() : this(ModuleIdEnum.Stare_HuShen, null)
         {
         }
 

@@ -19,7 +19,7 @@ namespace LANBENOR.Modules.Stare
     public partial class PlateCapital : AIModuleBase, ITabItemStockNotification
     {
         #region constructors
-        public PlateCapital()
+        public PlateCapital() : this(ModuleIdEnum.Stare_PlateCapital, null)
         {
 
         }

@@ -17,7 +17,7 @@ namespace LANBENOR.Modules.Stare
     public partial class PlateHot : AIModuleBase, ITabItemStockNotification
     {       
         public event GenericRoutedEventHandler<MQuote> StockChanged;
-        public PlateHot()
+        public PlateHot() : this(ModuleIdEnum.Stare_PlateHot, null)
         {
         }
 

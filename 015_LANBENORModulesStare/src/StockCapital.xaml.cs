@@ -24,7 +24,7 @@ namespace LANBENOR.Modules.Stare
         /// This is passed as vReqField on refresh requests only.
         /// </summary>
         private readonly List<int> weightList = new List<int>() { 0, 2 };
-        public StockCapital()
+        public StockCapital() : this(ModuleIdEnum.Stare_StockCapital, null)
         {
 
         }

@@ -14,7 +14,7 @@ namespace LANBENOR.Modules.Stare
     {
         public event GenericRoutedEventHandler<MQuote> StockChanged;
 
-        public TopicInvestment()
+        public TopicInvestment() : this(ModuleIdEnum.Stare_TopicInvestment, null)
         {
         }
 
