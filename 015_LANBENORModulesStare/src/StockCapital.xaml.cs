@@ -24,7 +24,7 @@ namespace LANBENOR.Modules.Stare
         /// This is passed as vReqField on refresh requests only.
         /// </summary>
         private readonly List<int> weightList = new List<int>() { 0, 2 };
-        public StockCapital()
+        public StockCapital() : this(ModuleIdEnum.Stare_StockCapital, null)
         {
 
         }
@@ -283,6 +283,19 @@ namespace LANBENOR.Modules.Stare
         {
             //重写右键菜单
             new MouseRightMenuHelperEx<MQuote>(quoteGrid);
+        }
+
+        /// <summary>
+        /// 刷新后的列表成为当前列表；原选中的证券仍在列表中时保持选中
+        /// </summary>
+        private void RefreshListContent()
+        {
+            mQuotes = quoteGrid.ItemSource;
+            var current = mQuote == null ? null : quoteGrid.ItemSource?.FirstOrDefault(q => q.SecCode == mQuote.SecCode);
+            if (current != null)
+            {
+                quoteGrid.SelectedItem = current;
+            }
         }
     }
 }
