@@ -785,7 +785,7 @@ namespace LANBENOR.DataCenter
         {
             var parameter = new TUserParam
             {
-                ModuleId = ModuleIdEnum.TransactionDetail,
+                ModuleId = ModuleIdEnum.PriceTickDetail,
                 ParamName = SETTING_TRANSACTIONDETAIL,
                 ParamValue = setting,
                 SettingType = 8
@@ -1060,9 +1060,9 @@ namespace LANBENOR.DataCenter
                 this.LANBENOR_UserParams = new List<TUserParam>();
             }
 
-            // The match depends on TUserParam.Equals; a record is updated only when Equals finds
-            // it, otherwise a new one is inserted.
-            var query = this.GetLANBENORUserParams().FirstOrDefault(p => p.Equals(param));
+            // The record is found by its key (module, line type, setting type, name); a new value
+            // updates it, and only a key not yet stored is inserted.
+            var query = this.GetLANBENORUserParams().FirstOrDefault(p => p.ModuleId == param.ModuleId && p.LineType == param.LineType && p.SettingType == param.SettingType && p.ParamName == param.ParamName);
             if (query == null)
             {
                 this.GetLANBENORUserParams().Add(param);
@@ -1074,14 +1074,14 @@ namespace LANBENOR.DataCenter
                         new SettingArgs(param.ModuleId, param.LineType, (GlobalConfigTypeEnum)param.SettingType, param));
                 }
 
-                // The return value is what the data service reports for the insert; callers treat
+                // The new row's identity is kept, so a later change updates this row; callers treat
                 // a value above 0 as success.
-                return DataCenterContext.Get<IAppUserLocalDataService>().InsertTable<TUserParam>(param);
+                param.ID = DataCenterContext.Get<IAppUserLocalDataService>().InsertIdentityItem<TUserParam>(param);
+                return param.ID;
             }
             else
             {
-                // The record found was matched with Equals against the same param, so this inner
-                // check depends on how Equals and SetValue are defined on TUserParam.
+                // Equals compares the value and remark too, so an unchanged record is not written.
                 if (!query.Equals(param))
                 {
                     query.SetValue(param);

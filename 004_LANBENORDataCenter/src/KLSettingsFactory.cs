@@ -196,13 +196,13 @@ KLPropertyEnum propertyName,
             this.Update_KLPropertiesCache(false);
             // Deletions run before inserts and updates, so a row removed and re-added in the same
             // edit does not lose the new row.
-            var deleteList = this.kLPropertiesCache.Where(p => p.ActionStatus == ActionStatus.DELETE).Cast<KLPropertyBaseModel>().ToList();
+            var deleteList = this.kLPropertiesCache.Where(p => p.Status == KLPropertyStatusEnum.Deleted).Cast<KLPropertyBaseModel>().ToList();
             //  先删除
             if (deleteList.IsNotNullAndEmpty())
             {
                 DataCenterContext.Get<IGlobalUserLocalDataService>(null).DeleteTable(deleteList);
             }
-            var addList = this.kLPropertiesCache.Where(p => p.ActionStatus == ActionStatus.ADD).Cast<KLPropertyBaseModel>().ToList();
+            var addList = this.kLPropertiesCache.Where(p => p.Status == KLPropertyStatusEnum.Added).Cast<KLPropertyBaseModel>().ToList();
             if (addList.IsNotNullAndEmpty())
             {
                 foreach (KLPropertyBaseModel item in addList)
@@ -213,7 +213,7 @@ KLPropertyEnum propertyName,
                     item.ID = id;
                 }
             }
-            var updateList = this.kLPropertiesCache.Where(p => p.ActionStatus == ActionStatus.UPDATE).Cast<KLPropertyBaseModel>().ToList();
+            var updateList = this.kLPropertiesCache.Where(p => p.Status == KLPropertyStatusEnum.Updated).Cast<KLPropertyBaseModel>().ToList();
             if (updateList.IsNotNullAndEmpty())
             {
                 DataCenterContext.Get<IGlobalUserLocalDataService>(null).UpdateTable(updateList);
@@ -225,8 +225,8 @@ KLPropertyEnum propertyName,
                 // changed, passing the status so a reset can be told apart from a normal save.
                 kv.Value.NotifyUpdate(actionStatus);
             }
-            // Rebuilds the cache and marks every property UPDATE, so after a save the next
-            // StoreData writes all of them as updates rather than inserting them again.
+            // Rebuilds the cache and marks every property as stored, so the next StoreData
+            // writes only what changes after this save rather than inserting it again.
             this.Update_KLPropertiesCache(true);
             if (storedCallback != null)
             {
@@ -347,7 +347,7 @@ KLPropertyEnum propertyName,
             this.kLPropertiesCache = new List<IKLPropertyModel>(list);
             if (syncGlobal)            //  同步更新全局KL属性
             {
-                this.kLPropertiesCache.ForEach(p => p.ActionStatus = ActionStatus.UPDATE);
+                this.kLPropertiesCache.ForEach(p => p.Status = KLPropertyStatusEnum.Default);
             }
         }
 

@@ -96,12 +96,11 @@ namespace LANBENOR.DataCenter
             var market = ComponetConvert.GetMarketType(stockCode);
             switch (market)
             {
-                case E_MARKET_TYPE.E_MARKET_HK:
-                case E_MARKET_TYPE.E_MARKET_HKF:
-                case E_MARKET_TYPE.E_MARKET_US:
-                case E_MARKET_TYPE.E_MARKET_US_PINK:
-                case E_MARKET_TYPE.E_MARKET_US_BB:
-                case E_MARKET_TYPE.E_MARKET_US_NQMP:
+                case E_MARKET_TYPE.E_MT_HK:
+                case E_MARKET_TYPE.E_MT_NASDAQ:
+                case E_MARKET_TYPE.E_MT_NYSE:
+                case E_MARKET_TYPE.E_MT_AMEX:
+                case E_MARKET_TYPE.E_MT_USI:
                     return true;
             }
             return false;

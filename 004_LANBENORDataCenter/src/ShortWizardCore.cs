@@ -33,11 +33,11 @@ namespace LANBENOR.DataCenter
         }
 
         /// <summary>
-        /// Every monitor type, all checked.
+        /// Every monitor type of this version (1-39; the stare module's own kinds are not pushed here), all checked.
         /// </summary>
         public List<ShortWizardItemType> GetDefaultSettingItems(QuoteLevel level)
         {
-            return Enum.GetValues(typeof(E_MONITOR_TYPE)).Cast<E_MONITOR_TYPE>().Select(NewItem).ToList();
+            return Enum.GetValues(typeof(E_MONITOR_TYPE)).Cast<E_MONITOR_TYPE>().Where(t => t <= E_MONITOR_TYPE.E_MONITOR_NUCLEAR_BUTTON).Select(NewItem).ToList();
         }
 
         /// <summary>

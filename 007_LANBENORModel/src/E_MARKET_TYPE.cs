@@ -57,16 +57,9 @@ namespace LANBENOR.Model
         MARKET_SZSE = E_MT_SZ,
         MARKET_NONE = E_MT_NO,
         COMMON = E_MT_NO,
-        E_MARKET_HK = E_MT_HK,
         E_SH = E_MT_SH,
         E_MARKET_TYPE_HU = E_MT_SH,
         E_MARKET_TYPE_SHEN = E_MT_SZ,
-        // Markets this enum had no member for (outside the two-digit codes).
-        E_MARKET_HKF = 100,
-        E_MARKET_US = 101,
-        E_MARKET_US_PINK = 102,
-        E_MARKET_US_BB = 103,
-        E_MARKET_US_NQMP = 104,
         // Every market (multi-stock call-auction setting); new value.
         all = 105,
         // 021 (stock page) spellings.

@@ -242,16 +242,7 @@ namespace LANBENOR.Model
         [EnumRemark("核按钮")]
         E_MONITOR_NUCLEAR_BUTTON = 39,
 
-        // Another version's names: the four limit events (pushed as 11-14) under their short names,
-        // and the stare module's monitor kinds, which have values of their own.
-        E_MONITOR_TYPE_MARKET_DOWNLIMIT = E_MONITOR_SEAL_DOWNLIMIT,
-        E_MONITOR_TYPE_MARKET_UNLOCK_DOWNLIMIT = E_MONITOR_OPEN_DOWNLIMIT,
-        E_MONITOR_TYPE_MARKET_UNLOCK_UPLIMIT = E_MONITOR_OPEN_UPLIMIT,
-        E_MONITOR_TYPE_MARKET_UPLIMIT = E_MONITOR_SEAL_UPLIMIT,
-        FSS = E_MONITOR_SEAL_DOWNLIMIT,
-        HFS = E_MONITOR_OPEN_UPLIMIT,
-        HSS = E_MONITOR_SEAL_UPLIMIT,
-        SSS = E_MONITOR_OPEN_DOWNLIMIT,
+        // Another version's monitor kinds (the stare module's), with values of their own.
         BIG_BUY_IN = 1001,
         BIG_BUY_OUT = 1002,
         BIG_ORDER_BUY = 1003,

@@ -165,9 +165,6 @@ namespace LANBENOR.Model
         ResetCallback = 2,
         NORMAL = None,
         RESET = ResetCallback,
-        ADD = 3,
-        UPDATE = 4,
-        DELETE = 5,
         User = 6,
         // 021 (stock page) name (new value).
         success = 7,

@@ -166,39 +166,14 @@ namespace LANBENOR.Model
         /// 广告位
         /// </summary>
         Advertisement = 130000,
-        TransactionDetail = PriceTickDetail,
         /// <summary>
         /// Settings shared by all modules
         /// </summary>
         All = -2,
         kLine = 3,
         Other = 140000,
-        // Receivers the module panels name: tips go to the main window, a stock opens in the
-        // single-stock page, charts of several stocks in the multi-stock module.
-        COMPONENT = MainWindow,
-        PopupBox = MainWindow,
-        QUOTE = IndividualShare,
-        DetailChart = IndividualShare,
-        ModuleStockDeatilPanel = IndividualShare,
-        BasicDataModule = IndividualShare,
-        DetailCVS = IndividualShare,
-        StockDetail = IndividualShare,
-        QuotationCenterModule = MarketCenter,
-        QuoteGrid = IndividualShare,
-        CreateSnapshotGroup = IndividualShare,
-        MultiChart = MultiStock,
         // Other spellings.
         _Unknown = Default,
-        WorkBench = Home,
-        MyCollectionStockGrid = SelfSelectedStock,
-        StockNote = StockNotes,
-        StrategyRemind = StockAlert,
-        TradingHomePage = Trade,
-        TradingCenterPage = Trade_StockTrade,
-        FormulaManage = Tool_Formula,
-        QuickKeyHelper = ShortWizard,
-        MultiStockPage = MultiStock,
-        LevelTwoStockPage = IndividualShare,
         // New members.
         MyCollectionMGrid = 150001,
         QuatationSignal = 150002,
@@ -213,31 +188,7 @@ namespace LANBENOR.Model
         MarketCenter = 150011,
         Stocks = 150012,
         ConditionStockWindow = 150013,
-        // The quant market's detail page under the name the strategy list sends to.
-        STRATEGY_LIST = Quant_Deatil,
-        // 021 (stock page) spellings.
-        Quotation = IndividualShare,
-        Quote = IndividualShare,
-        TrendIndex = IndividualShare,
-        IndexModule = IndividualShare,
-        // 015 (stare) spellings: charts of a stock or plate open in the single-stock page.
-        LANBENOR_MODULE_ASSISTANT = Stare_Assistant,
-        KLineModule = IndividualShare,
-        SimpleTechChart = IndividualShare,
-        LastMinute = IndividualShare,
-        PLATE_QUOTE = IndividualShare,
-        KDaily = IndividualShare,
-        CHART_STOCK_DETAILS = IndividualShare,
-        ThePrivate = IndividualShare,
-        QuoteModuleId = IndividualShare,
-        StockChart = IndividualShare,
-        Mid_JiaoYijie = IndividualShare,
-        STARE = Stare,
-        StockMultiSelStock = MultiStock,
-        // 021 (stock page) names; STOCKHOUSE, Basket, Intelligent and TradePlateInfoPlugin are new.
-        Null = Default,
-        SelfStock = SelfSelectedStock,
-        Stock = IndividualShare,
+        // 021 (stock page) names, new.
         STOCKHOUSE = 150014,
         Basket = 150015,
         Intelligent = 150016,

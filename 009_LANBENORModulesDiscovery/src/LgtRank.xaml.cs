@@ -117,7 +117,7 @@ namespace LANBENOR.Modules.Discovery
             // handle.
             mMsgContent.ListDataGuid = pushID = Guid.NewGuid().ToString();
             mMsgContent.ListDataHandle = ListDataHandleType.Add;
-            CrosslinkManager.Instance.Send(ModuleIdEnum.Quote, mMsgContent, true);
+            CrosslinkManager.Instance.Send(ModuleIdEnum.IndividualShare, mMsgContent, true);
 
             Application.Current.Dispatcher?.BeginInvoke(new Action(() =>
             {

@@ -82,7 +82,7 @@ namespace LANBENOR.Modules.MultiStock
             // Double-click only opens a quote when the chart is shown and SetValue has stored both
             // the stock and its list.
             if (kLineChart.Visibility == Visibility.Visible && _stockInfo != null && this._quotes != null)
-                CrosslinkManager.Instance.Send(ModuleIdEnum.QUOTE, new MMsgContent(_stockInfo, SenderType.DOUBLECLICK, this._quotes));
+                CrosslinkManager.Instance.Send(ModuleIdEnum.IndividualShare, new MMsgContent(_stockInfo, SenderType.DOUBLECLICK, this._quotes));
         }
 
         /// <summary>
@@ -179,7 +179,7 @@ namespace LANBENOR.Modules.MultiStock
                         ShowType = ShowTypeEnum.NORMALWINDOW,
                         TipType = TipTypeEnum.NONETYPE
                     };
-                    CrosslinkManager.Instance.Send(ModuleIdEnum.COMPONENT, yesorno);
+                    CrosslinkManager.Instance.Send(ModuleIdEnum.MainWindow, yesorno);
                     return;
                 }
                 DataCenterContext.Get<IPortfolioService>().AddPortfolio(Info);
@@ -228,7 +228,7 @@ namespace LANBENOR.Modules.MultiStock
                         ShowType = ShowTypeEnum.NORMALWINDOW,
                         TipType = TipTypeEnum.NONETYPE
                     };
-                    CrosslinkManager.Instance.Send(ModuleIdEnum.COMPONENT, yesorno);
+                    CrosslinkManager.Instance.Send(ModuleIdEnum.MainWindow, yesorno);
                     return;
                 }
                 var Info = new GroupInfo(groupid);

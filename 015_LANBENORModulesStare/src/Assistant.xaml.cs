@@ -653,7 +653,7 @@ namespace LANBENOR.Modules.Stare
 
             // Saved sorts for this module are applied to matching grids and strategies. A saved
             // sort set by the user replaces the Sortcolumn and IsAscending values assigned above.
-            var list = Singleton<DataGridSortingHandler>.Instance.GetSorting()?.Where(x => x.ModuleId == ModuleIdEnum.LANBENOR_MODULE_ASSISTANT)?.ToList();
+            var list = Singleton<DataGridSortingHandler>.Instance.GetSorting()?.Where(x => x.ModuleId == ModuleIdEnum.Stare_Assistant)?.ToList();
             list?.ForEach(InitSortStrategy);
         }
 
@@ -717,7 +717,7 @@ namespace LANBENOR.Modules.Stare
             // which is the current tab header.
             MMsgContent content = new MMsgContent(e.QuoteSnapshot, SenderType.REALTIME_QUOTE, e.StockList, null);
             content.Tag = this.AssignListName;
-            Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.PLATE_QUOTE, content, true, null, null);
+            Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.IndividualShare, content, true, null, null);
         }
 
         private void GridAttention_QuoteGridSelected(object sender, QuoteEventArgs e)
@@ -1359,7 +1359,7 @@ namespace LANBENOR.Modules.Stare
             {
                 // The sort is saved per grid name under this module's id. LoadData reads these
                 // rows back on the next start.
-                Singleton<DataGridSortingHandler>.Instance.InsertOrUpdate(new TDataGridParam(ModuleIdEnum.LANBENOR_MODULE_ASSISTANT, string.Format("MarketAssistant_{0}_{1}", "ListViewSortingParameters", dataGrid.Name))
+                Singleton<DataGridSortingHandler>.Instance.InsertOrUpdate(new TDataGridParam(ModuleIdEnum.Stare_Assistant, string.Format("MarketAssistant_{0}_{1}", "ListViewSortingParameters", dataGrid.Name))
                 {
                     IsAscending = e.IsAscending,
                     SortMemberPath = e.SortMemberPath

@@ -1189,7 +1189,7 @@ namespace LANBENOR.Modules.Stare
                 {
                     // Double-click opens the stock in the KDaily module whether or not a stock is
                     // locked.
-                    Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.KDaily, new MMsgContent(new MQuote(unusual.sSecCode)));
+                    Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.IndividualShare, new MMsgContent(new MQuote(unusual.sSecCode)));
                 }
             }
         }

@@ -30,10 +30,10 @@ namespace LANBENOR.Modules.Stare
 
             List<int> typeids = new List<int>
             {
-                (int)E_MONITOR_TYPE.HSS,
-                (int)E_MONITOR_TYPE.HFS,
-                (int)E_MONITOR_TYPE.FSS,
-                (int)E_MONITOR_TYPE.SSS
+                (int)E_MONITOR_TYPE.E_MONITOR_SEAL_UPLIMIT,
+                (int)E_MONITOR_TYPE.E_MONITOR_OPEN_UPLIMIT,
+                (int)E_MONITOR_TYPE.E_MONITOR_SEAL_DOWNLIMIT,
+                (int)E_MONITOR_TYPE.E_MONITOR_OPEN_DOWNLIMIT
             };
 
             // Subscribes to the four limit event types for sh000001.
@@ -460,44 +460,44 @@ namespace LANBENOR.Modules.Stare
             {
                 if (direction == ExpandDirection.Right)
                 {
-                    if (arg.Data.TryGetValue(E_MONITOR_TYPE.HSS, out List<MonitorItem> hssItems) && !hssItems.IsNull())
+                    if (arg.Data.TryGetValue(E_MONITOR_TYPE.E_MONITOR_SEAL_UPLIMIT, out List<MonitorItem> hssItems) && !hssItems.IsNull())
                     {
                         return (-Math.Min(hssItems.Count, 5) * 20) - 5;
                     }
 
-                    if (arg.Data.TryGetValue(E_MONITOR_TYPE.HFS, out List<MonitorItem> hfsItems) && !hfsItems.IsNull())
+                    if (arg.Data.TryGetValue(E_MONITOR_TYPE.E_MONITOR_OPEN_UPLIMIT, out List<MonitorItem> hfsItems) && !hfsItems.IsNull())
                     {
                         return (-Math.Min(hfsItems.Count, 5) * 20) - 5;
                     }
 
-                    if (arg.Data.TryGetValue(E_MONITOR_TYPE.FSS, out List<MonitorItem> fssItems) && !fssItems.IsNull())
+                    if (arg.Data.TryGetValue(E_MONITOR_TYPE.E_MONITOR_SEAL_DOWNLIMIT, out List<MonitorItem> fssItems) && !fssItems.IsNull())
                     {
                         return (-Math.Min(fssItems.Count, 5) * 20) - 5;
                     }
 
-                    if (arg.Data.TryGetValue(E_MONITOR_TYPE.SSS, out List<MonitorItem> sssItems) && !sssItems.IsNull())
+                    if (arg.Data.TryGetValue(E_MONITOR_TYPE.E_MONITOR_OPEN_DOWNLIMIT, out List<MonitorItem> sssItems) && !sssItems.IsNull())
                     {
                         return (-Math.Min(sssItems.Count, 5) * 20) - 5;
                     }
                 }
                 else
                 {
-                    if (arg.Data.TryGetValue(E_MONITOR_TYPE.SSS, out List<MonitorItem> sssItems) && !sssItems.IsNull())
+                    if (arg.Data.TryGetValue(E_MONITOR_TYPE.E_MONITOR_OPEN_DOWNLIMIT, out List<MonitorItem> sssItems) && !sssItems.IsNull())
                     {
                         return (-Math.Min(sssItems.Count, 5) * 20) - 5;
                     }
 
-                    if (arg.Data.TryGetValue(E_MONITOR_TYPE.FSS, out List<MonitorItem> fssItems) && !fssItems.IsNull())
+                    if (arg.Data.TryGetValue(E_MONITOR_TYPE.E_MONITOR_SEAL_DOWNLIMIT, out List<MonitorItem> fssItems) && !fssItems.IsNull())
                     {
                         return (-Math.Min(fssItems.Count, 5) * 20) - 5;
                     }
 
-                    if (arg.Data.TryGetValue(E_MONITOR_TYPE.HFS, out List<MonitorItem> hfsItems) && !hfsItems.IsNull())
+                    if (arg.Data.TryGetValue(E_MONITOR_TYPE.E_MONITOR_OPEN_UPLIMIT, out List<MonitorItem> hfsItems) && !hfsItems.IsNull())
                     {
                         return (-Math.Min(hfsItems.Count, 5) * 20) - 5;
                     }
 
-                    if (arg.Data.TryGetValue(E_MONITOR_TYPE.HSS, out List<MonitorItem> hssItems) && !hssItems.IsNull())
+                    if (arg.Data.TryGetValue(E_MONITOR_TYPE.E_MONITOR_SEAL_UPLIMIT, out List<MonitorItem> hssItems) && !hssItems.IsNull())
                     {
                         return (-Math.Min(hssItems.Count, 5) * 20) - 5;
                     }

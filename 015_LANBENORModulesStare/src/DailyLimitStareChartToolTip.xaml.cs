@@ -106,19 +106,19 @@ namespace LANBENOR.Modules.Stare
 			List<MonitorItem> temp;
 			// A type missing from arg.Data leaves its list empty, so that section's list is
 			// cleared.
-			if (arg.Data.TryGetValue(E_MONITOR_TYPE.E_MONITOR_TYPE_MARKET_UPLIMIT, out temp))
+			if (arg.Data.TryGetValue(E_MONITOR_TYPE.E_MONITOR_SEAL_UPLIMIT, out temp))
 			{
 				u1 = GetItems(temp, true);
 			}
-			if (arg.Data.TryGetValue(E_MONITOR_TYPE.E_MONITOR_TYPE_MARKET_UNLOCK_UPLIMIT, out temp))
+			if (arg.Data.TryGetValue(E_MONITOR_TYPE.E_MONITOR_OPEN_UPLIMIT, out temp))
 			{
 				b1 = GetItems(temp);
 			}
-			if (arg.Data.TryGetValue(E_MONITOR_TYPE.E_MONITOR_TYPE_MARKET_UNLOCK_DOWNLIMIT, out temp))
+			if (arg.Data.TryGetValue(E_MONITOR_TYPE.E_MONITOR_OPEN_DOWNLIMIT, out temp))
 			{
 				b2 = GetItems(temp);
 			}
-			if (arg.Data.TryGetValue(E_MONITOR_TYPE.E_MONITOR_TYPE_MARKET_DOWNLIMIT, out temp))
+			if (arg.Data.TryGetValue(E_MONITOR_TYPE.E_MONITOR_SEAL_DOWNLIMIT, out temp))
 			{
 				u2 = GetItems(temp);
 			}
@@ -171,19 +171,19 @@ namespace LANBENOR.Modules.Stare
 			// placement below is still set.
 			switch (item.eMonitorType)
 			{
-				case (int)E_MONITOR_TYPE.E_MONITOR_TYPE_MARKET_UPLIMIT:
+				case (int)E_MONITOR_TYPE.E_MONITOR_SEAL_UPLIMIT:
 					target = lbUpLimit;
 					collection = UpLimitDataSource;
 					break;
-				case (int)E_MONITOR_TYPE.E_MONITOR_TYPE_MARKET_UNLOCK_UPLIMIT:
+				case (int)E_MONITOR_TYPE.E_MONITOR_OPEN_UPLIMIT:
 					target = lbUpLimitOpen;
 					collection = OpenUpLimitDataSource;
 					break;
-				case (int)E_MONITOR_TYPE.E_MONITOR_TYPE_MARKET_DOWNLIMIT:
+				case (int)E_MONITOR_TYPE.E_MONITOR_SEAL_DOWNLIMIT:
 					target = lbDownLimitOpen;
 					collection = DownLimitDataSource;
 					break;
-				case (int)E_MONITOR_TYPE.E_MONITOR_TYPE_MARKET_UNLOCK_DOWNLIMIT:
+				case (int)E_MONITOR_TYPE.E_MONITOR_OPEN_DOWNLIMIT:
 					target = lbDownLimit;
 					collection = OpenDownLimitDataSource;
 					break;
@@ -228,19 +228,19 @@ namespace LANBENOR.Modules.Stare
 		public void SetVisibility(Dictionary<E_MONITOR_TYPE, ShortWizardItemType> settingItems)
 		{
 			ShortWizardItemType u1;
-			settingItems.TryGetValue(E_MONITOR_TYPE.E_MONITOR_TYPE_MARKET_UPLIMIT, out u1);
+			settingItems.TryGetValue(E_MONITOR_TYPE.E_MONITOR_SEAL_UPLIMIT, out u1);
 			spOpenUpLimit.Visibility = u1?.IsChecked == true ? Visibility.Visible : Visibility.Collapsed;
 
 			ShortWizardItemType b1;
-			settingItems.TryGetValue(E_MONITOR_TYPE.E_MONITOR_TYPE_MARKET_UNLOCK_UPLIMIT, out b1);
+			settingItems.TryGetValue(E_MONITOR_TYPE.E_MONITOR_OPEN_UPLIMIT, out b1);
 			spUpLimit.Visibility = b1?.IsChecked == true ? Visibility.Visible : Visibility.Collapsed;
 
 			ShortWizardItemType u2;
-			settingItems.TryGetValue(E_MONITOR_TYPE.E_MONITOR_TYPE_MARKET_DOWNLIMIT, out u2);
+			settingItems.TryGetValue(E_MONITOR_TYPE.E_MONITOR_SEAL_DOWNLIMIT, out u2);
 			spOpenDownLimit.Visibility = u2?.IsChecked == true ? Visibility.Visible : Visibility.Collapsed;
 
 			ShortWizardItemType b2;
-			settingItems.TryGetValue(E_MONITOR_TYPE.E_MONITOR_TYPE_MARKET_UNLOCK_DOWNLIMIT, out b2);
+			settingItems.TryGetValue(E_MONITOR_TYPE.E_MONITOR_OPEN_DOWNLIMIT, out b2);
 			spDownLimit.Visibility = b2?.IsChecked == true ? Visibility.Visible : Visibility.Collapsed;
 		}
 		#endregion
@@ -338,7 +338,7 @@ namespace LANBENOR.Modules.Stare
 				return;
 
 			MQuote mQuote = new MQuote(pSender.SecCode);
-			CrosslinkManager.Instance.Send(ModuleIdEnum.Quote, new MMsgContent(mQuote, SenderType.AutoSwitchContent),
+			CrosslinkManager.Instance.Send(ModuleIdEnum.IndividualShare, new MMsgContent(mQuote, SenderType.AutoSwitchContent),
 				true);
 		}
 
@@ -453,13 +453,13 @@ namespace LANBENOR.Modules.Stare
 		{
 			// Sends the text of tbRiseOrder0Name, which GetLD fills with sDtSecCode.
 			MMsgContent content = new MMsgContent(new MQuote(this.tbRiseOrder0Name.Text), SenderType.List) { IsUsePeriodFlag = true };
-			CrosslinkManager.Instance.Send(ModuleIdEnum.Quote, content, true);
+			CrosslinkManager.Instance.Send(ModuleIdEnum.IndividualShare, content, true);
 		}
 
 		private void TextBlock_MouseLeftButtonDown_1(object sender, MouseButtonEventArgs e)
 		{
 			MMsgContent content = new MMsgContent(new MQuote(this.tbRiseOrder1Value.Text), SenderType.List) { IsUsePeriodFlag = true };
-			CrosslinkManager.Instance.Send(ModuleIdEnum.Quote, content, true);
+			CrosslinkManager.Instance.Send(ModuleIdEnum.IndividualShare, content, true);
 		}
 		#endregion
 	}

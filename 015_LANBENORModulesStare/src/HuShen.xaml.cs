@@ -169,7 +169,7 @@ namespace LANBENOR.Modules.Stare
             MMsgContent msgContent = new MMsgContent(e.QuoteSnapshot, SenderType.Stock_List_Double_Click);
             msgContent.Tag = AssignListName;
             msgContent.StockList = e.StockList;
-            Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.Mid_JiaoYijie, msgContent);
+            Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.IndividualShare, msgContent);
             AiQuoteGridDefault_QuoteGridDoubleClicked(msgContent);
         }
 

@@ -101,7 +101,7 @@ namespace LANBENOR.Modules.Stare
             var msg = new MMsgContent(e.QuoteSnapshot, SenderType.AIStockSuperDetailMsg, e.StockList, null);
             // The Tag carries the list name to the receiving module.
             msg.Tag = AssignListName;
-            Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.STARE, msg);
+            Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.Stare, msg);
         }
         private void mouseMove(object sender, GenericRoutedEventArgs<object> e)
         {

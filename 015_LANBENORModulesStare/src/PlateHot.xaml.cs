@@ -115,7 +115,7 @@ namespace LANBENOR.Modules.Stare
             {
                 Tag = assignListName
             };
-            Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.KLineModule, msg);
+            Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.IndividualShare, msg);
             // ContextIdle defers the replay update until pending input and rendering work has been
             // processed, after the crosslink message has been sent.
             base.Dispatcher?.BeginInvoke(new Action(delegate ()

@@ -115,7 +115,7 @@ namespace LANBENOR.Modules.Stare
         {
             //用于更新K线的数据
             var message = new LANBENOR.Model.MMsgContent(e.QuoteSnapshot, LANBENOR.Model.SenderType.PlateStock, e.StockList);//板块：线路图=2行情联K线  
-            Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.KLineModule, message);
+            Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.IndividualShare, message);
         }
 
         public void InitData()

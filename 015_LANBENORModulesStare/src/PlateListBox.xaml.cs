@@ -113,7 +113,7 @@ namespace LANBENOR.Modules.Stare
             {
                 if (data.DataContext is PlateListModel model)
                 {
-                    CrosslinkManager.Instance.Send(ModuleIdEnum.LastMinute, new MMsgContent(new MQuote { SecCode = model.PlateCode }, SenderType.System));
+                    CrosslinkManager.Instance.Send(ModuleIdEnum.IndividualShare, new MMsgContent(new MQuote { SecCode = model.PlateCode }, SenderType.System));
                 }
             }
         }
@@ -493,7 +493,7 @@ namespace LANBENOR.Modules.Stare
             {
                 if (data.DataContext is PlateListModel model)
                 {
-                    CrosslinkManager.Instance.Send(ModuleIdEnum.LastMinute, new MMsgContent(new MQuote(model.PlateCode), SenderType.System));
+                    CrosslinkManager.Instance.Send(ModuleIdEnum.IndividualShare, new MMsgContent(new MQuote(model.PlateCode), SenderType.System));
                 }
             }
         }
@@ -504,7 +504,7 @@ namespace LANBENOR.Modules.Stare
             {
                 if (data.DataContext is Stocks model)
                 {
-                    CrosslinkManager.Instance.Send(ModuleIdEnum.LastMinute, new MMsgContent(new MQuote(model.StockCode), SenderType.System));
+                    CrosslinkManager.Instance.Send(ModuleIdEnum.IndividualShare, new MMsgContent(new MQuote(model.StockCode), SenderType.System));
                 }
             }
         }

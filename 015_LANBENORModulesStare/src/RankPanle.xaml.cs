@@ -201,7 +201,7 @@ namespace LANBENOR.Modules.Stare
         private void Grd_QuoteGridDoubleClicked(object sender, QuoteEventArgs e)
         {
             // Sends the clicked snapshot and the grid's stock list to the details module.
-            Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.CHART_STOCK_DETAILS, new MMsgContent(e.QuoteSnapshot, SenderType.DoubleClickIndex, e.StockList));
+            Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.IndividualShare, new MMsgContent(e.QuoteSnapshot, SenderType.DoubleClickIndex, e.StockList));
         }
 
         /// <summary>

@@ -114,7 +114,7 @@ namespace LANBENOR.Modules.Stare
             msgContent.ListDataHandle = ListDataHandleType.Auto;
             // The double-clicked stock and its list go to ThePrivate, tagged with AssignListName.
             // The list is then reloaded in full.
-            CrosslinkManager.Instance.Send(ModuleIdEnum.ThePrivate, msgContent);
+            CrosslinkManager.Instance.Send(ModuleIdEnum.IndividualShare, msgContent);
             RefreshStockData();
         }
 

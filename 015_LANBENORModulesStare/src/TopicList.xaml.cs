@@ -197,7 +197,7 @@ namespace LANBENOR.Modules.Stare
                         {
                             MQuote quote = new MQuote { SecCode = code.Text, StockName = name.Text };
 
-                            CrosslinkManager.Instance.Send(ModuleIdEnum.Quote, new MMsgContent(quote));
+                            CrosslinkManager.Instance.Send(ModuleIdEnum.IndividualShare, new MMsgContent(quote));
                         }
                     }
                 }

@@ -53,7 +53,7 @@ namespace LANBENOR.Modules.Stare
             if (grid != null && grid.Tag != null)
             {
                 var quote = new MQuote { SecCode = grid.Tag.ToString() };
-                Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.QuoteModuleId, new MMsgContent(quote));
+                Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.IndividualShare, new MMsgContent(quote));
             }
         }
 

@@ -123,7 +123,7 @@ namespace LANBENOR.Modules.Stare
                     var content = new MMsgContent(selectStock,SenderType.StockSelected);
                     // Only the security code is sent; the chart module is expected to load the
                     // rest itself.
-                    Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.StockChart, content, true);
+                    Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.IndividualShare, content, true);
                 }
             }
 
@@ -190,7 +190,7 @@ namespace LANBENOR.Modules.Stare
                         Index = ztListBox.SelectedIndex
                     };
 
-                    Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.StockMultiSelStock, content, true);
+                    Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.MultiStock, content, true);
                 }
             }
         }

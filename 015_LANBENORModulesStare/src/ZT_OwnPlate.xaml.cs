@@ -85,7 +85,7 @@ namespace LANBENOR.Modules.Stare
 
         private void gridZt_QuoteGridDoubleClicked(object sender, QuoteEventArgs e)
         {
-            Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.SimpleTechChart,
+            Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.IndividualShare,
                     new MMsgContent(e.QuoteSnapshot, SenderType.CrossLingModuleID, e.StockList));
         }
 
@@ -94,7 +94,7 @@ namespace LANBENOR.Modules.Stare
         /// </summary>
         private void gridZt_QuoteGridDoubleClicked_All(object sender, QuoteEventArgs e)
         {
-            Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.SimpleTechChart,
+            Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.IndividualShare,
                     new MMsgContent(e.QuoteSnapshot, SenderType.CrossLingModuleID, e.StockList));
         }
 

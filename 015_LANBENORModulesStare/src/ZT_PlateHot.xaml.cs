@@ -95,7 +95,7 @@ namespace LANBENOR.Modules.Stare
         /// </summary>
         void gridHotBlock_QuoteGridDoubleClicked(object sender, QuoteEventArgs e)
         {
-            Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.SimpleTechChart,
+            Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.IndividualShare,
                 new MMsgContent(e.QuoteSnapshot, SenderType.CrossLingModuleID, e.StockList));
         }
 

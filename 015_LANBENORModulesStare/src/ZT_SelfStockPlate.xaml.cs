@@ -203,7 +203,7 @@ namespace LANBENOR.Modules.Stare
                 content.GroupGuid = e.QuoteSnapshot.SecCode;
             }
             //联动到自选股
-            Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.SelfStock, content);
+            Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.SelfSelectedStock, content);
         }
 
         /// <summary>

@@ -431,7 +431,7 @@ namespace LANBENOR.Modules.StockSelection
 
         private void dgStock_QuoteGridDoubleClicked(object sender, QuoteEventArgs e)
         {
-            Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.BasicDataModule,
+            Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.IndividualShare,
                 new MMsgContent(e.QuoteSnapshot, SenderType.Group, e.StockList));
         }
 

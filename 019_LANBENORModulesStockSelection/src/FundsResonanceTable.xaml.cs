@@ -361,7 +361,7 @@ namespace LANBENOR.Modules.StockSelection
                         });
                     }
 
-                    Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.DetailCVS, new MMsgContent(mQuote, SenderType.BoardConstituents, mQuotes, null), true, null, null);
+                    Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.IndividualShare, new MMsgContent(mQuote, SenderType.BoardConstituents, mQuotes, null), true, null, null);
                 }
                 else
                 {
@@ -386,7 +386,7 @@ namespace LANBENOR.Modules.StockSelection
                             });
                         }
 
-                        Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.DetailCVS, new MMsgContent(mQuote, SenderType.BoardConstituents, mQuotes, null), true, null, null);
+                        Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.IndividualShare, new MMsgContent(mQuote, SenderType.BoardConstituents, mQuotes, null), true, null, null);
                     }
                 }
             }
@@ -488,7 +488,7 @@ namespace LANBENOR.Modules.StockSelection
 
         private void AIQuoteStrategyGrid_QuoteGridDoubleClicked(object sender, QuoteEventArgs e)
         {
-            Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.DetailCVS, new MMsgContent(e.QuoteSnapshot, SenderType.BoardConstituents, e.StockList, null), true, null, null);
+            Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.IndividualShare, new MMsgContent(e.QuoteSnapshot, SenderType.BoardConstituents, e.StockList, null), true, null, null);
         }
 
         private void AIQuoteStrategyGrid_QuoteGridSelected(object sender, QuoteEventArgs e)
@@ -644,7 +644,7 @@ namespace LANBENOR.Modules.StockSelection
             // The tag marks this message as coming from the overlay result grid, separate from the
             // plate-constituent double-click above.
             content.Tag = "叠加板块";
-            Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.DetailCVS, content, true, null, null);
+            Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.IndividualShare, content, true, null, null);
         }
 
         private void SHStockDataGrid_QuoteGridSelected(object sender, QuoteEventArgs e)

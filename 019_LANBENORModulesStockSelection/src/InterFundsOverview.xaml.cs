@@ -277,7 +277,7 @@ namespace LANBENOR.Modules.StockSelection
             if (rbtn1 != null && rbtn1.Tag != null)
             {
                 var mquote = new MQuote() { SecCode = rbtn1.Tag.ToString() };
-                Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.StockDetail, new MMsgContent(mquote, SenderType.IndexView, null), true, null, null);
+                Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.IndividualShare, new MMsgContent(mquote, SenderType.IndexView, null), true, null, null);
             }
         }
 
@@ -285,7 +285,7 @@ namespace LANBENOR.Modules.StockSelection
         {
             var mgs = new MMsgContent(e.QuoteSnapshot, SenderType.CalendarMarkView);
             mgs.StockList = e.StockList;
-            Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.StockDetail, mgs, true, null, null);
+            Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.IndividualShare, mgs, true, null, null);
         }
 
         private void dgPlate_QuoteGridSelected(object sender, QuoteEventArgs e)

@@ -293,7 +293,7 @@ namespace LANBENOR.Modules.StockSelection
             if(sender is RadioButton btn && btn.Tag != null)
             {
                 var enventData = new MQuote() { SecCode = btn.Tag.ToString() };
-                Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.QuotationCenterModule, new MMsgContent(enventData, SenderType.Plate));
+                Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.MarketCenter, new MMsgContent(enventData, SenderType.Plate));
             }
         }
 
@@ -301,7 +301,7 @@ namespace LANBENOR.Modules.StockSelection
         {
             var content = new MMsgContent(e.QuoteSnapshot, SenderType.PlateDoubleClick);
             content.StockList = e.StockList;
-            Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.QuotationCenterModule, content);
+            Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.MarketCenter, content);
         }
 
         private void dgPlate_QuoteGridSelected(object sender, QuoteEventArgs e)

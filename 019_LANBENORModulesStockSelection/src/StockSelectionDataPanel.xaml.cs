@@ -877,7 +877,7 @@ namespace LANBENOR.Modules.StockSelection
                 }
  
                 var msgContent = new MMsgContent(e.QuoteSnapshot, SenderType.StockStratege, e.StockList) { Tag = Title };
-                Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.QuoteGrid, msgContent);
+                Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.IndividualShare, msgContent);
 
                 Application.Current.Dispatcher?.BeginInvoke(new Action(() =>
                 {

@@ -378,7 +378,7 @@ namespace LANBENOR.Modules.StockSelection
 
         private void dgStock_QuoteGridDoubleClicked(object sender, QuoteEventArgs e)
         {
-            Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.ModuleStockDeatilPanel, new MMsgContent(e.QuoteSnapshot, SenderType.USignal, e.StockList));
+            Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.IndividualShare, new MMsgContent(e.QuoteSnapshot, SenderType.USignal, e.StockList));
         }
         private void dgStock_QuoteGridSelected(object sender, QuoteEventArgs e)
         {

@@ -396,7 +396,7 @@ namespace LANBENOR.Modules.Stock
                     MMsgContent content = new MMsgContent(new MQuote(p.securitycode) { StockName = p.securityname }, SenderType.Button_Click);
 
                     content.StockList = quoteList;
-                        Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.IndexModule, content);
+                        Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.IndividualShare, content);
                     }
                 };
                 textBlockName.Text = p.securityname;
@@ -459,7 +459,7 @@ namespace LANBENOR.Modules.Stock
                     {
                         MMsgContent content = new MMsgContent(new MQuote(p.securitycode) { StockName = p.securityname }, SenderType.Button_Click);
                         content.StockList = quoteList;
-                        Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.IndexModule, content);
+                        Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.IndividualShare, content);
                     }
                 };
                 gridPanel.Children.Add(textBlock);

@@ -792,8 +792,8 @@ namespace LANBENOR.Modules.Stock
                     }
 
                     MMsgContent content = new MMsgContent(new MQuote(item.SecCode) { StockName = item.sStockName }, SenderType.Normal, quotes);
-                    content.ModuleId = ModuleIdEnum.SelfStock;
-                    Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.SelfStock, content, true);
+                    content.ModuleId = ModuleIdEnum.SelfSelectedStock;
+                    Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.SelfSelectedStock, content, true);
 
                     // Keeps the buy and sell dates of the clicked entry as the range for later
                     // use.

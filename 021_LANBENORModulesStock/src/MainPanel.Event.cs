@@ -37,7 +37,7 @@ namespace LANBENOR.Modules.Stock
             // from reusing the previous sender's branch in the switch below.
             senderType = SenderType.Null;
             List<MQuote> wheelMsgList = null;
-            ModuleIdEnum moduleId = ModuleIdEnum.Null;
+            ModuleIdEnum moduleId = ModuleIdEnum.Default;
             var msgCon = msg.MsgContent as MMsgContent;
             if (msgCon != null)
             {
@@ -362,7 +362,7 @@ namespace LANBENOR.Modules.Stock
                                 SetData(msgContent);
                             }
                         }
-                        else if (moduleId == ModuleIdEnum.Basket || moduleId == ModuleIdEnum.Intelligent || moduleId == ModuleIdEnum.Null)
+                        else if (moduleId == ModuleIdEnum.Basket || moduleId == ModuleIdEnum.Intelligent || moduleId == ModuleIdEnum.Default)
                         {
                             // If SetSelected finds the stock in the list, the list drives the
                             // view. Otherwise the chart loads the stock directly and the list

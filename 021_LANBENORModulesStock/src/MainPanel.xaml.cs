@@ -34,7 +34,7 @@ namespace LANBENOR.Modules.Stock
                 from_object = _token
             };
 
-            Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.Stock, new MMsgContent(e.QuoteSnapshot, SenderType.Stock, stockList: e.StockList), buryPoint: buryPointInfo);
+            Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.IndividualShare, new MMsgContent(e.QuoteSnapshot, SenderType.Stock, stockList: e.StockList), buryPoint: buryPointInfo);
         }
 
         private void OnSendBuryPoint(object sender, GenericRoutedEventArgs<BuryPointModel> e)

@@ -173,7 +173,7 @@ namespace LANBENOR.Modules.Stock
             }
             MQuote mQuote = new MQuote();
             mQuote.SetData(info);
-            Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.TrendIndex, new MMsgContent(mQuote, SenderType.Client, null));
+            Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.IndividualShare, new MMsgContent(mQuote, SenderType.Client, null));
         }
     }
 }

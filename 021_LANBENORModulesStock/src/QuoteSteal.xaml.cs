@@ -57,7 +57,7 @@ namespace LANBENOR.Modules.Stock
             if (tb != null)
             {
                 MQuote mQuote = new MQuote { SecCode = Convert.ToString(tb.Tag), StockName = tb.Text };
-                Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.Quotation, new MMsgContent(mQuote, SenderType.Client, null));
+                Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.IndividualShare, new MMsgContent(mQuote, SenderType.Client, null));
             }
             else
             {
@@ -65,7 +65,7 @@ namespace LANBENOR.Modules.Stock
                 if (run != null)
                 {
                     MQuote mQuote = new MQuote { SecCode = Convert.ToString(run.Tag), StockName = run.Text };
-                    Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.Quotation, new MMsgContent(mQuote, SenderType.Client, null));
+                    Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.IndividualShare, new MMsgContent(mQuote, SenderType.Client, null));
                 }
             }
         }
@@ -90,7 +90,7 @@ namespace LANBENOR.Modules.Stock
                         if (tb != null)
                         {
                             MQuote mQuote = new MQuote { SecCode = Convert.ToString(tb.Tag), StockName = tb.Text };
-                            Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.Quotation, new MMsgContent(mQuote, SenderType.Client, null));
+                            Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.IndividualShare, new MMsgContent(mQuote, SenderType.Client, null));
                         }
                     }
                 }

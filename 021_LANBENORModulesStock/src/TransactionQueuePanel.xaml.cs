@@ -133,7 +133,7 @@ namespace LANBENOR.Modules.Stock
         private void Instance_ParamUpdated(object sender, SettingArgs e)
         {
             //应用到全局设置面板
-            if (e.TargetModule != ModuleIdEnum.Quote) return;
+            if (e.TargetModule != ModuleIdEnum.IndividualShare) return;
             if (e.TargetConfigType != GlobalConfigTypeEnum.TransQueueSetting) return;
 
             var paramData = e.Param;

@@ -566,7 +566,7 @@ namespace LANBENOR.App
                 {
                     if (selectedContent.Content is IModuleBaseInfo module)
                     {
-                        if ((int)module.ModuleId == 10000 || module.ModuleId == ModuleIdEnum.MyCollectionStockGrid)
+                        if ((int)module.ModuleId == 10000 || module.ModuleId == ModuleIdEnum.SelfSelectedStock)
                         {
                             var stockGrid = VisualTreeOper.FindFirstVisualChild<SecStockListGrid>(selectedContent.Content as DependencyObject);
                             if (stockGrid != null)
@@ -647,7 +647,7 @@ namespace LANBENOR.App
                     {
                         if (snapshot.StockType == E_SEC_TYPE.INDEX || snapshot.StockType == E_SEC_TYPE.FUND_INDEX)
                         {
-                            Singleton<CrosslinkManager>.Instance.Send(this, ModuleIdEnum.MyCollectionStockGrid, new MMsgContent(new MQuote() { SecCode = e.StockInfo?.sDtSecCode, StockName = e.StockInfo?.sCHNShortName, Snapshot = snapshot }, SenderType.PlateOrTrendSeveral), true);
+                            Singleton<CrosslinkManager>.Instance.Send(this, ModuleIdEnum.SelfSelectedStock, new MMsgContent(new MQuote() { SecCode = e.StockInfo?.sDtSecCode, StockName = e.StockInfo?.sCHNShortName, Snapshot = snapshot }, SenderType.PlateOrTrendSeveral), true);
                         }
                         else
                         {
@@ -665,7 +665,7 @@ namespace LANBENOR.App
             }
             else
             {
-                Singleton<CrosslinkManager>.Instance.Send(this.CurrentModule, ModuleIdEnum.MyCollectionStockGrid, new MMsgContent(new MQuote() { SecCode = e.StockInfo?.sDtSecCode, StockName = e.StockInfo?.sCHNShortName, Snapshot = QuoteCore.GetQuote(e.StockInfo?.sDtSecCode) }, SenderType.PlateOrTrendSeveral), true);
+                Singleton<CrosslinkManager>.Instance.Send(this.CurrentModule, ModuleIdEnum.SelfSelectedStock, new MMsgContent(new MQuote() { SecCode = e.StockInfo?.sDtSecCode, StockName = e.StockInfo?.sCHNShortName, Snapshot = QuoteCore.GetQuote(e.StockInfo?.sDtSecCode) }, SenderType.PlateOrTrendSeveral), true);
             }
         }
         /// <summary>
@@ -675,7 +675,7 @@ namespace LANBENOR.App
         /// <param name="e"></param>
         private void MarketIndexBar_OnMarketIndexClicked(object sender, QuoteEventArgs e)
         {
-            Singleton<CrosslinkManager>.Instance.Send(this, ModuleIdEnum.MyCollectionStockGrid, new MMsgContent(e.QuoteSnapshot), true);
+            Singleton<CrosslinkManager>.Instance.Send(this, ModuleIdEnum.SelfSelectedStock, new MMsgContent(e.QuoteSnapshot), true);
         }
 
 

@@ -834,7 +834,7 @@ namespace LANBENOR.App
 			{
 				IsActive = true
 			};
-			Singleton<BuryPointHelper>.Instance.UpdateNextModuleId(this.Uuid, ModuleIdEnum.WorkBench);
+			Singleton<BuryPointHelper>.Instance.UpdateNextModuleId(this.Uuid, ModuleIdEnum.Home);
 			Singleton<BuryPointHelper>.Instance.UpdateCurrnetModuleId(this.Uuid);
 			// Without a face URL the bundled default photo is used. Otherwise the photo loads
 			// asynchronously, and HandleProfilePhotoLoaded falls back to the default if loading
@@ -1491,7 +1491,7 @@ namespace LANBENOR.App
 			bool flag3 = stockInfo != null && stockInfo.sDtSecCode != null && (stockInfo.sDtSecCode.StartsWith(StringResources.dd(2132798228)) || stockInfo.sDtSecCode.StartsWith(StringResources.dd(2132798247)));
 			if (flag3)
 			{
-				Singleton<CrosslinkManager>.Instance.Send(this.CurrentModule, ModuleIdEnum.LevelTwoStockPage, e.StockInfo.sDtSecCode, true, null);
+				Singleton<CrosslinkManager>.Instance.Send(this.CurrentModule, ModuleIdEnum.IndividualShare, e.StockInfo.sDtSecCode, true, null);
 				return;
 			}
 			bool flag4 = stockInfo != null && stockInfo.SelfStockButtonVisibility != Visibility.Visible;
@@ -1522,7 +1522,7 @@ namespace LANBENOR.App
 						ListQuote = null,
 						MultiStockType = EMultiStockType.EditStock
 					};
-					Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.MultiStockPage, mmsg, true, null, null);
+					Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.MultiStock, mmsg, true, null, null);
 					return;
 				}
 				bool flag7 = layoutContent.ContentId.Equals(2.ToString());
@@ -1537,7 +1537,7 @@ namespace LANBENOR.App
 						bool flag9 = quote.StockType == E_SEC_TYPE.C || quote.StockType == E_SEC_TYPE.H;
 						if (flag9)
 						{
-							Singleton<CrosslinkManager>.Instance.Send(this, ModuleIdEnum.LevelTwoStockPage, new MMsgContent(new MQuote
+							Singleton<CrosslinkManager>.Instance.Send(this, ModuleIdEnum.IndividualShare, new MMsgContent(new MQuote
 							{
 								SecCode = e.StockInfo?.sDtSecCode,
 								StockName = e.StockInfo?.sCHNShortName,
@@ -1558,7 +1558,7 @@ namespace LANBENOR.App
 			else
 			{
 				// With no selected active tab, the stock opens on the LevelTwo page.
-				Singleton<CrosslinkManager>.Instance.Send(this.CurrentModule, ModuleIdEnum.LevelTwoStockPage, new MMsgContent(new MQuote
+				Singleton<CrosslinkManager>.Instance.Send(this.CurrentModule, ModuleIdEnum.IndividualShare, new MMsgContent(new MQuote
 				{
 					SecCode = e.StockInfo.sDtSecCode,
 					StockName = e.StockInfo.sCHNShortName,
@@ -1580,7 +1580,7 @@ namespace LANBENOR.App
 					aimoduleBase.SendBuryPointMsg(content, BuryPoint_EventType.BehaviorToNext, BuryPoint_ActionType.ClickOrSelectOrChoose, string.Empty, string.Empty, null, string.Empty, BuryPoint_LogType.UserVisit, BuryPoint_Color.Default);
 				}
 			}
-			Singleton<CrosslinkManager>.Instance.Send(this, ModuleIdEnum.LevelTwoStockPage, new MMsgContent(e.QuoteSnapshot, SenderType.Default, null, null), true, null);
+			Singleton<CrosslinkManager>.Instance.Send(this, ModuleIdEnum.IndividualShare, new MMsgContent(e.QuoteSnapshot, SenderType.Default, null, null), true, null);
 		}
 
 		private void QuotationHotList_OnQuoteMarketIndexFreezeChanged(object sender, QuoteEventArgs e)
@@ -2109,7 +2109,7 @@ namespace LANBENOR.App
 						bool flag5 = moduleBaseInfo != null;
 						if (flag5)
 						{
-							bool flag6 = moduleBaseInfo.ModuleId == ModuleIdEnum.WorkBench || moduleBaseInfo.ModuleId == ModuleIdEnum.LevelTwoStockPage;
+							bool flag6 = moduleBaseInfo.ModuleId == ModuleIdEnum.Home || moduleBaseInfo.ModuleId == ModuleIdEnum.IndividualShare;
 							if (flag6)
 							{
 								SecStockListGrid secStockListGrid = VisualTreeOper.FindFirstVisualChild<SecStockListGrid>(layoutContent.Content as DependencyObject, null);
@@ -2380,10 +2380,10 @@ namespace LANBENOR.App
 			{
 				MMsgContent mMsgContent = new MMsgContent(null, SenderType.Default, null, null);
 				mMsgContent.ModuleId = ModuleIdEnum.FirstBreaked;
-				Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.LevelTwoStockPage, mMsgContent, false, null, null);
+				Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.IndividualShare, mMsgContent, false, null, null);
 				break;
 			}
-			case ModuleIdEnum.MultiStockPage:
+			case ModuleIdEnum.MultiStock:
 				// A page count of zero opens the four-stock layout through HotKeyManager.
 				// Otherwise the tab opens and the count resets to 0.
 				if (HotKeyManager._pageCount == 0)
@@ -2394,7 +2394,7 @@ namespace LANBENOR.App
 				this.FloatOpenModule(mo, isClick);
 				HotKeyManager._pageCount = 0;
 				break;
-			case ModuleIdEnum.QuickKeyHelper:
+			case ModuleIdEnum.ShortWizard:
 				Singleton<ShortWizardManager>.Instance.GetMaxShowWizardWindow(this);
 				break;
 			}
@@ -2419,10 +2419,10 @@ namespace LANBENOR.App
 			ModuleIdEnum brevityCode = mo.ModuleId;
 			switch (brevityCode)
 			{
-			case ModuleIdEnum.FormulaManage:
+			case ModuleIdEnum.Tool_Formula:
 				FormulaEditorHandle.Show(null);
 				break;
-			case ModuleIdEnum.TradingCenterPage:
+			case ModuleIdEnum.Trade_StockTrade:
 			{
 				// Saved trading logins are JSON values in user config. A parse failure is logged,
 				// and the entries read before it are kept. The first default login that has
@@ -2453,7 +2453,7 @@ namespace LANBENOR.App
 				}
 				break;
 			}
-			case ModuleIdEnum.TradingHomePage:
+			case ModuleIdEnum.Trade:
 				TradingHome.GetTradingHomeWindow();
 				break;
 			case ModuleIdEnum.QuoteOrderCase:
@@ -2463,7 +2463,7 @@ namespace LANBENOR.App
 				QuantHelperWindow.GetWindow()?.Show();
 				QuantHelperWindow.GetWindow()?.Activate();
 				break;
-			case ModuleIdEnum.StrategyRemind:
+			case ModuleIdEnum.StockAlert:
 			{
 				Window myAlertWindow = MyAlertWindow.GetMyAlertWindow();
 				myAlertWindow.Owner = this;
@@ -2471,7 +2471,7 @@ namespace LANBENOR.App
 				myAlertWindow.Show();
 				break;
 			}
-			case ModuleIdEnum.StockNote:
+			case ModuleIdEnum.StockNotes:
 				StockNotesPanel.ShowWindow(this, false, null);
 				break;
 			case ModuleIdEnum.FileDirectory:

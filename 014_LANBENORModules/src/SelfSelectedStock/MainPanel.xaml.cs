@@ -168,7 +168,7 @@ namespace LANBENOR.Modules.SelfSelectedStock
                 msg.Tag = item.Header.Equals(AppHelper.StrHeaderMyStock) ? item.Header : null;
             }
 
-            Singleton<CrosslinkManager>.Instance.Send(this, ModuleIdEnum.CreateSnapshotGroup, msg, true, null);
+            Singleton<CrosslinkManager>.Instance.Send(this, ModuleIdEnum.IndividualShare, msg, true, null);
         }
 
         /// <summary>

@@ -214,7 +214,7 @@ namespace LANBENOR.Modules.SelfSelectedStock
                         ShowType = ShowTypeEnum.SysTips,
                         TipType = TipTypeEnum.WuChangBiao
                     };
-                    Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.PopupBox, msgInfo);
+                    Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.MainWindow, msgInfo);
                     return;
                 }
 
@@ -378,7 +378,7 @@ namespace LANBENOR.Modules.SelfSelectedStock
                 MultiStockType = EMultiStockType.Smart
             };
 
-            Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.MultiChart, multiStock);
+            Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.MultiStock, multiStock);
         }
 
         private Tuple<List<MQuote>, List<MQuote>> GetChartStockLists()
@@ -643,7 +643,7 @@ namespace LANBENOR.Modules.SelfSelectedStock
 
         private void QuoteGrid_QuoteGridDoubleClicked(object sender, QuoteEventArgs e)
         {
-            Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.DetailChart, new MMsgContent(e.QuoteSnapshot, SenderType.VMarket, e.StockList));
+            Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.IndividualShare, new MMsgContent(e.QuoteSnapshot, SenderType.VMarket, e.StockList));
         }
 
         private void SelectDefaultQuote()

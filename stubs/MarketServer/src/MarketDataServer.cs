@@ -36,6 +36,8 @@ namespace MarketServer
         private const string MonitorTopic = "S_MONITOR_ITEM";
         private const string Level2MonitorTopic = "S_L2_MONITOR_ITEM";
         private const string AllCodes = "*";
+        /// <summary>Return code of a function this stand-in does not serve (the server has no such function).</summary>
+        public const int NoSuchFunction = -3;
 
         private readonly ConcurrentDictionary<string, SecQuote> _quotes = new ConcurrentDictionary<string, SecQuote>();
         private readonly ConcurrentDictionary<Connection, byte> _connections = new ConcurrentDictionary<Connection, byte>();
@@ -271,10 +273,10 @@ namespace MarketServer
         }
 
         /// <summary>A reply or push: return code 0 under "", the body (if any) under <see cref="Const.RSP"/>.</summary>
-        private static byte[] Packet(int requestId, string servant, string function, ProtocolStruct body)
+        private static byte[] Packet(int requestId, string servant, string function, ProtocolStruct body, int returnCode = 0)
         {
             var packet = new ProtocolUniPacket { RequestId = requestId, ServantName = servant, FuncName = function, Compress = 0 };
-            packet.Put(string.Empty, 0);
+            packet.Put(string.Empty, returnCode);
             if (body != null)
             {
                 packet.Put(Const.RSP, body);
@@ -327,7 +329,8 @@ namespace MarketServer
             }
         }
 
-        /// <summary>The reply to one request; a function without a handler gets an empty body, which the client reads as its response type's defaults.</summary>
+        /// <summary>The reply to one request; a function without a handler gets the return code
+        /// <see cref="NoSuchFunction"/> and no body, which the client's Response carries as its ErrorCode.</summary>
         private byte[] Answer(Connection connection, ProtocolUniPacket request)
         {
             string key = request.ServantName + "/" + request.FuncName;
@@ -339,6 +342,10 @@ namespace MarketServer
             else if (_handlers.TryGetValue(key, out Func<ProtocolUniPacket, ProtocolStruct> handler))
             {
                 body = handler(request);
+            }
+            else
+            {
+                return Packet(request.RequestId, request.ServantName, request.FuncName, null, NoSuchFunction);
             }
             return Packet(request.RequestId, request.ServantName, request.FuncName, body);
         }

@@ -14,7 +14,7 @@ namespace LANBENOR.App
         {
             if (current == null)
             {
-                current = new ModuleHostWindow(ModuleIdEnum.FormulaManage) { Owner = owner ?? Application.Current?.MainWindow };
+                current = new ModuleHostWindow(ModuleIdEnum.Tool_Formula) { Owner = owner ?? Application.Current?.MainWindow };
                 current.Closed += (s, e) => current = null;
                 current.Show();
             }

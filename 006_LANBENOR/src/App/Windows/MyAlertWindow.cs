@@ -10,7 +10,7 @@ namespace LANBENOR.App
     {
         private static MyAlertWindow current;
 
-        private MyAlertWindow() : base(ModuleIdEnum.StrategyRemind)
+        private MyAlertWindow() : base(ModuleIdEnum.StockAlert)
         {
             Closed += (s, e) => current = null;
         }
