@@ -195,7 +195,7 @@ namespace LANBENOR.RDP
 
         private void InviteRemoteWin_Closed(object sender, EventArgs e)
         {
-            if (HandleEvents.TryGetValue(_agreeConnect ? "Agree" : "Cancel", out Action action))
+            if (HandleEvents.TryGetValue(_agreeConnect ? StringResources.dd(2132796200) : StringResources.dd(2132796219), out Action action))
             {
                 action?.Invoke();
             }

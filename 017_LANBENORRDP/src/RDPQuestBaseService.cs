@@ -29,7 +29,7 @@ namespace LANBENOR.RDP
                 }, $"{servantName}.{funcName}，应答码重要权重：{rsp?.ErrorCode}，" +
                          $"应答说明：{rsp?.ErrorMsg}.", false);
 
-                if (rsp == null || rsp.ErrorCode != 0 || Equals(funcName, RDPQuestFuncNameEnum.heartbeat))
+                if (rsp == null || rsp.ErrorCode != 0 || Equals(funcName, RDPQuestFuncNameEnum.heartbeat.ToString()))
                     LoggerHelper.Logger.Warn($"发送的服务包：{servantName}.{funcName}，本地可忽略的应答码:" +
                                              $"{rsp?.ErrorCode}，应答说明：{rsp?.ErrorMsg}");
             }

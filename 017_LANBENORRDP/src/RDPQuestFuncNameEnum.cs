@@ -16,5 +16,7 @@ namespace LANBENOR.RDP
         DisCallServer = 7,
         StartConnect = 8,
         FinishConnect = 9,
+        // 远程协助窗口刷新本方协助码
+        code = 10,
     }
 }

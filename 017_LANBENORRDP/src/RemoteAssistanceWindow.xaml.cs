@@ -365,7 +365,7 @@ namespace LANBENOR.RDP
                 {
                     this._RemoteAssistanceVM.Role = 5000;
                 }
-                this._RdpQuestService.DoQuest(RDPQuestFuncNameEnum.flush, 5000);
+                this._RdpQuestService.DoQuest(RDPQuestFuncNameEnum.code, 5000);
                 this.Dispatcher.BeginInvoke((Action)delegate ()
                 {
                     this.StartButton.IsEnabled = true;

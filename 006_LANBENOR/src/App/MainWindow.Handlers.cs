@@ -1,4 +1,5 @@
 using LANBENOR.AvalonDock.Layout;
+using LANBENOR.Core;
 using LANBENOR.ControlsLibrary;
 using LANBENOR.DataCenter;
 using LANBENOR.Model;

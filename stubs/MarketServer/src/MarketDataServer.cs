@@ -23,7 +23,7 @@ namespace MarketServer
     /// servant and function, its body under <see cref="Const.RSP"/> and the return code under "".
     /// Subscribed quotes are pushed with request id 0 and the subscription's topic as function.
     /// </summary>
-    public sealed class MarketDataServer : IDisposable
+    public sealed partial class MarketDataServer : IDisposable
     {
         // Servant and function names as the client's services send them (004 ProtocolServantNameConst,
         // ProtocolFuncNameConst; SocketFactory for the heartbeat and module version).
@@ -42,6 +42,8 @@ namespace MarketServer
         private readonly ConcurrentDictionary<string, SecQuote> _quotes = new ConcurrentDictionary<string, SecQuote>();
         private readonly ConcurrentDictionary<Connection, byte> _connections = new ConcurrentDictionary<Connection, byte>();
         private readonly Dictionary<string, Func<ProtocolUniPacket, ProtocolStruct>> _handlers;
+        // Functions answered with a packet of their own (reply context, pushes to other connections).
+        private readonly Dictionary<string, Func<Connection, ProtocolUniPacket, ProtocolUniPacket>> _packetHandlers = new Dictionary<string, Func<Connection, ProtocolUniPacket, ProtocolUniPacket>>();
         private TcpListener _listener;
         private FileSystemWatcher _watcher;
         private Timer _reloadTimer;
@@ -342,6 +344,10 @@ namespace MarketServer
             else if (_handlers.TryGetValue(key, out Func<ProtocolUniPacket, ProtocolStruct> handler))
             {
                 body = handler(request);
+            }
+            else if (_packetHandlers.TryGetValue(key, out Func<Connection, ProtocolUniPacket, ProtocolUniPacket> packetHandler))
+            {
+                return packetHandler(connection, request).Encode();
             }
             else
             {
