@@ -23,7 +23,7 @@ namespace MarketServer
     /// servant and function, its body under <see cref="Const.RSP"/> and the return code under "".
     /// Subscribed quotes are pushed with request id 0 and the subscription's topic as function.
     /// </summary>
-    public sealed class MarketDataServer : IDisposable
+    public sealed partial class MarketDataServer : IDisposable
     {
         // Servant and function names as the client's services send them (004 ProtocolServantNameConst,
         // ProtocolFuncNameConst; SocketFactory for the heartbeat and module version).
@@ -36,10 +36,14 @@ namespace MarketServer
         private const string MonitorTopic = "S_MONITOR_ITEM";
         private const string Level2MonitorTopic = "S_L2_MONITOR_ITEM";
         private const string AllCodes = "*";
+        /// <summary>Return code of a function this stand-in does not serve (the server has no such function).</summary>
+        public const int NoSuchFunction = -3;
 
         private readonly ConcurrentDictionary<string, SecQuote> _quotes = new ConcurrentDictionary<string, SecQuote>();
         private readonly ConcurrentDictionary<Connection, byte> _connections = new ConcurrentDictionary<Connection, byte>();
         private readonly Dictionary<string, Func<ProtocolUniPacket, ProtocolStruct>> _handlers;
+        // Functions answered with a packet of their own (reply context, pushes to other connections).
+        private readonly Dictionary<string, Func<Connection, ProtocolUniPacket, ProtocolUniPacket>> _packetHandlers = new Dictionary<string, Func<Connection, ProtocolUniPacket, ProtocolUniPacket>>();
         private TcpListener _listener;
         private FileSystemWatcher _watcher;
         private Timer _reloadTimer;
@@ -271,10 +275,10 @@ namespace MarketServer
         }
 
         /// <summary>A reply or push: return code 0 under "", the body (if any) under <see cref="Const.RSP"/>.</summary>
-        private static byte[] Packet(int requestId, string servant, string function, ProtocolStruct body)
+        private static byte[] Packet(int requestId, string servant, string function, ProtocolStruct body, int returnCode = 0)
         {
             var packet = new ProtocolUniPacket { RequestId = requestId, ServantName = servant, FuncName = function, Compress = 0 };
-            packet.Put(string.Empty, 0);
+            packet.Put(string.Empty, returnCode);
             if (body != null)
             {
                 packet.Put(Const.RSP, body);
@@ -327,7 +331,8 @@ namespace MarketServer
             }
         }
 
-        /// <summary>The reply to one request; a function without a handler gets an empty body, which the client reads as its response type's defaults.</summary>
+        /// <summary>The reply to one request; a function without a handler gets the return code
+        /// <see cref="NoSuchFunction"/> and no body, which the client's Response carries as its ErrorCode.</summary>
         private byte[] Answer(Connection connection, ProtocolUniPacket request)
         {
             string key = request.ServantName + "/" + request.FuncName;
@@ -339,6 +344,14 @@ namespace MarketServer
             else if (_handlers.TryGetValue(key, out Func<ProtocolUniPacket, ProtocolStruct> handler))
             {
                 body = handler(request);
+            }
+            else if (_packetHandlers.TryGetValue(key, out Func<Connection, ProtocolUniPacket, ProtocolUniPacket> packetHandler))
+            {
+                return packetHandler(connection, request).Encode();
+            }
+            else
+            {
+                return Packet(request.RequestId, request.ServantName, request.FuncName, null, NoSuchFunction);
             }
             return Packet(request.RequestId, request.ServantName, request.FuncName, body);
         }
