@@ -235,12 +235,17 @@ namespace LANBENOR.DataCenter
         }
 
         /// <summary>
-        /// After the main subscribe socket reconnects, subscriptions that failed are resent on a
-        /// pool thread so the socket callback is not blocked.
+        /// After the main subscribe socket reconnects, the server holds no subscription, so every
+        /// one is resent; after its first connect, those that failed before it. Both on a pool
+        /// thread so the socket callback is not blocked.
         /// </summary>
         private static void OnConnectChanged(object sender, ConnectStatus e)
         {
             if (e == ConnectStatus.ReconnectFinish)
+            {
+                ThreadPoolManager.QueueWorkItem(ReSubscribe);
+            }
+            else if (e == ConnectStatus.ConnectFinish)
             {
                 ThreadPoolManager.QueueWorkItem(ReSubscribeFailed);
             }
@@ -630,6 +635,23 @@ namespace LANBENOR.DataCenter
                 thouCacheData.ReSubscribeFailedToServer();
             }
             
+        }
+
+        /// <summary>
+        /// 断线重连后重新订阅全部（先订阅失败的）
+        /// </summary>
+        private static void ReSubscribe()
+        {
+            if (SocketFactory.SubscribeSocket != null)
+                quoteCacheData.ReSubscribeToServer();
+            if (SocketFactory.L2SubscribeSocket != null)
+            {
+                level2CacheData.ReSubscribeToServer();
+                l2TickCacheData.ReSubscribeToServer();
+                l2TransCacheData.ReSubscribeToServer();
+                l2OrderCacheData.ReSubscribeToServer();
+                thouCacheData.ReSubscribeToServer();
+            }
         }
 
         /// <summary>

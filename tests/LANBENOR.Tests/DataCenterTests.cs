@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
+using LANBENOR.Core.CustomSockets;
 using LANBENOR.DataCenter;
 using LANBENOR.DataCenter.Service;
 using LANBENOR.Model;
@@ -20,6 +22,12 @@ namespace LANBENOR.Tests
         {
             SQLiteManager.CachePath = Path.Combine(Path.GetTempPath(), "lanbenor-dc-" + Guid.NewGuid().ToString("N"));
             DataCenterContext.Init();
+            // Init waits a few seconds at most; the tests need the quote and subscribe sockets up.
+            bool Up(ISocketClient s) => s != null && (s.ConnectStatus == ConnectStatus.Connected || s.ConnectStatus == ConnectStatus.Reconnected);
+            if (!SpinWait.SpinUntil(() => Up(SocketFactory.QuoteSocket) && Up(SocketFactory.SubscribeSocket), TimeSpan.FromSeconds(30)))
+            {
+                throw new InvalidOperationException($"the quote and subscribe sockets did not connect to the market stand-in within 30 s: quote {SocketFactory.QuoteSocket?.ConnectStatus}, subscribe {SocketFactory.SubscribeSocket?.ConnectStatus}");
+            }
         }
     }
 

@@ -121,15 +121,20 @@ namespace LANBENOR.Tests
         }
 
         [Fact]
-        public void QuoteSocket_StandInRestarts_ReconnectsAndAnswersAgain()
+        public void QuoteSocket_StandInRestarts_ReconnectsResubscribesAndAnswersAgain()
         {
             var socket = SocketFactory.QuoteSocket;
             var reconnected = new ManualResetEventSlim();
             var key = Guid.NewGuid();
+            var subscriber = new object();
+            var pushed = new ManualResetEventSlim();
+            var original = _server.GetQuote(Moutai);
             socket.RegisterOnConnectChanged(key, (s, status) => { if (status == ConnectStatus.Reconnected) reconnected.Set(); });
+            QuoteCore.Subscribe(Moutai, subscriber, q => { if (q.fNow == 1600.5f) pushed.Set(); });
             try
             {
                 Assert.Equal(_server.Port, ((System.Net.IPEndPoint)socket.InternalSocket.RemoteEndPoint).Port);
+                Assert.True(SpinWait.SpinUntil(() => _server.HasSubscriber(Moutai), Wait), "not subscribed before the restart");
                 _server.Stop();
                 _server.Start();
 
@@ -138,10 +143,18 @@ namespace LANBENOR.Tests
                 var rsp = DataCenterContext.Get<IQuoteService>().GetQuote(new List<string> { Moutai });
                 Assert.Equal(0, rsp.ErrorCode);
                 Assert.Equal(Moutai, Assert.Single(rsp.Data.vSecQuote).sDtSecCode);
+
+                // The restarted server knows no subscription: the client sends it again.
+                Assert.True(SpinWait.SpinUntil(() => _server.HasSubscriber(Moutai), Wait), "not subscribed again after the reconnect");
+                _server.UpdateQuote(Moutai, q => q.fNow = 1600.5f);
+                Assert.True(pushed.Wait(Wait), "no push reached the subscriber after the reconnect");
             }
             finally
             {
                 socket.UnRegisterOnConnectChanged(key);
+                QuoteCore.UnSubscribe(Moutai, subscriber);
+                _server.UpdateQuote(Moutai, q => q.fNow = original.fNow);
+                GC.KeepAlive(subscriber);
             }
         }
 

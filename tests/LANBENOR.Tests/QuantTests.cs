@@ -11,6 +11,8 @@ using Xunit;
 
 namespace LANBENOR.Tests
 {
+    // Writes DataCenterContext.LoginInfo, which the other tests of the collection read.
+    [Collection("DataCenter")]
     public class QuantTests
     {
         private static byte[] Push(string token, BackResult result)

@@ -199,7 +199,11 @@ namespace LANBENOR.Core.CustomSockets {
             m_socketargs_connection.Completed += Completed_Connect;
 
             try {
-                InternalSocket.ConnectAsync(m_socketargs_connection);
+                // ConnectAsync returns false when it completed at once; no Completed event follows
+                // then, so the result is handled here.
+                if (!InternalSocket.ConnectAsync(m_socketargs_connection)) {
+                    Completed_Connect(InternalSocket, m_socketargs_connection);
+                }
             } catch (Exception) {
             }
         }
@@ -298,7 +302,9 @@ namespace LANBENOR.Core.CustomSockets {
                 // reusing the same connect args.
                 SetInternalSocket(new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp));
                 GetPreferAddress();
-                InternalSocket.ConnectAsync(m_socketargs_connection);
+                if (!InternalSocket.ConnectAsync(m_socketargs_connection)) {
+                    Completed_Connect(InternalSocket, m_socketargs_connection);
+                }
             } catch (Exception ex) {
                 LoggerHelper.SocketLogger.Error(ex);
             }
@@ -439,8 +445,14 @@ namespace LANBENOR.Core.CustomSockets {
                 return;
             }
 
-            // A zero-byte successful receive means the peer closed. No new receive is posted, so
-            // the connection goes quiet without a reconnect from here.
+            // A zero-byte successful receive means the peer closed: a drop like any other.
+            if (e.BytesTransferred == 0) {
+                LoggerHelper.SocketLogger.WarnFormat(@"服务端关闭了连接，开始重新连接，客户端{0}", Name);
+                TryDisconnectAndReconnect();
+
+                return;
+            }
+
             if (e.SocketError == SocketError.Success && e.BytesTransferred > 0) {
                 try {
                     // The chunk is copied because the receive buffer is overwritten by the next

@@ -150,7 +150,8 @@ namespace LANBENOR.Core.CustomSockets
 
                 bool socketReady = false;
                 // All four sockets must be Connected or Reconnected within about 5 seconds. One
-                // lagging socket fails the whole init, and no heartbeat is started in that case.
+                // lagging socket fails the whole init; the heartbeat starts either way, so a socket
+                // that connects later is still kept alive.
                 for (int i = 0; i < 5; i++)
                 {
                     if (DefaultSocket.ConnectStatus == ConnectStatus.Connected
@@ -174,13 +175,9 @@ namespace LANBENOR.Core.CustomSockets
                     System.Threading.Thread.Sleep(1000);
                 }
 
-                if (socketReady)
-                {
-                    // The heartbeat starts only after a full successful init. Repeated calls reuse
-                    // the same timer object.
-                    startHeartbeat(SocketSettings.SOCKET_HEART_INTERVAL);
-                }
-                else
+                // Repeated calls reuse the same timer object.
+                startHeartbeat(SocketSettings.SOCKET_HEART_INTERVAL);
+                if (!socketReady)
                 {
                     LoggerHelper.DefaultLogger.Error($"Init socket fail:{DefaultSocket.ConnectStatus}|{QuoteSocket.ConnectStatus}|{SubscribeSocket.ConnectStatus}|{MessageCenterSocket.ConnectStatus}");
                 }
