@@ -39,14 +39,14 @@ namespace LANBENOR.Core
         public static int SocketPort(int builtInPort) => int.TryParse(Get("SocketPort", string.Empty), out int port) && port > 0 ? port : builtInPort;
 
         /// <summary>
-        /// 更新与下载服务器的主机（配置项 UpdateServerHost）
+        /// 更新与下载服务器的主机及端口（配置项 UpdateServerHost，如 127.0.0.1:8090）
         /// </summary>
         public static string UpdateServerHost => Get("UpdateServerHost", "127.0.0.1");
 
         /// <summary>
-        /// 测试环境取版本信息的地址（配置项 ReleaseServerUrl），未配置时为更新服务器主机的 38805 端口
+        /// 取版本信息的地址（配置项 ReleaseServerUrl），未配置时在更新服务器上
         /// </summary>
-        public static string ReleaseServerUrl => Get("ReleaseServerUrl", $"http://{UpdateServerHost}:38805/aipskrs/");
+        public static string ReleaseServerUrl => Get("ReleaseServerUrl", $"http://{UpdateServerHost}/aipskrs/");
 
         /// <summary>
         /// 取服务器列表的地址

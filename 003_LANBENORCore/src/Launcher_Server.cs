@@ -6,12 +6,14 @@ namespace LANBENOR.Core
 	public abstract class ServerAddressInfo
 	{
 		private string _downloadBaseUrl;
-		protected string ReleaseDevUrl = "https://dev.aipsk.com:9090/aipskrs/";
+		// Every environment takes its addresses from the settings: ReleaseServerUrl, and
+		// UpdateServerHost with its port.
+		protected string ReleaseDevUrl = CoreConfig.ReleaseServerUrl;
 		protected string ReleaseTestUrl = CoreConfig.ReleaseServerUrl;
-		protected string ReleaseProdUrl = "https://aipsk.com:18803/aipskrs/";
-		protected string DownloadDevUrl = "http://dev.aipsk.com:9090/aipskns/";
-		protected string DownloadTestUrl = $"http://{CoreConfig.UpdateServerHost}:38804/aipskns/";
-		protected string DownloadProdUrl = $"http://{CoreConfig.UpdateServerHost}:18804/aipskns/";
+		protected string ReleaseProdUrl = CoreConfig.ReleaseServerUrl;
+		protected string DownloadDevUrl = $"http://{CoreConfig.UpdateServerHost}/aipskns/";
+		protected string DownloadTestUrl = $"http://{CoreConfig.UpdateServerHost}/aipskns/";
+		protected string DownloadProdUrl = $"http://{CoreConfig.UpdateServerHost}/aipskns/";
 		/// <summary>
 		/// Runs inside the base constructor before the switch, so overrides can replace the
 		/// download URLs used; derived constructor bodies and field initializers of derived classes
@@ -74,9 +76,9 @@ namespace LANBENOR.Core
 		}
 		public override void InitBaseUrl()
 		{
-			DownloadDevUrl = $"http://{CoreConfig.UpdateServerHost}:9090/";
-			DownloadTestUrl = $"http://{CoreConfig.UpdateServerHost}:38804/";
-			DownloadProdUrl = $"http://{CoreConfig.UpdateServerHost}:18804/";
+			DownloadDevUrl = $"http://{CoreConfig.UpdateServerHost}/";
+			DownloadTestUrl = $"http://{CoreConfig.UpdateServerHost}/";
+			DownloadProdUrl = $"http://{CoreConfig.UpdateServerHost}/";
 		}
 	}
 	public class ServerAddressInfoGARTAVIA : ServerAddressInfo
@@ -87,9 +89,9 @@ namespace LANBENOR.Core
 		}
 		public override void InitBaseUrl()
 		{
-			DownloadDevUrl = $"http://{CoreConfig.UpdateServerHost}:9090/";
-			DownloadTestUrl = $"http://{CoreConfig.UpdateServerHost}:38804/";
-			DownloadProdUrl = $"http://{CoreConfig.UpdateServerHost}:18804/";
+			DownloadDevUrl = $"http://{CoreConfig.UpdateServerHost}/";
+			DownloadTestUrl = $"http://{CoreConfig.UpdateServerHost}/";
+			DownloadProdUrl = $"http://{CoreConfig.UpdateServerHost}/";
 		}
 	}
 }

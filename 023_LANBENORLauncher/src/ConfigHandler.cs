@@ -3,6 +3,7 @@ using LANBENOR.Utility;
 using System;
 using System.IO;
 using System.Net;
+using System.Reflection;
 
 namespace LANBENOR.Launcher
 {
@@ -18,7 +19,17 @@ namespace LANBENOR.Launcher
 
         public ConfigHandler()
         {
-            CurrentReleaseInfo = XmlSerializer<LauncherUpdater>.Read(UpdaterXmlPath);
+            try
+            {
+                CurrentReleaseInfo = XmlSerializer<LauncherUpdater>.Read(UpdaterXmlPath);
+            }
+            catch (Exception ex)
+            {
+                // 与主程序 UpdateHandler.InitLocalXML 相同：读不到时用默认配置，并写出文件
+                LoggerHandler.WriteLogs("Error", $"读取 Updater.xml 出错，使用默认配置！{ex.Message}", "Logs");
+                CurrentReleaseInfo = new LauncherUpdater { currentVersion = Assembly.GetExecutingAssembly().GetName().Version.ToString() };
+                Save();
+            }
             CurrentReleaseInfo.LoadServerAddress();
         }
 

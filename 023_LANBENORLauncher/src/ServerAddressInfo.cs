@@ -16,15 +16,17 @@ namespace LANBENOR.Launcher
         public LauncherEnvironment Environment { get; private set; }
         public string SetupUrl => baseUrl + SetupName;
 
-        protected string ReleaseDevUrl = "http://dev.portal.example/app-configs/appUpgradeConfig/getUpgradePopMsg";
+        // Every environment takes its addresses from the settings: ReleaseServerUrl, and
+        // UpdateServerHost with its port.
+        protected string ReleaseDevUrl = CoreConfig.ReleaseServerUrl;
 
-        protected string ReleaseTestUrl = "http://testinvest.portal.example/app-configs/appUpgradeConfig/getUpgradePopMsg";
+        protected string ReleaseTestUrl = CoreConfig.ReleaseServerUrl;
 
-        protected string ReleaseProdUrl = "http://invest.portal.example/app-configs/appUpgradeConfig/getUpgradePopMsg";
+        protected string ReleaseProdUrl = CoreConfig.ReleaseServerUrl;
 
         protected string DownloadDevUrl = $"http://{CoreConfig.UpdateServerHost}/";
 
-        protected string DownloadTestUrl = "http://testdownload.portal.example/app/download/upload/pc/";
+        protected string DownloadTestUrl = $"http://{CoreConfig.UpdateServerHost}/app/download/upload/pc/";
 
         protected string DownloadProdUrl = $"http://{CoreConfig.UpdateServerHost}/app/download/upload/pc/";
 
@@ -68,7 +70,7 @@ namespace LANBENOR.Launcher
         public override void InitBaseUrl()
         {
             DownloadDevUrl = $"http://{CoreConfig.UpdateServerHost}/lorreren/";
-            DownloadTestUrl = "http://testdownload.portal.example/app/download/upload/pc/lorreren/";
+            DownloadTestUrl = $"http://{CoreConfig.UpdateServerHost}/app/download/upload/pc/lorreren/";
             DownloadProdUrl = $"http://{CoreConfig.UpdateServerHost}/app/download/upload/pc/lorreren/";
             SetupName = "lorreren_setup.exe";
         }
@@ -82,7 +84,7 @@ namespace LANBENOR.Launcher
         public override void InitBaseUrl()
         {
             DownloadDevUrl = $"http://{CoreConfig.UpdateServerHost}/gartavia/";
-            DownloadTestUrl = "http://testdownload.portal.example/app/download/upload/pc/gartavia/";
+            DownloadTestUrl = $"http://{CoreConfig.UpdateServerHost}/app/download/upload/pc/gartavia/";
             DownloadProdUrl = $"http://{CoreConfig.UpdateServerHost}/app/download/upload/pc/gartavia/";
             SetupName = "gartavia_setup.exe";
         }

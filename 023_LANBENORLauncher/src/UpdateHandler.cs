@@ -73,7 +73,7 @@ namespace LANBENOR.Launcher
         }
 
         /// <summary>
-        /// 新版本已解压：记为当前版本并写回 Updater.xml，成功返回 true
+        /// 新版本已解压：记为当前版本、待显示更新提示，写回 Updater.xml，成功返回 true
         /// </summary>
         public static bool UpdateCompleted()
         {
@@ -81,6 +81,9 @@ namespace LANBENOR.Launcher
             {
                 var config = Singleton<ConfigHandler>.Instance;
                 config.CurrentReleaseInfo.latestVersion = config.CurrentReleaseInfo.currentVersion = config.LatestVersion.ToString();
+                // 新版本首次启动时主程序弹出一次更新提示（display_tips），提示后由主程序置回
+                config.CurrentReleaseInfo.HasDisplayedTips = false;
+                config.CurrentReleaseInfo.Tips = config.ReleaseInfo.popMsg;
                 config.Save();
                 return true;
             }

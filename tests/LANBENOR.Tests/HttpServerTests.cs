@@ -11,7 +11,7 @@ namespace LANBENOR.Tests
 {
     /// <summary>
     /// Starts the HTTP stand-in on a free loopback port over Data/Http and points the client's
-    /// settings (RealmNameUrl, ReleaseServerUrl) at it.
+    /// settings (RealmNameUrl, ReleaseServerUrl, UpdateServerHost) at it.
     /// </summary>
     public sealed class HttpStandInFixture : IDisposable
     {
@@ -23,6 +23,7 @@ namespace LANBENOR.Tests
             Server.Start();
             MarketServerFixture.SetAppSetting("RealmNameUrl", Server.RealmNameUrl);
             MarketServerFixture.SetAppSetting("ReleaseServerUrl", Server.ReleaseUrl);
+            MarketServerFixture.SetAppSetting("UpdateServerHost", Server.UpdateServerHost);
         }
 
         public string DataFolder { get; }
@@ -34,6 +35,7 @@ namespace LANBENOR.Tests
             Server.Dispose();
             MarketServerFixture.SetAppSetting("RealmNameUrl", null);
             MarketServerFixture.SetAppSetting("ReleaseServerUrl", null);
+            MarketServerFixture.SetAppSetting("UpdateServerHost", null);
         }
     }
 

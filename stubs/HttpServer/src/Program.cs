@@ -1,7 +1,8 @@
 // Stand-in, not the real service: starts the loopback HTTP stand-in by hand.
 //   dotnet run --project stubs/HttpServer -- <dataFolder> <port> [socketPort]
 // socketPort (optional): where the market-data stand-in listens, given to every socket role of the
-// list. Then point the client's settings RealmNameUrl and ReleaseServerUrl at the printed addresses.
+// list. Then point the client's settings RealmNameUrl, ReleaseServerUrl and UpdateServerHost (the
+// program's and the launcher's) at the printed addresses.
 using System;
 using System.Threading;
 
@@ -23,6 +24,7 @@ namespace HttpServer
                 Console.WriteLine("HTTP stand-in on " + server.BaseUrl + " serving " + server.DataFolder);
                 Console.WriteLine("RealmNameUrl=" + server.RealmNameUrl);
                 Console.WriteLine("ReleaseServerUrl=" + server.ReleaseUrl);
+                Console.WriteLine("UpdateServerHost=" + server.UpdateServerHost);
                 Console.WriteLine("Ctrl+C stops it.");
                 var stop = new ManualResetEventSlim();
                 Console.CancelKeyPress += (s, e) => { e.Cancel = true; stop.Set(); };

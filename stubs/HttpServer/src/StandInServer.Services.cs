@@ -1,7 +1,7 @@
 // Stand-in, not the real service: what the loopback HTTP server answers. The server list names
 // this machine for every role in servers.txt; sign-in accepts the accounts in accounts.txt and
-// issues tokens; the release info comes from release.json; purchases and product permissions
-// answer unpaid: a product is granted only through GrantProduct, called by a test.
+// issues tokens; purchases and product permissions answer unpaid: a product is granted only
+// through GrantProduct, called by a test. The release info and packages: StandInServer.Release.cs.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -21,7 +21,6 @@ namespace HttpServer
     public sealed partial class StandInServer
     {
         public const string RealmNamePath = "realmname";
-        public const string ReleasePath = "aipskrs/";
 
         /// <summary>Code the client's login handling reads as a refused sign-in.</summary>
         public const int LoginRefusedCode = 1019;
@@ -69,7 +68,6 @@ namespace HttpServer
             if (request.Method == "POST" && path == RealmNamePath) return ServerList(request.Body);
             if (request.Method == "POST" && path == "auth/oauth/token") return Json(Token(Encoding.UTF8.GetString(request.Body)));
             if (request.Method != "GET") return null;
-            if (path == ReleasePath) return Json(Release(request.Headers.TryGetValue("version", out var version) ? version : null));
 
             request.Query.TryGetValue("access_token", out var accessToken);
             var account = accessToken != null && _accessTokens.TryGetValue(accessToken, out var a) ? a : null;
@@ -163,15 +161,6 @@ namespace HttpServer
             _accessTokens[token.access_token] = account;
             _refreshTokens[token.refresh_token] = account;
             return Ok(token);
-        }
-
-        /// <summary>release.json, with status 1 (update) when its version is newer than the client's version header.</summary>
-        private HttpResponseSingleData<MReleaseInfo> Release(string clientVersion)
-        {
-            var release = JsonConvert.DeserializeObject<MReleaseInfo>(File.ReadAllText(Path.Combine(DataFolder, "release.json")));
-            Version.TryParse(clientVersion, out var client);
-            release.status = client == null || new Version(release.newVersion) > client ? 1 : 0;
-            return Ok(release);
         }
 
         private List<ProductPermission> Granted(long accountId)
