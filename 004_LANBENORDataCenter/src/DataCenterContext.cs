@@ -236,11 +236,18 @@ namespace LANBENOR.DataCenter
         }
 
         /// <summary>
-        /// Level 2 quotes while the Level-2 permission is valid, level 1 otherwise.
+        /// Level 2 quotes while the Level-2 permission is valid, level 1 otherwise. With Level 2 the
+        /// Level-2 sockets are opened (once, in the background: InitL2 waits for them), so Level-2
+        /// requests go to the Level-2 server.
         /// </summary>
         public static void CheckQuoteLevelLimit()
         {
-            QuoteLevel = IsAllowed(AuthorityEnum.LEVEL_2) ? QuoteLevel.L2 : QuoteLevel.L1;
+            var allowed = IsAllowed(AuthorityEnum.LEVEL_2);
+            if (allowed && SocketFactory.L2QuoteSocket == null)
+            {
+                Task.Run(() => SocketFactory.InitL2());
+            }
+            QuoteLevel = allowed ? QuoteLevel.L2 : QuoteLevel.L1;
         }
 
         #endregion

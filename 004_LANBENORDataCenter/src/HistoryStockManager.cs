@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using LANBENOR.Model;
+using LANBENOR.Model.ComponetModel;
 using LANBENOR.Utility;
 
 namespace LANBENOR.DataCenter
@@ -28,6 +30,24 @@ namespace LANBENOR.DataCenter
             catch (Exception ex)
             {
                 LoggerHelper.Logger.Warn("读取历史证券失败", ex);
+            }
+        }
+
+        /// <summary>
+        /// 联动消息打开了一只证券：把它记为最近浏览的第一只（已有的挪到最前，至多 50 只）
+        /// </summary>
+        public void DealHistory(IMessage msg)
+        {
+            var content = msg?.MsgContent;
+            var quote = (content as MMsgContent)?.Quote ?? content as MQuote;
+            var code = quote?.SecCode;
+            if (string.IsNullOrEmpty(code))
+                return;
+            lock (sync)
+            {
+                var list = HistoryStocks.Where(c => c != code).ToList();
+                list.Insert(0, code);
+                HistoryStocks = list.Take(MaxCount).ToList();
             }
         }
 

@@ -164,5 +164,19 @@ namespace LANBENOR.Utility
             var time = GetDateTime(timeStamp);
             return time.TimeOfDay < TimeSpan.FromMinutes(570) ? time.Date.AddMinutes(570) : time;
         }
+
+        /// <summary>
+        /// 接口给的日期（yyyyMMdd，或带时间的 yyyy-MM-dd HH:mm:ss 等）→ yyyy-MM-dd；认不出的原样返回
+        /// </summary>
+        public static string ConvertDateFormat(string date)
+        {
+            if (string.IsNullOrWhiteSpace(date))
+                return date;
+            DateTime time;
+            if (DateTime.TryParseExact(date.Trim(), "yyyyMMdd", CultureInfo.InvariantCulture, DateTimeStyles.None, out time)
+                || DateTime.TryParse(date, CultureInfo.InvariantCulture, DateTimeStyles.None, out time))
+                return time.ToString("yyyy-MM-dd");
+            return date;
+        }
     }
 }

@@ -62,6 +62,14 @@ namespace LANBENOR.Utility
         }
 
         /// <summary>
+        /// The typed form (value.IsNotNull&lt;T&gt;()) of IsNotNull.
+        /// </summary>
+        public static bool IsNotNull<T>(this T value) where T : class
+        {
+            return value != null;
+        }
+
+        /// <summary>
         /// 集合不为 null 且有元素
         /// </summary>
         public static bool IsNotNullAndEmpty<T>(this IEnumerable<T> list)

@@ -41,6 +41,28 @@ namespace LANBENOR.ControlsLibrary
             InitSelfDataHttp(new List<string> { secCode }, newsList, dispatcher, pageNo, newsType, updateType);
         }
 
+        /// <summary>
+        /// 单只证券的资讯，填入分页列表（如研报页）：首次和最新为整页替换，自动刷新放到最前，翻页接在后面
+        /// </summary>
+        public void InitNewsDataHttp(string secCode, IScrollPageable<MNews> target, Dispatcher dispatcher, int pageNo, News_Type newsType, NewsUpdateType updateType)
+        {
+            var req = new MultiSecNewsReq { vDtSecCode = new List<string> { secCode }, iPageNo = pageNo, iPageSize = PageSize, eNewsType = (int)newsType };
+            DataCenterContext.Get<INewsService>().GetMultiSecNewsListAsync(req, rsp =>
+            {
+                var items = rsp?.Data?.vMultiSecNewsItem?.Where(it => it.stNewsDesc != null)
+                    .Select(it => ToNews(it.stNewsDesc, pageNo)).ToList() ?? new List<MNews>();
+                dispatcher.BeginInvoke(new Action(() =>
+                {
+                    if (updateType == NewsUpdateType.AutoRefresh)
+                        target.RefreshNowSource = items;
+                    else if (updateType == NewsUpdateType.LoadMore)
+                        target.NextPageSource = items;
+                    else
+                        target.ItemSource = items;
+                }));
+            });
+        }
+
         private static MNews ToNews(NewsDesc desc, int pageNo)
         {
             return new MNews

@@ -53,6 +53,24 @@ namespace LANBENOR.ControlsLibrary
             DataCenterContext.Get<IQuoteService>().GetPCQuotePlateStockListSortAsync(req, DataCenterContext.QuoteLevel, r => Fill(grid, r?.Data?.vNFQuoteSortDesc, isDefaultSelected));
         }
 
+        /// <summary>
+        /// 给定的一组证券（如所属板块），按表格排序列排序取行情；pageSize 为 0 时取全部
+        /// </summary>
+        public void GetCustomStockList(List<string> secCodes, AIQuoteGrid grid, int startIdx = 0, int pageSize = 0, bool isDefaultSelected = false)
+        {
+            if (grid == null || secCodes == null || secCodes.Count == 0)
+                return;
+            var req = new NFQuoteportfiliReq
+            {
+                vSecCode = secCodes,
+                eSortField = (int)GetSortField(grid, null),
+                eSortDir = GetSortDir(grid),
+                iStartIdx = startIdx,
+                iWantNum = pageSize,
+            };
+            DataCenterContext.Get<IQuoteService>().GetPCQuotePortfiliSortAsync(req, DataCenterContext.QuoteLevel, r => Fill(grid, r?.Data?.vNFQuoteSortDesc, isDefaultSelected));
+        }
+
         private static SEC_QUOTE_PCSORT_FIELD GetSortField(AIQuoteGrid grid, string sortField)
         {
             var name = string.IsNullOrEmpty(sortField) ? grid.SortedColumn?.SortMemberPath : sortField;

@@ -100,9 +100,7 @@ namespace LANBENOR.Modules.Stock
             this.ConceptGrid.RowDefinitions.Clear();
             this.tbNoConcepDataShow.Visibility = System.Windows.Visibility.Collapsed;
             this.AssConceptGrid.Visibility = System.Windows.Visibility.Collapsed;
-            // _scanRunning is passed by value and never changed here, so every call hands
-            // InterLockedHandled the same 0; what that utility does with it is decided inside
-            // InterLockedHandled, not by this class.
+            // _scanRunning keeps a second request from starting while one is being sent.
             ThreadUtility.InterLockedHandled(() =>
             {
                 DataCenterContext.Get<LANBENOR.DataCenter.Service.IHttpF10Service>().GetAssociationConcept(secCode, this.RequestGuid, (result) =>
@@ -181,7 +179,7 @@ namespace LANBENOR.Modules.Stock
                         }
                     }));
                 });
-            }, _scanRunning);
+            }, ref _scanRunning);
         }
 
         /// <summary>
@@ -521,7 +519,7 @@ namespace LANBENOR.Modules.Stock
                     }));
                 });
 
-            }, _scanRunning);
+            }, ref _scanRunning);
         }
 
         /// <summary>

@@ -503,7 +503,7 @@ namespace LANBENOR.Modules.Stock
             {
                 this.MessageBroker(msg);
                 System.Windows.Application.Current.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.Background, new Action(() =>
-                { Singleton<HistoryManager>.Instance.DealHistory(msg); }));
+                { Singleton<HistoryStockManager>.Instance.DealHistory(msg); }));
             }), System.Windows.Threading.DispatcherPriority.Input);
             System.Windows.Application.Current.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.Background, new Action(() =>
             { this.SetRadioButton4F10(); }));

@@ -23,7 +23,7 @@ namespace MarketServer
     /// servant and function, its body under <see cref="Const.RSP"/> and the return code under "".
     /// Subscribed quotes are pushed with request id 0 and the subscription's topic as function.
     /// </summary>
-    public sealed class MarketDataServer : IDisposable
+    public sealed partial class MarketDataServer : IDisposable
     {
         // Servant and function names as the client's services send them (004 ProtocolServantNameConst,
         // ProtocolFuncNameConst; SocketFactory for the heartbeat and module version).
@@ -270,11 +270,11 @@ namespace MarketServer
             }
         }
 
-        /// <summary>A reply or push: return code 0 under "", the body (if any) under <see cref="Const.RSP"/>.</summary>
-        private static byte[] Packet(int requestId, string servant, string function, ProtocolStruct body)
+        /// <summary>A reply or push: the return code (0 unless given) under "", the body (if any) under <see cref="Const.RSP"/>.</summary>
+        private static byte[] Packet(int requestId, string servant, string function, ProtocolStruct body, int returnCode = 0)
         {
             var packet = new ProtocolUniPacket { RequestId = requestId, ServantName = servant, FuncName = function, Compress = 0 };
-            packet.Put(string.Empty, 0);
+            packet.Put(string.Empty, returnCode);
             if (body != null)
             {
                 packet.Put(Const.RSP, body);
@@ -327,7 +327,7 @@ namespace MarketServer
             }
         }
 
-        /// <summary>The reply to one request; a function without a handler gets an empty body, which the client reads as its response type's defaults.</summary>
+        /// <summary>The reply to one request; a function without a handler gets return code -1 and no body.</summary>
         private byte[] Answer(Connection connection, ProtocolUniPacket request)
         {
             string key = request.ServantName + "/" + request.FuncName;
@@ -339,6 +339,10 @@ namespace MarketServer
             else if (_handlers.TryGetValue(key, out Func<ProtocolUniPacket, ProtocolStruct> handler))
             {
                 body = handler(request);
+            }
+            else
+            {
+                return Packet(request.RequestId, request.ServantName, request.FuncName, null, -1);
             }
             return Packet(request.RequestId, request.ServantName, request.FuncName, body);
         }

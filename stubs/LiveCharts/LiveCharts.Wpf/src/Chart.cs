@@ -122,6 +122,12 @@ namespace LiveCharts.Wpf.Charts.Base
             _tooltipPopup.IsOpen = false;
         }
 
+        /// <summary>Hides the tooltip; the stand-in does not animate, so the flag only keeps the call's form.</summary>
+        public void HideTooltip(bool animated)
+        {
+            HideTooltip();
+        }
+
         /// <summary>
         /// Shows the tooltip for one point, beside it.
         /// </summary>

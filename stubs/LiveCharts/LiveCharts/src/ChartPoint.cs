@@ -21,5 +21,30 @@ namespace LiveCharts
         public ISeriesView SeriesView { get; set; }
 
         public IChartView ChartView => SeriesView?.Model?.Chart?.View;
+
+        /// <summary>
+        /// The point's share of the sum of the values at its key over the chart's series (a pie's slices);
+        /// without a chart, the share within its own series.
+        /// </summary>
+        public double Participation
+        {
+            get
+            {
+                double total = 0;
+                var series = ChartView?.Series;
+                if (series != null && series.Count > 0)
+                {
+                    foreach (var s in series)
+                        foreach (var p in s.ActualValues?.GetPoints(s) ?? System.Linq.Enumerable.Empty<ChartPoint>())
+                            if (p.Key == Key && !double.IsNaN(p.Y)) total += p.Y;
+                }
+                else if (SeriesView?.ActualValues != null)
+                {
+                    foreach (var p in SeriesView.ActualValues.GetPoints(SeriesView))
+                        if (!double.IsNaN(p.Y)) total += p.Y;
+                }
+                return total == 0 ? 0 : Y / total;
+            }
+        }
     }
 }

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace LANBENOR.Modules.Stock
+namespace LANBENOR.ControlsLibrary
 {
     /// <summary>
     /// A list that pages on scroll: a whole new source, the newest items to put on top, and the next page to append.

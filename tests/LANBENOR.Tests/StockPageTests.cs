@@ -1,0 +1,69 @@
+using System.Linq;
+using LANBENOR.DataCenter;
+using LANBENOR.DataCenter.Service;
+using LANBENOR.Model;
+using Xunit;
+
+namespace LANBENOR.Tests
+{
+    /// <summary>
+    /// The single-stock page (021): the quote services its tick, price-distribution and capital
+    /// panels call, over the market stand-in and its data folder.
+    /// </summary>
+    [Collection("DataCenter")]
+    public class StockPageTests
+    {
+        private const string Moutai = "0101600519";
+        private const string Wuliangye = "0001000858";
+
+        public StockPageTests(MarketServerFixture market, DataCenterFixture dataCenter)
+        {
+        }
+
+        [Fact]
+        public void TicksPriceDistributionAndCapitalFlow_TwoCodes_FromTheStandInData()
+        {
+            var quotes = DataCenterContext.Get<IQuoteService>();
+
+            // The newest three ticks of Moutai, oldest first; all three of Wuliangye.
+            var moutaiTicks = quotes.GetTick(Moutai, 0, 3).Data.vTickDesc;
+            Assert.Equal(new[] { 1502.50f, 1504.10f, 1503.00f }, moutaiTicks.Select(t => t.fNow).ToArray());
+            Assert.Equal(new[] { 93006, 93009, 93012 }, moutaiTicks.Select(t => t.iTime).ToArray());
+            var wuliangyeTicks = quotes.GetTick(Wuliangye).Data.vTickDesc;
+            Assert.Equal(new long[] { 5000, 2200, 1300 }, wuliangyeTicks.Select(t => t.lNowVolume).ToArray());
+
+            // Volume per price, highest price first: 1503.00 had a 300 buy and a 200 sell.
+            var priceTick = quotes.GetPriceTick(Moutai).Data;
+            Assert.Equal(3000, priceTick.lTotalVolume);
+            Assert.Equal(new[] { 1504.10f, 1503.00f, 1502.50f }, priceTick.vPriceTickDesc.Select(p => p.fPrice).ToArray());
+            var at1503 = priceTick.vPriceTickDesc[1];
+            Assert.Equal((300L, 200L, 2L), (at1503.lBuyVolume, at1503.lSellVolume, at1503.lNumtrades));
+
+            // Five days of capital flow as the capital panel asks for them; Wuliangye has two.
+            var moutaiFlow = quotes.GetCapitalFlow(Moutai, 0, 5, E_CAPITAL_DDZ_TYPE.TYPE_FIVE_DAY).Data.vCapitalFlow;
+            Assert.Equal(new long[] { 20261207, 20261208, 20261209, 20261210, 20261211 }, moutaiFlow.Select(f => f.lTime).ToArray());
+            Assert.Equal(7000f, moutaiFlow[3].fSuperin);
+            var wuliangyeFlow = quotes.GetCapitalFlow(Wuliangye, 0, 5, E_CAPITAL_DDZ_TYPE.TYPE_FIVE_DAY).Data.vCapitalFlow;
+            Assert.Equal(2, wuliangyeFlow.Count);
+
+            // The current day's order-size flow is the newest day.
+            var ddz = quotes.GetCapitalDDZ(Wuliangye, 0, 1, E_CAPITAL_DDZ_TYPE.TYPE_CURRENT_DAY).Data.vCapitalDDZDesc.Single();
+            Assert.Equal((20261211L, 1200f, 950f), (ddz.lTime, ddz.fSuperInAmt, ddz.fSuperOutAmt));
+        }
+
+        [Fact]
+        public void AccumulationSignal_TrendReachesLimitUp_OnlyThoseMinutesMarked()
+        {
+            // The trend page's accumulation marks read if_limitup off each minute of the day.
+            var signal = new AccumulationSignal();
+            var loaded = new System.Threading.ManualResetEventSlim();
+            signal.DataUpdated += code => loaded.Set();
+
+            signal.SetData(Moutai);
+
+            Assert.True(loaded.Wait(System.TimeSpan.FromSeconds(20)), "the trend did not load");
+            Assert.Equal(new[] { 1502.50, 1505.00, 1504.10 }, signal.TrendLargeData.Select(i => System.Math.Round(i.Value, 2)).ToArray());
+            Assert.Equal(new object[] { false, true, false }, signal.TrendLargeData.Select(i => i.ExtraData.Get("if_limitup")).ToArray());
+        }
+    }
+}
