@@ -177,19 +177,19 @@ namespace LANBENOR.Modules.Stock
 			base.Loaded += MainPanel_Loaded;
 			// Maps the stored restoration setting to a code: Back becomes 2, None becomes 0, and
 			// Forward or any other value becomes 1. The code is applied without raising events.
-			string text = Singleton<GlobalSettingsManager>.Instance.GetRestoration().ToString();
-			if (!string.IsNullOrEmpty(text))
+			// The value is compared, not its name: the enum carries aliases, so ToString may give any of them.
+			E_RESTORATION_TYPE text = Singleton<GlobalSettingsManager>.Instance.GetRestoration();
 			{
 				int restoration = 1;
 				switch (text)
 				{
-				case "Back":
+				case E_RESTORATION_TYPE.Back:
 					restoration = 2;
 					break;
-				case "Forward":
+				case E_RESTORATION_TYPE.Forward:
 					restoration = 1;
 					break;
-				case "None":
+				case E_RESTORATION_TYPE.None:
 					restoration = 0;
 					break;
 				default:

@@ -267,15 +267,17 @@ namespace LANBENOR.Modules.Stock
                     int oldIndex = PART_cb.SelectedIndex;
                     // 0不复权 1 前复权 2 后复权
                     int newIndex = 1;
-                    switch (e.Param.ParamValue)
+                    // The setting is the enum's name, which may be any alias of its value: parse it and compare values.
+                    E_RESTORATION_TYPE restoration;
+                    switch (Enum.TryParse(e.Param.ParamValue, out restoration) ? restoration : E_RESTORATION_TYPE.Forward)
                     {
-                        case "Back":
+                        case E_RESTORATION_TYPE.Back:
                             newIndex = 2;
                             break;
-                        case "Forward":
+                        case E_RESTORATION_TYPE.Forward:
                             newIndex = 1;
                             break;
-                        case "None":
+                        case E_RESTORATION_TYPE.None:
                             newIndex = 0;
                             break;
                         default:

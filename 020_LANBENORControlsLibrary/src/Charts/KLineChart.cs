@@ -15,7 +15,7 @@ namespace LANBENOR.ControlsLibrary.Charts
     /// <summary>
     /// K线图：主图和各指标副图（ChartPanel）的容器；副图向它取图表已载入的业务数据
     /// </summary>
-    public class KLineChart : ContentControl, IBusinessData
+    public partial class KLineChart : ContentControl, IBusinessData
     {
         private List<StockTrendItem> _rzrqList;
         private List<MagicWaveHisInfo> _magicWaveHisInfos;
