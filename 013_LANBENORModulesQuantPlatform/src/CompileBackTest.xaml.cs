@@ -111,6 +111,9 @@ namespace LANBENOR.Modules.QuantPlatform
             _strategy.BackResultEvent += _strategy_BackResultEvent;
             QuantService.QueryBackResultListAsync(_strategy.StrategyId, resp => Dispatcher.BeginInvoke(new Action(() =>
             {
+                // The history list shows the strategy's kept runs and selects the newest, which
+                // reaches MainPanel.HandleBackResult through ResultSelected.
+                this.historyBackTest.SetData(resp?.Data?.vcBackresult);
             })));
         }
 
@@ -120,6 +123,11 @@ namespace LANBENOR.Modules.QuantPlatform
             // Dispatcher before touching controls.
             this.Dispatcher.BeginInvoke(new Action(() =>
             {
+                // The finished run goes to the top of the history list and is selected.
+                if (e != null)
+                {
+                    this.historyBackTest.Add(e);
+                }
             }));
         }
         void _strategy_LogEvent(object sender, StrategyLogModel e)

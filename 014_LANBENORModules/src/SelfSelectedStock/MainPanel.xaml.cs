@@ -263,6 +263,14 @@ namespace LANBENOR.Modules.SelfSelectedStock
 
             if (stock != null)
             {
+                // The charts load the selected stock: day bars below the list, week bars and
+                // 5-minute bars beside it.
+                this.mainKLineChart.LineType = E_K_LINE_TYPE.E_KLT_DAY;
+                this.mainKLineChart.BaseStockInfo = stock.Snapshot;
+                this.sideKLineChart.LineType = E_K_LINE_TYPE.E_KLT_WEEK;
+                this.sideKLineChart.BaseStockInfo = stock.Snapshot;
+                this.minuteKLineChart.LineType = E_K_LINE_TYPE.E_KLT_5_MIN;
+                this.minuteKLineChart.BaseStockInfo = stock.Snapshot;
                 if (!Equals(this.quoteRow.Height.Value, (stock?.StockType).Equals(1) || (stock?.StockType).Equals(7) ? 0.0 : 1.0))
                 {
                     if ((stock?.StockType).Equals(1) || (stock?.StockType).Equals(7))

@@ -112,9 +112,11 @@ namespace LANBENOR.QuantCore
         }
         private void Init()
         {
-            // The process id stands in for a port, so each client process binds its own endpoint
-            // name.
-            SERVER_PORT = Process.GetCurrentProcess().Id;
+            // A port free on this machine, so each client process binds its own endpoint name.
+            var probe = new TcpListener(System.Net.IPAddress.Parse(SERVER_IP), 0);
+            probe.Start();
+            SERVER_PORT = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
             SERVER_NAME = string.Format(RQConstants.CLIENTNAME_MULITPROCESS, SERVER_IP, SERVER_PORT);
         }
         [HandleProcessCorruptedStateExceptions]

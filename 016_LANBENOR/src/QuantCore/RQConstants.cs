@@ -16,7 +16,7 @@ namespace LANBENOR.QuantCore
         public const string INPUT_PARAM_RQSERVERNAME = "--rq-server-name";
 
         /// <summary>
-        /// Reply endpoint per client process: {0} is the host, {1} the process id used as port.
+        /// Reply endpoint per client process: {0} is the host, {1} a port free when the client starts.
         /// </summary>
         public const string CLIENTNAME_MULITPROCESS = "tcp://{0}:{1}";
     }
