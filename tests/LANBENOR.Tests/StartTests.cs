@@ -75,7 +75,10 @@ namespace LANBENOR.Tests
             var root = testOutput;
             while (root != null && !File.Exists(Path.Combine(root.FullName, "LANBENOR.sln"))) root = root.Parent;
             Assert.NotNull(root);
-            return Path.Combine(root.FullName, "001_AppLauncher", "bin", configuration.Name);
+            // The program lies beside the launcher in the folder named for its version (Updater.xml's current_version).
+            var installed = Path.Combine(root.FullName, "001_AppLauncher", "bin", configuration.Name);
+            var version = System.Xml.Linq.XDocument.Load(Path.Combine(installed, "Updater.xml")).Root.Element("current_version").Value;
+            return Path.Combine(installed, version);
         }
 
         /// <summary>The names of the .NET Framework 4.8 assemblies (the reference pack the build uses).</summary>
