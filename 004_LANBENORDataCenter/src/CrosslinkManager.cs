@@ -81,7 +81,7 @@ namespace LANBENOR.DataCenter
                     // The key the main window reads the module to load under (a hidden key: the same accessor, the same id).
                     var loadModuleMsg = new CrosslinkMessage(new System.Collections.Generic.Dictionary<string, ModuleIdEnum>()
                     {
-                        { LANBENOR.App.StringResources.dd(2132801683), e.Receiver.ModuleId }
+                        { LANBENOR.Core.StringResources.dd(2132801683), e.Receiver.ModuleId }
                     });
                     loadModuleMsg.Receiver = new ModuleBaseInfo(ModuleIdEnum.Other);
                     loadModuleMsg.WindowUuid = e.WindowUuid;

@@ -165,9 +165,6 @@ namespace LANBENOR.Model
         ResetCallback = 2,
         NORMAL = None,
         RESET = ResetCallback,
-        ADD = 3,
-        UPDATE = 4,
-        DELETE = 5,
         User = 6,
         // 021 (stock page) name (new value).
         success = 7,
@@ -264,6 +261,7 @@ namespace LANBENOR.Model
         SurveyLevel2 = 56,
         RealTime = 57,
         Intraday = 58,
+        PlateAndStocks = 59, // 015 (market assistant: plates and stocks tab)
     }
 
     public enum BEACON_STAT_FUNCTION

@@ -10,6 +10,6 @@ namespace LANBENOR.Model
         /// <summary>
         /// 头像已改：主窗口以隐藏键 2132798713 注册（ChangeUserInfo），发送端用同一个键
         /// </summary>
-        public static readonly string UserInfo_ChangedHeadImg = LANBENOR.App.StringResources.dd(2132798713);
+        public static readonly string UserInfo_ChangedHeadImg = LANBENOR.Core.StringResources.dd(2132798713);
     }
 }

@@ -62,11 +62,27 @@ namespace LANBENOR.Utility
         }
 
         /// <summary>
+        /// The typed form (value.IsNotNull&lt;T&gt;()) of IsNotNull.
+        /// </summary>
+        public static bool IsNotNull<T>(this T value) where T : class
+        {
+            return value != null;
+        }
+
+        /// <summary>
         /// 集合不为 null 且有元素
         /// </summary>
         public static bool IsNotNullAndEmpty<T>(this IEnumerable<T> list)
         {
             return !IsNull(list);
+        }
+
+        /// <summary>
+        /// 集合为 null 或没有元素
+        /// </summary>
+        public static bool IsNullOrEmpty<T>(this IEnumerable<T> list)
+        {
+            return !IsNotNullAndEmpty(list);
         }
 
         /// <summary>
@@ -183,6 +199,15 @@ namespace LANBENOR.Utility
         /// <summary>
         /// 深拷贝列表（元素逐个深拷贝）
         /// </summary>
+        /// <summary>
+        /// 表中第一项的副本；表为空时给 null
+        /// </summary>
+        public static T Copy<T>(List<T> list) where T : class
+        {
+            var first = list?.FirstOrDefault();
+            return first == null ? null : first.ToObjectCopy();
+        }
+
         public static List<T> DeepCopyList<T>(this List<T> list) where T : class
         {
             return list?.Select(item => item == null ? null : item.ToObjectCopy()).ToList();

@@ -100,9 +100,7 @@ namespace LANBENOR.Modules.Stock
             this.ConceptGrid.RowDefinitions.Clear();
             this.tbNoConcepDataShow.Visibility = System.Windows.Visibility.Collapsed;
             this.AssConceptGrid.Visibility = System.Windows.Visibility.Collapsed;
-            // _scanRunning is passed by value and never changed here, so every call hands
-            // InterLockedHandled the same 0; what that utility does with it is decided inside
-            // InterLockedHandled, not by this class.
+            // _scanRunning keeps a second request from starting while one is being sent.
             ThreadUtility.InterLockedHandled(() =>
             {
                 DataCenterContext.Get<LANBENOR.DataCenter.Service.IHttpF10Service>().GetAssociationConcept(secCode, this.RequestGuid, (result) =>
@@ -181,7 +179,7 @@ namespace LANBENOR.Modules.Stock
                         }
                     }));
                 });
-            }, _scanRunning);
+            }, ref _scanRunning);
         }
 
         /// <summary>
@@ -396,7 +394,7 @@ namespace LANBENOR.Modules.Stock
                     MMsgContent content = new MMsgContent(new MQuote(p.securitycode) { StockName = p.securityname }, SenderType.Button_Click);
 
                     content.StockList = quoteList;
-                        Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.IndexModule, content);
+                        Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.IndividualShare, content);
                     }
                 };
                 textBlockName.Text = p.securityname;
@@ -459,7 +457,7 @@ namespace LANBENOR.Modules.Stock
                     {
                         MMsgContent content = new MMsgContent(new MQuote(p.securitycode) { StockName = p.securityname }, SenderType.Button_Click);
                         content.StockList = quoteList;
-                        Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.IndexModule, content);
+                        Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.IndividualShare, content);
                     }
                 };
                 gridPanel.Children.Add(textBlock);
@@ -521,7 +519,7 @@ namespace LANBENOR.Modules.Stock
                     }));
                 });
 
-            }, _scanRunning);
+            }, ref _scanRunning);
         }
 
         /// <summary>
