@@ -58,7 +58,7 @@ namespace LANBENOR.Model
         StockItems = 12,
         StockItem = StockItems,
         StockItemList = StockItems,
-        StockItemDays = 13,
+        StockItemDays = StockItems, // the day bars are the chart's bars (KDJ reads them under this name)
         StockItemMins = 14,
         IndexItem = 15,
         AllKData = 16,
