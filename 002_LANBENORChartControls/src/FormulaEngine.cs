@@ -277,11 +277,11 @@ namespace LANBENOR.ChartControls
         private static readonly string[] MainChartIndexLines = { "rsv", "k", "d", "j", "dif", "macd", "dea" };
 
         /// <summary>
-        /// 线名带中文（信号、标记线），不作为指标线画出
+        /// 没有线可画时跳过；中文线名（公式里的中文输出名）照常画出
         /// </summary>
         public static bool CheckIsContainsCNIndex(E_K_LINE_TYPE lineType, ChartLine line, IndexInfo indexInfo)
         {
-            return line == null || (!string.IsNullOrEmpty(line.LineName) && line.LineName.Any(c => c >= 0x4E00 && c <= 0x9FFF));
+            return line == null;
         }
 
         /// <summary>

@@ -12,6 +12,7 @@ namespace LANBENOR.FormulaEngine
     public abstract class BaseExpFDrawPentabasic : BaseExpPentabasic
         , IExpQuatenary
         , IExpGenerateLines
+        , IExpFDraw
     {
         /// <summary>
         /// Instance name

@@ -12,6 +12,7 @@ namespace LANBENOR.FormulaEngine
     public abstract class BaseExpFDrawQuatenary : BaseExpQuatenary
         ,IExpQuatenary
         , IExpGenerateLines
+        , IExpFDraw
     {
         /// <summary>
         /// Instance name

@@ -12,6 +12,7 @@ namespace LANBENOR.FormulaEngine
     public abstract class BaseExpFDrawTernary : BaseExpTernary
         , IExpTernary
         , IExpGenerateLines
+        , IExpFDraw
     {
         /// <summary>
         /// Instance name

@@ -8,8 +8,8 @@ using System.Linq;
 namespace LANBENOR.FormulaEngine
 {
     /// <summary>
-    /// Takes a percentage argument and returns, for each bar, a price from that bar's active chip
-    /// distribution.
+    /// Takes a percentage argument and returns, for each bar, the price below which that share of the
+    /// chips lies, the chips spread over the 90 bars up to it as WINNER spreads them.
     /// </summary>
     public class ExpCOST : BaseExpUnaryBusiness
     {
@@ -52,7 +52,7 @@ namespace LANBENOR.FormulaEngine
             List<StockItem> results = new List<StockItem>();
             sources.ForEach(t =>
             {
-                List<CYQItem> argsp = t.StockState.CYQActiveItems;
+                List<CYQItem> argsp = t.GenerateCYQItems(t.GetPreItems(sources, 90));
                 double clPri = AlgCX(argsp, argrv);
                 StockItem newstockitem = t.Clone(clPri);
                 results.Add(newstockitem);
@@ -74,10 +74,11 @@ namespace LANBENOR.FormulaEngine
             ConcurrentDictionary<double, double> argsdpVol = new ConcurrentDictionary<double, double>();
 
             double totalVolumn = 0;
-            //价格-价格*VOL-总的价格*量
-            argsp.ForEach(t =>
+            //价格-价格*VOL-总的价格*量：由低到高累计到各价位（有筹码的价位）的成交量
+            argsp.Where(t => t.lVolume > 0).OrderBy(t => t.fPrice).ToList().ForEach(t =>
             {
                 totalVolumn += t.lVolume;
+                argsdpVol[t.fPrice] = totalVolumn;
             });
 
             //最近的价格

@@ -71,8 +71,8 @@ namespace LANBENOR.FormulaEngine
             IExpBase tempExp = this.Parser.GetVariableExp(TextValue);
             if (tempExp != null)
             {
-                // Results are shared with the variable's expression, not copied.
-                this.Results = tempExp.Results;
+                // A copy of the variable's results: resetting this node must not clear the variable's own line.
+                this.Results = tempExp.Results == null ? null : new List<StockItem>(tempExp.Results);
                 IBoolResults bRes = tempExp as IBoolResults;
                 if (bRes != null)
                 {

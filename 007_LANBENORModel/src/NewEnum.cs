@@ -1114,7 +1114,7 @@ namespace LANBENOR.Model
         BrushIcon = GBKText,
         COLORSTICK = GBKLASTColor,
         LINESTYLE = DrawLineType,
-        DIRECTION = DirectionType,
+        DIRECTION = LineWidth, // HORLINE writes its third argument (the direction) under LineWidth
         ICONTYPE = IconType,
         FinishDisplayType = LineType,
         Brushes = Items,
