@@ -11,7 +11,7 @@ namespace LANBENOR.Tests
 {
     /// <summary>
     /// Starts the HTTP stand-in on a free loopback port over Data/Http and points the client's
-    /// settings (RealmNameUrl, ReleaseServerUrl) at it.
+    /// settings (RealmNameUrl, ReleaseServerUrl, UpdateServerHost) at it.
     /// </summary>
     public sealed class HttpStandInFixture : IDisposable
     {
@@ -23,6 +23,7 @@ namespace LANBENOR.Tests
             Server.Start();
             MarketServerFixture.SetAppSetting("RealmNameUrl", Server.RealmNameUrl);
             MarketServerFixture.SetAppSetting("ReleaseServerUrl", Server.ReleaseUrl);
+            MarketServerFixture.SetAppSetting("UpdateServerHost", Server.UpdateServerHost);
         }
 
         public string DataFolder { get; }
@@ -34,11 +35,12 @@ namespace LANBENOR.Tests
             Server.Dispose();
             MarketServerFixture.SetAppSetting("RealmNameUrl", null);
             MarketServerFixture.SetAppSetting("ReleaseServerUrl", null);
+            MarketServerFixture.SetAppSetting("UpdateServerHost", null);
         }
     }
 
     [Collection("DataCenter")]
-    public class HttpServerTests : IClassFixture<HttpStandInFixture>
+    public partial class HttpServerTests : IClassFixture<HttpStandInFixture>
     {
         private readonly HttpStandInFixture _http;
 
@@ -69,12 +71,13 @@ namespace LANBENOR.Tests
             ServerConfigHandler.Instance.LoadServiceAddresses();
             var author = DataCenterContext.Get<IHttpAuthorService>();
 
-            var refused = author.LoginByUserName("13800000001", "not-the-password");
+            var refused = author.LoginByUserName("13800000001", ClientPassword("not-the-password"));
             Assert.False(refused.success);
             Assert.Equal(StandInServer.LoginRefusedCode, refused.code);
             Assert.Null(refused.data);
 
-            var signedIn = author.LoginByUserName("13800000001", "stand-in-pass-1");
+            Assert.False(author.LoginByUserName("13800000001", "stand-in-pass-1").success);
+            var signedIn = author.LoginByUserName("13800000001", ClientPassword("stand-in-pass-1"));
             Assert.True(signedIn.success, signedIn.msg);
             Assert.False(string.IsNullOrEmpty(signedIn.data.access_token));
             try
