@@ -120,6 +120,12 @@ namespace MarketServer
             get { return File.Exists(ModulesPath) ? int.Parse(File.GetLastWriteTime(ModulesPath).ToString("MMddHHmmss", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture) : 0; }
         }
 
+        /// <summary>The rows of a CSV file of the folder (path parts under it) as T; none when the file is missing.</summary>
+        public List<T> ReadTable<T>(params string[] path) where T : new()
+        {
+            return Rows(Path.Combine(new[] { Folder }.Concat(path).ToArray())).Select(Fill<T>).ToList();
+        }
+
         public static int TimeStamp(DateTime localTime)
         {
             return (int)new DateTimeOffset(localTime).ToUnixTimeSeconds();

@@ -23,7 +23,7 @@ namespace MarketServer
     /// servant and function, its body under <see cref="Const.RSP"/> and the return code under "".
     /// Subscribed quotes are pushed with request id 0 and the subscription's topic as function.
     /// </summary>
-    public sealed class MarketDataServer : IDisposable
+    public sealed partial class MarketDataServer : IDisposable
     {
         // Servant and function names as the client's services send them (004 ProtocolServantNameConst,
         // ProtocolFuncNameConst; SocketFactory for the heartbeat and module version).
@@ -338,7 +338,8 @@ namespace MarketServer
             }
             else if (_handlers.TryGetValue(key, out Func<ProtocolUniPacket, ProtocolStruct> handler))
             {
-                body = handler(request);
+                try { body = handler(request); }
+                catch (NotServedException ex) { return NotServedPacket(request, ex.ReturnCode); }
             }
             return Packet(request.RequestId, request.ServantName, request.FuncName, body);
         }

@@ -1,0 +1,226 @@
+// Stand-in for the market server's PC sort servant (QuotePCSort; not the real service): sorted, paged
+// quote lists of a sort set (A-share boards, plate lists), of a plate's member stocks and of a list of
+// codes, computed from quotes.csv, plates.csv (plate members) and plateinfo.csv (plates and their kind).
+//   plates.csv     sPlateCode,sPlateName,sDtSecCode   one row per member stock of a plate
+//   plateinfo.csv  sDtSecCode,sSecName,eType          eType 1 industry, 2 concept, 3 region
+//   watchlist.csv  sDtSecCode                         the default group of the watchlist (sort set 200)
+// A plate without a row in quotes.csv gets a quote computed from its members: previous close 1000 and
+// the members' mean change.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using LANBENOR.Core;
+using LANBENOR.Core.Protocol;
+using LANBENOR.Model;
+
+namespace MarketServer
+{
+    public sealed partial class MarketDataServer
+    {
+        private const string QuotePCSortServant = "QuotePCSort";
+        /// <summary>Sort set of the watchlist's default group (015 SortSet.SortSet_DefaultGroupOptional).</summary>
+        private const int WatchlistSortSet = 200;
+
+        private void RegisterQuotePCSort(Dictionary<string, Func<ProtocolUniPacket, ProtocolStruct>> handlers)
+        {
+            handlers[QuotePCSortServant + "/getPCQuoteSort"] = p => GetPCQuoteSort(p.Get(Const.REQ, new NFQuoteSortReq()));
+            handlers[QuotePCSortServant + "/getPCQuotePlateStockListSort"] = p => GetPCQuotePlateStockListSort(p.Get(Const.REQ, new NFQuotePlateStockListReq()));
+            handlers[QuotePCSortServant + "/getPCQuotePortfiliSort"] = p => GetPCQuotePortfiliSort(p.Get(Const.REQ, new NFQuoteportfiliReq()));
+        }
+
+        private NFQuoteSortRsp GetPCQuoteSort(NFQuoteSortReq req)
+        {
+            return SortPage(SortSetRows(req.iSortSet), req.eSortField, req.eSortDir, req.iStartIdx, req.iWantNum);
+        }
+
+        private NFQuoteSortRsp GetPCQuotePlateStockListSort(NFQuotePlateStockListReq req)
+        {
+            List<string> members = PlateMembers().Where(m => m.sPlateCode == req.sPlateCode).Select(m => m.sDtSecCode).ToList();
+            if (members.Count == 0)
+            {
+                throw new NotServedException("no plate " + req.sPlateCode);
+            }
+            return SortPage(StockRows(members), req.eSortField, req.eSortDir, req.iStartIdx, req.iWantNum);
+        }
+
+        private NFQuoteSortRsp GetPCQuotePortfiliSort(NFQuoteportfiliReq req)
+        {
+            return SortPage(StockRows(req.vSecCode ?? new List<string>()), req.eSortField, req.eSortDir, req.iStartIdx, req.iWantNum);
+        }
+
+        /// <summary>The rows of a sort set: A-share boards by code, plate lists by kind.</summary>
+        private List<NFQuoteSortDesc> SortSetRows(int sortSet)
+        {
+            IEnumerable<SecQuote> stocks = _quotes.Values.Where(q => SecType(q.sDtSecCode) == "01" || SecType(q.sDtSecCode) == "07");
+            switch ((SEC_QUOTE_PCSORT_SET)sortSet)
+            {
+                case SEC_QUOTE_PCSORT_SET.E_SQPCS_HSASHARE:
+                    return stocks.Select(SortRow).ToList();
+                case SEC_QUOTE_PCSORT_SET.E_SQPCS_SHASHARE:
+                    return stocks.Where(q => Market(q.sDtSecCode) == "01").Select(SortRow).ToList();
+                case SEC_QUOTE_PCSORT_SET.E_SQPCS_SZASHARE:
+                    return stocks.Where(q => Market(q.sDtSecCode) == "00").Select(SortRow).ToList();
+                case SEC_QUOTE_PCSORT_SET.E_SQPCS_SZGEM:
+                    return stocks.Where(q => Market(q.sDtSecCode) == "00" && Bare(q.sDtSecCode).StartsWith("30", StringComparison.Ordinal)).Select(SortRow).ToList();
+                case SEC_QUOTE_PCSORT_SET.E_SQPCS_SHKC:
+                    return stocks.Where(q => Market(q.sDtSecCode) == "01" && Bare(q.sDtSecCode).StartsWith("688", StringComparison.Ordinal)).Select(SortRow).ToList();
+                case SEC_QUOTE_PCSORT_SET.E_SQPCS_PLATE:
+                case SEC_QUOTE_PCSORT_SET.SEC_QUOTE_PCSORT_DEFAULT:
+                case SEC_QUOTE_PCSORT_SET.SEC_QUOTE_PCSORT_1_MIN_UP:
+                case SEC_QUOTE_PCSORT_SET.SEC_QUOTE_PC_ORDER_DAILYHOTEST:
+                    return PlateInfos().Select(p => PlateRow(p.sDtSecCode, p.sSecName)).ToList();
+                case SEC_QUOTE_PCSORT_SET.E_SQPCS_PLATE_HY:
+                    return PlateInfos().Where(p => p.eType == 1).Select(p => PlateRow(p.sDtSecCode, p.sSecName)).ToList();
+                case SEC_QUOTE_PCSORT_SET.E_SQPCS_PLATE_GN:
+                    return PlateInfos().Where(p => p.eType == 2).Select(p => PlateRow(p.sDtSecCode, p.sSecName)).ToList();
+                case SEC_QUOTE_PCSORT_SET.E_SQPCS_PLATE_DY:
+                    return PlateInfos().Where(p => p.eType == 3).Select(p => PlateRow(p.sDtSecCode, p.sSecName)).ToList();
+            }
+            if (sortSet == WatchlistSortSet)
+            {
+                return StockRows(Data.ReadTable<WatchlistRow>("watchlist.csv").Select(w => w.sDtSecCode).ToList());
+            }
+            throw new NotServedException("sort set " + sortSet + " not served");
+        }
+
+        /// <summary>The field, direction and page of a list: a field the stand-in cannot order by is not served.</summary>
+        private static NFQuoteSortRsp SortPage(List<NFQuoteSortDesc> rows, int sortField, int sortDir, int startIdx, int wantNum)
+        {
+            Func<NFQuoteSortDesc, IComparable> key = SortKey(sortField) ?? throw new NotServedException("sort field " + sortField + " not served");
+            List<NFQuoteSortDesc> sorted = sortDir == (int)SEC_QUOTE_PCSORT_DIRECTION.E_SQPCD_DIR_ASC
+                ? rows.OrderBy(key).ThenBy(r => r.sSecCode, StringComparer.Ordinal).ToList()
+                : rows.OrderByDescending(key).ThenBy(r => r.sSecCode, StringComparer.Ordinal).ToList();
+            IEnumerable<NFQuoteSortDesc> page = sorted.Skip(Math.Max(0, startIdx));
+            return new NFQuoteSortRsp
+            {
+                vNFQuoteSortDesc = (wantNum > 0 ? page.Take(wantNum) : page).ToList(),
+                iTotalNum = sorted.Count,
+            };
+        }
+
+        private static Func<NFQuoteSortDesc, IComparable> SortKey(int field)
+        {
+            switch ((SEC_QUOTE_PCSORT_FIELD)field)
+            {
+                case SEC_QUOTE_PCSORT_FIELD.E_SQPCD_DEFAULT:
+                case SEC_QUOTE_PCSORT_FIELD.E_SQPCD_CHG:
+                case SEC_QUOTE_PCSORT_FIELD.SORT_QUOTE_RECOMMEND:
+                    return r => ChangePct(r.fNow, r.fPreClose);
+                case SEC_QUOTE_PCSORT_FIELD.E_SQPCD_CODE: return r => r.sSecCode;
+                case SEC_QUOTE_PCSORT_FIELD.E_SQPCD_NAME: return r => r.sSecName;
+                case SEC_QUOTE_PCSORT_FIELD.E_SQPCD_OPEN_PRICE: return r => r.fOpen;
+                case SEC_QUOTE_PCSORT_FIELD.E_SQPCD_HIGH_PRICE: return r => r.fHigh;
+                case SEC_QUOTE_PCSORT_FIELD.E_SQPCD_LOW_PRICE: return r => r.fLow;
+                case SEC_QUOTE_PCSORT_FIELD.E_SQPCD_CLOSE_PRICE: return r => r.fNow;
+                case SEC_QUOTE_PCSORT_FIELD.E_SQPCD_PRE_PRICE: return r => r.fPreClose;
+                case SEC_QUOTE_PCSORT_FIELD.E_SQPCD_CHANGE_DIFF: return r => r.fNow - r.fPreClose;
+                case SEC_QUOTE_PCSORT_FIELD.E_SQPCD_5MIN_CHANGE_SEEP: return r => r.fFiveMinChangeSpeed;
+                case SEC_QUOTE_PCSORT_FIELD.E_SQPCD_VOLUME: return r => r.lVolume;
+                case SEC_QUOTE_PCSORT_FIELD.E_SQPCD_AMOUT: return r => r.fAmout;
+                case SEC_QUOTE_PCSORT_FIELD.E_SQPCD_HSL: return r => r.fFhsl;
+                case SEC_QUOTE_PCSORT_FIELD.E_SQPCD_BLOCK_LIMIT_UP_COUNT: return r => r.iUpLimitNum;
+            }
+            return null;
+        }
+
+        /// <summary>Rows of the codes that have a quote, in the order asked.</summary>
+        private List<NFQuoteSortDesc> StockRows(List<string> codes)
+        {
+            return codes.Select(c => _quotes.TryGetValue(c, out SecQuote q) ? SortRow(q) : null).Where(r => r != null).ToList();
+        }
+
+        private static NFQuoteSortDesc SortRow(SecQuote q)
+        {
+            return new NFQuoteSortDesc
+            {
+                sSecCode = q.sDtSecCode,
+                sSecName = q.sSecName,
+                fNow = q.fNow,
+                fOpen = q.fOpen,
+                fHigh = q.fMax,
+                fLow = q.fMin,
+                fPreClose = q.fClose,
+                lVolume = q.lVolume,
+                fAmout = q.fAmout,
+                fFhsl = q.fFhsl,
+                iTime = q.iTime,
+                eSecStatus = q.eSecStatus,
+                iTpFlag = q.iTpFlag,
+            };
+        }
+
+        /// <summary>A plate's row: its quote (quotes.csv, else computed from its members) with its members' counts and leader.</summary>
+        private NFQuoteSortDesc PlateRow(string plateCode, string plateName)
+        {
+            List<SecQuote> members = PlateMembers().Where(m => m.sPlateCode == plateCode)
+                .Select(m => _quotes.TryGetValue(m.sDtSecCode, out SecQuote q) ? q : null).Where(q => q != null).ToList();
+            NFQuoteSortDesc row = _quotes.TryGetValue(plateCode, out SecQuote own) ? SortRow(own) : new NFQuoteSortDesc
+            {
+                sSecCode = plateCode,
+                sSecName = plateName,
+                fPreClose = 1000f,
+                fNow = 1000f * (1f + (members.Count == 0 ? 0f : (float)members.Average(q => ChangePct(q.fNow, q.fClose)) / 100f)),
+                lVolume = members.Sum(q => q.lVolume),
+                fAmout = members.Sum(q => q.fAmout),
+            };
+            row.iUpnum = members.Count(q => q.fNow > q.fClose);
+            row.iDownnum = members.Count(q => q.fNow < q.fClose);
+            row.iFlatNum = members.Count(q => q.fNow == q.fClose);
+            row.iUpLimitNum = members.Count(q => ChangePct(q.fNow, q.fClose) >= 9.9);
+            SecQuote leader = members.OrderByDescending(q => ChangePct(q.fNow, q.fClose)).FirstOrDefault();
+            if (leader != null)
+            {
+                row.stNFQuoteLeadRiseCode = new NFQuoteLeadCode { sSecCode = leader.sDtSecCode, sSecName = leader.sSecName, fNow = leader.fNow, fPreClose = leader.fClose };
+            }
+            return row;
+        }
+
+        private List<PlateMemberRow> PlateMembers()
+        {
+            return Data.ReadTable<PlateMemberRow>("plates.csv");
+        }
+
+        private List<PlateInfoRow> PlateInfos()
+        {
+            return Data.ReadTable<PlateInfoRow>("plateinfo.csv");
+        }
+
+        private static double ChangePct(float now, float preClose)
+        {
+            return preClose == 0 ? 0 : (now - preClose) / preClose * 100.0;
+        }
+
+        // Codes carry the market (2 digits) and the security type (2 digits) before the exchange code.
+        private static string Market(string code) => code != null && code.Length > 4 ? code.Substring(0, 2) : string.Empty;
+
+        private static string SecType(string code) => code != null && code.Length > 4 ? code.Substring(2, 2) : string.Empty;
+
+        private static string Bare(string code) => code != null && code.Length > 4 ? code.Substring(4) : code ?? string.Empty;
+
+        /// <summary>A row of plates.csv: one member stock of a plate.</summary>
+        public sealed class PlateMemberRow
+        {
+            public string sPlateCode { get; set; }
+
+            public string sPlateName { get; set; }
+
+            public string sDtSecCode { get; set; }
+        }
+
+        /// <summary>A row of plateinfo.csv: a plate and its kind.</summary>
+        public sealed class PlateInfoRow
+        {
+            public string sDtSecCode { get; set; }
+
+            public string sSecName { get; set; }
+
+            public int eType { get; set; }
+        }
+
+        /// <summary>A row of watchlist.csv.</summary>
+        public sealed class WatchlistRow
+        {
+            public string sDtSecCode { get; set; }
+        }
+    }
+}
