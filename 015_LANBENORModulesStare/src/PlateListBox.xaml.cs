@@ -113,7 +113,7 @@ namespace LANBENOR.Modules.Stare
             {
                 if (data.DataContext is PlateListModel model)
                 {
-                    CrosslinkManager.Instance.Send(ModuleIdEnum.LastMinute, new MMsgContent(new MQuote { SecCode = model.PlateCode }, SenderType.System));
+                    CrosslinkManager.Instance.Send(ModuleIdEnum.IndividualShare, new MMsgContent(new MQuote { SecCode = model.PlateCode }, SenderType.System));
                 }
             }
         }
@@ -494,7 +494,7 @@ namespace LANBENOR.Modules.Stare
             {
                 if (data.DataContext is PlateListModel model)
                 {
-                    CrosslinkManager.Instance.Send(ModuleIdEnum.LastMinute, new MMsgContent(new MQuote(model.PlateCode), SenderType.System));
+                    CrosslinkManager.Instance.Send(ModuleIdEnum.IndividualShare, new MMsgContent(new MQuote(model.PlateCode), SenderType.System));
                 }
             }
         }
@@ -505,7 +505,7 @@ namespace LANBENOR.Modules.Stare
             {
                 if (data.DataContext is Stocks model)
                 {
-                    CrosslinkManager.Instance.Send(ModuleIdEnum.LastMinute, new MMsgContent(new MQuote(model.StockCode), SenderType.System));
+                    CrosslinkManager.Instance.Send(ModuleIdEnum.IndividualShare, new MMsgContent(new MQuote(model.StockCode), SenderType.System));
                 }
             }
         }
