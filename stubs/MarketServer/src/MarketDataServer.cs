@@ -343,7 +343,8 @@ namespace MarketServer
             }
             else if (_handlers.TryGetValue(key, out Func<ProtocolUniPacket, ProtocolStruct> handler))
             {
-                body = handler(request);
+                try { body = handler(request); }
+                catch (NotServedException ex) { return NotServedPacket(request, ex.ReturnCode); }
             }
             else if (_packetHandlers.TryGetValue(key, out Func<Connection, ProtocolUniPacket, ProtocolUniPacket> packetHandler))
             {
