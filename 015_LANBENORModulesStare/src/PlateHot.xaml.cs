@@ -17,7 +17,7 @@ namespace LANBENOR.Modules.Stare
     public partial class PlateHot : AIModuleBase, ITabItemStockNotification
     {       
         public event GenericRoutedEventHandler<MQuote> StockChanged;
-        public PlateHot()
+        public PlateHot() : this(ModuleIdEnum.Stare_PlateHot, null)
         {
         }
 
@@ -115,7 +115,7 @@ namespace LANBENOR.Modules.Stare
             {
                 Tag = assignListName
             };
-            Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.KLineModule, msg);
+            Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.IndividualShare, msg);
             // ContextIdle defers the replay update until pending input and rendering work has been
             // processed, after the crosslink message has been sent.
             base.Dispatcher?.BeginInvoke(new Action(delegate ()
@@ -147,6 +147,15 @@ namespace LANBENOR.Modules.Stare
         private void ZXSKControl_AppliedTemplate()
         {
             new MouseRightMenuHelperEx<MQuote>(ZXSKControl, false);
+        }
+
+        /// <summary>
+        /// 双击后的证券成为当前证券，并通知所在页签
+        /// </summary>
+        private void UpdateStockReplay(object sender, GenericRoutedEventArgs<MQuote> e)
+        {
+            mQuote = e.Value;
+            StockChanged?.Invoke(sender, e);
         }
     }
 }

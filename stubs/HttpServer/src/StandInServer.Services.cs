@@ -1,7 +1,8 @@
 // Stand-in, not the real service: what the loopback HTTP server answers. The server list names
 // this machine for every role in servers.txt; sign-in accepts the accounts in accounts.txt and
-// issues tokens; the release info comes from release.json; purchases and product permissions
-// answer unpaid: a product is granted only through GrantProduct, called by a test.
+// issues tokens (password, SMS code, QR scan and refresh grants: StandInServer.Login.cs); purchases
+// and product permissions answer unpaid: a product is granted only through GrantProduct, called by a
+// test. The release info and packages: StandInServer.Release.cs.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -21,7 +22,6 @@ namespace HttpServer
     public sealed partial class StandInServer
     {
         public const string RealmNamePath = "realmname";
-        public const string ReleasePath = "aipskrs/";
 
         /// <summary>Code the client's login handling reads as a refused sign-in.</summary>
         public const int LoginRefusedCode = 1019;
@@ -69,7 +69,6 @@ namespace HttpServer
             if (request.Method == "POST" && path == RealmNamePath) return ServerList(request.Body);
             if (request.Method == "POST" && path == "auth/oauth/token") return Json(Token(Encoding.UTF8.GetString(request.Body)));
             if (request.Method != "GET") return null;
-            if (path == ReleasePath) return Json(Release(request.Headers.TryGetValue("version", out var version) ? version : null));
 
             request.Query.TryGetValue("access_token", out var accessToken);
             var account = accessToken != null && _accessTokens.TryGetValue(accessToken, out var a) ? a : null;
@@ -85,12 +84,11 @@ namespace HttpServer
                 case "user/account/getAccountScanToken":
                     if (account == null) return Json(Refused<ScanTokenRsp>(TokenInvalidCode, "invalid access token"));
                     var scanToken = Guid.NewGuid().ToString("N");
-                    _scanTokens[scanToken] = account;
+                    // Nobody has scanned it yet: the phone's scan step names the account (StandInServer.Login.cs).
+                    _scanTokens[scanToken] = null;
                     return Json(Ok(new ScanTokenRsp { token = scanToken }));
                 case "user/account/getAccountByToken":
-                    return Json(request.Query.TryGetValue("token", out var token) && _scanTokens.TryGetValue(token, out var scanned)
-                        ? Ok(new ScanAccountRsp { accountId = scanned.Id.ToString() })
-                        : Refused<ScanAccountRsp>(LoginRefusedCode, "unknown scan token"));
+                    return Json(ScanResult(request.Query.TryGetValue("token", out var token) ? token : null));
                 case "product-store/store/qryUserOrder":
                     // No order was ever paid here.
                     return Json(Ok(new QryUserOrder { total = 0, rows = new List<OrderRow>(), pages = 0, pageNo = 1, pageSize = 0 }));
@@ -135,7 +133,16 @@ namespace HttpServer
             switch (Field("grant_type"))
             {
                 case "password":
-                    account = accounts.FirstOrDefault(a => a.UserName == Field("username") && a.Password == Field("password"));
+                    // The client sends the password DES-encrypted and Base64-encoded (LoginViewModel).
+                    var password = DecodePassword(Field("password"));
+                    account = password == null ? null : accounts.FirstOrDefault(a => a.UserName == Field("username") && a.Password == password);
+                    break;
+                case "confirmation_code":
+                    // The code sendPhoneVerifyCode issued to this phone, good for one sign-in.
+                    if (TakeCode(Field("mobile_num"), Field("confirmation_code")))
+                    {
+                        account = accounts.FirstOrDefault(a => a.Phone == Field("mobile_num"));
+                    }
                     break;
                 case "refresh_token":
                     if (Field("refresh_token") != null && _refreshTokens.TryRemove(Field("refresh_token"), out var known))
@@ -144,7 +151,11 @@ namespace HttpServer
                     }
                     break;
                 case "client_credentials":
-                    account = accounts.FirstOrDefault(a => a.Id.ToString() == Field("account_id"));
+                    // Only an account whose phone confirmed a QR scan (StandInServer.Login.cs), once.
+                    if (Field("account_id") != null && _scanConfirmed.TryRemove(Field("account_id"), out _))
+                    {
+                        account = accounts.FirstOrDefault(a => a.Id.ToString() == Field("account_id"));
+                    }
                     break;
             }
             if (account == null)
@@ -163,15 +174,6 @@ namespace HttpServer
             _accessTokens[token.access_token] = account;
             _refreshTokens[token.refresh_token] = account;
             return Ok(token);
-        }
-
-        /// <summary>release.json, with status 1 (update) when its version is newer than the client's version header.</summary>
-        private HttpResponseSingleData<MReleaseInfo> Release(string clientVersion)
-        {
-            var release = JsonConvert.DeserializeObject<MReleaseInfo>(File.ReadAllText(Path.Combine(DataFolder, "release.json")));
-            Version.TryParse(clientVersion, out var client);
-            release.status = client == null || new Version(release.newVersion) > client ? 1 : 0;
-            return Ok(release);
         }
 
         private List<ProductPermission> Granted(long accountId)
