@@ -4,6 +4,8 @@
 //   capitalflow/<code>.csv   CapitalFlow columns (lTime yyyyMMdd, fSuperin, fSuperout, fBigin, ...), oldest day first
 //   plates.csv               sPlateCode,sPlateName,sDtSecCode: one row per member of a plate
 //   news.csv                 NewsDesc columns (sDtSecCode, sNewsID, eNewsType, sTitle, sFrom, iTime, sDescription)
+// The Level-2 tick and trade lists (getStockTick, getStockTrans) are read off the same tick file, one trade a
+// row, with times as HHmmssfff; the sorted quote lists (QuotePCSort) off the quote file.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -23,6 +25,104 @@ namespace MarketServer
             handlers[QuoteServant + "/getPlateStockList"] = p => GetPlateStockList(p.Get(Const.REQ, new PlateStockListReq()));
             handlers[BaseServant + "/getStockPlateDetail"] = p => GetStockPlateDetail(p.Get(Const.REQ, new StockPlateDetailReq()));
             handlers["news/getMultiSecNewsList"] = p => GetMultiSecNewsList(p.Get(Const.REQ, new MultiSecNewsReq()));
+            handlers[QuoteServant + "/getStockTick"] = p => GetStockTick(p.Get(Const.REQ, new StockTickReq()));
+            handlers[QuoteServant + "/getStockTrans"] = p => GetStockTrans(p.Get(Const.REQ, new StockTransReq()));
+            handlers["QuotePCSort/getPCQuotePlateStockListSort"] = p =>
+            {
+                var req = p.Get(Const.REQ, new NFQuotePlateStockListReq());
+                var members = Data.ReadTable<PlateMember>("plates.csv").Where(m => m.sPlateCode == req.sPlateCode).Select(m => m.sDtSecCode);
+                return SortQuotes(members, req.eSortField, req.eSortDir, req.iStartIdx, req.iWantNum);
+            };
+            handlers["QuotePCSort/getPCQuotePortfiliSort"] = p =>
+            {
+                var req = p.Get(Const.REQ, new NFQuoteportfiliReq());
+                return SortQuotes(req.vSecCode ?? new List<string>(), req.eSortField, req.eSortDir, req.iStartIdx, req.iWantNum);
+            };
+        }
+
+        /// <summary>
+        /// The day's trades between iStartTime and iEndTime (HHmmssfff) whose volume is at least iMinVol
+        /// (when above 0) and at most iMaxVol (when above 0), the last iCount of them, oldest first.
+        /// </summary>
+        private StockTickRsp GetStockTick(StockTickReq req)
+        {
+            var ticks = Data.ReadTable<TickDesc>("tick", req.sDtSecCode + ".csv")
+                .Where(t => L2Time(t) >= req.iStartTime && (req.iEndTime <= 0 || L2Time(t) <= req.iEndTime))
+                .Where(t => (req.iMinVol <= 0 || t.lNowVolume >= req.iMinVol) && (req.iMaxVol <= 0 || t.lNowVolume <= req.iMaxVol))
+                .Select(t => new StockTickDesc { iTime = L2Time(t), fNow = t.fNow, lNowVolume = t.lNowVolume, iInOut = t.iInOut, iNumtrades = 1, iRealNumtrades = 1 })
+                .ToList();
+            return new StockTickRsp { sDtSecCode = req.sDtSecCode, vL2TickDesc = Page(ticks, 0, req.iCount) };
+        }
+
+        /// <summary>
+        /// Trades around iTickTime (HHmmssfff): iDirection 0 the last iCount at or before it, 1 the first
+        /// iCount after it; oldest first.
+        /// </summary>
+        private StockTransRsp GetStockTrans(StockTransReq req)
+        {
+            var trades = Data.ReadTable<TickDesc>("tick", req.sDtSecCode + ".csv").Select(t => new TransDesc
+            {
+                iTradeRef = t.iTradeIndex,
+                iTradeTime = L2Time(t),
+                fTradePrice = t.fNow,
+                lTradeQty = t.lNowVolume,
+                fTradeMoney = t.fNow * t.lNowVolume,
+                iTradeSide = t.iInOut,
+            }).ToList();
+            List<TransDesc> chosen = req.iDirection == 0
+                ? Page(trades.Where(t => t.iTradeTime <= req.iTickTime).ToList(), 0, req.iCount)
+                : trades.Where(t => t.iTradeTime > req.iTickTime).Take(req.iCount > 0 ? req.iCount : trades.Count).ToList();
+            return new StockTransRsp { sDtSecCode = req.sDtSecCode, vTransDesc = chosen };
+        }
+
+        private static int L2Time(TickDesc tick) => tick.iTime * 1000;
+
+        /// <summary>
+        /// The quotes of the codes (those without a quote are left out) sorted by the field asked for,
+        /// in the direction asked for (0 descending, 1 ascending), from iStartIdx, iWantNum of them (0: all);
+        /// a field the stand-in does not know keeps the codes' order.
+        /// </summary>
+        private NFQuoteSortRsp SortQuotes(IEnumerable<string> codes, int sortField, int sortDir, int start, int count)
+        {
+            var rows = codes.Distinct().Select(GetQuote).Where(q => q != null).Select(q => new NFQuoteSortDesc
+            {
+                sSecCode = q.sDtSecCode,
+                sSecName = q.sSecName,
+                fNow = q.fNow,
+                fOpen = q.fOpen,
+                fHigh = q.fMax,
+                fLow = q.fMin,
+                fPreClose = q.fClose,
+                lVolume = q.lVolume,
+                fAmout = q.fAmout,
+                eSecStatus = q.eSecStatus,
+            }).ToList();
+            Func<NFQuoteSortDesc, IComparable> key = SortKey(sortField);
+            if (key != null)
+            {
+                rows = sortDir == 1 ? rows.OrderBy(key).ToList() : rows.OrderByDescending(key).ToList();
+            }
+            start = Math.Max(0, start);
+            return new NFQuoteSortRsp { iTotalNum = rows.Count, vNFQuoteSortDesc = rows.Skip(start).Take(count > 0 ? count : rows.Count).ToList() };
+        }
+
+        private static Func<NFQuoteSortDesc, IComparable> SortKey(int field)
+        {
+            switch ((SEC_QUOTE_PCSORT_FIELD)field)
+            {
+                case SEC_QUOTE_PCSORT_FIELD.E_SQPCD_CODE: return d => d.sSecCode;
+                case SEC_QUOTE_PCSORT_FIELD.E_SQPCD_NAME: return d => d.sSecName;
+                case SEC_QUOTE_PCSORT_FIELD.E_SQPCD_OPEN_PRICE: return d => d.fOpen;
+                case SEC_QUOTE_PCSORT_FIELD.E_SQPCD_HIGH_PRICE: return d => d.fHigh;
+                case SEC_QUOTE_PCSORT_FIELD.E_SQPCD_LOW_PRICE: return d => d.fLow;
+                case SEC_QUOTE_PCSORT_FIELD.E_SQPCD_CLOSE_PRICE: return d => d.fNow;
+                case SEC_QUOTE_PCSORT_FIELD.E_SQPCD_PRICE_DIFF: return d => d.fNow - d.fPreClose;
+                case SEC_QUOTE_PCSORT_FIELD.E_SQPCD_PRE_PRICE: return d => d.fPreClose;
+                case SEC_QUOTE_PCSORT_FIELD.E_SQPCD_CHG: return d => d.fPreClose == 0 ? 0f : (d.fNow - d.fPreClose) / d.fPreClose;
+                case SEC_QUOTE_PCSORT_FIELD.E_SQPCD_VOLUME: return d => d.lVolume;
+                case SEC_QUOTE_PCSORT_FIELD.E_SQPCD_AMOUT: return d => d.fAmout;
+                default: return null;
+            }
         }
 
         /// <summary>iWantnum ticks ending iStartxh ticks before the newest (0: up to the newest), oldest first.</summary>
