@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls.Primitives;
+using System.Windows.Controls;
 using System.Windows.Input;
 using LANBENOR.ChartControls;
 using LANBENOR.DataCenter;
@@ -42,6 +43,7 @@ namespace LANBENOR.ControlsLibrary.Charts
                     OnChartZoom?.Invoke();
             };
             price.SelectItems += (s, e) => _interval = e.Items;
+            price.MouseLeftButtonUp += (s, e) => ShowInformationAt(e.GetPosition(price));
             price.MouseLeftButtonDown += (s, e) =>
             {
                 if (e.ClickCount == 2)
@@ -127,26 +129,38 @@ namespace LANBENOR.ControlsLibrary.Charts
             ClosePopup(ref _dailyLimitTrendPopup);
         }
 
-        /// <summary>信息地雷标记被点中：在标记处弹出它的资讯</summary>
+        // 信息地雷标记画在图上的位置（每次重画时由 InformationMineDraw 报来）
+        private readonly Dictionary<InformationMineDataItem, Point> _informationMarks = new Dictionary<InformationMineDataItem, Point>();
+
+        private const double InformationMarkRadius = 8;
+
+        /// <summary>信息地雷标记画在了 arg.Position：记下，点中它时弹出它的资讯</summary>
         public void InformationWindowPosition(InformationMineEventArg arg)
         {
-            ClosePopup(ref _informationPopup);
-            if (arg?.Item == null)
+            AttachStockHooks();
+            if (arg?.Item != null)
+                _informationMarks[arg.Item] = arg.Position;
+        }
+
+        // 点在某个信息地雷标记上时，在标记处弹出该日的资讯标题
+        private void ShowInformationAt(Point position)
+        {
+            var hit = _informationMarks.Where(m => (m.Value - position).Length <= InformationMarkRadius).Select(m => m.Key).FirstOrDefault();
+            if (hit == null)
                 return;
+            ClosePopup(ref _informationPopup);
+            var lines = new System.Windows.Controls.StackPanel { Margin = new Thickness(6), MaxWidth = 320 };
+            lines.Children.Add(new System.Windows.Controls.TextBlock { Text = hit.publishTime, Foreground = System.Windows.Media.Brushes.Gray });
+            foreach (var item in hit.list ?? new List<InformationMineItem>())
+                lines.Children.Add(new System.Windows.Controls.TextBlock { Text = item.title, Foreground = System.Windows.Media.Brushes.White, TextWrapping = TextWrapping.Wrap });
             _informationPopup = new Popup
             {
                 PlacementTarget = price,
                 Placement = PlacementMode.Relative,
-                HorizontalOffset = arg.Position.X,
-                VerticalOffset = arg.Position.Y,
+                HorizontalOffset = _informationMarks[hit].X,
+                VerticalOffset = _informationMarks[hit].Y + InformationMarkRadius,
                 StaysOpen = false,
-                Child = new System.Windows.Controls.Border
-                {
-                    Background = System.Windows.Media.Brushes.Black,
-                    BorderBrush = System.Windows.Media.Brushes.Gray,
-                    BorderThickness = new Thickness(1),
-                    Child = new System.Windows.Controls.TextBlock { Text = arg.Item.ToString(), Foreground = System.Windows.Media.Brushes.White, Margin = new Thickness(6), TextWrapping = TextWrapping.Wrap, MaxWidth = 320 },
-                },
+                Child = new System.Windows.Controls.Border { Background = System.Windows.Media.Brushes.Black, BorderBrush = System.Windows.Media.Brushes.Gray, BorderThickness = new Thickness(1), Child = lines },
                 IsOpen = true,
             };
         }
@@ -159,22 +173,44 @@ namespace LANBENOR.ControlsLibrary.Charts
         public event Action OnChartZoom;
 
         /// <summary>副图（指标图）个数，0 到 6</summary>
-        public int ChartAmount { get; private set; } = 1;
+        public int ChartAmount { get; private set; } = 6;
 
         /// <summary>副图个数改变</summary>
         public event Action<int> ChartAmountChanged;
 
-        /// <summary>设副图个数（Alt+数字）；isSave 时记为该周期的设置</summary>
+        /// <summary>
+        /// 设副图个数（Alt+数字，0 到 6）：保留现有副图的指标，不够时按默认布局补上，多出的收起；isSave 时记为该周期的个数
+        /// </summary>
         public void SetChartAmount(int amount, bool isSave)
         {
             AttachStockHooks();
             amount = Math.Max(0, Math.Min(6, amount));
-            if (amount == ChartAmount)
-                return;
             ChartAmount = amount;
             if (isSave)
                 _savedChartAmount[LineType] = amount;
+            if (amount > 0)
+            {
+                var current = PaneIndexes;
+                _smallChartIndexes.Clear();
+                var defaults = PaneIndexes;
+                _smallChartIndexes.AddRange(current.Concat(defaults.Except(current)).Take(amount));
+            }
+            SetSmallZhanfa();
+            ApplyChartAmount();
             ChartAmountChanged?.Invoke(amount);
+        }
+
+        // 第 ChartAmount 个以后的副图收起（行高为 0）
+        private void ApplyChartAmount()
+        {
+            for (int i = 0; i < _panels.Count; i++)
+            {
+                var visible = i < ChartAmount;
+                _panels[i].Visibility = visible ? Visibility.Visible : Visibility.Collapsed;
+                var row = Grid.GetRow(_panels[i]);
+                if (row < _layout.RowDefinitions.Count)
+                    _layout.RowDefinitions[row].Height = visible ? new GridLength(1, GridUnitType.Star) : new GridLength(0);
+            }
         }
 
         private readonly Dictionary<E_K_LINE_TYPE, int> _savedChartAmount = new Dictionary<E_K_LINE_TYPE, int>();
@@ -368,13 +404,17 @@ namespace LANBENOR.ControlsLibrary.Charts
             callback?.Invoke();
         }
 
-        /// <summary>在副图上打开指标（按名称）</summary>
+        /// <summary>在副图上打开指标（按名称）：现有副图不变，加一个该指标的副图</summary>
         public void OpenIndex(string indexName)
         {
+            if (string.IsNullOrEmpty(indexName))
+                return;
+            if (_smallChartIndexes.Count == 0)
+                _smallChartIndexes.AddRange(PaneIndexes);
             AddChartForSmallChart(indexName);
-            if (ChartAmount < _smallChartIndexes.Count)
-                SetChartAmount(_smallChartIndexes.Count, false);
+            ChartAmount = Math.Max(ChartAmount, _smallChartIndexes.Count);
             SetSmallZhanfa();
+            ApplyChartAmount();
         }
 
         /// <summary>在副图上打开指标（按指标标识）</summary>
