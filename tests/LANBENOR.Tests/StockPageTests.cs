@@ -21,7 +21,7 @@ namespace LANBENOR.Tests
         }
 
         [Fact]
-        public void TicksPriceDistributionAndCapitalFlow_TwoCodes_FromTheStandInData()
+        public void TicksPriceDistributionCapitalFlowAndLargeOrders_TwoCodes_FromTheStandInData()
         {
             var quotes = DataCenterContext.Get<IQuoteService>();
 
@@ -49,6 +49,15 @@ namespace LANBENOR.Tests
             // The current day's order-size flow is the newest day.
             var ddz = quotes.GetCapitalDDZ(Wuliangye, 0, 1, E_CAPITAL_DDZ_TYPE.TYPE_CURRENT_DAY).Data.vCapitalDDZDesc.Single();
             Assert.Equal((20261211L, 1200f, 950f), (ddz.lTime, ddz.fSuperInAmt, ddz.fSuperOutAmt));
+
+            // The capital panel's large orders, newest first: every Moutai trade reaches 200,000, those
+            // from 1,000,000 are super-large.
+            LargeUnitRsp units = null;
+            var answered = new System.Threading.ManualResetEventSlim();
+            quotes.GetLargeUnitAsync(new LargeUnitReq { sDtSecCode = Moutai, iNum = 100, iSort = 0, iDirection = 0 }, r => { units = r?.Data; answered.Set(); });
+            Assert.True(answered.Wait(System.TimeSpan.FromSeconds(20)), "no answer for the large orders");
+            Assert.Equal(new long[] { 0, 800, 0, 0, 1200 }, units.vLargeUnitDesc.Select(u => u.lSuperBuy).ToArray());
+            Assert.Equal(new long[] { 200, 0, 500, 0, 0 }, units.vLargeUnitDesc.Select(u => u.lLargeSell).ToArray());
         }
 
         [Fact]

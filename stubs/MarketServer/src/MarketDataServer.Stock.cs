@@ -3,9 +3,11 @@
 //   tick/<code>.csv          TickDesc columns (iTime HHmmss, fNow, lNowVolume, iInOut 0 buy / 1 sell, iTradeIndex), oldest first
 //   capitalflow/<code>.csv   CapitalFlow columns (lTime yyyyMMdd, fSuperin, fSuperout, fBigin, ...), oldest day first
 //   plates.csv               sPlateCode,sPlateName,sDtSecCode: one row per member of a plate
+//   orders/<code>.csv        OrderDesc columns (iDate yyyyMMdd, iTime HHmmssfff, fPrice, lVolume, iBSFlag 0 ask / 1 bid, iOrderIndex), oldest first
 //   news.csv                 NewsDesc columns (sDtSecCode, sNewsID, eNewsType, sTitle, sFrom, iTime, sDescription)
 // The Level-2 tick and trade lists (getStockTick, getStockTrans) are read off the same tick file, one trade a
-// row, with times as HHmmssfff; the sorted quote lists (QuotePCSort) off the quote file.
+// row, with times as HHmmssfff; the large orders (getLargeUnit) are the ticks whose amount reaches a bound;
+// the sorted quote lists (QuotePCSort) come off the quote file.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -25,6 +27,8 @@ namespace MarketServer
             handlers[QuoteServant + "/getPlateStockList"] = p => GetPlateStockList(p.Get(Const.REQ, new PlateStockListReq()));
             handlers[BaseServant + "/getStockPlateDetail"] = p => GetStockPlateDetail(p.Get(Const.REQ, new StockPlateDetailReq()));
             handlers["news/getMultiSecNewsList"] = p => GetMultiSecNewsList(p.Get(Const.REQ, new MultiSecNewsReq()));
+            handlers[QuoteServant + "/getOrder"] = p => GetOrder(p.Get(Const.REQ, new OrderReq()));
+            handlers[QuoteServant + "/getLargeUnit"] = p => GetLargeUnit(p.Get(Const.REQ, new LargeUnitReq()));
             handlers[QuoteServant + "/getStockTick"] = p => GetStockTick(p.Get(Const.REQ, new StockTickReq()));
             handlers[QuoteServant + "/getStockTrans"] = p => GetStockTrans(p.Get(Const.REQ, new StockTransReq()));
             handlers["QuotePCSort/getPCQuotePlateStockListSort"] = p =>
@@ -76,6 +80,62 @@ namespace MarketServer
         }
 
         private static int L2Time(TickDesc tick) => tick.iTime * 1000;
+
+        /// <summary>
+        /// The Level-2 orders of one side (iOrderType 0 the ask side, 1 the bid side: the orders whose
+        /// iBSFlag equals it), newest first, iWantnum of them from iStartxh.
+        /// </summary>
+        private OrderRsp GetOrder(OrderReq req)
+        {
+            var orders = Data.ReadTable<OrderDesc>("orders", req.sDtSecCode + ".csv").Where(o => o.iBSFlag == req.iOrderType).Reverse().ToList();
+            int skip = Math.Max(0, req.iStartxh);
+            return new OrderRsp
+            {
+                tL2Order = new L2Order { sDtSecCode = req.sDtSecCode, vOrderDesc = orders.Skip(skip).Take(req.iWantnum > 0 ? req.iWantnum : orders.Count).ToList() },
+            };
+        }
+
+        /// <summary>Amount (price x volume) from which a trade counts as a large order, and as a super-large one.</summary>
+        private const float LargeAmount = 200000f, SuperLargeAmount = 1000000f;
+
+        /// <summary>
+        /// The day's large orders: the ticks whose amount reaches LargeAmount, as large or super-large
+        /// buys or sells by their side; sorted by iSort (2 amount, 3 volume, otherwise time) in the
+        /// direction iDirection (2 ascending, otherwise descending), iNum of them (0: all).
+        /// </summary>
+        private LargeUnitRsp GetLargeUnit(LargeUnitReq req)
+        {
+            SecQuote quote = GetQuote(req.sDtSecCode);
+            var units = Data.ReadTable<TickDesc>("tick", req.sDtSecCode + ".csv")
+                .Where(t => t.fNow * t.lNowVolume >= LargeAmount)
+                .Select(t =>
+                {
+                    bool super = t.fNow * t.lNowVolume >= SuperLargeAmount;
+                    bool buy = t.iInOut == 0;
+                    var time = DateTime.Today + new TimeSpan(t.iTime / 10000, t.iTime / 100 % 100, t.iTime % 100);
+                    return new LargeUnitDesc
+                    {
+                        sDtSecCode = req.sDtSecCode,
+                        sSecName = quote?.sSecName ?? string.Empty,
+                        iTime = MarketData.TimeStamp(time),
+                        fNow = t.fNow,
+                        fClose = quote?.fClose ?? 0,
+                        lLargeBuy = buy && !super ? t.lNowVolume : 0,
+                        lLargeSell = !buy && !super ? t.lNowVolume : 0,
+                        lSuperBuy = buy && super ? t.lNowVolume : 0,
+                        lSuperSell = !buy && super ? t.lNowVolume : 0,
+                    };
+                });
+            Func<LargeUnitDesc, double> key;
+            switch (req.iSort)
+            {
+                case 2: key = u => u.fNow * (u.lLargeBuy + u.lLargeSell + u.lSuperBuy + u.lSuperSell); break;
+                case 3: key = u => u.lLargeBuy + u.lLargeSell + u.lSuperBuy + u.lSuperSell; break;
+                default: key = u => u.iTime; break;
+            }
+            var sorted = (req.iDirection == 2 ? units.OrderBy(key) : units.OrderByDescending(key)).ToList();
+            return new LargeUnitRsp { vLargeUnitDesc = sorted.Take(req.iNum > 0 ? req.iNum : sorted.Count).ToList() };
+        }
 
         /// <summary>
         /// The quotes of the codes (those without a quote are left out) sorted by the field asked for,
