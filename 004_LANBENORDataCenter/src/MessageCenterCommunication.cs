@@ -9,7 +9,7 @@ using System.Threading;
 namespace LANBENOR.DataCenter
 {
     /// <summary>
-    /// Relays the pushes of the message center socket, decoded as PushMsgRsp, to the registered
+    /// Relays the message servant's pushes on the message center socket, decoded as PushMsgRsp, to the registered
     /// receivers. The socket is hooked on the first registration.
     /// </summary>
     public static class MessageCenterCommunication
@@ -28,7 +28,8 @@ namespace LANBENOR.DataCenter
 
         private static void OnPushed(object sender, Response<ProtocolTarsUniPacket> e)
         {
-            if (e?.Data == null)
+            // Only the message servant's pushes are messages (the connection may be shared).
+            if (e?.Data == null || e.Data.ServantName != ProtocolServantNameConst.MESSAGECENTER)
             {
                 return;
             }

@@ -83,8 +83,8 @@ namespace LANBENOR.DataCenter
 
         #region public methods
         /// <summary>
-        /// The callback gets null when the local table is missing or empty, and no server request
-        /// is made then.
+        /// When no class is stored yet, the server's classes are stored first; the callback gets
+        /// null when the server gives no answer.
         /// </summary>
         public void GetMsgClassList(Action<List<MsgClassDataItem>> callBack, bool isNeedUpdateTable = true)
         {
@@ -141,7 +141,8 @@ namespace LANBENOR.DataCenter
         {
             // Reconnected carries class id 0 because it concerns every class.
             this.MessageCenterCallback(new MessageCenterEventArgs(MsgCenterRefreshType.Reconnected, 0));
-            this.UpdateEntrance?.Invoke(new MsgClassDetailDataEventArgs(MsgCenterRefreshType.Reconnected));
+            // The main window recounts the unread messages.
+            this.UpdateEntrance?.Invoke(new MsgClassDetailDataEventArgs(MsgCenterRefreshType.InitData));
         }
 
         /// <summary>
@@ -239,10 +240,8 @@ namespace LANBENOR.DataCenter
         private void GetMsgClassList2(Action<List<MsgClassDataItem>> callBack, bool isNeedUpdateTable)
         {
             var isContainsTable = AppUserDBHandler.ContansTable(CommonConst.MESSAGE_CENTER_TABLE);
-            // The callback is still called, with null, so the caller is never left waiting.
-            if (!isContainsTable) { callBack(null); return; }
-
-            var myMessageList = DataCenterContext.Get<IAppUserLocalDataService>().QueryTable<TMessageCenter>();
+            // With no class stored yet (no table or no rows) the server's classes are stored first.
+            var myMessageList = isContainsTable ? DataCenterContext.Get<IAppUserLocalDataService>().QueryTable<TMessageCenter>() : null;
             if (myMessageList?.Count > 0)
             {
                 var data = $"{string.Empty}" +
@@ -276,7 +275,7 @@ namespace LANBENOR.DataCenter
                     {
                         myMessageList.ForEach(obj =>
                         {
-                            var model = e.data.FirstOrDefault(t => t.classId == obj.ClassId);
+                            var model = e.data?.FirstOrDefault(t => t.classId == obj.ClassId);
                             if (model != null)
                             {
                                 obj.Time = model.pushTime?.ToString();
@@ -291,7 +290,24 @@ namespace LANBENOR.DataCenter
             }
             else
             {
-                callBack(null);
+                var data = $"userId={ApplicationConfig.UserId}{CommonConst.COMMON_SECERT}&classIdList=[]";
+                DataCenterContext.Get<IHttpMessageCenter>().GetMsgClassList(data, e =>
+                {
+                    // Every class the server names is stored as shown (State 1), never read yet;
+                    // no answer stores nothing and hands on null.
+                    if (e.data?.Count > 0)
+                    {
+                        DataCenterContext.Get<IAppUserLocalDataService>().InsertTable(e.data.Select(c => new TMessageCenter
+                        {
+                            ClassId = c.classId,
+                            ClassName = c.className,
+                            State = 1,
+                            LastPushTime = c.pushTime ?? 0,
+                            LastPushDesc = c.lastPushDesc,
+                        }).ToList());
+                    }
+                    callBack(e.data);
+                });
             }
         }
 
@@ -317,7 +333,7 @@ namespace LANBENOR.DataCenter
 
             DataCenterContext.Get<IHttpMessageCenter>().GetMsgListByUserIdAndClassId(data, myMessageList =>
             {
-                if (myMessageList.data.list != null)
+                if (myMessageList.data?.list != null)
                 {
                     myMessageList.data.list.ForEach(obj =>
                     {
@@ -437,7 +453,8 @@ namespace LANBENOR.DataCenter
             Singleton<MessageCenterCore>.Instance.UpdateTableParam(messageDetail.classId, messageDetail.pushTime);
 
             // The main-window entrance is notified first, then the weak-cache subscribers.
-            UpdateEntrance?.Invoke(new MsgClassDetailDataEventArgs(MsgCenterRefreshType.Pushed, messageCenterDataItem));
+            // The main window lights its badge and shows the new message.
+            UpdateEntrance?.Invoke(new MsgClassDetailDataEventArgs(MsgCenterRefreshType.MaxMsg, messageCenterDataItem));
             MessageCenterCallback(new MessageCenterEventArgs(MsgCenterRefreshType.Pushed, messageDetail.classId,
                 messageCenterDataItem));
         }

@@ -11,21 +11,23 @@ using LANBENOR.DataCenter;
 using LANBENOR.DataCenter.Service;
 using LANBENOR.Model;
 using LANBENOR.QuantCore;
+using LANBENOR.Utility;
 using QuantServer;
 using Xunit;
 
 namespace LANBENOR.Tests
 {
     [Collection("DataCenter")]
-    public class ModulesTests
+    public class ModulesTests : IClassFixture<HttpStandInFixture>
     {
         private const string Moutai = "0101600519";
         private static readonly TimeSpan Wait = TimeSpan.FromSeconds(30);
         private readonly MarketServerFixture _market;
 
-        public ModulesTests(MarketServerFixture market, DataCenterFixture dataCenter)
+        public ModulesTests(MarketServerFixture market, DataCenterFixture dataCenter, HttpStandInFixture http)
         {
             _market = market;
+            ServerConfigHandler.Instance.LoadServiceAddresses();
         }
 
         private static Task<T> Reply<T>(Action<Action<T>> call)
@@ -133,6 +135,55 @@ namespace LANBENOR.Tests
             {
                 File.Delete(script);
                 DataCenterContext.LoginInfo = before;
+            }
+        }
+
+        [Fact]
+        public async Task StrategyMarket_ListsStrategiesStartedByTheTradingDay_WithTheirEarnings()
+        {
+            var rsp = await Reply<Response<StrategyInfoRsp>>(cb => DataCenterContext.Get<IQuantMarketService>().GetStrategyInfoAsync(new StrategyInfoReq { iTradingDate = 20261211 }, cb));
+
+            Assert.Equal(0, rsp.ErrorCode);
+            Assert.Equal(new[] { "qm-001", "qm-002" }, rsp.Data.vInfo.Select(i => i.sStrategyId).ToArray());
+            Assert.Equal(0.182, rsp.Data.vInfo[0].vEarnings.Last().dEarning, 6);
+        }
+
+        [Fact]
+        public async Task MessageCentre_ClassesStoredAndCounted_PushRaisesTheBadgeAndStampsItsClass()
+        {
+            var local = DataCenterContext.Get<IAppUserLocalDataService>();
+            local.DeleteTable<TMessageCenter>(m => m.ClassId == 2 || m.ClassId == 7 || m.ClassId == 8);
+            var messages = Singleton<MessageCenterCore>.Instance.GetMessageCenter(string.Empty);
+
+            // First asked: the server's classes are stored, every message unread.
+            var classes = await Reply<List<MsgClassDataItem>>(cb => messages.GetMsgClassList(cb, false));
+            Assert.Equal(new[] { 2, 7, 8 }, classes.Select(c => c.classId).ToArray());
+            Assert.Equal(new[] { 2, 1, 1 }, classes.Select(c => c.unReadMsgNum).ToArray());
+            Assert.Equal(new[] { 2, 7, 8 }, local.QueryTable<TMessageCenter>(m => m.ClassId == 2 || m.ClassId == 7 || m.ClassId == 8).Select(m => m.ClassId).OrderBy(i => i).ToArray());
+            // Asked again with the table updated: the stored push times mark everything read.
+            await Reply<List<MsgClassDataItem>>(cb => messages.GetMsgClassList(cb, true));
+            Assert.All(await Reply<List<MsgClassDataItem>>(cb => messages.GetMsgClassList(cb, false)), c => Assert.Equal(0, c.unReadMsgNum));
+
+            var page = await Reply<MessageCenterEventArgs>(cb => messages.GetMsgListByUserIdAndClassId(cb, 2));
+            Assert.Equal(new[] { "m-2-2", "m-2-1" }, page.Item.list.Select(m => m.msgId).ToArray());
+            Assert.Equal("Fell 4% within five minutes", page.Item.list[0].model_2.sNotifyMsg);
+
+            var raised = new TaskCompletionSource<MsgClassDetailDataEventArgs>();
+            PushDataToMainWindow badge = e => raised.TrySetResult(e);
+            messages.UpdateEntrance += badge;
+            try
+            {
+                Assert.True(_market.Server.PushMessage("p-7-1"));
+                var pushed = await raised.Task.WaitAsync(Wait);
+                Assert.Equal(MsgCenterRefreshType.MaxMsg, pushed.RefreshType);
+                var item = Assert.Single(pushed.Item.list);
+                Assert.Equal(7, item.classId);
+                Assert.Equal("Orders of chip makers rose again", item.model_7_8.sMsg);
+                Assert.Equal(item.pushTime, Assert.Single(local.QueryTable<TMessageCenter>(m => m.ClassId == 7)).LastPushTime);
+            }
+            finally
+            {
+                messages.UpdateEntrance -= badge;
             }
         }
     }

@@ -1,0 +1,55 @@
+// Stand-in for the market server's message push (not the real service): pushes a message of
+// pushmessages.csv (msgId,classId,title,description,secCode) in the data folder to every connection,
+// as the message servant pushes it: a PushMsgRsp whose message text carries the PushData (class 2:
+// a SecNotify payload, any other class: an ActivityNotify payload) in Base64.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using LANBENOR.Core.Protocol;
+using LANBENOR.Model;
+
+namespace MarketServer
+{
+    public sealed partial class MarketDataServer
+    {
+        private const string MessageServant = "MsgPushToPC";
+        private const string MessageFunction = "pushMsg";
+
+        /// <summary>Pushes the message msgId of pushmessages.csv, stamped with the current time; false when the file has no such message.</summary>
+        public bool PushMessage(string msgId)
+        {
+            Dictionary<string, string> row = StandInRows("pushmessages.csv").FirstOrDefault(r => r["msgId"] == msgId);
+            if (row == null)
+            {
+                return false;
+            }
+            int classId = int.Parse(row["classId"]);
+            ProtocolStruct payload = classId == 2
+                ? new SecNotify { sNotifyMsg = row["description"], stSecInfo = new SecInfo { sDtSecCode = row["secCode"] } }
+                : (ProtocolStruct)new ActivityNotify { sTitle = row["title"], sMsg = row["description"] };
+            var data = new PushData
+            {
+                vtData = Encode(payload),
+                stPushType = new PushType { sMsgId = msgId },
+                stControl = new PushControlData(),
+                iPushTime = MarketData.TimeStamp(DateTime.Now),
+                sTitle = row["title"],
+                sDescription = row["description"],
+                iClassID = classId,
+            };
+            var message = new PushMsgRsp
+            {
+                iMessageId = msgId,
+                sTitle = row["title"],
+                sText = row["description"],
+                sMesssage = "{\"custom\":\"" + Convert.ToBase64String(Encode(data)) + "\"}",
+            };
+            byte[] frame = Packet(0, MessageServant, MessageFunction, message);
+            foreach (Connection connection in _connections.Keys)
+            {
+                connection.Send(frame);
+            }
+            return true;
+        }
+    }
+}
