@@ -403,13 +403,7 @@ namespace LANBENOR.Model
         弹出微信登录页 = 7,
         微信登录成功 = 8,
         打开 = 9,
-        // 021 (stock page) spellings; view is new.
-        None = Default,
-        KeyNormal = Keyboard,
-        Open = 打开,
-        click = CLK,
-        点击 = CLK,
-        按钮点击 = CLK,
+        // 021 (stock page) name, new.
         view = 10,
     }
 
@@ -429,9 +423,6 @@ namespace LANBENOR.Model
         None = 4,
         灰色 = 5,
         紫色 = 6,
-        // 021 (stock page) spellings.
-        Normal = NORMAL,
-        无啰嗦无颜色 = None,
     }
 
     public enum BuryPoint_EventType
@@ -456,16 +447,10 @@ namespace LANBENOR.Model
         微信登录 = 14,
         微信登录事件 = 15,
         浏览器执行事件 = 16,
-        // 021 (stock page) spellings; Basic, link and view are new.
-        click = Click,
-        点击 = Click,
-        点击事件 = Click,
-        jump = ClickToJump,
-        show = Show,
+        // 021 (stock page) names, new.
         Basic = 17,
         link = 18,
         view = 19,
-        views = view,
     }
 
     public enum BuryPoint_LogType

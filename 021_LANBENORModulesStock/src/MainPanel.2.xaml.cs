@@ -493,7 +493,7 @@ namespace LANBENOR.Modules.Stock
             // Record the click for statistics before the null check, so it is logged even when
             // there is no quote.
             string strBuryPointBusiness = String.Format("{0}.{1}", ModuleId.GetBuryPointHead(), BruyPoint_Key_MultiPeriod);
-            SendBuryPointMsg(strBuryPointBusiness, BuryPoint_EventType.点击, BuryPoint_ActionType.点击, "", "", currentQuote, "");
+            SendBuryPointMsg(strBuryPointBusiness, BuryPoint_EventType.Click, BuryPoint_ActionType.CLK, "", "", currentQuote, "");
             string strCode = kLineChart.BaseStockInfo?.sDtSecCode;
 
             if (currentQuote == null)
@@ -562,10 +562,10 @@ namespace LANBENOR.Modules.Stock
         {
             if (e?.Value is PortfolioItemModel item)
             {
-                BuryPoint_EventType burypointeventtype = BuryPoint_EventType.点击;
+                BuryPoint_EventType burypointeventtype = BuryPoint_EventType.Click;
                 string burypointbusiness = String.Format("{0}.{1}", ModuleId.GetBuryPointHead(), "top.product.click");
                 string burypointmessage = String.Format("title={0}", item.DisplayName);
-                SendBuryPointMsg(burypointbusiness, burypointeventtype, BuryPoint_ActionType.点击, "", "", currentQuote, burypointmessage);
+                SendBuryPointMsg(burypointbusiness, burypointeventtype, BuryPoint_ActionType.CLK, "", "", currentQuote, burypointmessage);
                 SetPortfolio(item.Value, true);
                 kLineChart.UserSelectedPortfolio = portfolioType;
             }

@@ -425,7 +425,7 @@ namespace LANBENOR.Modules.Stock
                     if (ti.IsSelected == false)
                     {
                         string str = string.Format("{0}.{1}", ModuleId.GetBuryPointHead(), tag);
-                        this.SendBuryPointMsg(str, BuryPoint_EventType.click, BuryPoint_ActionType.Open, "", "", this.currentQuote, "", BuryPoint_LogType.SendBuryPointMsgLog);
+                        this.SendBuryPointMsg(str, BuryPoint_EventType.Click, BuryPoint_ActionType.打开, "", "", this.currentQuote, "", BuryPoint_LogType.SendBuryPointMsgLog);
                     }
                 }
             }
@@ -442,7 +442,7 @@ namespace LANBENOR.Modules.Stock
             }
 
 
-            this.SendBuryPointMsg(eventId, event_type, BuryPoint_ActionType.Open, "", target_id, this.currentQuote, content, BuryPoint_LogType.SendBuryPointMsgLog);
+            this.SendBuryPointMsg(eventId, event_type, BuryPoint_ActionType.打开, "", target_id, this.currentQuote, content, BuryPoint_LogType.SendBuryPointMsgLog);
         }
         #endregion
 
@@ -462,7 +462,7 @@ namespace LANBENOR.Modules.Stock
                     if (ti.IsSelected == false)
                     {
                         string str = string.Format("{0}.{1}", ModuleId.GetBuryPointHead(), tag);
-                        this.SendBuryPointMsg(str, BuryPoint_EventType.jump, BuryPoint_ActionType.Open, "", "", this.currentQuote, "", BuryPoint_LogType.SendBuryPointMsgLog);
+                        this.SendBuryPointMsg(str, BuryPoint_EventType.ClickToJump, BuryPoint_ActionType.打开, "", "", this.currentQuote, "", BuryPoint_LogType.SendBuryPointMsgLog);
                     }
                 }
             }
@@ -487,7 +487,7 @@ namespace LANBENOR.Modules.Stock
             // onward.
             if (!isFirstLoad)
             {
-                this.SendBuryPointMsg(ModuleId.GetBuryPointHead(), BuryPoint_EventType.show, BuryPoint_ActionType.None, "", "", this.currentQuote, "", BuryPoint_LogType.SendBuryPointMsgLog);
+                this.SendBuryPointMsg(ModuleId.GetBuryPointHead(), BuryPoint_EventType.Show, BuryPoint_ActionType.Default, "", "", this.currentQuote, "", BuryPoint_LogType.SendBuryPointMsgLog);
             }
             else
             {
@@ -518,7 +518,7 @@ namespace LANBENOR.Modules.Stock
             }
 
             string eventId = string.Format("{0}.{1}", ModuleId.GetBuryPointHead(), "top.product.click");
-            this.SendBuryPointMsg(eventId, BuryPoint_EventType.click, BuryPoint_ActionType.Open, "", "", this.currentQuote, string.Format("title={0}", "智投先锋"), BuryPoint_LogType.SendBuryPointMsgLog);
+            this.SendBuryPointMsg(eventId, BuryPoint_EventType.Click, BuryPoint_ActionType.打开, "", "", this.currentQuote, string.Format("title={0}", "智投先锋"), BuryPoint_LogType.SendBuryPointMsgLog);
 
             SetPortfolio(portfolioTeam, true);
             // Reads portfolioType after SetPortfolio, so the chart receives whatever type
@@ -538,7 +538,7 @@ namespace LANBENOR.Modules.Stock
             PortfolioTypeEnum portfolioTeam = PortfolioTypeEnum.MasterOffline;
 
             string eventId = string.Format("{0}.{1}", ModuleId.GetBuryPointHead(), "top.product.click");
-            this.SendBuryPointMsg(eventId, BuryPoint_EventType.click, BuryPoint_ActionType.Open, "", "", this.currentQuote, string.Format("title={0}", "操盘大师"), BuryPoint_LogType.SendBuryPointMsgLog);
+            this.SendBuryPointMsg(eventId, BuryPoint_EventType.Click, BuryPoint_ActionType.打开, "", "", this.currentQuote, string.Format("title={0}", "操盘大师"), BuryPoint_LogType.SendBuryPointMsgLog);
 
             SetPortfolio(portfolioTeam, true);
             kLineChart.UserSelectedPortfolio = portfolioType;

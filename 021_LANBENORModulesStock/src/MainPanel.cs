@@ -259,7 +259,7 @@ namespace LANBENOR.Modules.Stock
 				LANBENOR.Utility.Extensions.AttributeExtend.GetBuryPointHead((Enum)base.ModuleId),
 				obj
 			});
-			SendBuryPointMsg(textValue, BuryPoint_EventType.点击事件, BuryPoint_ActionType.按钮点击, "", "", currentQuote, "", BuryPoint_LogType.功能点击, BuryPoint_Color.无啰嗦无颜色);
+			SendBuryPointMsg(textValue, BuryPoint_EventType.Click, BuryPoint_ActionType.CLK, "", "", currentQuote, "", BuryPoint_LogType.功能点击, BuryPoint_Color.None);
 		}
 
 		private void InformationWindowPosition(InformationMineEventArg obj)

@@ -27,7 +27,7 @@ namespace LANBENOR.Modules.Stock
             // The tracking source is set before the click is sent. The crosslink send then carries
             // its own source info built from the same token.
             SetBuryPointSource();
-            SendBuryPointMsg(_token, BuryPoint_EventType.link, BuryPoint_ActionType.click, "", "", currentQuote);
+            SendBuryPointMsg(_token, BuryPoint_EventType.link, BuryPoint_ActionType.CLK, "", "", currentQuote);
             BuryPointSourceInfo buryPointInfo = new BuryPointSourceInfo
             {
                 from_frameid = ModuleId.GetBuryPointHead(),
@@ -51,7 +51,7 @@ namespace LANBENOR.Modules.Stock
                 {
                     _appendParams = $"title={msg.AppendParameter}";
                 }
-                SendBuryPointMsg(_token, BuryPoint_EventType.click, BuryPoint_ActionType.click, "", "", currentQuote, _appendParams);
+                SendBuryPointMsg(_token, BuryPoint_EventType.Click, BuryPoint_ActionType.CLK, "", "", currentQuote, _appendParams);
             }
         }
 

@@ -186,9 +186,9 @@ namespace LANBENOR.Modules.Stock
             string key = string.Format("{0}.{1}", ModuleId.GetBuryPointHead(), BuryPoint_Key_Alert);
             SendBuryPointMsg(key,
                         BuryPoint_EventType.Basic,
-                        BuryPoint_ActionType.KeyNormal,
+                        BuryPoint_ActionType.Keyboard,
                         "", "",
-                        currentQuote, "", BuryPoint_LogType.Client, BuryPoint_Color.Normal);
+                        currentQuote, "", BuryPoint_LogType.Client, BuryPoint_Color.NORMAL);
 
             ThousandMk.SetData(currentQuote);
             ThousandMk.Focus();
@@ -781,9 +781,9 @@ namespace LANBENOR.Modules.Stock
             this.SetBuryPointSource();
             SendBuryPointMsg(desc,
                         e.EventType,
-                        BuryPoint_ActionType.KeyNormal,
+                        BuryPoint_ActionType.Keyboard,
                         "", "",
-                        currentQuote, "", BuryPoint_LogType.Client, BuryPoint_Color.Normal);
+                        currentQuote, "", BuryPoint_LogType.Client, BuryPoint_Color.NORMAL);
 
             string frame = ModuleId.GetBuryPointHead();
             var souBury = new BuryPointSourceInfo() { from_frameid = frame, from_object = desc };

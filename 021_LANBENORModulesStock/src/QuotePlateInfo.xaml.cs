@@ -123,7 +123,7 @@ namespace LANBENOR.Modules.Stock
             var obj = new QuoteEventArgs(quote, QuoteGridDoubleClickedEvent, e.StockList)
             {
                 EventId = eventid,
-                EventType = BuryPoint_EventType.views,
+                EventType = BuryPoint_EventType.view,
                 Other = (dgQuote.SelectedItems[0] as MQuote)?.StockName
             };
            
@@ -138,7 +138,7 @@ namespace LANBENOR.Modules.Stock
             var obj = new QuoteEventArgs(quote, QuoteGridDoubleClickedEvent, e.StockList)
             {
                 EventId = eventid,
-                EventType = BuryPoint_EventType.views
+                EventType = BuryPoint_EventType.view
             };
  
             OnQuoteDoubleClicked(obj);
