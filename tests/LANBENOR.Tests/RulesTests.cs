@@ -62,6 +62,11 @@ namespace LANBENOR.Tests
         [Fact]
         public void UnservedFunction_ReachesTheCallerAsAnError()
         {
+            DateTime end = DateTime.UtcNow + Deadline;
+            while (SocketFactory.DefaultSocket?.ConnectStatus != ConnectStatus.Connected && SocketFactory.DefaultSocket?.ConnectStatus != ConnectStatus.Reconnected && DateTime.UtcNow < end)
+            {
+                Task.Delay(20).Wait();
+            }
             var response = new ServiceRequest<FinanceReq, FinanceRsp>(ProtocolServantNameConst.BASE, "noSuchFunction").Send(new FinanceReq { sDtSecCode = "0101600000" }, 10000);
 
             Assert.Equal(MarketDataServer.NoSuchFunction, response.ErrorCode);
@@ -81,6 +86,32 @@ namespace LANBENOR.Tests
             Assert.Equal(sealUpLimit, items.Single(i => i.eMonitorType == 11).sMonitorName);
             Assert.Equal("individualshare_1.0.0", ModuleIdEnum.IndividualShare.GetBuryPointKey());
             Assert.Equal("individualshare", ((Enum)(ModuleIdEnum)1).GetBuryPointHead());
+        }
+    }
+
+    /// <summary>Remote assistance: who is staff and who a customer (MainWindow.get_info) over the HTTP stand-in.</summary>
+    [Collection("DataCenter")]
+    public class RulesRemoteAssistanceIdentityTests : IClassFixture<HttpStandInFixture>
+    {
+        public RulesRemoteAssistanceIdentityTests(DataCenterFixture dataCenter, HttpStandInFixture http)
+        {
+        }
+
+        [Fact]
+        public void Identity_StaffAccountIsStaff_OtherAccountACustomer()
+        {
+            ServerConfigHandler.Instance.LoadServiceAddresses();
+            Assert.Equal(1, IdentityType(10002));
+            Assert.Equal(0, IdentityType(10001));
+        }
+
+        private static int IdentityType(long accountId)
+        {
+            var done = new TaskCompletionSource<HttpResponseSingleData<UserIdentity>>();
+            DataCenterContext.Get<IHttpRDPService>().GetUserIdentity(accountId.ToString(), r => done.TrySetResult(r));
+            Assert.True(done.Task.Wait(TimeSpan.FromSeconds(20)), "no identity");
+            Assert.Equal(0, done.Task.Result.code);
+            return done.Task.Result.data.Type;
         }
     }
 

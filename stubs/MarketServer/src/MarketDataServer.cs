@@ -465,8 +465,13 @@ namespace MarketServer
                 {
                     // Closing the socket itself (not the stream, which shuts down first) with no
                     // linger sends the reset.
-                    _client.Client.LingerState = new LingerOption(true, 0);
-                    _client.Client.Close();
+                    // Read once: a second Abort (the client's close racing Stop) finds it already null.
+                    Socket socket = _client.Client;
+                    if (socket != null)
+                    {
+                        socket.LingerState = new LingerOption(true, 0);
+                        socket.Close();
+                    }
                 }
                 catch (Exception ex) when (ex is SocketException || ex is ObjectDisposedException)
                 {
