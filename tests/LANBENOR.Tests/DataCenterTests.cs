@@ -36,7 +36,7 @@ namespace LANBENOR.Tests
     /// </summary>
     [CollectionDefinition("DataCenter")]
     // The market stand-in comes first: xunit makes the fixtures in this order, and Init connects to it.
-    public class DataCenterCollection : ICollectionFixture<MarketServerFixture>, ICollectionFixture<DataCenterFixture> { }
+    public class DataCenterCollection : ICollectionFixture<MarketServerFixture>, ICollectionFixture<DataCenterFixture>, ICollectionFixture<HttpStandInFixture> { }
 
     [Collection("DataCenter")]
     public class DataCenterTests

@@ -40,7 +40,7 @@ namespace LANBENOR.Tests
     }
 
     [Collection("DataCenter")]
-    public partial class HttpServerTests : IClassFixture<HttpStandInFixture>
+    public partial class HttpServerTests
     {
         private readonly HttpStandInFixture _http;
 

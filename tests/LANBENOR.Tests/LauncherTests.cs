@@ -11,7 +11,7 @@ namespace LANBENOR.Tests
     /// <summary>The updater (Launcher.exe) against the HTTP stand-in, through its own handlers (no WPF type is touched).</summary>
     // Reads appSettings (CoreConfig), which the stand-in fixtures of this collection rewrite: never in parallel with them.
     [Collection("DataCenter")]
-    public class LauncherTests : IClassFixture<HttpStandInFixture>
+    public class LauncherTests
     {
         public LauncherTests(HttpStandInFixture http)
         {

@@ -18,7 +18,7 @@ using Xunit;
 namespace LANBENOR.Tests
 {
     [Collection("DataCenter")]
-    public class ModulesTests : IClassFixture<HttpStandInFixture>
+    public class ModulesTests
     {
         private const string Moutai = "0101600519";
         private static readonly TimeSpan Wait = TimeSpan.FromSeconds(30);

@@ -91,7 +91,7 @@ namespace LANBENOR.Tests
 
     /// <summary>Remote assistance: who is staff and who a customer (MainWindow.get_info) over the HTTP stand-in.</summary>
     [Collection("DataCenter")]
-    public class RulesRemoteAssistanceIdentityTests : IClassFixture<HttpStandInFixture>
+    public class RulesRemoteAssistanceIdentityTests
     {
         public RulesRemoteAssistanceIdentityTests(DataCenterFixture dataCenter, HttpStandInFixture http)
         {

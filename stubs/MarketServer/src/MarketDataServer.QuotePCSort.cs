@@ -113,6 +113,7 @@ namespace MarketServer
                 case SEC_QUOTE_PCSORT_FIELD.E_SQPCD_LOW_PRICE: return r => r.fLow;
                 case SEC_QUOTE_PCSORT_FIELD.E_SQPCD_CLOSE_PRICE: return r => r.fNow;
                 case SEC_QUOTE_PCSORT_FIELD.E_SQPCD_PRE_PRICE: return r => r.fPreClose;
+                case SEC_QUOTE_PCSORT_FIELD.E_SQPCD_PRICE_DIFF:
                 case SEC_QUOTE_PCSORT_FIELD.E_SQPCD_CHANGE_DIFF: return r => r.fNow - r.fPreClose;
                 case SEC_QUOTE_PCSORT_FIELD.E_SQPCD_5MIN_CHANGE_SEEP: return r => r.fFiveMinChangeSpeed;
                 case SEC_QUOTE_PCSORT_FIELD.E_SQPCD_VOLUME: return r => r.lVolume;

@@ -144,19 +144,7 @@ namespace MarketServer
         /// </summary>
         private NFQuoteSortRsp SortQuotes(IEnumerable<string> codes, int sortField, int sortDir, int start, int count)
         {
-            var rows = codes.Distinct().Select(GetQuote).Where(q => q != null).Select(q => new NFQuoteSortDesc
-            {
-                sSecCode = q.sDtSecCode,
-                sSecName = q.sSecName,
-                fNow = q.fNow,
-                fOpen = q.fOpen,
-                fHigh = q.fMax,
-                fLow = q.fMin,
-                fPreClose = q.fClose,
-                lVolume = q.lVolume,
-                fAmout = q.fAmout,
-                eSecStatus = q.eSecStatus,
-            }).ToList();
+            var rows = codes.Distinct().Select(GetQuote).Where(q => q != null).Select(SortRow).ToList();
             Func<NFQuoteSortDesc, IComparable> key = SortKey(sortField);
             if (key != null)
             {
@@ -164,25 +152,6 @@ namespace MarketServer
             }
             start = Math.Max(0, start);
             return new NFQuoteSortRsp { iTotalNum = rows.Count, vNFQuoteSortDesc = rows.Skip(start).Take(count > 0 ? count : rows.Count).ToList() };
-        }
-
-        private static Func<NFQuoteSortDesc, IComparable> SortKey(int field)
-        {
-            switch ((SEC_QUOTE_PCSORT_FIELD)field)
-            {
-                case SEC_QUOTE_PCSORT_FIELD.E_SQPCD_CODE: return d => d.sSecCode;
-                case SEC_QUOTE_PCSORT_FIELD.E_SQPCD_NAME: return d => d.sSecName;
-                case SEC_QUOTE_PCSORT_FIELD.E_SQPCD_OPEN_PRICE: return d => d.fOpen;
-                case SEC_QUOTE_PCSORT_FIELD.E_SQPCD_HIGH_PRICE: return d => d.fHigh;
-                case SEC_QUOTE_PCSORT_FIELD.E_SQPCD_LOW_PRICE: return d => d.fLow;
-                case SEC_QUOTE_PCSORT_FIELD.E_SQPCD_CLOSE_PRICE: return d => d.fNow;
-                case SEC_QUOTE_PCSORT_FIELD.E_SQPCD_PRICE_DIFF: return d => d.fNow - d.fPreClose;
-                case SEC_QUOTE_PCSORT_FIELD.E_SQPCD_PRE_PRICE: return d => d.fPreClose;
-                case SEC_QUOTE_PCSORT_FIELD.E_SQPCD_CHG: return d => d.fPreClose == 0 ? 0f : (d.fNow - d.fPreClose) / d.fPreClose;
-                case SEC_QUOTE_PCSORT_FIELD.E_SQPCD_VOLUME: return d => d.lVolume;
-                case SEC_QUOTE_PCSORT_FIELD.E_SQPCD_AMOUT: return d => d.fAmout;
-                default: return null;
-            }
         }
 
         /// <summary>iWantnum ticks ending iStartxh ticks before the newest (0: up to the newest), oldest first.</summary>
