@@ -1,12 +1,20 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
+using System.Windows.Media;
+using LANBENOR.DataCenter;
+using LANBENOR.Model;
 using LANBENOR.Model.ComponetModel;
 
 namespace LANBENOR.ControlsLibrary
 {
     /// <summary>
-    /// 大盘指数条：条目为 QuoteMarketIndexItemVM；鼠标移入某个指数发出 OnMouseEnter，点击发出 QuoteMarketIndexClicked
+    /// 大盘指数条：条目为 QuoteMarketIndexItemVM；鼠标移入某个指数发出 OnMouseEnter，点击发出 QuoteMarketIndexClicked。
+    /// 未给条目时，显示上证指数、深证成指、创业板指，行情取自 QuoteCore（快照与推送）
     /// </summary>
     public class QuoteMarketIndexBar : ItemsControl
     {
@@ -21,9 +29,62 @@ namespace LANBENOR.ControlsLibrary
             DefaultStyleKeyProperty.OverrideMetadata(typeof(QuoteMarketIndexBar), new FrameworkPropertyMetadata(typeof(QuoteMarketIndexBar)));
         }
 
+        /// <summary>
+        /// 状态栏显示的指数
+        /// </summary>
+        public static readonly List<string> DefaultIndexCodes = new List<string> { QuoteConst.SZZSCode, QuoteConst.SZCZCode, QuoteConst.CYBZCode };
+
+        private ObservableCollection<QuoteMarketIndexItemVM> _indexItems;
+
         public QuoteMarketIndexBar()
         {
             AddHandler(Mouse.MouseUpEvent, new MouseButtonEventHandler((s, e) => RaiseForItem(e, QuoteMarketIndexClickedEvent)), true);
+            Loaded += (s, e) => SubscribeIndexes();
+            Unloaded += (s, e) => UnsubscribeIndexes();
+        }
+
+        private void SubscribeIndexes()
+        {
+            if (ItemsSource != null && ItemsSource != _indexItems)
+                return;
+            if (_indexItems == null)
+            {
+                _indexItems = new ObservableCollection<QuoteMarketIndexItemVM>(DefaultIndexCodes.Select(code => new QuoteMarketIndexItemVM { SecCode = code }));
+                ItemsSource = _indexItems;
+            }
+            QuoteCore.Subscribe(DefaultIndexCodes, this, OnIndexQuote);
+        }
+
+        private void UnsubscribeIndexes()
+        {
+            if (_indexItems != null)
+                QuoteCore.UnSubscribe(DefaultIndexCodes, this, OnIndexQuote);
+        }
+
+        /// <summary>
+        /// 行情线程上到达；条目的属性通知不带属性名，所以换上新条目让界面重读
+        /// </summary>
+        private void OnIndexQuote(SecQuote quote)
+        {
+            int index = quote == null ? -1 : DefaultIndexCodes.IndexOf(quote.sDtSecCode);
+            if (index < 0)
+                return;
+            Dispatcher.BeginInvoke(new Action(() =>
+            {
+                double change = quote.fNow - quote.fClose;
+                Brush brush = change > 0 ? Brushes.Red : change < 0 ? Brushes.Green : Brushes.Gray;
+                _indexItems[index] = new QuoteMarketIndexItemVM
+                {
+                    SecCode = quote.sDtSecCode,
+                    MarketName = quote.sSecName,
+                    CurrentPrice = quote.fNow.ToString("F2"),
+                    CurrentPriceBrush = brush,
+                    ChangedPrice = change.ToString("F2"),
+                    ChangedPriceBrush = brush,
+                    ChangedPercent = quote.fClose > 0 ? (change / quote.fClose).ToString("P2") : "--",
+                    ChangedPercentBrush = brush,
+                };
+            }));
         }
 
         public event QuoteEventHandler OnMouseEnter

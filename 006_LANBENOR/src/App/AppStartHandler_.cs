@@ -368,7 +368,9 @@ namespace LANBENOR.App
         /// </summary>
         private void InitCultureInfo()
         {
-            string charset = "GB2312";
+            // GB2312 is the code page's name, no culture name: GetCultureInfo threw on it and the
+            // start stopped before the login window. Its culture is simplified Chinese.
+            string charset = "zh-CN";
             Thread.CurrentThread.CurrentCulture = CultureInfo.GetCultureInfo(charset);
             Thread.CurrentThread.CurrentUICulture = CultureInfo.GetCultureInfo(charset);
         }
