@@ -14,6 +14,7 @@ using LANBENOR.DataCenter;
 using LANBENOR.DataCenter.Service;
 using LANBENOR.Model;
 using LANBENOR.Model.HttpModel;
+using LANBENOR.Model.HttpModel.UpdateUserInfo;
 using Xunit;
 
 namespace LANBENOR.Tests
@@ -233,6 +234,70 @@ namespace LANBENOR.Tests
                 LoginHandler.Remove(saved);
                 DataCenterContext.CurrentToken = null;
             }
+        }
+
+        [Fact]
+        public void PersonalCentre_PasswordChange_ChecksTheOldOne_AndTheNewOneSignsIn()
+        {
+            ServerConfigHandler.Instance.LoadServiceAddresses();
+            var author = DataCenterContext.Get<IHttpAuthorService>();
+            var signedIn = author.LoginByUserName("13800000002", ClientPassword("stand-in-pass-2"));
+            Assert.True(signedIn.success, signedIn.msg);
+            DataCenterContext.CurrentToken = signedIn.data;
+            // PersonalCenter's change (modifyType 2), the passwords DES + Base64 as it sends them.
+            UpdateUserInfoReqModel Change(string oldPwd, string newPwd) => new UpdateUserInfoReqModel
+            {
+                modifyType = 2,
+                accountInfo = new LANBENOR.Model.HttpModel.UpdateUserInfo.AccountInfo { password = ClientPassword(newPwd), dupliPassword = ClientPassword(newPwd), oldPassword = ClientPassword(oldPwd) },
+            };
+            try
+            {
+                Assert.True(author.getAccountCommonAttr().data.setPassword);
+                Assert.False(author.UpdateUserInfo(Change("not-the-password", "changed-pass")).success);
+                var changed = author.UpdateUserInfo(Change("stand-in-pass-2", "changed-pass"));
+                Assert.True(changed.success, changed.msg);
+                Assert.False(author.LoginByUserName("13800000002", ClientPassword("stand-in-pass-2")).success);
+                Assert.True(author.LoginByUserName("13800000002", ClientPassword("changed-pass")).success);
+            }
+            finally
+            {
+                author.UpdateUserInfo(Change("changed-pass", "stand-in-pass-2"));
+                DataCenterContext.CurrentToken = null;
+            }
+        }
+
+        [Fact]
+        public void RiskQuestionnaire_LoadedAndScored_ByTheChosenOptionsPoints()
+        {
+            ServerConfigHandler.Instance.LoadServiceAddresses();
+            var risk = DataCenterContext.Get<IHttpRiskAssessmentService>();
+            var loaded = new System.Threading.Tasks.TaskCompletionSource<QuestionList>();
+            risk.GetQuestions(q => loaded.TrySetResult(q));
+            Assert.True(loaded.Task.Wait(TimeSpan.FromSeconds(10)));
+            var paper = loaded.Task.Result;
+            Assert.Equal("000000", paper.code);
+            Assert.Equal(2, paper.data.subjectList.Count);
+
+            // Question.xaml.cs's paper: every subject with its chosen option ids (here the last of each).
+            var req = new CommitRiskPaperReq
+            {
+                sPaperVersion = paper.data.version,
+                iPaperType = 3,
+                vAnsItem = paper.data.subjectList.Select(q => new RiskAssessAnsItem
+                {
+                    iSubjectType = q.subjectType,
+                    iTypeOrder = q.typeOrder,
+                    iSubjectOrder = q.subjectOrder,
+                    lOptionIds = new List<int> { q.optionList.Last().optionId },
+                    lAssessDetail = new List<RiskAssessQOption>(),
+                }).ToList(),
+            };
+            var scored = new System.Threading.Tasks.TaskCompletionSource<HttpResponse<CommitRiskPaperRsp>>();
+            risk.CommitRiskAssessmentPaper(req, r => scored.TrySetResult(r));
+            Assert.True(scored.Task.Wait(TimeSpan.FromSeconds(10)));
+            Assert.True(scored.Task.Result.success, scored.Task.Result.msg);
+            Assert.Equal(20, scored.Task.Result.content.stRiskDesc.dEvalScore);
+            Assert.Equal("积极型", scored.Task.Result.content.stRiskDesc.sRiskType);
         }
     }
 }

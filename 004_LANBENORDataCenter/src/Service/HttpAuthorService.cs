@@ -79,7 +79,7 @@ namespace LANBENOR.DataCenter.Service
 
         public HttpResponseSingleData<UpdateUserInfoRspModel> UpdateUserInfo(UpdateUserInfoReqModel req)
         {
-            return Post<HttpResponseSingleData<UpdateUserInfoRspModel>>(TokenUrl, HttpServantNameConst.AUTHOR_UPDATE_USERINFO_V2, req);
+            return Post<HttpResponseSingleData<UpdateUserInfoRspModel>>(TokenUrl, HttpServantNameConst.AUTHOR_UPDATE_USERINFO_V2 + AccessTokenQuery, req);
         }
 
         public HttpResponseSingleData<FinishResigterRspHttpModel> FinishRegister(FinishResigterHttpModel req)
@@ -94,7 +94,15 @@ namespace LANBENOR.DataCenter.Service
 
         public HttpResponseSingleData<AccountCommonAttrModel> getAccountCommonAttr()
         {
-            return GetApiData<AccountCommonAttrModel>("getAccountCommonAttr", HttpServantNameConst.AUTHOR_GET_ACCOUNT_COMMON_ATTR, WaitHandleTimeout, TokenUrl, null);
+            return GetApiData<AccountCommonAttrModel>("getAccountCommonAttr", HttpServantNameConst.AUTHOR_GET_ACCOUNT_COMMON_ATTR + AccessTokenQuery, WaitHandleTimeout, TokenUrl, null);
+        }
+
+        /// <summary>
+        /// The signed-in account's calls name it by its access token, as the login-info call does.
+        /// </summary>
+        private static string AccessTokenQuery
+        {
+            get { return "?access_token=" + DataCenterContext.CurrentToken?.access_token; }
         }
 
         public HttpResponseSingleData<HttpAccountInfoResModel> DoVerifyAccountInfo(HttpAccountInfoReqModel req)

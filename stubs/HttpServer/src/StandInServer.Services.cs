@@ -135,7 +135,7 @@ namespace HttpServer
                 case "password":
                     // The client sends the password DES-encrypted and Base64-encoded (LoginViewModel).
                     var password = DecodePassword(Field("password"));
-                    account = password == null ? null : accounts.FirstOrDefault(a => a.UserName == Field("username") && a.Password == password);
+                    account = password == null ? null : accounts.FirstOrDefault(a => a.UserName == Field("username") && PasswordOf(a) == password);
                     break;
                 case "confirmation_code":
                     // The code sendPhoneVerifyCode issued to this phone, good for one sign-in.
