@@ -39,7 +39,8 @@ namespace LANBENOR.App.UserControls.Login
         }
 
         /// <summary>
-        /// 登录成功：打开主窗口并关闭登录窗口（先换主窗口，关闭登录窗口才不会结束程序）
+        /// 登录成功：打开主窗口并隐去登录窗口（先换主窗口）。隐去即结束登录窗口的 ShowDialog；
+        /// MainApp 随后对它调用 Activate，关闭了的窗口在那里会抛出异常
         /// </summary>
         private void ShowMainWindow()
         {
@@ -49,7 +50,7 @@ namespace LANBENOR.App.UserControls.Login
             DataCenterContext.MainWindow = mainWindow;
             mainWindow.Show();
             MaskPanelVisibility = Visibility.Collapsed;
-            loginWindow?.Close();
+            loginWindow?.Hide();
         }
 
         private sealed partial class LoginAttempt
