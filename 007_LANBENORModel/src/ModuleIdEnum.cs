@@ -171,7 +171,8 @@ namespace LANBENOR.Model
         /// </summary>
         All = -2,
         kLine = 3,
-        Other = 140000,
+        // The receiver of CrosslinkManager's load request: the main window, which registers as _Unknown.
+        Other = _Unknown,
         // Other spellings.
         _Unknown = Default,
         // New members.

@@ -22,7 +22,7 @@ namespace LANBENOR.ControlsLibrary
             if (string.IsNullOrEmpty(sourceType))
                 return;
             Counts.AddOrUpdate(sourceType, 1, (key, count) => count + 1);
-            Singleton<BuryPointHelper>.Instance.SendBuryPoint(EventId, BuryPoint_EventType.ClickToJump, BuryPoint_ActionType.Open, sourceType, string.Empty,
+            Singleton<BuryPointHelper>.Instance.SendBuryPoint(EventId, BuryPoint_EventType.ClickToJump, BuryPoint_ActionType.打开, sourceType, string.Empty,
                 BuryPoint_LogType.Client, BuryPoint_Color.Black);
         }
 
