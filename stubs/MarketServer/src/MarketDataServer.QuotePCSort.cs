@@ -1,6 +1,7 @@
 // Stand-in for the market server's PC sort servant (QuotePCSort; not the real service): sorted, paged
-// quote lists of a sort set (A-share boards, plate lists), of a plate's member stocks and of a list of
-// codes, computed from quotes.csv, plates.csv (plate members) and plateinfo.csv (plates and their kind).
+// quote lists of a sort set (A-share boards, plate lists, the watchlist's default group), computed from
+// quotes.csv, plates.csv (plate members) and plateinfo.csv (plates and their kind). A plate's members and
+// a code list are sorted in MarketDataServer.Stock.cs.
 //   plates.csv     sPlateCode,sPlateName,sDtSecCode   one row per member stock of a plate
 //   plateinfo.csv  sDtSecCode,sSecName,eType          eType 1 industry, 2 concept, 3 region
 //   watchlist.csv  sDtSecCode                         the default group of the watchlist (sort set 200)
@@ -24,28 +25,11 @@ namespace MarketServer
         private void RegisterQuotePCSort(Dictionary<string, Func<ProtocolUniPacket, ProtocolStruct>> handlers)
         {
             handlers[QuotePCSortServant + "/getPCQuoteSort"] = p => GetPCQuoteSort(p.Get(Const.REQ, new NFQuoteSortReq()));
-            handlers[QuotePCSortServant + "/getPCQuotePlateStockListSort"] = p => GetPCQuotePlateStockListSort(p.Get(Const.REQ, new NFQuotePlateStockListReq()));
-            handlers[QuotePCSortServant + "/getPCQuotePortfiliSort"] = p => GetPCQuotePortfiliSort(p.Get(Const.REQ, new NFQuoteportfiliReq()));
         }
 
         private NFQuoteSortRsp GetPCQuoteSort(NFQuoteSortReq req)
         {
             return SortPage(SortSetRows(req.iSortSet), req.eSortField, req.eSortDir, req.iStartIdx, req.iWantNum);
-        }
-
-        private NFQuoteSortRsp GetPCQuotePlateStockListSort(NFQuotePlateStockListReq req)
-        {
-            List<string> members = PlateMembers().Where(m => m.sPlateCode == req.sPlateCode).Select(m => m.sDtSecCode).ToList();
-            if (members.Count == 0)
-            {
-                throw new NotServedException("no plate " + req.sPlateCode);
-            }
-            return SortPage(StockRows(members), req.eSortField, req.eSortDir, req.iStartIdx, req.iWantNum);
-        }
-
-        private NFQuoteSortRsp GetPCQuotePortfiliSort(NFQuoteportfiliReq req)
-        {
-            return SortPage(StockRows(req.vSecCode ?? new List<string>()), req.eSortField, req.eSortDir, req.iStartIdx, req.iWantNum);
         }
 
         /// <summary>The rows of a sort set: A-share boards by code, plate lists by kind.</summary>
@@ -86,7 +70,7 @@ namespace MarketServer
         /// <summary>The field, direction and page of a list: a field the stand-in cannot order by is not served.</summary>
         private static NFQuoteSortRsp SortPage(List<NFQuoteSortDesc> rows, int sortField, int sortDir, int startIdx, int wantNum)
         {
-            Func<NFQuoteSortDesc, IComparable> key = SortKey(sortField) ?? throw new NotServedException("sort field " + sortField + " not served");
+            Func<NFQuoteSortDesc, IComparable> key = PCSortKey(sortField) ?? throw new NotServedException("sort field " + sortField + " not served");
             List<NFQuoteSortDesc> sorted = sortDir == (int)SEC_QUOTE_PCSORT_DIRECTION.E_SQPCD_DIR_ASC
                 ? rows.OrderBy(key).ThenBy(r => r.sSecCode, StringComparer.Ordinal).ToList()
                 : rows.OrderByDescending(key).ThenBy(r => r.sSecCode, StringComparer.Ordinal).ToList();
@@ -98,7 +82,7 @@ namespace MarketServer
             };
         }
 
-        private static Func<NFQuoteSortDesc, IComparable> SortKey(int field)
+        private static Func<NFQuoteSortDesc, IComparable> PCSortKey(int field)
         {
             switch ((SEC_QUOTE_PCSORT_FIELD)field)
             {
