@@ -1,4 +1,6 @@
 using System.Linq;
+using LANBENOR.Core;
+using LANBENOR.Core.CustomSockets;
 using LANBENOR.DataCenter;
 using LANBENOR.DataCenter.Service;
 using LANBENOR.Model;
@@ -73,6 +75,51 @@ namespace LANBENOR.Tests
             Assert.True(loaded.Wait(System.TimeSpan.FromSeconds(20)), "the trend did not load");
             Assert.Equal(new[] { 1502.50, 1505.00, 1504.10 }, signal.TrendLargeData.Select(i => System.Math.Round(i.Value, 2)).ToArray());
             Assert.Equal(new object[] { false, true, false }, signal.TrendLargeData.Select(i => i.ExtraData.Get("if_limitup")).ToArray());
+        }
+    }
+
+    /// <summary>
+    /// The stock page's Level-2 branch, over this class's HTTP stand-in (the account's permissions) and the market stand-in.
+    /// </summary>
+    public partial class HttpServerTests
+    {
+        [Fact]
+        public void LevelTwoGranted_QuoteLevelCheck_OpensLevelTwoSocketsAndTheTickListAnswers()
+        {
+            // Unpaid unless granted: this test grants the account the Level-2 product on the HTTP stand-in.
+            ServerConfigHandler.Instance.LoadServiceAddresses();
+            var author = DataCenterContext.Get<IHttpAuthorService>();
+            var signedIn = author.LoginByUserName("13800000002", ClientPassword("stand-in-pass-2"));
+            Assert.True(signedIn.success, signedIn.msg);
+            try
+            {
+                DataCenterContext.CurrentToken = signedIn.data;
+                Assert.True(DataCenterContext.RefreshAccountInfo());
+                Assert.Equal(LANBENOR.Core.QuoteLevel.L1, DataCenterContext.QuoteLevel);
+
+                _http.Server.GrantProduct("13800000002", "level2", System.DateTime.Now.AddDays(1));
+                Assert.True(DataCenterContext.RefreshAccountInfo());
+
+                Assert.Equal(LANBENOR.Core.QuoteLevel.L2, DataCenterContext.QuoteLevel);
+                // Connected, or Reconnected when the client is shared and has been through a restart (InitL2 takes both).
+                Assert.True(System.Threading.SpinWait.SpinUntil(() => SocketFactory.L2QuoteSocket?.ConnectStatus == ConnectStatus.Connected
+                    || SocketFactory.L2QuoteSocket?.ConnectStatus == ConnectStatus.Reconnected, System.TimeSpan.FromSeconds(20)), "the Level-2 quote socket did not connect");
+                // The page's tick list asks over the Level-2 connection.
+                StockTickRsp ticks = null;
+                var answered = new System.Threading.ManualResetEventSlim();
+                DataCenterContext.Get<IQuoteService>().GetStockTick(new StockTickReq { sDtSecCode = "0001000858", iStartTime = 90000000, iEndTime = 235959999, iMaxVol = -1, iCount = 999999 },
+                    r => { ticks = r?.Data; answered.Set(); });
+                Assert.True(answered.Wait(System.TimeSpan.FromSeconds(20)), "no answer over the Level-2 connection");
+                Assert.Equal(new[] { 93000000, 93003000, 93006000 }, ticks.vL2TickDesc.Select(t => t.iTime).ToArray());
+            }
+            finally
+            {
+                _http.Server.GrantProduct("13800000002", "level2", System.DateTime.Now.AddDays(-1));
+                DataCenterContext.CurrentToken = null;
+                DataCenterContext.LoginInfo = null;
+                DataCenterContext.ProductPermissions = new System.Collections.Generic.List<LANBENOR.Model.HttpModel.ProductPermission>();
+                DataCenterContext.CheckQuoteLevelLimit();
+            }
         }
     }
 }

@@ -352,7 +352,8 @@ namespace LANBENOR.Core.CustomSockets
         /// </summary>
         public static string L2_QUOTE_SOCKET_IPADDRESS
         {
-            get { return _l2QuoteSocketIpaddress; }
+            // Read from the server list on first use (setl2Address), as the other addresses are.
+            get { if (string.IsNullOrWhiteSpace(_l2QuoteSocketIpaddress)) setl2Address(); return _l2QuoteSocketIpaddress; }
         }
 
         /// <summary>
@@ -368,7 +369,8 @@ namespace LANBENOR.Core.CustomSockets
         /// </summary>
         public static string L2_SUBSCRIBE_SOCKET_IPADDRESS
         {
-            get { return _l2SubscribeSocketIpaddress; }
+            // Read from the server list on first use (setl2Address), as the other addresses are.
+            get { if (string.IsNullOrWhiteSpace(_l2SubscribeSocketIpaddress)) setl2Address(); return _l2SubscribeSocketIpaddress; }
         }
 
         /// <summary>
