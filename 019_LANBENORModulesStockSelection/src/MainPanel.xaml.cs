@@ -48,6 +48,8 @@ namespace LANBENOR.Modules.StockSelection
             // Must follow InitializeComponent, because SetSingletonID uses stockSelectionCategory
             // and myStrategy, which the XAML creates.
             SetSingletonID(windowId);
+            // The signal panel's tab is there from the start for users allowed it, not selected.
+            LoadUniverseSignal(true);
         }
         /// <summary>
         /// Copies the shared view model's current quote into this module and DataCenterContext on
@@ -115,7 +117,7 @@ namespace LANBENOR.Modules.StockSelection
                     Title = "乾坤股池",
                     CanClose = false,
                     CanFloat = false,
-                    Content = new UniverseSignalPanel(),
+                    Content = new UniverseSignalPanel(ModuleIdEnum.StockSelection_UniverseSignalPanel, SingletonID),
                 };
                 layoutDocPane.Children.Add(Ld_UniverseSignalPanel);
             }
@@ -166,7 +168,7 @@ namespace LANBENOR.Modules.StockSelection
         }
 
         /// <summary>
-        /// For StockSelectionPanel the document gets a title but no content. A module value not
+        /// For StockSelectionPanel the document holds the conditions panel. A module value not
         /// listed gets neither a title nor content, only its ContentId.
         /// </summary>
         private LayoutDocument GetModule(string singletonId, SelectionModule module)
@@ -185,7 +187,9 @@ namespace LANBENOR.Modules.StockSelection
                 case SelectionModule.StockSelectionPanel:
                     {
                         layoutDoc.Title = "云选股";
-                        break;
+                        layoutDoc.Content = new StockSelectionPanel(this.ModuleId, singletonId);
+                        layoutDoc.ContentId = module.ToString();
+                        return layoutDoc;
                     }
                 case SelectionModule.StockSelectionStrategy:
                     {

@@ -74,9 +74,10 @@ namespace LANBENOR.Modules.StockSelection
 
         public StrategyViewModel()
         {
-            // Starts the asynchronous factor load. The user's strategies are loaded only after it
-            // succeeds.
+            // Starts the asynchronous factor load, then the user's strategies, and the strategy
+            // categories.
             InitTypeConditionSearchData();
+            InitStrategyCategorys();
         }
 
         public void InitJXStrategys()
@@ -401,6 +402,11 @@ namespace LANBENOR.Modules.StockSelection
                         this.RegionTypeConditionSearchs.UpdateEx(selectionConditions2);
                     }));
                 }
+                else
+                {
+                    // No answer: the locally stored strategies still load.
+                    this.InitMyStrategys();
+                }
             });
         }
 
@@ -470,7 +476,7 @@ namespace LANBENOR.Modules.StockSelection
                 {
                     if (result != null && result.Data != null)
                     {
-                        if (result?.Data?.vtFactors.Count > 0)
+                        if (result?.Data?.vtFactors?.Count > 0)
                         {
                             var list = new List<TSelectionStockStrategy>();
                             // Seeds at most the first three factors. Five factors give three

@@ -186,5 +186,23 @@ namespace LANBENOR.Tests
                 messages.UpdateEntrance -= badge;
             }
         }
+
+        [Fact]
+        public async Task StockSelection_ConditionsFromFactors_SelectTheQuotesInTheirRanges()
+        {
+            var service = DataCenterContext.Get<IConditionSelectStockService>();
+            var factors = await Reply<Response<FactorInitResp>>(cb => service.GetFactorInitDataAsync(new FactorInitReq { iClass = 1 }, cb));
+            var price = factors.Data.vtFactors.Single(f => f.iFactorID == 1);
+            Assert.Equal(new[] { 101, 102, 103 }, price.vtCondition.Select(c => c.ID).ToArray());
+
+            // Price 100 to 1000 and more than 5 million shares traded.
+            var selected = await Reply<Response<SelectionStockResp>>(cb => service.GetSelectionStockAsync(new SelectionStockReq { vtFactors = new List<int> { 102, 301 } }, cb));
+            var stock = Assert.Single(selected.Data.vtStockList);
+            Assert.Equal("0001000858", stock.sStockCode);
+            Assert.Equal(141.75, (double)stock.vtFactorValues.Single(v => v.iFactorId == 102).stValue.Value, 2);
+
+            var strategies = await Reply<Response<StrategySelectRsp>>(cb => service.GetStrategySelectListAsync(new StrategySelectReq { iType = (int)E_STRATEGY_PAGE_TYPE.E_STRATEGY_PAGE_TYPE_JX }, cb));
+            Assert.Equal(new[] { Moutai }, Assert.Single(strategies.Data.vStrategySelectList).vCodeItem.Select(c => c.sCode).ToArray());
+        }
     }
 }

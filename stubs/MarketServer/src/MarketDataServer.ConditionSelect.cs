@@ -1,0 +1,161 @@
+// Stand-in for the market server's condition stock selection (conditionselect) and strategy selection
+// (StrategySelect) servants (not the real services). Data files in the data folder:
+//   conditionselect_factors.csv  a main factor a line: the quote field it reads (field) and where it is shown (iType 1: conditions, 2: regions)
+//   conditionselect_conditions.csv  a selectable condition a line: its factor and the range [min, max] of the field
+//   conditionselect_quotas.csv  a classic strategy a line: its conditions (ids separated by |)
+//   strategyselect.csv  a strategy of a strategy page (iType) a line: its conditions
+// A selection keeps the stocks of quotes.csv whose fields lie in every condition's range.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using LANBENOR.Core;
+using LANBENOR.Core.Protocol;
+using LANBENOR.Model;
+
+namespace MarketServer
+{
+    public sealed partial class MarketDataServer
+    {
+        private const string ConditionSelectServant = "conditionselect";
+        private const string StrategySelectServant = "StrategySelect";
+        private const int DoubleValue = (int)E_DATA_TYPE_DEF.E_DATA_TYPE_DEF_DOUBLE;
+
+        private void RegisterConditionSelect(Dictionary<string, Func<ProtocolUniPacket, ProtocolStruct>> handlers)
+        {
+            handlers[ConditionSelectServant + "/getFactorInitData"] = p => new FactorInitResp { vtFactors = Factors() };
+            handlers[ConditionSelectServant + "/getQuotaInitData"] = p => GetQuotaInitData();
+            handlers[ConditionSelectServant + "/getSelectionStock"] = p => GetSelectionStock(p.Get(Const.REQ, new SelectionStockReq()));
+            handlers[StrategySelectServant + "/getStrategySelectList"] = p => GetStrategySelectList(p.Get(Const.REQ, new StrategySelectReq()));
+        }
+
+        private List<MainFactorDesc> Factors()
+        {
+            List<Dictionary<string, string>> conditions = StandInRows("conditionselect_conditions.csv");
+            return StandInRows("conditionselect_factors.csv").Select(f => new MainFactorDesc
+            {
+                iFactorID = Int(f["iFactorID"]),
+                sMainFactorName = f["sMainFactorName"],
+                sFactorClassName = f["sFactorClassName"],
+                sFactorUnit = f["sFactorUnit"],
+                iDecimal = Int(f["iDecimal"]),
+                iType = Int(f["iType"]),
+                dMultiple = 1,
+                vtSubFactors = conditions.Where(c => c["iMainFactorId"] == f["iFactorID"]).Select(c => new SubFactorDesc
+                {
+                    iId = Int(c["iId"]),
+                    iMainFactorId = Int(c["iMainFactorId"]),
+                    sSelectionCondName = c["sSelectionCondName"],
+                    sGiftCode = string.Empty,
+                }).ToList(),
+            }).ToList();
+        }
+
+        private QuotaInitResp GetQuotaInitData()
+        {
+            Dictionary<string, string> names = StandInRows("conditionselect_conditions.csv").ToDictionary(c => c["iId"], c => c["sSelectionCondName"]);
+            return new QuotaInitResp
+            {
+                vtFactors = StandInRows("conditionselect_quotas.csv").Select(q => new MainQuotaDesc
+                {
+                    iId = Int(q["iId"]),
+                    sQuotaName = q["sQuotaName"],
+                    sQuotaClass = q["sQuotaClass"],
+                    sQuotaClassDesc = q["sQuotaClassDesc"],
+                    sSimpleDesc = q["sSimpleDesc"],
+                    sDesc = q["sDesc"],
+                    vtSubQuotaDesc = Ids(q["conditions"]).Select(id => new SubQuotaDesc { iSubId = id, sFactorName = names[id.ToString(CultureInfo.InvariantCulture)] }).ToList(),
+                }).ToList(),
+                mapClass2Icon = new Dictionary<string, string>(),
+            };
+        }
+
+        /// <summary>The stocks meeting every asked condition (or, with none asked, the strategy iQuotaId's), each with the values it was judged on.</summary>
+        private SelectionStockResp GetSelectionStock(SelectionStockReq req)
+        {
+            List<int> ids = req.vtFactors?.Count > 0
+                ? req.vtFactors
+                : Ids(StandInRows("conditionselect_quotas.csv").FirstOrDefault(q => Int(q["iId"]) == req.iQuotaId)?["conditions"]);
+            return new SelectionStockResp
+            {
+                vtStockList = Select(ids).Select(s => new StockData
+                {
+                    sStockCode = s.Item1.sDtSecCode,
+                    vtFactorValues = s.Item2.Select(v => new FactorData { iFactorId = v.Key, stValue = new ValueInfo { eValueType = DoubleValue, dOut = v.Value } }).ToList(),
+                }).ToList(),
+            };
+        }
+
+        private StrategySelectRsp GetStrategySelectList(StrategySelectReq req)
+        {
+            return new StrategySelectRsp
+            {
+                vStrategySelectList = StandInRows("strategyselect.csv").Where(s => Int(s["iType"]) == req.iType).Select(s => new StrategySelectItem
+                {
+                    iStrategyId = Int(s["iStrategyId"]),
+                    sStrategyName = s["sStrategyName"],
+                    sIntroduction = s["sIntroduction"],
+                    sQuotaId = s["sQuotaId"],
+                    sProductId = s["sQuotaId"],
+                    bAuth = false,
+                    vCodeItem = Select(Ids(s["conditions"])).Select(x => new stCodeItem
+                    {
+                        sCode = x.Item1.sDtSecCode,
+                        sName = x.Item1.sSecName,
+                        fChg = x.Item1.fClose == 0 ? 0 : (x.Item1.fNow - x.Item1.fClose) / x.Item1.fClose * 100,
+                    }).ToList(),
+                }).ToList(),
+            };
+        }
+
+        /// <summary>The quotes whose factor fields lie in the range of every condition, with each condition's value.</summary>
+        private List<Tuple<SecQuote, Dictionary<int, double>>> Select(List<int> conditionIds)
+        {
+            Dictionary<string, Dictionary<string, string>> factors = StandInRows("conditionselect_factors.csv").ToDictionary(f => f["iFactorID"]);
+            List<Dictionary<string, string>> conditions = StandInRows("conditionselect_conditions.csv")
+                .Where(c => conditionIds.Contains(Int(c["iId"])))
+                .ToList();
+            var selected = new List<Tuple<SecQuote, Dictionary<int, double>>>();
+            if (conditions.Count == 0)
+            {
+                return selected;
+            }
+            foreach (SecQuote quote in _quotes.Values.OrderBy(q => q.sDtSecCode))
+            {
+                var values = new Dictionary<int, double>();
+                foreach (Dictionary<string, string> condition in conditions)
+                {
+                    PropertyInfo field = typeof(SecQuote).GetProperty(factors[condition["iMainFactorId"]]["field"]);
+                    double value = Convert.ToDouble(field.GetValue(quote), CultureInfo.InvariantCulture);
+                    if (value < Double(condition["min"]) || value > Double(condition["max"]))
+                    {
+                        values = null;
+                        break;
+                    }
+                    values[Int(condition["iId"])] = value;
+                }
+                if (values != null)
+                {
+                    selected.Add(Tuple.Create(quote, values));
+                }
+            }
+            return selected;
+        }
+
+        private static List<int> Ids(string text)
+        {
+            return (text ?? string.Empty).Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries).Select(Int).ToList();
+        }
+
+        private static int Int(string text)
+        {
+            return int.Parse(text, CultureInfo.InvariantCulture);
+        }
+
+        private static double Double(string text)
+        {
+            return double.Parse(text, CultureInfo.InvariantCulture);
+        }
+    }
+}
