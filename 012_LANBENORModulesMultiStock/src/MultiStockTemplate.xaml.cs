@@ -29,6 +29,13 @@ namespace LANBENOR.Modules.MultiStock
 
         public Action<string> StockSelected;
 
+        static MultiStockTemplate()
+        {
+            // The menu texts this tile looks up in the application's resources are merged there
+            // once, before any tile opens its menu.
+            Application.Current?.Resources.MergedDictionaries.Add((ResourceDictionary)Application.LoadComponent(new Uri("/LANBENOR.Modules.MultiStock;component/src/Themes/Generic.xaml", UriKind.Relative)));
+        }
+
         public MultiStockTemplate()
         {
             InitializeComponent();

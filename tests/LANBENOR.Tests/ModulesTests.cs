@@ -91,6 +91,28 @@ namespace LANBENOR.Tests
         }
 
         [Fact]
+        public void Watchlist_RemovedStock_IsSavedFlaggedDeleted_AndAddingAgainClearsTheFlag()
+        {
+            var before = DataCenterContext.LoginInfo;
+            try
+            {
+                var portfolio = DataCenterContext.Get<IPortfolioService>();
+                DataCenterContext.LoginInfo = Account(7003);
+                GroupInfo Main() => new GroupInfo(string.Empty) { vProSecInfo = new List<ProSecInfo> { new ProSecInfo { sDtSecCode = Moutai } } };
+                Assert.Equal(0, portfolio.AddPortfolio(Main()).ErrorCode);
+                Assert.Equal(0, portfolio.DelPortfolio(Main()).ErrorCode);
+                Assert.True(portfolio.QueryPortfolio().Data.stProSecInfoList.vProSecInfo.Single(s => s.sDtSecCode == Moutai).isDel);
+
+                Assert.Equal(0, portfolio.AddPortfolio(Main()).ErrorCode);
+                Assert.False(portfolio.QueryPortfolio().Data.stProSecInfoList.vProSecInfo.Single(s => s.sDtSecCode == Moutai).isDel);
+            }
+            finally
+            {
+                DataCenterContext.LoginInfo = before;
+            }
+        }
+
+        [Fact]
         public async Task BackTest_RunnerPushesResult_StrategyGetsIt_QuantServerListsAndDeletesIt()
         {
             var before = DataCenterContext.LoginInfo;
@@ -203,6 +225,19 @@ namespace LANBENOR.Tests
 
             var strategies = await Reply<Response<StrategySelectRsp>>(cb => service.GetStrategySelectListAsync(new StrategySelectReq { iType = (int)E_STRATEGY_PAGE_TYPE.E_STRATEGY_PAGE_TYPE_JX }, cb));
             Assert.Equal(new[] { Moutai }, Assert.Single(strategies.Data.vStrategySelectList).vCodeItem.Select(c => c.sCode).ToArray());
+        }
+
+        [Fact]
+        public async Task AdvisorAndInformationPages_TheServerListsAddresses_AnswerWithAPage()
+        {
+            using (var http = new System.Net.Http.HttpClient { Timeout = Wait })
+            {
+                foreach (var url in new[] { ServerConfigHandler.Instance.AdvisorUrl, ServerConfigHandler.Instance.InformationUrl })
+                {
+                    Assert.StartsWith("http://127.0.0.1:", url);
+                    Assert.Contains("<title>LANBENOR stand-in pages</title>", await http.GetStringAsync(url));
+                }
+            }
         }
     }
 }
