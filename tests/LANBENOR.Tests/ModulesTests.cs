@@ -225,6 +225,14 @@ namespace LANBENOR.Tests
 
             var strategies = await Reply<Response<StrategySelectRsp>>(cb => service.GetStrategySelectListAsync(new StrategySelectReq { iType = (int)E_STRATEGY_PAGE_TYPE.E_STRATEGY_PAGE_TYPE_JX }, cb));
             Assert.Equal(new[] { Moutai }, Assert.Single(strategies.Data.vStrategySelectList).vCodeItem.Select(c => c.sCode).ToArray());
+            var detail = await Reply<Response<StraPCDetailRsp>>(cb => service.GetStrategyPCDetailAsync(new StraPCDetailReq { iType = strategies.Data.vStrategySelectList[0].iStrategyId }, cb));
+            Assert.Equal(new[] { Moutai }, detail.Data.vtStraData.Select(d => d.sCode).ToArray());
+            Assert.Equal(detail.Data.vtFieldAttr.Select(f => f.iFieldId), detail.Data.vtStraData[0].vtData.Select(v => v.iFieldId));
+
+            // Region selection: more than 2 million shares a day on average over the dates asked.
+            Task<Response<RegionSelectionStockResp>> Region(int begin, int end) => Reply<Response<RegionSelectionStockResp>>(cb => service.GetRegionSelectionStock(new RegionSelectionStockReq { iBeginData = begin, iEndDate = end, vtFactors = new List<int> { 302 } }, cb));
+            Assert.Equal(Moutai, Assert.Single((await Region(20261207, 20261211)).Data.vtStockList).sStockCode);
+            Assert.Empty((await Region(20261209, 20261209)).Data.vtStockList ?? new List<StockData>());
         }
 
         [Fact]

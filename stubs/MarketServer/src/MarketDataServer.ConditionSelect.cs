@@ -4,7 +4,10 @@
 //   conditionselect_conditions.csv  a selectable condition a line: its factor and the range [min, max] of the field
 //   conditionselect_quotas.csv  a classic strategy a line: its conditions (ids separated by |)
 //   strategyselect.csv  a strategy of a strategy page (iType) a line: its conditions
-// A selection keeps the stocks of quotes.csv whose fields lie in every condition's range.
+// A selection keeps the stocks of quotes.csv whose quote fields lie in every condition's range; a
+// region selection those whose day bars (kline/<code>_day.csv) in the asked dates average a field in
+// every condition's range. A strategy's detail lists the stocks its conditions select, with a column
+// per condition.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -27,7 +30,9 @@ namespace MarketServer
             handlers[ConditionSelectServant + "/getFactorInitData"] = p => new FactorInitResp { vtFactors = Factors() };
             handlers[ConditionSelectServant + "/getQuotaInitData"] = p => GetQuotaInitData();
             handlers[ConditionSelectServant + "/getSelectionStock"] = p => GetSelectionStock(p.Get(Const.REQ, new SelectionStockReq()));
+            handlers[ConditionSelectServant + "/getRegionSelectionStock"] = p => GetRegionSelectionStock(p.Get(Const.REQ, new RegionSelectionStockReq()));
             handlers[StrategySelectServant + "/getStrategySelectList"] = p => GetStrategySelectList(p.Get(Const.REQ, new StrategySelectReq()));
+            handlers[StrategySelectServant + "/getStrategyPCDetail"] = p => GetStrategyPCDetail(p.Get(Const.REQ, new StraPCDetailReq()));
         }
 
         private List<MainFactorDesc> Factors()
@@ -87,6 +92,49 @@ namespace MarketServer
             };
         }
 
+        private RegionSelectionStockResp GetRegionSelectionStock(RegionSelectionStockReq req)
+        {
+            return new RegionSelectionStockResp
+            {
+                vtStockList = Select(req.vtFactors ?? new List<int>(), quote => Data.ReadBars(quote.sDtSecCode, (int)E_K_LINE_TYPE.E_KLT_DAY)
+                        .Where(bar => bar.lYmd >= req.iBeginData && bar.lYmd <= req.iEndDate)
+                        .Cast<object>()
+                        .ToList())
+                    .Select(s => new StockData
+                    {
+                        sStockCode = s.Item1.sDtSecCode,
+                        vtFactorValues = s.Item2.Select(v => new FactorData { iFactorId = v.Key, stValue = new ValueInfo { eValueType = DoubleValue, dOut = v.Value } }).ToList(),
+                    }).ToList(),
+            };
+        }
+
+        /// <summary>The stocks the strategy's conditions select, a column (field) per condition, dated today.</summary>
+        private StraPCDetailRsp GetStrategyPCDetail(StraPCDetailReq req)
+        {
+            Dictionary<string, string> strategy = StandInRows("strategyselect.csv").FirstOrDefault(s => Int(s["iStrategyId"]) == req.iType);
+            List<int> ids = Ids(strategy?["conditions"]);
+            Dictionary<string, Dictionary<string, string>> factors = StandInRows("conditionselect_factors.csv").ToDictionary(f => f["iFactorID"]);
+            List<Dictionary<string, string>> conditions = StandInRows("conditionselect_conditions.csv").Where(c => ids.Contains(Int(c["iId"]))).ToList();
+            DateTime today = DateTime.Today;
+            return new StraPCDetailRsp
+            {
+                vtFieldAttr = conditions.Select(c => new FieldAttr
+                {
+                    iFieldId = Int(c["iId"]),
+                    sName = factors[c["iMainFactorId"]]["sMainFactorName"],
+                    sUnit = factors[c["iMainFactorId"]]["sFactorUnit"],
+                    iDecimal = Int(factors[c["iMainFactorId"]]["iDecimal"]),
+                    iValueType = (int)E_STRATEGY_FIELD_VALUE_TYPE.E_SFVT_DOUBLE,
+                }).ToList(),
+                vtStraData = Select(ids).Select(s => new StraStockData
+                {
+                    sCode = s.Item1.sDtSecCode,
+                    vtData = s.Item2.Select(v => new StrategyFieldValue { iType = (int)E_STRATEGY_FIELD_VALUE_TYPE.E_SFVT_DOUBLE, iFieldId = v.Key, dDoubValue = v.Value }).ToList(),
+                }).ToList(),
+                vDate = new List<int> { today.Year * 10000 + today.Month * 100 + today.Day },
+            };
+        }
+
         private StrategySelectRsp GetStrategySelectList(StrategySelectReq req)
         {
             return new StrategySelectRsp
@@ -109,8 +157,12 @@ namespace MarketServer
             };
         }
 
-        /// <summary>The quotes whose factor fields lie in the range of every condition, with each condition's value.</summary>
-        private List<Tuple<SecQuote, Dictionary<int, double>>> Select(List<int> conditionIds)
+        /// <summary>
+        /// The quotes whose factor fields lie in the range of every condition, with each condition's
+        /// value: the quote's field, or with records given, the field's average over the stock's
+        /// records (none: not selected).
+        /// </summary>
+        private List<Tuple<SecQuote, Dictionary<int, double>>> Select(List<int> conditionIds, Func<SecQuote, List<object>> records = null)
         {
             Dictionary<string, Dictionary<string, string>> factors = StandInRows("conditionselect_factors.csv").ToDictionary(f => f["iFactorID"]);
             List<Dictionary<string, string>> conditions = StandInRows("conditionselect_conditions.csv")
@@ -123,11 +175,12 @@ namespace MarketServer
             }
             foreach (SecQuote quote in _quotes.Values.OrderBy(q => q.sDtSecCode))
             {
-                var values = new Dictionary<int, double>();
-                foreach (Dictionary<string, string> condition in conditions)
+                List<object> rows = records == null ? new List<object> { quote } : records(quote);
+                var values = rows.Count > 0 ? new Dictionary<int, double>() : null;
+                foreach (Dictionary<string, string> condition in rows.Count > 0 ? conditions : new List<Dictionary<string, string>>())
                 {
-                    PropertyInfo field = typeof(SecQuote).GetProperty(factors[condition["iMainFactorId"]]["field"]);
-                    double value = Convert.ToDouble(field.GetValue(quote), CultureInfo.InvariantCulture);
+                    PropertyInfo field = rows[0].GetType().GetProperty(factors[condition["iMainFactorId"]]["field"]);
+                    double value = rows.Average(row => Convert.ToDouble(field.GetValue(row), CultureInfo.InvariantCulture));
                     if (value < Double(condition["min"]) || value > Double(condition["max"]))
                     {
                         values = null;
@@ -135,7 +188,7 @@ namespace MarketServer
                     }
                     values[Int(condition["iId"])] = value;
                 }
-                if (values != null)
+                if (values != null && values.Count == conditions.Count)
                 {
                     selected.Add(Tuple.Create(quote, values));
                 }
