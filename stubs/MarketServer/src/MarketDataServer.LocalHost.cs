@@ -52,14 +52,15 @@ namespace MarketServer
         {
             handlers[LocalHostServant + "/heartbeat"] = p => new LANBENOR.Core.ProtocolStruct.PKBaseOutPut();
             _packetHandlers[LocalHostServant + "/DisCallServer"] = IssueCode;
-            _packetHandlers[LocalHostServant + "/code"] = IssueCode;
+            _packetHandlers[LocalHostServant + "/code"] = (connection, request) => PartyOf(connection) is Party party ? CodeReply(request, party) : IssueCode(connection, request);
             _packetHandlers[LocalHostServant + "/help"] = Call;
             _packetHandlers[LocalHostServant + "/StartConnect"] = PassAnswer;
             _packetHandlers[LocalHostServant + "/status"] = PassAnswer;
             _packetHandlers[LocalHostServant + "/FinishConnect"] = FinishConnect;
         }
 
-        /// <summary>A new code for this connection (staff when its role is not 0), in the key of its side.</summary>
+        /// <summary>A new code for this connection (staff when its role is not 0), in the key of its side; the
+        /// connection's earlier code is given up.</summary>
         private ProtocolUniPacket IssueCode(Connection connection, ProtocolUniPacket request)
         {
             foreach (var old in _parties.Where(p => p.Value.Connection == connection).ToList())
@@ -75,6 +76,12 @@ namespace MarketServer
                 }
             }
             while (!_parties.TryAdd(party.Code, party));
+            return CodeReply(request, party);
+        }
+
+        /// <summary>The connection's code in the key of its side (the window's refresh keeps the code it shows).</summary>
+        private static ProtocolUniPacket CodeReply(ProtocolUniPacket request, Party party)
+        {
             ProtocolUniPacket reply = Reply(request, 0);
             reply.Context[ServerCodeKey] = party.IsStaff ? party.Code : string.Empty;
             reply.Context[CustomerCodeKey] = party.IsStaff ? string.Empty : party.Code;
