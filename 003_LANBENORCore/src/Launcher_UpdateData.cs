@@ -87,5 +87,10 @@ namespace LANBENOR.Core
 		{
 			RequestId = value;
 		}
+
+		/// <summary>ErrorCode as a service status (0: success)</summary>
+		public E_SERV_STATUS_TYPE Code => (E_SERV_STATUS_TYPE)ErrorCode;
+
+		public bool IsSuccess => ErrorCode == 0;
 	}
 }

@@ -854,5 +854,12 @@ namespace LANBENOR.Model
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(name));
         }
         #endregion
+
+        /// <summary>009 spellings: ST limit-up count, plate type, latest price (sort value)</summary>
+        public int iST => iStLimit;
+
+        public BLOCK_TYPE BlockType => eBlockType;
+
+        public double Lasttransprice => fNowSort;
     }
 }

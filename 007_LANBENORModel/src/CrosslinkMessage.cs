@@ -81,5 +81,7 @@ namespace LANBENOR.Model
         /// buryPoint has no default and stays null unless the sender sets it.
         /// </summary>
         public BuryPointSourceInfo buryPoint { get; set; }
+
+        public string ActionName => MsgContent as string;
     }
 }

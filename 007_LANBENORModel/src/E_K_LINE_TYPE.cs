@@ -187,5 +187,6 @@ namespace LANBENOR.Model
         Trend = E_TREND,
         ETICK = FenBi,
         MiCanDie = 117,
+        FIVE_DAY = MultiDay, // 009 spelling
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Text;
 using LANBENOR.Core.Protocol;
 namespace LANBENOR.Model
@@ -45,6 +46,23 @@ namespace LANBENOR.Model
             }
         }
 
+        /// <summary>009 (limit-up analysis) spellings of sBlockCode and sBlockName</summary>
+        public string secCode => sBlockCode;
+
+        public string blockName => sBlockName;
+
+        /// <summary>板块号</summary>
+        public int iBlockId { get; set; }
+
+        /// <summary>板块类型（BLOCK_TYPE）</summary>
+        public int eBlockType { get; set; }
+
+        /// <summary>涨跌幅与成交额</summary>
+        public BlockCalcInfo entityCalcInfo { get; set; } = new BlockCalcInfo();
+
+        /// <summary>前三只领涨股</summary>
+        public List<BlockTopStock> vecTopThree { get; set; } = new List<BlockTopStock>();
+
         /// <summary>
         /// 编码到ProtocolEncodeStream中
         /// </summary>
@@ -57,6 +75,10 @@ namespace LANBENOR.Model
 
             // The name follows the code; tags must stay in step with ReadFrom.
             _os.Write(sBlockName, 1);
+            _os.Write(iBlockId, 2);
+            _os.Write(eBlockType, 3);
+            _os.Write(entityCalcInfo, 4);
+            _os.Write<BlockTopStock>(vecTopThree, 5);
 
         }
 
@@ -71,6 +93,10 @@ namespace LANBENOR.Model
 
             // A missing tag leaves the field empty, so a block may arrive with no name.
             sBlockName = _is.Read(sBlockName, 1, false);
+            iBlockId = _is.Read(iBlockId, 2, false);
+            eBlockType = _is.Read(eBlockType, 3, false);
+            entityCalcInfo = _is.Read<BlockCalcInfo>(4, false) ?? new BlockCalcInfo();
+            vecTopThree = _is.Read<BlockTopStock>(vecTopThree, 5, false);
 
         }
 

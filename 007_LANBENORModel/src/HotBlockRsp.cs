@@ -50,6 +50,9 @@ namespace LANBENOR.Model
         /// Tags 0 to 3 must match ReadFrom; the backing field is named _eRetCode while the property
         /// is iRetCode, and both serialize the same value.
         /// </summary>
+        /// <summary>009 (limit-up analysis) spelling of vHotBlock</summary>
+        public List<HotBlock> vecHotBlock => vHotBlock;
+
         public override void WriteTo(ProtocolEncodeStream es)
         {
             ProtocolEncodeStream _os = new ProtocolEncodeStream(es);

@@ -73,5 +73,8 @@ namespace LANBENOR.Model
             _ds.Display(this.vStockSubjectInfo, "vStockSubjectInfo");
         }
 
+
+        /// <summary>题材下的股票数</summary>
+        public int iStockSubjectNum => vStockSubjectInfo?.Count ?? 0;
     }
 }

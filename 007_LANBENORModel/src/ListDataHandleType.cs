@@ -15,5 +15,6 @@ namespace LANBENOR.Model
         /// </summary>
         NeedReceive = 1,
         Auto = Default, // 015 spelling
+        Add = 2, // 009: a new list sent with its id
     }
 }

@@ -53,5 +53,8 @@ namespace LANBENOR.Model
         SYSTEMTIME_INVALID = 100,
         StopDownload = 101,
         UpdateByTimer = 102,
+        // 009 spellings: NoData is LoadedNoData; DisConnect is new.
+        NoData = LoadedNoData,
+        DisConnect = 103,
     }
 }

@@ -75,5 +75,15 @@ namespace LANBENOR.Model
         /// 接收方如何处理附带的证券列表
         /// </summary>
         public ListDataHandleType ListDataHandle { get; set; }
+
+        /// <summary>
+        /// 随消息发送的列表标识（接收方据此识别同一列表）
+        /// </summary>
+        public string ListDataGuid { get; set; }
+
+        /// <summary>
+        /// 随消息发送的股票列表
+        /// </summary>
+        public object WatchList { get; set; }
     }
 }

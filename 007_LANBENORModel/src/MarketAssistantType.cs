@@ -64,5 +64,6 @@ namespace LANBENOR.Model
         AssistantBuySellRank = 18,
         SimpleFollow = 19,
         ActiveTop = 190, // 019 (funds resonance) grid kind; value clear of the others
+        All = 191, // 009 (limit-up analysis) grid kind; value clear of the others
     }
 }

@@ -124,6 +124,12 @@ namespace LANBENOR.Model
             if(string.IsNullOrEmpty(this.BrevityCode)) return null;
             return this.BrevityCode.Split('.').LastOrDefault();
         }
+
+        /// <summary>009 spelling of Id</summary>
+        public int MenuId { get => Id; set => Id = value; }
+
+        /// <summary>打开菜单后要执行的动作</summary>
+        public LANBENOR.Model.ComponetModel.ActionType ActionType { get; set; }
     }
 
 

@@ -41,6 +41,11 @@ namespace LANBENOR.Model
         /// Tracking source information that travels with the message.
         /// </summary>
         BuryPointSourceInfo buryPoint { get; }
+
+        /// <summary>
+        /// 命令名：消息内容为文本时即该文本，否则为空
+        /// </summary>
+        string ActionName { get; }
     }
 
     /// <summary>

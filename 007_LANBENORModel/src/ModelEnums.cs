@@ -264,6 +264,11 @@ namespace LANBENOR.Model
         SurveyLevel2 = 56,
         RealTime = 57,
         Intraday = 58,
+        // 009 (call auction) products: values clear of the others.
+        CallAuction = 9001,
+        IntraDayBoardTagNew = 9002,
+        VipCallAuction = 9003,
+        VipTrial = 9004,
     }
 
     public enum BEACON_STAT_FUNCTION

@@ -242,5 +242,16 @@ namespace LANBENOR.Model
         Basket = 150015,
         Intelligent = 150016,
         TradePlateInfoPlugin = 150017,
+        // 009 (discovery) receivers (new values).
+        None = 150100,
+        Block = 150101,
+        CodeHelperControl = 150102,
+        Conditions_Trading = 150103,
+        IndicatorKLineControl = 150104,
+        Market = 150105,
+        NewStock = 150106,
+        Portfolio = 150107,
+        TransactionModule = 150108,
+        Trust = 150109,
     }
 }

@@ -1487,6 +1487,9 @@ namespace LANBENOR.Model
             _ds.Display(this.lAvgMarketValue, "lAvgMarketValue");
         }
         #endregion
+
+        /// <summary>涨幅（%）：最新价对昨收</summary>
+        public float fIncrease => fPreClose == 0 ? 0f : (fNow - fPreClose) / fPreClose * 100f;
     }
 
     /// <summary>

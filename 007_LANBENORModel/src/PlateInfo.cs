@@ -93,5 +93,8 @@ namespace LANBENOR.Model
 			pd.Display<String>(this.sPlateName, l.ej(1628059003));
 			pd.Display<Single>(this.fRise, l.ej(1628073365));
 		}
+
+		/// <summary>009 (limit-up deduction) spelling of sPlateName</summary>
+		public string sBlockName => sPlateName;
 	}
 }

@@ -22,5 +22,19 @@ namespace LANBENOR.Model
         public List<SignModel> Signs { get; set; }
         [XmlAttribute(AttributeName = "AdvisorId")]
         public string AdvisorId { get; set; }
+
+        // 009 (call auction) calls these when a product arrives as a crosslink message. The product
+        // model carries no quote data in this version, so there is nothing to load; they do nothing.
+        public void FillData()
+        {
+        }
+
+        public void GetHistoryPrice(IModuleBaseInfo sender)
+        {
+        }
+
+        public void GetHistoryVR(int days)
+        {
+        }
     }
 }

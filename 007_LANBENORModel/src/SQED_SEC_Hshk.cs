@@ -35,6 +35,7 @@ namespace LANBENOR.Model
         E_SHSF_PB_RATIO = 20,                //市净率字段 
         E_SHSF_TOTAL_MARKET_CZ = 21,         //总市值字段 
         E_SHSF_CIRCULATION_CZ = 22,           //流通市值字段 
+        SecState = 23,                        //009 默认排序列名（名字即列的排序路径）
     }
 
     /// <summary>

@@ -654,5 +654,11 @@ namespace LANBENOR.Model
             };
         }
 
+
+        /// <summary>涨跌：最新价减昨收</summary>
+        public float UpDowns => fClose == 0 ? 0f : fNow - fClose;
+
+        /// <summary>涨跌幅（%）</summary>
+        public float UpDownsRate => fClose == 0 ? 0f : (fNow - fClose) / fClose * 100f;
     }
 }

@@ -67,5 +67,20 @@ namespace LANBENOR.Model
         Portfolio = 222,
         UserCode = 223,
         WidthIndicator = 224,
+        // 009 (discovery): Zixuan/SelfSelf are the self-selected sender, Grid the quote grid; the others are new.
+        Zixuan = SelfSelectedStock,
+        SelfSelf = SelfSelectedStock,
+        Grid = AIQuoteGrid,
+        Discover = 300,
+        GoToFFD = 301,
+        Home = 302,
+        LIMITUP = 303,
+        LongTigerRank = 304,
+        MonitorPageRise = 305,
+        REVIEW_PLATE = 306,
+        Server = 307,
+        UpdateOwnPlate = 308,
+        曝光 = 309,
+        题材热点追踪 = 310,
     }
 }

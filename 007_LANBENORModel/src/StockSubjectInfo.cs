@@ -133,6 +133,7 @@ namespace LANBENOR.Model
             oos.Write(sFakeLeaderInfo_, 4);
             oos.Write(sBusinessLeaderInfo_, 5);
             oos.Write(sPlateInfo_, 6);
+            oos.Write(iPushNum, 7);
         }
 
         /// <summary>
@@ -147,6 +148,7 @@ namespace LANBENOR.Model
             sFakeLeaderInfo_ = _is.Read(sFakeLeaderInfo_, 4, false);
             sBusinessLeaderInfo_ = _is.Read(sBusinessLeaderInfo_, 5, false);
             sPlateInfo_ = _is.Read(sPlateInfo_, 6, false);
+            iPushNum = _is.Read(iPushNum, 7, false);
         }
 
 
@@ -166,5 +168,10 @@ namespace LANBENOR.Model
             pd.Display(sPlateInfo_, "vPlateInfo");
         }
         #endregion
+
+        /// <summary>
+        /// 推送次数
+        /// </summary>
+        public int iPushNum { get; set; }
     }
 }

@@ -65,6 +65,9 @@ namespace LANBENOR.Model
 				this._vTopBlockScore = value;
 			}
 		}
+		/// <summary>最强板块列表（009 涨停分析的板块周期表读取）</summary>
+		public List<TopBlock> vecTopBlock { get; set; }
+
 		public override void WriteTo(ProtocolEncodeStream es)
 		{
 			ProtocolEncodeStream _os = new ProtocolEncodeStream(es);
@@ -72,6 +75,7 @@ namespace LANBENOR.Model
 			_os.Write(this.sRetMsg, 1);
 			_os.Write(this.iNextQueryDate, 2);
 			_os.Write<TopBlockScore>(this.vTopBlockScore, 3);
+			_os.Write<TopBlock>(this.vecTopBlock, 4);
 		}
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
@@ -81,6 +85,7 @@ namespace LANBENOR.Model
 			// decided in this class.
 			this.iNextQueryDate = _is.Read(this.iNextQueryDate, 2, false);
 			this.vTopBlockScore = _is.Read<TopBlockScore>(this.vTopBlockScore, 3, false);
+			this.vecTopBlock = _is.Read<TopBlock>(this.vecTopBlock, 4, false);
 		}
 		public override void Display(StringBuilder _os, int _level)
 		{

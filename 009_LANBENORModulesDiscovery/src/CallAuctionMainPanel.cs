@@ -13,6 +13,7 @@ namespace LANBENOR.Modules.Discovery
     using System.Windows.Markup;
 
     using LANBENOR.Model.ComponetModel;
+    using LANBENOR.Utility;
 
     public partial class CallAuctionMainPanel : AIModuleBase, IAdvertisingInfo
     {

@@ -927,6 +927,37 @@ namespace LANBENOR.Modules.Discovery
         }
 
         /// <summary>
+        /// 游资排序键：净买入合计大的在前
+        /// </summary>
+        private double GetDailyTradeOrder(LHBIdleDailyTrade trade)
+        {
+            return -(trade.vStockTrade?.Sum(s => s.vCompanyTrade?.Sum(c => c.dNetBuyBalance) ?? 0) ?? 0);
+        }
+
+        /// <summary>
+        /// 游资节点（名称与净买入合计），其下每只个股一个子节点；左右按 directions 的位置分布
+        /// </summary>
+        private void AddDailyTradeNode(LHBIdleDailyTrade trade, List<MMind> children, Dictionary<int, string> directions, string direction, ref int index)
+        {
+            var node = new MMind
+            {
+                id = trade.sIdleID,
+                topic = GetTipText(JsContent.TipHeaderType, trade.sIdleName, -GetDailyTradeOrder(trade)),
+                direction = directions != null && directions.TryGetValue(index, out var side) ? side : direction,
+                expanded = true,
+                children = new List<MMind>(),
+            };
+            trade.vStockTrade?.ForEach(s => node.children.Add(new MMind
+            {
+                id = trade.sIdleID + "_" + s.sDtCode,
+                topic = GetTipText(string.Empty, s.sSecName, s.vCompanyTrade?.Sum(c => c.dNetBuyBalance) ?? 0),
+                children = new List<MMind>(),
+            }));
+            children.Add(node);
+            index++;
+        }
+
+        /// <summary>
         /// 脑图节点提示文字
         /// </summary>
         /// <param name="type"></param>

@@ -80,7 +80,7 @@ namespace LANBENOR.Modules.Discovery
             {
                 StockTrendItems = items;
                 StockItems?.Clear();
-                IChartDataLoader dataLoader = ChartDataHandler.GetDataLoader(sourceCode, E_K_LINE_TYPE.DAY);
+                IChartDataLoader dataLoader = ChartDataHandler.GetDataLoader(sourceCode, E_K_LINE_TYPE.DAY, E_RESTORATION_TYPE.None);
                 if (dataLoader != null)
                 {
                     StockItems = dataLoader.Data;

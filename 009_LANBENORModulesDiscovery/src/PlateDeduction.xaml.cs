@@ -130,7 +130,7 @@ namespace LANBENOR.Modules.Discovery
         void QuoteGrid_QuoteGridDoubleClicked(object sender, ControlsLibrary.QuoteEventArgs e)
         {
             var msgContent = new MMsgContent(e.QuoteSnapshot, SenderType.Grid, e.StockList,null);
-            Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.QuoteMainWindow, msgContent);
+            Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.IndividualShare, msgContent);
         }
 
         /// <summary>
@@ -297,7 +297,7 @@ namespace LANBENOR.Modules.Discovery
             {
                 MQuote mQuote = new MQuote { SecCode = hitResult.sSecCode };
                 var msgContent = new MMsgContent(mQuote, default(SenderType), null,null);
-                Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.QuoteMainWindow, msgContent);
+                Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.IndividualShare, msgContent);
             }
         }
         void PriceLineGrid_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
@@ -309,7 +309,7 @@ namespace LANBENOR.Modules.Discovery
                 {
                     MQuote mQuote = new MQuote { SecCode = quote.sSecCode };
                     var msgContent = new MMsgContent(mQuote, default(SenderType), null,null);
-                    Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.QuoteMainWindow, msgContent);
+                    Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.IndividualShare, msgContent);
                 }
             }
         }

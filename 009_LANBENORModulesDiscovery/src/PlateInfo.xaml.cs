@@ -22,7 +22,7 @@ namespace LANBENOR.Modules.Discovery
     /// </summary>
     public partial class PlateInfo : UserControl
     {
-        private LimitUpViewModel _viewModel;
+        private FundsResonanceViewModel _viewModel;
 
         protected DispatcherTimer timer;
         protected int _scanRunning = 0;
@@ -224,7 +224,7 @@ namespace LANBENOR.Modules.Discovery
             }
         }
 
-        public void SetViewModel(LimitUpViewModel viewModel)
+        public void SetViewModel(FundsResonanceViewModel viewModel)
         {
             _viewModel = viewModel;
             this.DataContext = _viewModel;

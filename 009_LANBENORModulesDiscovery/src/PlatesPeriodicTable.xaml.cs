@@ -127,7 +127,7 @@ namespace LANBENOR.Modules.Discovery
         /// <summary>
         /// 板块表现页与其它页共用涨停分析的视图模型
         /// </summary>
-        public void SetViewModel(LimitUpViewModel viewModel)
+        public void SetViewModel(FundsResonanceViewModel viewModel)
         {
             this.DataContext = viewModel;
         }

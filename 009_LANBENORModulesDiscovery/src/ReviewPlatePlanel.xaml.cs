@@ -20,7 +20,7 @@ namespace LANBENOR.Modules.Discovery
     /// </summary>
     public partial class ReviewPlatePlanel :UserControl, INotifyPropertyChanged, ITabItemStockNotification
     {
-        private LimitUpViewModel viewModel;
+        private FundsResonanceViewModel viewModel;
         private bool bInOverlay;
         /// <summary>
         /// Last day queried, in the form returned by ToYYYYMMDD; 0 before any query.
@@ -475,7 +475,7 @@ namespace LANBENOR.Modules.Discovery
 
         #endregion
 
-        public void SetViewModel(LimitUpViewModel viewModel)
+        public void SetViewModel(FundsResonanceViewModel viewModel)
         {
             this.viewModel = viewModel;
             this.DataContext = this.viewModel;

@@ -175,7 +175,7 @@ namespace LANBENOR.Modules.Discovery
         private void _quotegrid_QuoteGridDoubleClicked(object sender, QuoteEventArgs e)
         {
             var quoteMsg = new MMsgContent(e.QuoteSnapshot, SenderType.Server, e.StockList);
-            CrosslinkManager.Instance.Send(ModuleIdEnum.DiscoveryMoudule, quoteMsg);
+            CrosslinkManager.Instance.Send(ModuleIdEnum.Discovery, quoteMsg);
         }
         #endregion
         #region 2.列表鼠标选中股票
@@ -205,7 +205,7 @@ namespace LANBENOR.Modules.Discovery
             // Fresh collections per stock, so codes and shared themes of the previous stock are
             // never reused.
             _mSubject = new List<LimitStockInSubject>();
-            _subcodePlate = new Dictionary<string, List<PlateInfo>>();
+            _subcodePlate = new Dictionary<string, List<LANBENOR.Model.PlateInfo>>();
             _subcodeName = new Dictionary<string, string>();
 
             // Both chip rows collapse back to a single line, matching the arrow-up state
@@ -254,7 +254,7 @@ namespace LANBENOR.Modules.Discovery
         #region 加载相关数据
         private StockDeductionSortStrategy _strategy;
         private List<LimitStockInSubject> _mSubject;
-        private Dictionary<string, List<PlateInfo>> _subcodePlate;
+        private Dictionary<string, List<LANBENOR.Model.PlateInfo>> _subcodePlate;
         private Dictionary<string, string> _subcodeName;
 
         /// <summary>
@@ -305,6 +305,18 @@ namespace LANBENOR.Modules.Discovery
                     LoadKLineData();
                 }
             }));
+        }
+
+        /// <summary>
+        /// 显示涨停推演：该股所属题材（题材条）与关联个股
+        /// </summary>
+        private void ShowLimitDeduceStock(LimitDeduceStockRsp rsp)
+        {
+            OnReset();
+            _mSubject = rsp.vSubject ?? new List<LimitStockInSubject>();
+            txt_awaiting.Visibility = _mSubject.Count > 0 ? Visibility.Collapsed : Visibility.Visible;
+            LoadTopStockSubject();
+            LoadInteractiveStock(rsp.vLimitRelateInfo);
         }
 
         /// <summary>
@@ -548,7 +560,7 @@ namespace LANBENOR.Modules.Discovery
                     {
                         SecCode = dblSubject.sBlockCode
                     });
-                    CrosslinkManager.Instance.Send(ModuleIdEnum.DiscoveryMoudule, data);
+                    CrosslinkManager.Instance.Send(ModuleIdEnum.Discovery, data);
                 }
             }
             else if (sender is Border selBorder && selBorder.Tag is LimitStockInSubject selSubject)
@@ -997,20 +1009,20 @@ namespace LANBENOR.Modules.Discovery
 
                 // 全部包括的按题材先
                 List<StockSubjectInfo> minStockSubjectLst = new List<StockSubjectInfo>();
-                List<PlateInfo> allPlateInfoLst = new List<PlateInfo>();
+                List<LANBENOR.Model.PlateInfo> allPlateInfoLst = new List<LANBENOR.Model.PlateInfo>();
                 _mSubject.ForEach(it =>
                 {
                     if (it.vStockSubjectInfo != null)
                     {
                         minStockSubjectLst.AddRange(it.vStockSubjectInfo);
                     }
-                    allPlateInfoLst.Add(new PlateInfo() { sPlateName = it.sBlockName });
+                    allPlateInfoLst.Add(new LANBENOR.Model.PlateInfo() { sPlateName = it.sBlockName });
                 });
                 foreach (var itmin in minStockSubjectLst)
                 {
                     if (itmin.vPlateInfo != null && itmin.vPlateInfo.Count > 0)
                     {
-                        List<PlateInfo> commonLst = itmin.vPlateInfo.Intersect(allPlateInfoLst, new PlateInfoComparer()).ToList();
+                        List<LANBENOR.Model.PlateInfo> commonLst = itmin.vPlateInfo.Intersect(allPlateInfoLst, new PlateInfoComparer()).ToList();
                         if (commonLst.Count > 0)
                         {
                             // The dictionaries are only renewed when the user selects another
@@ -1027,7 +1039,7 @@ namespace LANBENOR.Modules.Discovery
                 }
 
                 // Chips are ordered by how many themes they share, most first.
-                foreach (KeyValuePair<string, List<PlateInfo>> x in _subcodePlate.OrderByDescending(key => key.Value.Count))
+                foreach (KeyValuePair<string, List<LANBENOR.Model.PlateInfo>> x in _subcodePlate.OrderByDescending(key => key.Value.Count))
                 {
                     if (FilterSt == true && QuoteCore.IsSTStcok(x.Key))
                     {
@@ -1176,7 +1188,7 @@ namespace LANBENOR.Modules.Discovery
                     SecCode = code
                 });
                 // 执行股票关联
-                CrosslinkManager.Instance.Send(ModuleIdEnum.DiscoveryMoudule, data);
+                CrosslinkManager.Instance.Send(ModuleIdEnum.Discovery, data);
             }
 
         }

@@ -18,7 +18,7 @@ namespace LANBENOR.Modules.Discovery
         /// <summary>
         /// ViewModel
         /// </summary>
-        private LimitUpViewModel _viewModel;
+        private FundsResonanceViewModel _viewModel;
 
         private MQuote _currentStock;
 
@@ -81,7 +81,7 @@ namespace LANBENOR.Modules.Discovery
             }
         }
 
-        public void SetViewModel(LimitUpViewModel viewModel)
+        public void SetViewModel(FundsResonanceViewModel viewModel)
         {
             _viewModel = viewModel;
             // Each call adds another OnDateUpdated handler.
@@ -266,6 +266,18 @@ namespace LANBENOR.Modules.Discovery
         private void AddBlackoutDate(DateTime date)
         {
             this.mSelectedDate.BlackoutDates.Add(new CalendarDateRange(date));
+        }
+
+        /// <summary>
+        /// 联动来的股票：作为当前股票显示（K线、涨停原因、所属板块）
+        /// </summary>
+        public void LinkSrockChanged(IMessage msg)
+        {
+            var quote = (msg?.MsgContent as MMsgContent)?.Quote;
+            if (quote != null)
+            {
+                _StockPanel_StockChanged(this, new GenericRoutedEventArgs<MQuote>(quote));
+            }
         }
     }
 }

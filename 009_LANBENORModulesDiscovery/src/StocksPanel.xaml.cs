@@ -2,6 +2,7 @@ using LANBENOR.ControlsLibrary;
 using LANBENOR.DataCenter;
 using LANBENOR.Model;
 using LANBENOR.Model.ComponetModel;
+using LANBENOR.Utility;
 using System;
 using System.Collections.Generic;
 using System.Linq;

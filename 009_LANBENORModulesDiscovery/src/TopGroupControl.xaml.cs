@@ -205,7 +205,7 @@ namespace LANBENOR.Modules.Discovery
 
                     MQuote msg = new MQuote(par.SecCode);
                     MMsgContent m = new MMsgContent(msg, SenderType.Home, quoteList) { Tag = "StockDetailClicked" };
-                    LANBENOR.Utility.Singleton<DataCenter.CrosslinkManager>.Instance.Send(ModuleIdEnum.StockDetailId, m);
+                    LANBENOR.Utility.Singleton<DataCenter.CrosslinkManager>.Instance.Send(ModuleIdEnum.IndividualShare, m);
 
                     // Posting at ContextIdle makes the event run after the detail message and
                     // pending layout work.

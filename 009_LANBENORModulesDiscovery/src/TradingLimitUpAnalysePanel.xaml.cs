@@ -11,7 +11,7 @@ namespace LANBENOR.Modules.Discovery
     {
         public event GenericRoutedEventHandler<MQuote> StockChanged;
 
-        private LimitUpViewModel _limitupViewModel;
+        private FundsResonanceViewModel _limitupViewModel;
         private bool _enableShowAdvertising = true;
         public bool EnableShowAdvertising { get => _enableShowAdvertising; set => _enableShowAdvertising = value; }
         public bool AdvertisingVisible => this.advertisingTips.Visibility == Visibility.Visible;
@@ -34,14 +34,14 @@ namespace LANBENOR.Modules.Discovery
         {
         }
         /// <summary>
-        /// One LimitUpViewModel is shared by all three tab panels, so each tab reads the same
+        /// One FundsResonanceViewModel is shared by all three tab panels, so each tab reads the same
         /// loaded data.
         /// </summary>
         public TradingLimitUpAnalysePanel(ModuleIdEnum moduleId, string windowId)
             : base(moduleId)
         {
             this.InitializeComponent();
-            this._limitupViewModel = new LimitUpViewModel();
+            this._limitupViewModel = new FundsResonanceViewModel();
             this.marketPanel.SetViewModel(this._limitupViewModel);
             this.stockPanel.SetViewModel(this._limitupViewModel);
             this.reviewPlate.SetViewModel(this._limitupViewModel);

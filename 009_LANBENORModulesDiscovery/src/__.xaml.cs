@@ -78,7 +78,13 @@ namespace LANBENOR.Modules.Discovery
 
         bool isLoad = true;
 
-        private LimitUpViewModel _viewModel;
+        private FundsResonanceViewModel _viewModel;
+
+        /// <summary>个股表（行情为 MHistoryQuote）</summary>
+        public AIQuoteStrategyGrid dgInfoTable => plateWhole;
+
+        /// <summary>板块表（行情为 BlockDetailInfoModel）</summary>
+        public AIQuoteStrategyGrid dgStocksTable => plateMarket;
 
         private BlockDetailStrategy _blockDetailStrategy;
 
@@ -215,7 +221,7 @@ namespace LANBENOR.Modules.Discovery
                             // Turning overlay on makes the selected plate the first overlaid
                             // plate.
                             firstBlockDetail.IsChecked = true;
-                            view._viewModel.UpdateOverlayData(firstBlockDetail, true);
+                            view._viewModel.UpdatePlateOverlayData(firstBlockDetail, true);
 
                             // FirstOrDefault on empty SortDescriptions yields a default
                             // SortDescription, with a null PropertyName and Ascending direction.
@@ -427,7 +433,7 @@ namespace LANBENOR.Modules.Discovery
                         }
 
                         //发送一个行情联动
-                        Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.INFORMATION, new MMsgContent(mquote, SenderType.LIMITUP, stockItem));
+                        Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.Information, new MMsgContent(mquote, SenderType.LIMITUP, stockItem));
                         return;
                     }
                     else if (dataGrid.SelectedItem is MHistoryQuote model2)
@@ -444,7 +450,7 @@ namespace LANBENOR.Modules.Discovery
                         }
 
                         //发送一个行情联动
-                        Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.INFORMATION, new MMsgContent(mquote, SenderType.LIMITUP, stockItem));
+                        Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.Information, new MMsgContent(mquote, SenderType.LIMITUP, stockItem));
                     }
                 }
             }
@@ -473,7 +479,7 @@ namespace LANBENOR.Modules.Discovery
                     model.OverlayCount = 0;
                 });
 
-                _viewModel.UpdateOverlayData(blockDetailInfo, false);
+                _viewModel.UpdatePlateOverlayData(blockDetailInfo, false);
 
                 //取消叠加和勾选
                 for (int index = 0; index < _blockDetailStrategy.DataSource.Count; index++)
@@ -500,7 +506,7 @@ namespace LANBENOR.Modules.Discovery
 
         private void dataGrid_QuoteGridDoubleClicked(object sender, QuoteEventArgs e)
         {
-            Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.INFORMATION, new MMsgContent(e.QuoteSnapshot, SenderType.LIMITUP, e.StockList));
+            Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.Information, new MMsgContent(e.QuoteSnapshot, SenderType.LIMITUP, e.StockList));
         }
 
         private void dataGrid_QuoteGridSelected(object sender, QuoteEventArgs e)
@@ -548,7 +554,7 @@ namespace LANBENOR.Modules.Discovery
                 });
             }
 
-            _viewModel.UpdateOverlayData(blockDetailInfo, blockDetailInfo.IsChecked);
+            _viewModel.UpdatePlateOverlayData(blockDetailInfo, blockDetailInfo.IsChecked);
 
             _viewModel.UpdatePlateOverlayReuslt(_hsStockStrategy, IsSTStockOn, IsNewStockOn);
             _hsStockStrategy.SetStockSortRule();
@@ -602,7 +608,7 @@ namespace LANBENOR.Modules.Discovery
             this._blockDetailStrategy?.UpdateBlockDetailData(localData);
         }
 
-        public void SetSortField(AIDataGrid grid, string sortMemberPath, System.ComponentModel.ListSortDirection direction)
+        public void SetSortField(DataGrid grid, string sortMemberPath, System.ComponentModel.ListSortDirection direction)
         {
             foreach (var item in grid.Columns)
             {
@@ -648,7 +654,7 @@ namespace LANBENOR.Modules.Discovery
         /// check, so this must run before any of them fire. WPF does not invoke the callbacks for
         /// the registered default values.
         /// </summary>
-        public void SetViewModel(LimitUpViewModel viewModel)
+        public void SetViewModel(FundsResonanceViewModel viewModel)
         {
             _viewModel = viewModel;
             DataContext = _viewModel;
@@ -711,7 +717,7 @@ namespace LANBENOR.Modules.Discovery
             // The message is sent as REVIEW_PLATE with a tag, so receivers can tell it apart from
             // the LIMITUP messages sent by the plate list.
             quoteModel.Tag = "头部股票查询";
-            Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.INFORMATION, quoteModel);
+            Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.Information, quoteModel);
         }
 
         private void dataGrid_OnQuoteGridSelected(object sender, QuoteEventArgs e)

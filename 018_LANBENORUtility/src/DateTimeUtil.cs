@@ -164,5 +164,22 @@ namespace LANBENOR.Utility
             var time = GetDateTime(timeStamp);
             return time.TimeOfDay < TimeSpan.FromMinutes(570) ? time.Date.AddMinutes(570) : time;
         }
+
+        /// <summary>
+        /// 解析时间文本（当前区域设置）；空或无法解析时为 null
+        /// </summary>
+        public static DateTime? ToDateTime(this string text)
+        {
+            DateTime result;
+            return !string.IsNullOrEmpty(text) && DateTime.TryParse(text, out result) ? result : (DateTime?)null;
+        }
+
+        /// <summary>
+        /// Unix 秒 → 本地时间（format 不用：时间戳没有文本格式）
+        /// </summary>
+        public static DateTime GetCurrentCultureDate(int timeStamp, string format = null)
+        {
+            return timeStamp.GetDateTime();
+        }
     }
 }

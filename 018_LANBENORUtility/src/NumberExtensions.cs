@@ -791,5 +791,17 @@ namespace LANBENOR.Utility
             Match m = Regex.Match(s, @"^[+-]?\d*[.]?\d*$");
             return m.Success;
         }
+
+        /// <summary>
+        /// 取整（舍去小数）；非数或超出 int 范围时为 defaultValue
+        /// </summary>
+        public static int ToInt(this double value, int defaultValue = 0)
+        {
+            if (double.IsNaN(value) || value > int.MaxValue || value < int.MinValue)
+            {
+                return defaultValue;
+            }
+            return (int)value;
+        }
     }
 }

@@ -146,5 +146,11 @@ namespace LANBENOR.ControlsLibrary
         public void SetReasonSwitch(bool isSplitReason)
         {
         }
+
+        /// <summary>009 (limit-up review) spelling of ResponseOverlay: the plate's stocks arrive</summary>
+        public void UpdateLimitUpData(List<MHistoryQuote> list, bool isFilterST, bool isFilterNew, int stamp)
+        {
+            ResponseOverlay(list, isFilterST, isFilterNew, stamp);
+        }
     }
 }

@@ -61,5 +61,10 @@ namespace LANBENOR.DataCenter.Handler
             }
             return info;
         }
+
+        /// <summary>
+        /// 集合竞价产品的产品号（权限表里 CallAuction 的那一项；没有时为空）
+        /// </summary>
+        public static string DingLingProductCode => GetAuthority(AuthorityEnum.CallAuction)?.Id;
     }
 }

@@ -10,5 +10,6 @@ namespace LANBENOR.Model.ComponetModel
         SwitchingCycle,
         ShowOrHideAvgLine,
         None = Null, // 021 spelling
+        ViewDepartmentTraceability = 100, // 009 (dragon-tiger branch window)
     }
 }

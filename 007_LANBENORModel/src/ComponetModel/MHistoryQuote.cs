@@ -2044,5 +2044,21 @@ namespace LANBENOR.Model.ComponetModel
             }
         }
         #endregion
+
+        private float _upDowns;
+        /// <summary>涨跌（行情推送更新）</summary>
+        public float UpDowns
+        {
+            get { return _upDowns; }
+            set { _upDowns = value; OnPropertyChanged("UpDowns"); }
+        }
+
+        private float _upDownsRate;
+        /// <summary>涨跌幅（%，行情推送更新）</summary>
+        public float UpDownsRate
+        {
+            get { return _upDownsRate; }
+            set { _upDownsRate = value; OnPropertyChanged("UpDownsRate"); }
+        }
     }
 }

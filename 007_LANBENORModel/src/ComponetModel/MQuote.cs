@@ -2326,5 +2326,10 @@ namespace LANBENOR.Model.ComponetModel
             }
             return ls;
         }
+
+        /// <summary>
+        /// 要打开的菜单（随行情发给菜单所在模块）
+        /// </summary>
+        public int MenuId { get; set; }
     }
 }

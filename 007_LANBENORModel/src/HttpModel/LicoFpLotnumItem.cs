@@ -125,5 +125,12 @@ namespace LANBENOR.Model.HttpModel
                 this.lastfiguretypeField = value;
             }
         }
+
+        // 中签结果（009 NewStockWindow 读取）
+        public string resultCode { get; set; }
+        public string resultQty { get; set; }
+        public string resultMatchDate { get; set; }
+        public string resultMatchPrice { get; set; }
+        public string resultWinnerRate { get; set; }
     }
 }

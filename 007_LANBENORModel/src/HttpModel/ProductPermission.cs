@@ -94,6 +94,11 @@ namespace LANBENOR.Model.HttpModel
             return base.GetHashCode();
         }
 
+
+        /// <summary>
+        /// 产品包含的权限
+        /// </summary>
+        public List<ProductAuthorityDtl> authorityDtls { get; set; } = new List<ProductAuthorityDtl>();
     }
 
     public class ProductPermissions

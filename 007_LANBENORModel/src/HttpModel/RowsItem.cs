@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 
 namespace LANBENOR.Model.HttpModel
@@ -94,5 +95,44 @@ namespace LANBENOR.Model.HttpModel
         public string securitycode { get { return _securitycode; } set { _securitycode = value; } }
         public List<LicoFpLotnumItem> licoFpLotnums { get { return _licoFpLotnums; } set { _licoFpLotnums = value; } }
         public string plateIdentifier { get { return _plateIdentifier; } set { _plateIdentifier = value; } }
+
+        // 新股日历（009 NewStockCalendar）读取的字段
+        public string applyCode { get; set; }
+        public DateTime? applyDate { get; set; }
+        public string applyPriceHigh { get; set; }
+        public string applyPriceLow { get; set; }
+        public string assetType { get; set; }
+        public DateTime? bidOpenDate { get; set; }
+        public string capital { get; set; }
+        public DateTime? carryDate { get; set; }
+        public string corporateName { get; set; }
+        public string FEeffectNum { get; set; }
+        public string FopenPriceCur { get; set; }
+        public string indusName { get; set; }
+        public string latestDrawPeriod { get; set; }
+        public string maxBidAmount { get; set; }
+        public string maxBidQty { get; set; }
+        public string maxBidVolume { get; set; }
+        public string allotRateDir { get; set; }
+        public string PerAllotRatePR { get; set; }
+        public string PerAllotRate { get; set; }
+        public string pkindName { get; set; }
+        public string preBoardNum { get; set; }
+        public string prevClosePrice { get; set; }
+        public string principalName { get; set; }
+        public string ptypeSecCode { get; set; }
+        public string referer { get; set; }
+        public DateTime? rptDate { get; set; }
+        public string secCode { get; set; }
+        public string secTag { get; set; }
+        public string stockCode { get; set; }
+        public string stockIssueAvg { get; set; }
+        public string subLotAmount { get; set; }
+        public string subLotVolume { get; set; }
+        public string subLotWay { get; set; }
+        public string subMaxAmount { get; set; }
+        public string subMaxVolume { get; set; }
+        public string subMinAmount { get; set; }
+        public string underwriteSum { get; set; }
     }
 }

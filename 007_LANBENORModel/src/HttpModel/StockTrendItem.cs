@@ -214,5 +214,15 @@ namespace LANBENOR.Model.HttpModel
                 return stringDate;
             }
         }
+
+        /// <summary>关联证券代码（两融走势图取其日K）</summary>
+        public string glgroup { get; set; }
+
+        /// <summary>009 spellings: financing balance (rzye), securities-lending balance (rqye), trade date</summary>
+        public string sFinBalance => rzye;
+
+        public string sShareBalance => rqye;
+
+        public string sTradeDate => tradedate;
     }
 }

@@ -1,4 +1,6 @@
+using System;
 using LANBENOR.Model;
+using LANBENOR.Model.ComponetModel;
 
 namespace LANBENOR.ControlsLibrary
 {
@@ -16,5 +18,18 @@ namespace LANBENOR.ControlsLibrary
         /// 页面所在窗口的模块实例标识
         /// </summary>
         public string SingletonID { get; set; }
+
+        /// <summary>
+        /// 页面发来的动作及其数据
+        /// </summary>
+        public event Action<Tuple<ActionType, string>> OnMessage;
+
+        /// <summary>
+        /// 页面调用：发出动作（ActionType 的值）及其数据
+        /// </summary>
+        public void PostMessage(int actionType, string data)
+        {
+            OnMessage?.Invoke(Tuple.Create((ActionType)actionType, data));
+        }
     }
 }

@@ -23,7 +23,7 @@ namespace MarketServer
     /// servant and function, its body under <see cref="Const.RSP"/> and the return code under "".
     /// Subscribed quotes are pushed with request id 0 and the subscription's topic as function.
     /// </summary>
-    public sealed class MarketDataServer : IDisposable
+    public sealed partial class MarketDataServer : IDisposable
     {
         // Servant and function names as the client's services send them (004 ProtocolServantNameConst,
         // ProtocolFuncNameConst; SocketFactory for the heartbeat and module version).

@@ -12,7 +12,7 @@ using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Threading;
 
-namespace LANBENOR.Modules.StockSelection
+namespace LANBENOR.ControlsLibrary
 {
     /// <summary>
     /// 基金抱团 vm
@@ -1457,7 +1457,7 @@ namespace LANBENOR.Modules.StockSelection
             return targetList;
         }
 
-        internal void UpdatePlateOverlayData(BlockDetailInfoModel model, bool isAdd = true)
+        public void UpdatePlateOverlayData(BlockDetailInfoModel model, bool isAdd = true)
         {
             if (isAdd)
             {
@@ -1486,8 +1486,21 @@ namespace LANBENOR.Modules.StockSelection
         }
 
 
-        internal void ClearPlateOverlayData()
+        public void ClearPlateOverlayData()
         {
+            Plate_OverlayDataSource.Clear();
+        }
+
+        /// <summary>
+        /// 取消叠加：叠加板块的勾选和叠加数清零，叠加列表清空
+        /// </summary>
+        public void UpdateSelectedStates()
+        {
+            foreach (var item in Plate_OverlayDataSource)
+            {
+                item.IsChecked = false;
+                item.OverlayCount = 0;
+            }
             Plate_OverlayDataSource.Clear();
         }
 

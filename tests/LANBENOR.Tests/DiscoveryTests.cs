@@ -1,0 +1,57 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using LANBENOR.Core;
+using LANBENOR.DataCenter;
+using LANBENOR.DataCenter.Service;
+using LANBENOR.Model;
+using Xunit;
+
+namespace LANBENOR.Tests
+{
+    /// <summary>
+    /// Module 009 (discovery) over the market stand-in's limitup/ data.
+    /// </summary>
+    [Collection("DataCenter")]
+    public class DiscoveryTests
+    {
+        private static readonly TimeSpan Wait = TimeSpan.FromSeconds(20);
+
+        public DiscoveryTests(MarketServerFixture market, DataCenterFixture dataCenter)
+        {
+        }
+
+        private static Response<T> Await<T>(Action<Action<Response<T>>> call)
+        {
+            Response<T> result = null;
+            using (var done = new ManualResetEventSlim())
+            {
+                call(r => { result = r; done.Set(); });
+                Assert.True(done.Wait(Wait), "no answer from the stand-in");
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// The limit-up analysis: the strongest plates of the newest day with their leading stocks,
+        /// then the up-limit stocks of the strongest plate (10 %, 5 % for ST).
+        /// </summary>
+        [Fact]
+        public void LimitUpAnalysis_TopPlateAndItsUpLimitStocks()
+        {
+            var service = DataCenterContext.Get<IStockLimitService>();
+            var top = Await<TopBlockRsp>(cb => service.GetTopBlock(new TopBlockReq { iDate = 20261211, iWantNum = 1, bSt = true, bNew = true, eBlockType = (int)BLOCK_TYPE.ALL }, cb));
+
+            Assert.Equal(0, top.ErrorCode);
+            var plate = Assert.Single(top.Data.vecTopBlock);
+            Assert.Equal("白酒", plate.blockName);
+            Assert.Equal(new[] { "五粮液", "ST酒鬼", "口子窖" }, plate.vecTopThree.Select(s => s.secName).ToArray());
+
+            var stocks = service.GetConstituentStock(new ConstituentStockReq { sBlockCode = plate.secCode, iDate = 20261211, iLimitFlag = 1 });
+
+            Assert.Equal(0, stocks.ErrorCode);
+            Assert.Equal(new[] { "0001000858", "0001000799" }, stocks.Data.vConstituentStock.Select(s => s.stSecQuote.sDtSecCode).ToArray());
+        }
+    }
+}
