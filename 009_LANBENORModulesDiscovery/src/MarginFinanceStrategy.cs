@@ -8,7 +8,7 @@ using System.Linq;
 namespace LANBENOR.Modules.Discovery
 {
     /// <summary>
-    /// 两融走势的键盘精灵：按代码、拼音或名称在本地码表里查证券（最多 20 只）
+    /// 两融走势的键盘精灵：按代码、拼音或名称在本地码表里查股票（两融标的是股票：指数、基金等不列；最多 20 只）
     /// </summary>
     public class MarginFinanceStrategy : IKeyboardWizardStrategy
     {
@@ -18,7 +18,10 @@ namespace LANBENOR.Modules.Discovery
             {
                 return new List<SecInfo>();
             }
-            return Singleton<LocalSearchDataHandler>.Instance.FindStockList(text, 20)
+            string stock = ((int)E_SEC_TYPE.E_SEC_TYPE_STOCK).ToString();
+            return (Singleton<LocalSearchDataHandler>.Instance.FindStockList(text) ?? new List<TCodeInfo>())
+                .Where(x => x.StockType == stock)
+                .Take(20)
                 .Select(x => new SecInfo { sDtSecCode = x.sCode, sCHNShortName = x.sName })
                 .ToList();
         }

@@ -203,7 +203,7 @@ namespace LANBENOR.Modules.Stare
                 content.GroupGuid = e.QuoteSnapshot.SecCode;
             }
             //联动到自选股
-            Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.SelfStock, content);
+            Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.SelfSelectedStock, content);
         }
 
         /// <summary>
@@ -346,7 +346,7 @@ namespace LANBENOR.Modules.Stare
                 (result) =>
                 {
                     List<ComponetModel.MQuote> mQuotes = new List<ComponetModel.MQuote>();
-                    result.tData.vPlatequoteListDesc?.ForEach((e) =>
+                    result.Data?.vPlateQuoteDesc?.ForEach((e) =>
                     {
                         var quote = new ComponetModel.MQuote();
                         quote.SecCode = e.sDtSecCode;

@@ -166,6 +166,20 @@ namespace LANBENOR.Utility
         }
 
         /// <summary>
+        /// 接口给的日期（yyyyMMdd，或带时间的 yyyy-MM-dd HH:mm:ss 等）→ yyyy-MM-dd；认不出的原样返回
+        /// </summary>
+        public static string ConvertDateFormat(string date)
+        {
+            if (string.IsNullOrWhiteSpace(date))
+                return date;
+            DateTime time;
+            if (DateTime.TryParseExact(date.Trim(), "yyyyMMdd", CultureInfo.InvariantCulture, DateTimeStyles.None, out time)
+                || DateTime.TryParse(date, CultureInfo.InvariantCulture, DateTimeStyles.None, out time))
+                return time.ToString("yyyy-MM-dd");
+            return date;
+        }
+
+        /// <summary>
         /// 解析时间文本（当前区域设置）；空或无法解析时为 null
         /// </summary>
         public static DateTime? ToDateTime(this string text)

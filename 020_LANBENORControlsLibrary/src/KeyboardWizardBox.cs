@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Controls;
 using System.Windows.Input;
 
@@ -9,18 +10,19 @@ namespace LANBENOR.ControlsLibrary
     public class KeyboardWizardBox : TextBox
     {
         /// <summary>
-        /// 输入框里按下编辑键（上下键、回车、Tab 除外，它们交给结果面板）时发出，参数与 TextChanged 相同
+        /// 按键先交给它（上下键、回车等由结果面板处理）；返回 true 时该键算已处理，不再进文字框
         /// </summary>
-        public event TextChangedEventHandler KeyDownHandler;
+        public event Func<Key, bool> KeyDownHandler;
 
         protected override void OnPreviewKeyDown(KeyEventArgs e)
         {
-            base.OnPreviewKeyDown(e);
-            if (e.Key == Key.Up || e.Key == Key.Down || e.Key == Key.Enter || e.Key == Key.Tab)
+            var handler = KeyDownHandler;
+            if (handler != null && handler(e.Key))
             {
+                e.Handled = true;
                 return;
             }
-            KeyDownHandler?.Invoke(this, new TextChangedEventArgs(TextChangedEvent, UndoAction.None));
+            base.OnPreviewKeyDown(e);
         }
     }
 }

@@ -6,6 +6,7 @@ using LANBENOR.Core;
 using LANBENOR.DataCenter;
 using LANBENOR.DataCenter.Service;
 using LANBENOR.Model;
+using LANBENOR.Modules.Discovery;
 using Xunit;
 
 namespace LANBENOR.Tests
@@ -52,6 +53,43 @@ namespace LANBENOR.Tests
 
             Assert.Equal(0, stocks.ErrorCode);
             Assert.Equal(new[] { "0001000858", "0001000799" }, stocks.Data.vConstituentStock.Select(s => s.stSecQuote.sDtSecCode).ToArray());
+        }
+    
+        /// <summary>
+        /// The deduction grid orders its stocks by the sort column (descending unless asked otherwise)
+        /// and, when a load leaves it empty, tells the page to reset (ClearData).
+        /// </summary>
+        [Fact]
+        public void DeductionStrategy_OrdersBySortColumnDescending_EmptyLoadClearsThePage()
+        {
+            var strategy = new StockDeductionSortStrategy { Sortcolumn = nameof(Row.Date) };
+            int cleared = 0;
+            strategy.ClearData += () => cleared++;
+
+            strategy.UpdateSortDataSource(new List<IStock> { new Row("0101600519", 20261210), new Row("0001000858", 20261214), new Row("0001300750", 20261211) });
+
+            Assert.Equal(new[] { "0001000858", "0001300750", "0101600519" }, strategy.DataSource.Select(s => s.SecCode).ToArray());
+            Assert.Equal(0, cleared);
+
+            strategy.UpdateSortDataSource(new List<IStock>());
+
+            Assert.Empty(strategy.DataSource);
+            Assert.Equal(1, cleared);
+        }
+
+        private sealed class Row : IStock
+        {
+            public Row(string code, int date)
+            {
+                SecCode = code;
+                Date = date;
+            }
+
+            public string SecCode { get; set; }
+
+            public string StockName { get; set; }
+
+            public int Date { get; }
         }
     }
 }
