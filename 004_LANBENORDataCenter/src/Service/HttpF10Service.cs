@@ -646,7 +646,7 @@ namespace LANBENOR.DataCenter.Service
         /// Fetches a page of newly listed stocks. The request goes through LoadNoSmszApi instead of
         /// the pool, and its result is handed to the callback.
         /// </summary>
-        public void GetNewStockData(int pageNo, int pageSize, int isNew, int hasCurPrice, string tmpMark, Action<LANBENOR.Model.HttpModel.NewStock> callback = null)
+        public void GetNewStockData(int isNew, int pageNo, int pageSize, int hasCurPrice, string tmpMark, Action<LANBENOR.Model.HttpModel.NewStock> callback = null)
         {
             // All five values are inserted as given, including tmpMark. Their order must match
             // Api_newstock_contents_format.
