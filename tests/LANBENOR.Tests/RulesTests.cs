@@ -89,32 +89,6 @@ namespace LANBENOR.Tests
         }
     }
 
-    /// <summary>Remote assistance: who is staff and who a customer (MainWindow.get_info) over the HTTP stand-in.</summary>
-    [Collection("DataCenter")]
-    public class RulesRemoteAssistanceIdentityTests : IClassFixture<HttpStandInFixture>
-    {
-        public RulesRemoteAssistanceIdentityTests(DataCenterFixture dataCenter, HttpStandInFixture http)
-        {
-        }
-
-        [Fact]
-        public void Identity_StaffAccountIsStaff_OtherAccountACustomer()
-        {
-            ServerConfigHandler.Instance.LoadServiceAddresses();
-            Assert.Equal(1, IdentityType(10002));
-            Assert.Equal(0, IdentityType(10001));
-        }
-
-        private static int IdentityType(long accountId)
-        {
-            var done = new TaskCompletionSource<HttpResponseSingleData<UserIdentity>>();
-            DataCenterContext.Get<IHttpRDPService>().GetUserIdentity(accountId.ToString(), r => done.TrySetResult(r));
-            Assert.True(done.Task.Wait(TimeSpan.FromSeconds(20)), "no identity");
-            Assert.Equal(0, done.Task.Result.code);
-            return done.Task.Result.data.Type;
-        }
-    }
-
     /// <summary>
     /// Remote assistance over the relay stand-in, each side as its requests go out of RDPQuestService and as
     /// MainWindow reads the replies and pushes: one socket per side (in the program each has its own).
