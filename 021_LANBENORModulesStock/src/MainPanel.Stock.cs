@@ -15,6 +15,19 @@ namespace LANBENOR.Modules.Stock
     /// </summary>
     public partial class MainPanel
     {
+        private static readonly Uri StockResourcesUri = new Uri("/LANBENOR.Modules.Stock;component/src/Themes/StockResources.xaml", UriKind.Relative);
+
+        /// <summary>
+        /// The page's resources that its code finds by key in the application's resources (F10 colours and
+        /// styles) join the application's resources once, before the first page is made.
+        /// </summary>
+        static MainPanel()
+        {
+            var resources = Application.Current?.Resources;
+            if (resources != null && !resources.MergedDictionaries.Any(d => d.Source == StockResourcesUri))
+                resources.MergedDictionaries.Add(new ResourceDictionary { Source = StockResourcesUri });
+        }
+
         /// <summary>有信号时显示排名区（个股战绩），并按当前信号取数据</summary>
         private void RankDisplay()
         {
