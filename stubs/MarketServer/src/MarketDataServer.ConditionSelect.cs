@@ -158,7 +158,7 @@ namespace MarketServer
         }
 
         /// <summary>
-        /// The quotes whose factor fields lie in the range of every condition, with each condition's
+        /// The stock quotes whose factor fields lie in the range of every condition, with each condition's
         /// value: the quote's field, or with records given, the field's average over the stock's
         /// records (none: not selected).
         /// </summary>
@@ -173,7 +173,8 @@ namespace MarketServer
             {
                 return selected;
             }
-            foreach (SecQuote quote in _quotes.Values.OrderBy(q => q.sDtSecCode))
+            // Conditions select stocks: indices and plates in the quote file are no candidates.
+            foreach (SecQuote quote in _quotes.Values.Where(q => q.StockType == E_SEC_TYPE.E_ST_STOCK).OrderBy(q => q.sDtSecCode))
             {
                 List<object> rows = records == null ? new List<object> { quote } : records(quote);
                 var values = rows.Count > 0 ? new Dictionary<int, double>() : null;
