@@ -9,6 +9,7 @@ using LANBENOR.ChartControls;
 using LANBENOR.DataCenter;
 using LANBENOR.Model;
 using LANBENOR.Model.ComponetModel;
+using LANBENOR.Utility;
 
 namespace LANBENOR.ControlsLibrary.Charts
 {
@@ -43,6 +44,7 @@ namespace LANBENOR.ControlsLibrary.Charts
                     OnChartZoom?.Invoke();
             };
             price.SelectItems += (s, e) => _interval = e.Items;
+            price.AddExtraDataGraphic(_signalDraw);
             price.MouseLeftButtonUp += (s, e) => ShowInformationAt(e.GetPosition(price));
             price.MouseLeftButtonDown += (s, e) =>
             {
@@ -261,6 +263,10 @@ namespace LANBENOR.ControlsLibrary.Charts
         /// <summary>信号图层被关掉</summary>
         public event Action SiganleClosed;
 
+        // 信号图层：牛熊信号（蓝转红）出现的日期，画在主图K线下方
+        private readonly ExtraDataSignalMarkDraw _signalDraw = new ExtraDataSignalMarkDraw();
+        private List<DateTime> _signalDates;
+
         /// <summary>当前信号图层</summary>
         public PortfolioTypeEnum SignalType { get; private set; }
 
@@ -272,7 +278,7 @@ namespace LANBENOR.ControlsLibrary.Charts
 
         public int SignalEndDate { get; private set; }
 
-        /// <summary>打开一种信号；isRaise 时重取数据</summary>
+        /// <summary>打开一种信号；isRaise 时重取数据（牛熊信号取证券的蓝转红信号日期画在图上）</summary>
         public void InitSignal(PortfolioTypeEnum type, bool isRaise)
         {
             AttachStockHooks();
@@ -282,8 +288,41 @@ namespace LANBENOR.ControlsLibrary.Charts
             UserSelectedPortfolio = type;
             if (isRaise)
                 IndexDataEntrance();
-            else
-                price.ForceDraw();
+            LoadSignalDates();
+        }
+
+        // 牛熊信号的日期在后台取，取回时证券和信号都没变才画；其余信号在这一版没有数据来源，不画
+        private void LoadSignalDates()
+        {
+            _signalDates = null;
+            ShowSignalDates();
+            var code = _baseStockInfo?.sDtSecCode;
+            var type = SignalType;
+            if (type != PortfolioTypeEnum.BullBear || string.IsNullOrEmpty(code))
+                return;
+            System.Threading.Tasks.Task.Run(() =>
+            {
+                var dates = LANBENOR.Utility.Singleton<BullBearPeriodHandle>.Instance.GetBullBearTrendSig(code, E_BULLBEAR_TR_IND.E_BULLBEAR_TR_IND_RG).Select(s => s.Date).ToList();
+                Dispatcher.BeginInvoke(new Action(() =>
+                {
+                    if (SignalType != type || _baseStockInfo?.sDtSecCode != code)
+                        return;
+                    _signalDates = dates;
+                    ShowSignalDates();
+                }));
+            });
+        }
+
+        // 画 SignalBeginDate 到 SignalEndDate（yyyyMMdd，0 为不限）之间的信号
+        private void ShowSignalDates()
+        {
+            _signalDraw.ExtraData = _signalDates?.Where(d =>
+            {
+                var day = DateTimeUtil.ToYYYYMMDD(d);
+                return (SignalBeginDate <= 0 || day >= SignalBeginDate) && (SignalEndDate <= 0 || day <= SignalEndDate);
+            }).ToList();
+            price.ForceRefreshExtraData();
+            price.ForceDraw();
         }
 
         /// <summary>关掉信号；isRaise 时通知 SiganleClosed</summary>
@@ -301,17 +340,18 @@ namespace LANBENOR.ControlsLibrary.Charts
             SignalType = PortfolioTypeEnum.None;
             CurrentCacheType = ChartCacheType.Normal;
             SignalBeginDate = SignalEndDate = 0;
-            price.ForceDraw();
+            _signalDates = null;
+            ShowSignalDates();
         }
 
-        /// <summary>只显示 begin 到 end（yyyyMMdd）之间的信号，并把这段放进视野</summary>
+        /// <summary>只显示 begin 到 end（yyyyMMdd）之间的信号</summary>
         public void SetSignalShow(PortfolioTypeEnum type, int begin, int end)
         {
             if (type != SignalType)
                 InitSignal(type, false);
             SignalBeginDate = begin;
             SignalEndDate = end;
-            price.ForceDraw();
+            ShowSignalDates();
         }
 
         /// <summary>每分钟按当前周期重取信号数据（换周期时由个股页调用）</summary>
@@ -320,11 +360,11 @@ namespace LANBENOR.ControlsLibrary.Charts
             if (_signalTimer == null)
             {
                 _signalTimer = new System.Windows.Threading.DispatcherTimer { Interval = TimeSpan.FromMinutes(1) };
-                _signalTimer.Tick += (s, e) => { if (SignalType != PortfolioTypeEnum.None) IndexDataEntrance(); };
+                _signalTimer.Tick += (s, e) => { if (SignalType != PortfolioTypeEnum.None) LoadSignalDates(); };
             }
             _signalTimer.Start();
             if (immediately && SignalType != PortfolioTypeEnum.None)
-                IndexDataEntrance();
+                LoadSignalDates();
         }
 
         public void StopRefreshSignal()
