@@ -32,7 +32,13 @@ namespace LANBENOR.ControlsLibrary.Charts
         /// <summary>叠加个股窗口（打开时个股页换股会刷新它）</summary>
         public OverlayStockWindow _overlayStockWindow;
 
-        // 个股页要的图表事件在第一次取用时挂到主图上
+        // 图表一载入就挂上个股页要的主图事件（缩放、双击悬浮窗、点信息地雷、信号图层）
+        static KLineChart()
+        {
+            EventManager.RegisterClassHandler(typeof(KLineChart), LoadedEvent, new RoutedEventHandler((s, e) => (s as KLineChart)?.AttachStockHooks()));
+        }
+
+        // 个股页要的图表事件挂到主图上（载入时，或更早用到时），只挂一次
         private void AttachStockHooks()
         {
             if (_stockHooksAttached)
