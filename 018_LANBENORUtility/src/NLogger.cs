@@ -105,11 +105,12 @@ namespace LANBENOR.Utility
                 fileTarget = target as NLog.Targets.FileTarget;
             }
 
-            fileTarget.FileName = fileTarget.FileName.ToString()
+            // A layout's ToString() quotes its text ('...'), which made the path invalid: take the text.
+            fileTarget.FileName = ((SimpleLayout)fileTarget.FileName).Text
                 .Replace("userName", userName)
                 .Replace(@"\\", string.Empty);
 
-            fileTarget.ArchiveFileName = fileTarget.ArchiveFileName.ToString()
+            fileTarget.ArchiveFileName = ((SimpleLayout)fileTarget.ArchiveFileName).Text
                 .Replace("userName", userName)
                 .Replace(@"\\", string.Empty);
         }

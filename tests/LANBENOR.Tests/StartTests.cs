@@ -67,6 +67,34 @@ namespace LANBENOR.Tests
             }
         }
 
+        /// <summary>
+        /// The NLog.config beside the program names the targets the code writes to, and after sign-in
+        /// LoggerHelper.UpdateConfig moves a user's files to logs/&lt;user&gt; (the target paths stay paths).
+        /// </summary>
+        [Fact]
+        public void LogTargets_ShipBesideTheProgram_AndMoveToTheUsersFolder()
+        {
+            var shipped = new NLog.Config.XmlLoggingConfiguration(Path.Combine(ProgramFolder(), "NLog.config"));
+            NLog.LogManager.Configuration = shipped;
+            try
+            {
+                LANBENOR.Utility.LoggerHelper.UpdateConfig("13800000001");
+                foreach (var name in new[] { "Product", "ProductError", "Socket", "SocketError", "LANBENORUtility" })
+                {
+                    var target = NLog.LogManager.Configuration.FindTargetByName(name) as NLog.Targets.FileTarget;
+                    Assert.NotNull(target);
+                    if (name == "LANBENORUtility") continue;
+                    var file = ((NLog.Layouts.SimpleLayout)target.FileName).Text;
+                    Assert.EndsWith("/logs/13800000001/" + name + ".log", file);
+                    Assert.DoesNotContain("'", file);
+                }
+            }
+            finally
+            {
+                NLog.LogManager.Configuration = null;
+            }
+        }
+
         /// <summary>001's output folder in this build's configuration (the tests run from bin/&lt;configuration&gt;).</summary>
         private static string ProgramFolder()
         {
