@@ -178,5 +178,22 @@ namespace LANBENOR.Utility
                 return time.ToString("yyyy-MM-dd");
             return date;
         }
+
+        /// <summary>
+        /// 解析时间文本（当前区域设置）；空或无法解析时为 null
+        /// </summary>
+        public static DateTime? ToDateTime(this string text)
+        {
+            DateTime result;
+            return !string.IsNullOrEmpty(text) && DateTime.TryParse(text, out result) ? result : (DateTime?)null;
+        }
+
+        /// <summary>
+        /// Unix 秒 → 本地时间（format 不用：时间戳没有文本格式）
+        /// </summary>
+        public static DateTime GetCurrentCultureDate(int timeStamp, string format = null)
+        {
+            return timeStamp.GetDateTime();
+        }
     }
 }
