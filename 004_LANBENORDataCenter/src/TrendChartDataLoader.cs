@@ -1371,6 +1371,21 @@ namespace LANBENOR.DataCenter
             this._callAuctionSource.AddOrUpdate(data.Date, data, (key, oldValue) => data);
         }
 
+        /// <summary>
+        /// 载入 GetRtMinEx 给的各日分时（不订推送）：各日的分钟按时间放进分时数据
+        /// </summary>
+        /// <param name="days">各日分时，为空时数据为空</param>
+        /// <returns>分时数据</returns>
+        protected List<StockItem> LoadRtMinDays(List<RtMinDesc> days)
+        {
+            _stockItems.Clear();
+            days?.Select(day => new MultiDayItem(day).StockItems).Where(items => items != null).SelectMany(items => items).ToList().ForEach(AddStockItem);
+            this.LoadedCount = _stockItems.Count;
+            this.LoadStatus = LoadStatusEnum.Success;
+            LoggerHelper.Logger.Info(string.Format("加载历史分时数据，{0}-->天数：{1}，数据量：{2}", this.LogStockInfoStr, days?.Count ?? 0, LoadedCount));
+            return Data;
+        }
+
         private void _HandleGetKLineByDateCompletedReceived(Response<KLineDateRsp> e)
         {
             if (e != null && e.Data != null && e.Data.vKLineDesc.IsNotNull())

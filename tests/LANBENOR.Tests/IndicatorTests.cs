@@ -203,4 +203,40 @@ namespace LANBENOR.Tests
             public List<StockItem> GetMultiDayAllData(E_MULTI_DAY_TIME eMultiDay, out double preClose) { preClose = 0; return Data; }
         }
     }
+
+    /// <summary>The intraday loaders of past days, over the market stand-in's quote/getRtMinEx (Data/Market/rtmin).</summary>
+    [Collection("DataCenter")]
+    public class IntradayLoaderTests
+    {
+        private const string Moutai = "0101600519";
+
+        public IntradayLoaderTests(MarketServerFixture market, DataCenterFixture dataCenter)
+        {
+        }
+
+        [Fact]
+        public void History_trend_of_a_past_day_loads_that_day()
+        {
+            var loader = ChartDataHandler.GetDataLoader(Moutai, E_K_LINE_TYPE.E_K_LINE_TYPE_TREND_DAY, E_RESTORATION_TYPE.BACKWARD, new DateTime(2024, 12, 10, 14, 0, 0));
+
+            Assert.IsType<TickTrendChartDataLoader>(loader);
+            var items = loader.LoadData();
+            Assert.Equal(new[] { new DateTime(2024, 12, 10, 9, 30, 0), new DateTime(2024, 12, 10, 9, 31, 0), new DateTime(2024, 12, 10, 9, 32, 0) }, items.Select(i => i.Date).ToArray());
+            Assert.Equal(new[] { 1490.00, 1492.20, 1491.00 }, items.Select(i => Math.Round(i.Value, 2)).ToArray());
+            // the first minute's change is measured from that day's previous close
+            Assert.Equal((1490.00 - 1484.00) / 1484.00, items[0].ValueChange, 5);
+        }
+
+        [Fact]
+        public void Week_trend_loads_the_last_days_in_time_order()
+        {
+            var items = ChartDataHandler.GetDataLoader(Moutai, E_K_LINE_TYPE.E_K_LINE_TYPE_TREND_WEEK, E_RESTORATION_TYPE.BACKWARD).LoadData();
+
+            // the file holds three days (fewer than the week's five): all nine minutes, oldest first
+            Assert.Equal(9, items.Count);
+            Assert.Equal(new DateTime(2024, 12, 9, 9, 30, 0), items[0].Date);
+            Assert.Equal(new DateTime(2024, 12, 11, 9, 32, 0), items[8].Date);
+            Assert.Equal(1499.90, Math.Round(items[8].Value, 2));
+        }
+    }
 }

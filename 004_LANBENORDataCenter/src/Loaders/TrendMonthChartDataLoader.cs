@@ -1,16 +1,29 @@
 using LANBENOR.Model;
 using System;
+using System.Collections.Generic;
 
 namespace LANBENOR.DataCenter
 {
     /// <summary>
-    /// Intraday line over the trading days of the month (E_K_LINE_TYPE_TREND_MONTH), kept by the multi-day data of the intraday loader.
+    /// Intraday line over a month (E_K_LINE_TYPE_TREND_MONTH): the last 20 trading days (four weeks), each day's minutes from GetRtMinEx.
     /// </summary>
     public class TrendMonthChartDataLoader : TrendChartDataLoader
     {
+        /// <summary>Trading days the line covers.</summary>
+        public const int Days = 20;
+
         public TrendMonthChartDataLoader(string stockCode, E_K_LINE_TYPE lineType, E_RESTORATION_TYPE restoration, DateTime? date = null)
             : base(stockCode, lineType, restoration, date)
         {
+        }
+
+        public override List<StockItem> LoadData(int? count = null)
+        {
+            if (this.LoadStatus == LoadStatusEnum.Success)
+            {
+                return this.Data;
+            }
+            return this.LoadRtMinDays(QuoteCore.GetRtMinEx(this.StockCode, Days, 0, string.Empty));
         }
     }
 }

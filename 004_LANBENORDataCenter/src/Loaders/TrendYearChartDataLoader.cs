@@ -1,16 +1,29 @@
 using LANBENOR.Model;
 using System;
+using System.Collections.Generic;
 
 namespace LANBENOR.DataCenter
 {
     /// <summary>
-    /// Intraday line over the trading days of the year (E_K_LINE_TYPE_TREND_YEAR), kept by the multi-day data of the intraday loader.
+    /// Intraday line over a year (E_K_LINE_TYPE_TREND_YEAR): the last 240 trading days (twelve months), each day's minutes from GetRtMinEx.
     /// </summary>
     public class TrendYearChartDataLoader : TrendChartDataLoader
     {
+        /// <summary>Trading days the line covers.</summary>
+        public const int Days = 240;
+
         public TrendYearChartDataLoader(string stockCode, E_K_LINE_TYPE lineType, E_RESTORATION_TYPE restoration, DateTime? date = null)
             : base(stockCode, lineType, restoration, date)
         {
+        }
+
+        public override List<StockItem> LoadData(int? count = null)
+        {
+            if (this.LoadStatus == LoadStatusEnum.Success)
+            {
+                return this.Data;
+            }
+            return this.LoadRtMinDays(QuoteCore.GetRtMinEx(this.StockCode, Days, 0, string.Empty));
         }
     }
 }
