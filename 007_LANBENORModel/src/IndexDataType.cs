@@ -54,8 +54,8 @@ namespace LANBENOR.Model
         /// </summary>
         Holidays = 11,
         // Keys the chart formulas read their inputs under (KLineData and the StockItem spellings are other names; the rest are new).
-        KLineData = KLine,
         StockItems = 12,
+        KLineData = StockItems, // the chart's bars as the capital formulas (YZJC) read them
         StockItem = StockItems,
         StockItemList = StockItems,
         StockItemDays = StockItems, // the day bars are the chart's bars (KDJ reads them under this name)
@@ -79,7 +79,7 @@ namespace LANBENOR.Model
         CapitalDDZData = 31,
         CapitalHistoryData = 32,
         Quote = 33,
-        QuoteKLineHisData = 34,
+        QuoteKLineHisData = StockItems, // the chart's bars as the northbound and intraday capital formulas read them
         VOLUME = 35,
         VOLUMEMA = 36,
         MACD = 37,
