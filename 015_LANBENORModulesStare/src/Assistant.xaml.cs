@@ -65,6 +65,7 @@ namespace LANBENOR.Modules.Stare
             : base(moduleId)
         {
             InitializeComponent();
+            StareResources.Merge();
 
             // Removing the handler before adding it keeps this instance to one subscription on the
             // shared singleton.

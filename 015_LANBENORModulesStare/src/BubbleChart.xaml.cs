@@ -138,6 +138,7 @@ namespace LANBENOR.Modules.Stare
         public BubbleChart()
         {
             InitializeComponent();
+            StareResources.Merge();
             _selectedColor = ResourceHelper.GetResource<Brush>(@"BubbleCircleSelectedForeground");
             SeriesCollection = new SeriesCollection();
             _highlightStocks = new List<string>();

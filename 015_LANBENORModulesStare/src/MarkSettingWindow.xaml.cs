@@ -99,6 +99,7 @@ namespace LANBENOR.Modules.Stare
         public MarkSettingWindow()
         {
             InitializeComponent();
+            StareResources.Merge();
             // The TitleTip binding in the bottom row resolves against the window itself.
             DataContext = this;
 

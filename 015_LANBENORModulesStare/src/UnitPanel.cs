@@ -127,6 +127,7 @@ namespace LANBENOR.Modules.Stare
         
         public UnitPanel()
         {
+            StareResources.Merge();
             // NaN is Auto, letting the row stretch to the list width.
             this.Width = double.NaN;
 
