@@ -2,6 +2,7 @@ using LANBENOR.ControlsLibrary;
 using LANBENOR.DataCenter;
 using LANBENOR.DataCenter.Service;
 using LANBENOR.Model;
+using LANBENOR.Model.ComponetModel;
 using LANBENOR.Utility;
 using System;
 using System.Collections.Generic;
@@ -13,7 +14,7 @@ using System.Windows.Controls;
 namespace LANBENOR.Modules.Discovery
 {
     /// <summary>
-    /// 超级竞价池表格策略：按日期请求涨停预期个股，当日的行随行情推送更新
+    /// 超级竞价池表格策略：按日期请求涨停预期个股（每只一行），选中日期为当日时行随行情推送更新
     /// </summary>
     public class SuperPoolStrategy : IQuoteGridSort<IStock>
     {
@@ -27,8 +28,11 @@ namespace LANBENOR.Modules.Discovery
 
         private List<string> _subscribed = new List<string>();
 
+        /// <summary>个股所属板块（数据返回时按它给出板块图）</summary>
+        private readonly Dictionary<string, string> _plateOfStock = new Dictionary<string, string>();
+
         /// <summary>
-        /// 按日期定表格样式：历史日期的行不随行情刷新
+        /// 按日期定表格的刷新方式：历史日期的行不订阅行情
         /// </summary>
         public void SetStyleResource(DateTime? date)
         {
@@ -44,27 +48,25 @@ namespace LANBENOR.Modules.Discovery
             DataCenterContext.Get<ICallAuctionService>().LimitUpExpectationQuery(req, rsp =>
             {
                 var rows = new List<IStock>();
+                var plates = new Dictionary<string, string>();
                 if (rsp != null && rsp.ErrorCode == 0 && rsp.Data != null && rsp.Data.iRetCode == 0)
                 {
                     rsp.Data.vPlateAndStock?.ForEach(plate => plate.vCallAuction?.ForEach(s =>
                     {
-                        if (!s.sStockCode.IsNull() && rows.All(r => r.SecCode != s.sStockCode))
+                        if (!s.sStockCode.IsNull() && !plates.ContainsKey(s.sStockCode))
                         {
-                            rows.Add(new MCallAuctionItem
-                            {
-                                SecCode = s.sStockCode,
-                                StockCode = ComponetConvert.GetStockCode(s.sStockCode),
-                                StockName = s.sStockName,
-                                PlateCode = plate.sPlateCode,
-                            });
+                            plates.Add(s.sStockCode, plate.sPlateCode);
+                            rows.Add(new MQuote(s.sStockCode) { StockName = s.sStockName });
                         }
                     }));
                 }
                 Action show = () =>
                 {
+                    _plateOfStock.Clear();
+                    foreach (var pair in plates) _plateOfStock.Add(pair.Key, pair.Value);
                     LoadStockList(rows);
-                    var first = rows.FirstOrDefault() as MCallAuctionItem;
-                    OnResponseChart?.Invoke(first == null ? null : new SecQuote { sDtSecCode = first.PlateCode },
+                    var first = rows.FirstOrDefault();
+                    OnResponseChart?.Invoke(first == null ? null : new SecQuote { sDtSecCode = _plateOfStock[first.SecCode] },
                                             first == null ? null : new SecQuote { sDtSecCode = first.SecCode, sSecName = first.StockName },
                                             rows.Count == 0);
                 };
@@ -102,6 +104,10 @@ namespace LANBENOR.Modules.Discovery
 
         public void UpdateData(SecQuote snapshop)
         {
+            if (snapshop != null && DataSource.FirstOrDefault(x => x.SecCode == snapshop.sDtSecCode) is MQuote quote)
+            {
+                quote.SetData(snapshop);
+            }
         }
 
         public void SubscribeStock(List<string> list)

@@ -26,6 +26,9 @@ namespace MarketServer
             handlers[StockLimitServant + "/getConstituentStock"] = p => GetConstituentStock(p.Get(Const.REQ, new ConstituentStockReq()));
             handlers[StockLimitServant + "/getHotBlock"] = p => GetHotBlock(p.Get(Const.REQ, new HotBlockReq()));
             handlers[StockLimitServant + "/getTopBlock"] = p => GetTopBlock(p.Get(Const.REQ, new TopBlockReq()));
+            handlers[StockLimitServant + "/getCurrentLimitStock"] = p => GetCurrentLimitStock();
+            handlers[StockLimitServant + "/getLimitDeduceStock"] = p => GetLimitDeduceStock(p.Get(Const.REQ, new LimitDeduceStockReq()));
+            handlers[StockLimitServant + "/getLimitDeduceBlock"] = p => GetLimitDeduceBlock(p.Get(Const.REQ, new LimitDeduceBlockReq()));
         }
 
         /// <summary>
@@ -92,6 +95,109 @@ namespace MarketServer
                     vecTopThree = b.TopThree,
                 }).ToList(),
             };
+        }
+
+        /// <summary>The stocks at their up limit on the newest day, with their run of limit-up days.</summary>
+        private CurrentLimitStockRsp GetCurrentLimitStock()
+        {
+            var rows = LimitRows(0).Where(IsUpLimit).GroupBy(r => r["sDtSecCode"]).Select(g => g.First()).ToList();
+            return new CurrentLimitStockRsp
+            {
+                iRetCode = rows.Count == 0 ? NoDataCode : 0,
+                vCurrentLimitStock = rows.Select(r => new CurrentLimitStock
+                {
+                    sDtSecCode = r["sDtSecCode"],
+                    sSecName = r["sSecName"],
+                    mSecAttr = Attrs(r).ToDictionary(a => a, a => "1"),
+                    iContinue = LimitRun(r["sDtSecCode"]),
+                    fNow = F(r["fNow"]),
+                    fChangePercentRatio = Rise(r) / 100f,
+                    fBigOrderVolumeRate = F(r["fBigOrderVolumeRate"]),
+                }).ToList(),
+            };
+        }
+
+        /// <summary>
+        /// A stock's limit-up deduction on the newest day: its run, the plates it belongs to (each with that
+        /// plate's up-limit stocks) and the related stocks (the other stocks of its plates, scored by the
+        /// number of plates shared).
+        /// </summary>
+        private LimitDeduceStockRsp GetLimitDeduceStock(LimitDeduceStockReq req)
+        {
+            var day = LimitRows(0);
+            var plates = day.Where(r => r["sDtSecCode"] == req.sDtSecCode).Select(r => r["blockCode"]).Distinct().ToList();
+            if (plates.Count == 0)
+            {
+                return new LimitDeduceStockRsp { iRetCode = NoDataCode, sRetMsg = "no plate holds " + req.sDtSecCode, sDtSecCode = req.sDtSecCode };
+            }
+            int run = LimitRun(req.sDtSecCode);
+            return new LimitDeduceStockRsp
+            {
+                iRetCode = 0,
+                sDtSecCode = req.sDtSecCode,
+                iContinue = run,
+                sMDayNLimit = run > 0 ? run + "天" + run + "板" : string.Empty,
+                sReason = string.Join("+", plates.Select(PlateName)),
+                vSubject = plates.Select(LimitSubject).ToList(),
+                vLimitRelateInfo = day.Where(r => plates.Contains(r["blockCode"]) && r["sDtSecCode"] != req.sDtSecCode)
+                    .GroupBy(r => r["sDtSecCode"])
+                    .OrderByDescending(g => g.Count()).ThenByDescending(g => Rise(g.First()))
+                    .Select(g => new LimitRelateInfo
+                    {
+                        sDtSecCode = g.Key,
+                        sSecName = g.First()["sSecName"],
+                        fRise = Rise(g.First()),
+                        fNow = F(g.First()["fNow"]),
+                        fRelateScore = g.Count(),
+                    }).ToList(),
+            };
+        }
+
+        /// <summary>A plate's up-limit stocks on the newest day.</summary>
+        private LimitDeduceBlockRsp GetLimitDeduceBlock(LimitDeduceBlockReq req)
+        {
+            if (!LimitRows(0).Any(r => r["blockCode"] == req.sBlockCode))
+            {
+                return new LimitDeduceBlockRsp { iRetCode = NoDataCode, sRetMsg = "no stocks for " + req.sBlockCode, sBlockCode = req.sBlockCode };
+            }
+            return new LimitDeduceBlockRsp { iRetCode = 0, sBlockCode = req.sBlockCode, stLimitStockInSubject = LimitSubject(req.sBlockCode) };
+        }
+
+        private LimitStockInSubject LimitSubject(string blockCode)
+        {
+            return new LimitStockInSubject
+            {
+                sBlockCode = blockCode,
+                sBlockName = PlateName(blockCode),
+                vStockSubjectInfo = LimitRows(0).Where(r => r["blockCode"] == blockCode && IsUpLimit(r)).Select(r => new StockSubjectInfo
+                {
+                    sDtSecCode = r["sDtSecCode"],
+                    sSecName = r["sSecName"],
+                    iContinue = LimitRun(r["sDtSecCode"]),
+                    vPlateInfo = LimitRows(0).Where(o => o["sDtSecCode"] == r["sDtSecCode"]).Select(o => new PlateInfo { sDtSecCode = o["blockCode"], sPlateName = PlateName(o["blockCode"]) }).ToList(),
+                }).ToList(),
+            };
+        }
+
+        private string PlateName(string blockCode)
+        {
+            return LimitCsv("blocks.csv").Where(b => b["blockCode"] == blockCode).Select(b => b["blockName"]).FirstOrDefault() ?? blockCode;
+        }
+
+        /// <summary>How many of the file's days, back from the newest, the stock closed at its up limit in a row.</summary>
+        private int LimitRun(string code)
+        {
+            int run = 0;
+            foreach (int date in LimitCsv("constituents.csv").Select(r => int.Parse(r["date"], CultureInfo.InvariantCulture)).Distinct().OrderByDescending(d => d))
+            {
+                var row = LimitRows(date).FirstOrDefault(r => r["sDtSecCode"] == code);
+                if (row == null || !IsUpLimit(row))
+                {
+                    break;
+                }
+                run++;
+            }
+            return run;
         }
 
         private sealed class LimitBlock
