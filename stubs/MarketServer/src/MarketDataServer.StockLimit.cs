@@ -1,6 +1,6 @@
 // Stand-in for the market-data server's limit-up servant "stocklimit" (not the real service): plates and
 // their stocks of a day from the data folder's limitup/ files, computed per request.
-//   limitup/blocks.csv        blockCode,blockName,iBlockId,eBlockType,iDealAmount
+//   limitup/blocks.csv        blockCode,blockName,iBlockId,eBlockType,iDealAmount,fClose (the plate's level the day before)
 //   limitup/constituents.csv  date (yyyyMMdd),blockCode,sDtSecCode,sSecName,fClose,fNow,attrs (';'-separated
 //                             security attributes: 14/15 ST, 6 new stock),fBigOrderVolumeRate
 using System;
@@ -27,6 +27,7 @@ namespace MarketServer
             handlers[StockLimitServant + "/getHotBlock"] = p => GetHotBlock(p.Get(Const.REQ, new HotBlockReq()));
             handlers[StockLimitServant + "/getTopBlock"] = p => GetTopBlock(p.Get(Const.REQ, new TopBlockReq()));
             handlers[StockLimitServant + "/getCurrentLimitStock"] = p => GetCurrentLimitStock();
+            handlers[StockLimitServant + "/getBlockDetail"] = p => GetBlockDetail(p.Get(Const.REQ, new BlockDetailReq()));
             handlers[StockLimitServant + "/getLimitDeduceStock"] = p => GetLimitDeduceStock(p.Get(Const.REQ, new LimitDeduceStockReq()));
             handlers[StockLimitServant + "/getLimitDeduceBlock"] = p => GetLimitDeduceBlock(p.Get(Const.REQ, new LimitDeduceBlockReq()));
         }
@@ -95,6 +96,42 @@ namespace MarketServer
                     vecTopThree = b.TopThree,
                 }).ToList(),
             };
+        }
+
+        /// <summary>
+        /// The plates of a day (iDate 0: the newest; vBlockCode empty: every plate) as quotes: the plate's
+        /// level (blocks.csv fClose) moved by its stocks' mean rise, its up-limit count and of those the ST
+        /// and new stocks, its stocks' mean big-order rate.
+        /// </summary>
+        private BlockDetailRsp GetBlockDetail(BlockDetailReq req)
+        {
+            var rows = LimitRows(req.iDate);
+            var details = LimitCsv("blocks.csv")
+                .Where(b => req.vBlockCode == null || req.vBlockCode.Count == 0 || req.vBlockCode.Contains(b["blockCode"]))
+                .Select(b => new { Block = b, Stocks = rows.Where(r => r["blockCode"] == b["blockCode"]).ToList() })
+                .Where(x => x.Stocks.Count > 0)
+                .Select(x =>
+                {
+                    float close = F(x.Block["fClose"]);
+                    var up = x.Stocks.Where(IsUpLimit).ToList();
+                    return new BlockDetail
+                    {
+                        stSecQuote = new SecQuote
+                        {
+                            sDtSecCode = x.Block["blockCode"],
+                            sSecName = x.Block["blockName"],
+                            iTpFlag = 2,
+                            fClose = close,
+                            fNow = close * (1 + x.Stocks.Average(Rise) / 100f),
+                            stOtherData = new OtherData { iUpLimitNum = up.Count },
+                        },
+                        eBlockType = int.Parse(x.Block["eBlockType"], CultureInfo.InvariantCulture),
+                        iStLimit = up.Count(r => Attrs(r).Any(a => a == 14 || a == 15)),
+                        iNewLimit = up.Count(r => Attrs(r).Contains(6)),
+                        fBigOrderVolumeRate = x.Stocks.Average(r => F(r["fBigOrderVolumeRate"])),
+                    };
+                }).ToList();
+            return new BlockDetailRsp { iRetCode = details.Count == 0 ? NoDataCode : 0, sRetMsg = details.Count == 0 ? "no plates on " + req.iDate : string.Empty, vBlockDetail = details };
         }
 
         /// <summary>The stocks at their up limit on the newest day, with their run of limit-up days.</summary>
