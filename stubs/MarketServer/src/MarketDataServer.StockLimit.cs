@@ -1,5 +1,6 @@
 // Stand-in for the market-data server's limit-up servant "stocklimit" (not the real service): plates and
-// their stocks of a day from the data folder's limitup/ files, computed per request.
+// their stocks of a day from the data folder's limitup/ files, computed per request; also the day quotes of
+// those plates and stocks (quote/getHisQuote) that the limit-up analysis asks for.
 //   limitup/blocks.csv        blockCode,blockName,iBlockId,eBlockType,iDealAmount,fClose (the plate's level the day before)
 //   limitup/constituents.csv  date (yyyyMMdd),blockCode,sDtSecCode,sSecName,fClose,fNow,attrs (';'-separated
 //                             security attributes: 14/15 ST, 6 new stock),fBigOrderVolumeRate
@@ -28,6 +29,7 @@ namespace MarketServer
             handlers[StockLimitServant + "/getTopBlock"] = p => GetTopBlock(p.Get(Const.REQ, new TopBlockReq()));
             handlers[StockLimitServant + "/getCurrentLimitStock"] = p => GetCurrentLimitStock();
             handlers[StockLimitServant + "/getBlockDetail"] = p => GetBlockDetail(p.Get(Const.REQ, new BlockDetailReq()));
+            handlers["quote/getHisQuote"] = p => GetHisQuote(p.Get(Const.REQ, new HisQuoteReq()));
             handlers[StockLimitServant + "/getLimitDeduceStock"] = p => GetLimitDeduceStock(p.Get(Const.REQ, new LimitDeduceStockReq()));
             handlers[StockLimitServant + "/getLimitDeduceBlock"] = p => GetLimitDeduceBlock(p.Get(Const.REQ, new LimitDeduceBlockReq()));
         }
@@ -112,19 +114,10 @@ namespace MarketServer
                 .Where(x => x.Stocks.Count > 0)
                 .Select(x =>
                 {
-                    float close = F(x.Block["fClose"]);
                     var up = x.Stocks.Where(IsUpLimit).ToList();
                     return new BlockDetail
                     {
-                        stSecQuote = new SecQuote
-                        {
-                            sDtSecCode = x.Block["blockCode"],
-                            sSecName = x.Block["blockName"],
-                            iTpFlag = 2,
-                            fClose = close,
-                            fNow = close * (1 + x.Stocks.Average(Rise) / 100f),
-                            stOtherData = new OtherData { iUpLimitNum = up.Count },
-                        },
+                        stSecQuote = PlateQuote(x.Block, x.Stocks),
                         eBlockType = int.Parse(x.Block["eBlockType"], CultureInfo.InvariantCulture),
                         iStLimit = up.Count(r => Attrs(r).Any(a => a == 14 || a == 15)),
                         iNewLimit = up.Count(r => Attrs(r).Contains(6)),
@@ -132,6 +125,61 @@ namespace MarketServer
                     };
                 }).ToList();
             return new BlockDetailRsp { iRetCode = details.Count == 0 ? NoDataCode : 0, sRetMsg = details.Count == 0 ? "no plates on " + req.iDate : string.Empty, vBlockDetail = details };
+        }
+
+        /// <summary>
+        /// The quotes of the codes on a day (iDate 0: the newest): a plate of blocks.csv as in getBlockDetail,
+        /// a stock from its constituent row of that day with its attributes; other codes are left out.
+        /// </summary>
+        private HisQuoteRsp GetHisQuote(HisQuoteReq req)
+        {
+            var rows = LimitRows(req.iDate);
+            var blocks = LimitCsv("blocks.csv");
+            var quotes = new List<SecHisQuote>();
+            foreach (string code in (req.vDtSecCode ?? new List<string>()).Distinct())
+            {
+                var block = blocks.FirstOrDefault(b => b["blockCode"] == code);
+                var stocks = rows.Where(r => r["blockCode"] == code).ToList();
+                var stock = rows.FirstOrDefault(r => r["sDtSecCode"] == code);
+                if (block != null && stocks.Count > 0)
+                {
+                    var up = stocks.Where(IsUpLimit).ToList();
+                    quotes.Add(new SecHisQuote
+                    {
+                        stSecQuote = PlateQuote(block, stocks),
+                        stQuoteExt = new QuoteExt
+                        {
+                            mSecAttr = new Dictionary<int, string>(),
+                            iStLimit = up.Count(r => Attrs(r).Any(a => a == 14 || a == 15)),
+                            iNewLimit = up.Count(r => Attrs(r).Contains(6)),
+                        },
+                    });
+                }
+                else if (stock != null)
+                {
+                    quotes.Add(new SecHisQuote
+                    {
+                        stSecQuote = new SecQuote { sDtSecCode = code, sSecName = stock["sSecName"], iTpFlag = 2, fClose = F(stock["fClose"]), fNow = F(stock["fNow"]) },
+                        stQuoteExt = new QuoteExt { mSecAttr = Attrs(stock).ToDictionary(a => a, a => "1") },
+                    });
+                }
+            }
+            return new HisQuoteRsp { iDate = rows.Count == 0 ? req.iDate : int.Parse(rows[0]["date"], CultureInfo.InvariantCulture), vSecHisQuote = quotes };
+        }
+
+        /// <summary>A plate as a quote: its level (blocks.csv fClose) moved by its stocks' mean rise, with its up-limit count.</summary>
+        private static SecQuote PlateQuote(Dictionary<string, string> block, List<Dictionary<string, string>> stocks)
+        {
+            float close = F(block["fClose"]);
+            return new SecQuote
+            {
+                sDtSecCode = block["blockCode"],
+                sSecName = block["blockName"],
+                iTpFlag = 2,
+                fClose = close,
+                fNow = close * (1 + stocks.Average(Rise) / 100f),
+                stOtherData = new OtherData { iUpLimitNum = stocks.Count(IsUpLimit) },
+            };
         }
 
         /// <summary>The stocks at their up limit on the newest day, with their run of limit-up days.</summary>
