@@ -1,6 +1,7 @@
 // Stand-in for the market-data server's limit-up servant "stocklimit" (not the real service): plates and
-// their stocks of a day from the data folder's limitup/ files, computed per request.
-//   limitup/blocks.csv        blockCode,blockName,iBlockId,eBlockType,iDealAmount
+// their stocks of a day from the data folder's limitup/ files, computed per request; also the day quotes of
+// those plates and stocks (quote/getHisQuote) that the limit-up analysis asks for.
+//   limitup/blocks.csv        blockCode,blockName,iBlockId,eBlockType,iDealAmount,fClose (the plate's level the day before)
 //   limitup/constituents.csv  date (yyyyMMdd),blockCode,sDtSecCode,sSecName,fClose,fNow,attrs (';'-separated
 //                             security attributes: 14/15 ST, 6 new stock),fBigOrderVolumeRate
 using System;
@@ -26,6 +27,11 @@ namespace MarketServer
             handlers[StockLimitServant + "/getConstituentStock"] = p => GetConstituentStock(p.Get(Const.REQ, new ConstituentStockReq()));
             handlers[StockLimitServant + "/getHotBlock"] = p => GetHotBlock(p.Get(Const.REQ, new HotBlockReq()));
             handlers[StockLimitServant + "/getTopBlock"] = p => GetTopBlock(p.Get(Const.REQ, new TopBlockReq()));
+            handlers[StockLimitServant + "/getCurrentLimitStock"] = p => GetCurrentLimitStock();
+            handlers[StockLimitServant + "/getBlockDetail"] = p => GetBlockDetail(p.Get(Const.REQ, new BlockDetailReq()));
+            handlers["quote/getHisQuote"] = p => GetHisQuote(p.Get(Const.REQ, new HisQuoteReq()));
+            handlers[StockLimitServant + "/getLimitDeduceStock"] = p => GetLimitDeduceStock(p.Get(Const.REQ, new LimitDeduceStockReq()));
+            handlers[StockLimitServant + "/getLimitDeduceBlock"] = p => GetLimitDeduceBlock(p.Get(Const.REQ, new LimitDeduceBlockReq()));
         }
 
         /// <summary>
@@ -92,6 +98,191 @@ namespace MarketServer
                     vecTopThree = b.TopThree,
                 }).ToList(),
             };
+        }
+
+        /// <summary>
+        /// The plates of a day (iDate 0: the newest; vBlockCode empty: every plate) as quotes: the plate's
+        /// level (blocks.csv fClose) moved by its stocks' mean rise, its up-limit count and of those the ST
+        /// and new stocks, its stocks' mean big-order rate.
+        /// </summary>
+        private BlockDetailRsp GetBlockDetail(BlockDetailReq req)
+        {
+            var rows = LimitRows(req.iDate);
+            var details = LimitCsv("blocks.csv")
+                .Where(b => req.vBlockCode == null || req.vBlockCode.Count == 0 || req.vBlockCode.Contains(b["blockCode"]))
+                .Select(b => new { Block = b, Stocks = rows.Where(r => r["blockCode"] == b["blockCode"]).ToList() })
+                .Where(x => x.Stocks.Count > 0)
+                .Select(x =>
+                {
+                    var up = x.Stocks.Where(IsUpLimit).ToList();
+                    return new BlockDetail
+                    {
+                        stSecQuote = PlateQuote(x.Block, x.Stocks),
+                        eBlockType = int.Parse(x.Block["eBlockType"], CultureInfo.InvariantCulture),
+                        iStLimit = up.Count(r => Attrs(r).Any(a => a == 14 || a == 15)),
+                        iNewLimit = up.Count(r => Attrs(r).Contains(6)),
+                        fBigOrderVolumeRate = x.Stocks.Average(r => F(r["fBigOrderVolumeRate"])),
+                    };
+                }).ToList();
+            return new BlockDetailRsp { iRetCode = details.Count == 0 ? NoDataCode : 0, sRetMsg = details.Count == 0 ? "no plates on " + req.iDate : string.Empty, vBlockDetail = details };
+        }
+
+        /// <summary>
+        /// The quotes of the codes on a day (iDate 0: the newest): a plate of blocks.csv as in getBlockDetail,
+        /// a stock from its constituent row of that day with its attributes; other codes are left out.
+        /// </summary>
+        private HisQuoteRsp GetHisQuote(HisQuoteReq req)
+        {
+            var rows = LimitRows(req.iDate);
+            var blocks = LimitCsv("blocks.csv");
+            var quotes = new List<SecHisQuote>();
+            foreach (string code in (req.vDtSecCode ?? new List<string>()).Distinct())
+            {
+                var block = blocks.FirstOrDefault(b => b["blockCode"] == code);
+                var stocks = rows.Where(r => r["blockCode"] == code).ToList();
+                var stock = rows.FirstOrDefault(r => r["sDtSecCode"] == code);
+                if (block != null && stocks.Count > 0)
+                {
+                    var up = stocks.Where(IsUpLimit).ToList();
+                    quotes.Add(new SecHisQuote
+                    {
+                        stSecQuote = PlateQuote(block, stocks),
+                        stQuoteExt = new QuoteExt
+                        {
+                            mSecAttr = new Dictionary<int, string>(),
+                            iStLimit = up.Count(r => Attrs(r).Any(a => a == 14 || a == 15)),
+                            iNewLimit = up.Count(r => Attrs(r).Contains(6)),
+                        },
+                    });
+                }
+                else if (stock != null)
+                {
+                    quotes.Add(new SecHisQuote
+                    {
+                        stSecQuote = new SecQuote { sDtSecCode = code, sSecName = stock["sSecName"], iTpFlag = 2, fClose = F(stock["fClose"]), fNow = F(stock["fNow"]) },
+                        stQuoteExt = new QuoteExt { mSecAttr = Attrs(stock).ToDictionary(a => a, a => "1") },
+                    });
+                }
+            }
+            return new HisQuoteRsp { iDate = rows.Count == 0 ? req.iDate : int.Parse(rows[0]["date"], CultureInfo.InvariantCulture), vSecHisQuote = quotes };
+        }
+
+        /// <summary>A plate as a quote: its level (blocks.csv fClose) moved by its stocks' mean rise, with its up-limit count.</summary>
+        private static SecQuote PlateQuote(Dictionary<string, string> block, List<Dictionary<string, string>> stocks)
+        {
+            float close = F(block["fClose"]);
+            return new SecQuote
+            {
+                sDtSecCode = block["blockCode"],
+                sSecName = block["blockName"],
+                iTpFlag = 2,
+                fClose = close,
+                fNow = close * (1 + stocks.Average(Rise) / 100f),
+                stOtherData = new OtherData { iUpLimitNum = stocks.Count(IsUpLimit) },
+            };
+        }
+
+        /// <summary>The stocks at their up limit on the newest day, with their run of limit-up days.</summary>
+        private CurrentLimitStockRsp GetCurrentLimitStock()
+        {
+            var rows = LimitRows(0).Where(IsUpLimit).GroupBy(r => r["sDtSecCode"]).Select(g => g.First()).ToList();
+            return new CurrentLimitStockRsp
+            {
+                iRetCode = rows.Count == 0 ? NoDataCode : 0,
+                vCurrentLimitStock = rows.Select(r => new CurrentLimitStock
+                {
+                    sDtSecCode = r["sDtSecCode"],
+                    sSecName = r["sSecName"],
+                    mSecAttr = Attrs(r).ToDictionary(a => a, a => "1"),
+                    iContinue = LimitRun(r["sDtSecCode"]),
+                    fNow = F(r["fNow"]),
+                    fChangePercentRatio = Rise(r) / 100f,
+                    fBigOrderVolumeRate = F(r["fBigOrderVolumeRate"]),
+                }).ToList(),
+            };
+        }
+
+        /// <summary>
+        /// A stock's limit-up deduction on the newest day: its run, the plates it belongs to (each with that
+        /// plate's up-limit stocks) and the related stocks (the other stocks of its plates, scored by the
+        /// number of plates shared).
+        /// </summary>
+        private LimitDeduceStockRsp GetLimitDeduceStock(LimitDeduceStockReq req)
+        {
+            var day = LimitRows(0);
+            var plates = day.Where(r => r["sDtSecCode"] == req.sDtSecCode).Select(r => r["blockCode"]).Distinct().ToList();
+            if (plates.Count == 0)
+            {
+                return new LimitDeduceStockRsp { iRetCode = NoDataCode, sRetMsg = "no plate holds " + req.sDtSecCode, sDtSecCode = req.sDtSecCode };
+            }
+            int run = LimitRun(req.sDtSecCode);
+            return new LimitDeduceStockRsp
+            {
+                iRetCode = 0,
+                sDtSecCode = req.sDtSecCode,
+                iContinue = run,
+                sMDayNLimit = run > 0 ? run + "天" + run + "板" : string.Empty,
+                sReason = string.Join("+", plates.Select(PlateName)),
+                vSubject = plates.Select(LimitSubject).ToList(),
+                vLimitRelateInfo = day.Where(r => plates.Contains(r["blockCode"]) && r["sDtSecCode"] != req.sDtSecCode)
+                    .GroupBy(r => r["sDtSecCode"])
+                    .OrderByDescending(g => g.Count()).ThenByDescending(g => Rise(g.First()))
+                    .Select(g => new LimitRelateInfo
+                    {
+                        sDtSecCode = g.Key,
+                        sSecName = g.First()["sSecName"],
+                        fRise = Rise(g.First()),
+                        fNow = F(g.First()["fNow"]),
+                        fRelateScore = g.Count(),
+                    }).ToList(),
+            };
+        }
+
+        /// <summary>A plate's up-limit stocks on the newest day.</summary>
+        private LimitDeduceBlockRsp GetLimitDeduceBlock(LimitDeduceBlockReq req)
+        {
+            if (!LimitRows(0).Any(r => r["blockCode"] == req.sBlockCode))
+            {
+                return new LimitDeduceBlockRsp { iRetCode = NoDataCode, sRetMsg = "no stocks for " + req.sBlockCode, sBlockCode = req.sBlockCode };
+            }
+            return new LimitDeduceBlockRsp { iRetCode = 0, sBlockCode = req.sBlockCode, stLimitStockInSubject = LimitSubject(req.sBlockCode) };
+        }
+
+        private LimitStockInSubject LimitSubject(string blockCode)
+        {
+            return new LimitStockInSubject
+            {
+                sBlockCode = blockCode,
+                sBlockName = PlateName(blockCode),
+                vStockSubjectInfo = LimitRows(0).Where(r => r["blockCode"] == blockCode && IsUpLimit(r)).Select(r => new StockSubjectInfo
+                {
+                    sDtSecCode = r["sDtSecCode"],
+                    sSecName = r["sSecName"],
+                    iContinue = LimitRun(r["sDtSecCode"]),
+                    vPlateInfo = LimitRows(0).Where(o => o["sDtSecCode"] == r["sDtSecCode"]).Select(o => new PlateInfo { sDtSecCode = o["blockCode"], sPlateName = PlateName(o["blockCode"]) }).ToList(),
+                }).ToList(),
+            };
+        }
+
+        private string PlateName(string blockCode)
+        {
+            return LimitCsv("blocks.csv").Where(b => b["blockCode"] == blockCode).Select(b => b["blockName"]).FirstOrDefault() ?? blockCode;
+        }
+
+        /// <summary>How many of the file's days, back from the newest, the stock closed at its up limit in a row.</summary>
+        private int LimitRun(string code)
+        {
+            int run = 0;
+            foreach (int date in LimitCsv("constituents.csv").Select(r => int.Parse(r["date"], CultureInfo.InvariantCulture)).Distinct().OrderByDescending(d => d))
+            {
+                var row = LimitRows(date).FirstOrDefault(r => r["sDtSecCode"] == code);
+                if (row == null || !IsUpLimit(row))
+                {
+                    break;
+                }
+                run++;
+            }
+            return run;
         }
 
         private sealed class LimitBlock
