@@ -191,7 +191,7 @@ namespace LANBENOR.Tests
             Assert.Equal("Fell 4% within five minutes", page.Item.list[0].model_2.sNotifyMsg);
 
             var raised = new TaskCompletionSource<MsgClassDetailDataEventArgs>();
-            PushDataToMainWindow badge = e => raised.TrySetResult(e);
+            PushDataToMainWindow badge = e => { if (e.Item?.list?.FirstOrDefault()?.msgId == "p-7-1") raised.TrySetResult(e); };
             messages.UpdateEntrance += badge;
             try
             {

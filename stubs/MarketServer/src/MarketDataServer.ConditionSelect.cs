@@ -4,7 +4,7 @@
 //   conditionselect_conditions.csv  a selectable condition a line: its factor and the range [min, max] of the field
 //   conditionselect_quotas.csv  a classic strategy a line: its conditions (ids separated by |)
 //   strategyselect.csv  a strategy of a strategy page (iType) a line: its conditions
-// A selection keeps the stocks of quotes.csv whose quote fields lie in every condition's range; a
+// A selection keeps the stocks (not indices) of quotes.csv whose quote fields lie in every condition's range; a
 // region selection those whose day bars (kline/<code>_day.csv) in the asked dates average a field in
 // every condition's range. A strategy's detail lists the stocks its conditions select, with a column
 // per condition.
@@ -173,7 +173,7 @@ namespace MarketServer
             {
                 return selected;
             }
-            foreach (SecQuote quote in _quotes.Values.OrderBy(q => q.sDtSecCode))
+            foreach (SecQuote quote in _quotes.Values.Where(q => ComponetConvert.GetSecType(q.sDtSecCode) == E_SEC_TYPE.E_ST_STOCK).OrderBy(q => q.sDtSecCode))
             {
                 List<object> rows = records == null ? new List<object> { quote } : records(quote);
                 var values = rows.Count > 0 ? new Dictionary<int, double>() : null;

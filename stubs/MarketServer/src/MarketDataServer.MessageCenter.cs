@@ -1,10 +1,13 @@
 // Stand-in for the market server's message push (not the real service): pushes a message of
-// pushmessages.csv (msgId,classId,title,description,secCode) in the data folder to every connection,
-// as the message servant pushes it: a PushMsgRsp whose message text carries the PushData (class 2:
-// a SecNotify payload, any other class: an ActivityNotify payload) in Base64.
+// pushmessages.csv (msgId,classId,title,description,secCode,everySeconds) in the data folder to every
+// connection, as the message servant pushes it: a PushMsgRsp whose message text carries the PushData
+// (class 2: a SecNotify payload, any other class: an ActivityNotify payload) in Base64. A message with
+// everySeconds is pushed every that many seconds from the stand-in's start; the others when asked
+// (PushMessage).
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using LANBENOR.Core.Protocol;
 using LANBENOR.Model;
 
@@ -14,6 +17,25 @@ namespace MarketServer
     {
         private const string MessageServant = "MsgPushToPC";
         private const string MessageFunction = "pushMsg";
+
+        private Timer _messageTimer;
+
+        /// <summary>Each second, pushes the scheduled messages whose period has come round (counted from the construction).</summary>
+        private void RegisterMessageCenter(Dictionary<string, Func<ProtocolUniPacket, ProtocolStruct>> handlers)
+        {
+            int seconds = 0;
+            _messageTimer = new Timer(_ =>
+            {
+                int now = Interlocked.Increment(ref seconds);
+                foreach (Dictionary<string, string> row in StandInRows("pushmessages.csv"))
+                {
+                    if (row.TryGetValue("everySeconds", out string every) && every.Length > 0 && now % int.Parse(every) == 0)
+                    {
+                        PushMessage(row["msgId"]);
+                    }
+                }
+            }, null, 1000, 1000);
+        }
 
         /// <summary>Pushes the message msgId of pushmessages.csv, stamped with the current time; false when the file has no such message.</summary>
         public bool PushMessage(string msgId)
