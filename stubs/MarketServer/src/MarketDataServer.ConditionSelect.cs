@@ -4,7 +4,7 @@
 //   conditionselect_conditions.csv  a selectable condition a line: its factor and the range [min, max] of the field
 //   conditionselect_quotas.csv  a classic strategy a line: its conditions (ids separated by |)
 //   strategyselect.csv  a strategy of a strategy page (iType) a line: its conditions
-// A selection keeps the stocks (not indices) of quotes.csv whose quote fields lie in every condition's range; a
+// A selection keeps the stocks of quotes.csv whose quote fields lie in every condition's range; a
 // region selection those whose day bars (kline/<code>_day.csv) in the asked dates average a field in
 // every condition's range. A strategy's detail lists the stocks its conditions select, with a column
 // per condition.
@@ -158,7 +158,7 @@ namespace MarketServer
         }
 
         /// <summary>
-        /// The quotes whose factor fields lie in the range of every condition, with each condition's
+        /// The stock quotes whose factor fields lie in the range of every condition, with each condition's
         /// value: the quote's field, or with records given, the field's average over the stock's
         /// records (none: not selected).
         /// </summary>
@@ -173,7 +173,8 @@ namespace MarketServer
             {
                 return selected;
             }
-            foreach (SecQuote quote in _quotes.Values.Where(q => ComponetConvert.GetSecType(q.sDtSecCode) == E_SEC_TYPE.E_ST_STOCK).OrderBy(q => q.sDtSecCode))
+            // Conditions select stocks: indices and plates in the quote file are no candidates.
+            foreach (SecQuote quote in _quotes.Values.Where(q => q.StockType == E_SEC_TYPE.E_ST_STOCK).OrderBy(q => q.sDtSecCode))
             {
                 List<object> rows = records == null ? new List<object> { quote } : records(quote);
                 var values = rows.Count > 0 ? new Dictionary<int, double>() : null;
