@@ -672,6 +672,8 @@ namespace LANBENOR.App
 				this._dataCenter.UpdateEntrance += new PushDataToMainWindow(this.SetCareMsgCenterVisibility);
 				Singleton<MessageCenterCore>.Instance.DoUpdateMainWindow -= new Action(this._dataCenter_CareGroupMaxIdChange);
 				Singleton<MessageCenterCore>.Instance.DoUpdateMainWindow += new Action(this._dataCenter_CareGroupMaxIdChange);
+				this.PropertyChanged -= this.FollowMessageBadge;
+				this.PropertyChanged += this.FollowMessageBadge;
 			}, StringResources.dd(2132799393), false);
 			this.RegisterCloseMessage();
 		}
