@@ -171,7 +171,7 @@ namespace LANBENOR.ControlsLibrary.Charts
         {
             var quote = _baseStockInfo;
             var lineType = LoadLineType;
-            _loader?.Dispose();
+            // The loaders are ChartDataHandler's, shared by every chart of the code and period: dropped here, not disposed.
             _loader = quote == null ? null : ChartDataHandler.GetDataLoader(quote.sDtSecCode, lineType, Restoration, HistoryTrendDate);
             if (_loader == null)
             {
