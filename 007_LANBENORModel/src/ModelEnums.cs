@@ -262,6 +262,11 @@ namespace LANBENOR.Model
         RealTime = 57,
         Intraday = 58,
         PlateAndStocks = 59, // 015 (market assistant: plates and stocks tab)
+        // 009 (call auction) products: values clear of the others.
+        CallAuction = 9001,
+        IntraDayBoardTagNew = 9002,
+        VipCallAuction = 9003,
+        VipTrial = 9004,
     }
 
     public enum BEACON_STAT_FUNCTION

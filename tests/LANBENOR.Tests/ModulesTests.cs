@@ -91,6 +91,28 @@ namespace LANBENOR.Tests
         }
 
         [Fact]
+        public void Watchlist_RemovedStock_IsSavedFlaggedDeleted_AndAddingAgainClearsTheFlag()
+        {
+            var before = DataCenterContext.LoginInfo;
+            try
+            {
+                var portfolio = DataCenterContext.Get<IPortfolioService>();
+                DataCenterContext.LoginInfo = Account(7003);
+                GroupInfo Main() => new GroupInfo(string.Empty) { vProSecInfo = new List<ProSecInfo> { new ProSecInfo { sDtSecCode = Moutai } } };
+                Assert.Equal(0, portfolio.AddPortfolio(Main()).ErrorCode);
+                Assert.Equal(0, portfolio.DelPortfolio(Main()).ErrorCode);
+                Assert.True(portfolio.QueryPortfolio().Data.stProSecInfoList.vProSecInfo.Single(s => s.sDtSecCode == Moutai).isDel);
+
+                Assert.Equal(0, portfolio.AddPortfolio(Main()).ErrorCode);
+                Assert.False(portfolio.QueryPortfolio().Data.stProSecInfoList.vProSecInfo.Single(s => s.sDtSecCode == Moutai).isDel);
+            }
+            finally
+            {
+                DataCenterContext.LoginInfo = before;
+            }
+        }
+
+        [Fact]
         public async Task BackTest_RunnerPushesResult_StrategyGetsIt_QuantServerListsAndDeletesIt()
         {
             var before = DataCenterContext.LoginInfo;
@@ -169,7 +191,7 @@ namespace LANBENOR.Tests
             Assert.Equal("Fell 4% within five minutes", page.Item.list[0].model_2.sNotifyMsg);
 
             var raised = new TaskCompletionSource<MsgClassDetailDataEventArgs>();
-            PushDataToMainWindow badge = e => raised.TrySetResult(e);
+            PushDataToMainWindow badge = e => { if (e.Item?.list?.FirstOrDefault()?.msgId == "p-7-1") raised.TrySetResult(e); };
             messages.UpdateEntrance += badge;
             try
             {
@@ -184,6 +206,45 @@ namespace LANBENOR.Tests
             finally
             {
                 messages.UpdateEntrance -= badge;
+            }
+        }
+
+        [Fact]
+        public async Task StockSelection_ConditionsFromFactors_SelectTheQuotesInTheirRanges()
+        {
+            var service = DataCenterContext.Get<IConditionSelectStockService>();
+            var factors = await Reply<Response<FactorInitResp>>(cb => service.GetFactorInitDataAsync(new FactorInitReq { iClass = 1 }, cb));
+            var price = factors.Data.vtFactors.Single(f => f.iFactorID == 1);
+            Assert.Equal(new[] { 101, 102, 103 }, price.vtCondition.Select(c => c.ID).ToArray());
+
+            // Price 100 to 1000 and more than 5 million shares traded.
+            var selected = await Reply<Response<SelectionStockResp>>(cb => service.GetSelectionStockAsync(new SelectionStockReq { vtFactors = new List<int> { 102, 301 } }, cb));
+            var stock = Assert.Single(selected.Data.vtStockList);
+            Assert.Equal("0001000858", stock.sStockCode);
+            Assert.Equal(141.75, (double)stock.vtFactorValues.Single(v => v.iFactorId == 102).stValue.Value, 2);
+
+            var strategies = await Reply<Response<StrategySelectRsp>>(cb => service.GetStrategySelectListAsync(new StrategySelectReq { iType = (int)E_STRATEGY_PAGE_TYPE.E_STRATEGY_PAGE_TYPE_JX }, cb));
+            Assert.Equal(new[] { Moutai }, Assert.Single(strategies.Data.vStrategySelectList).vCodeItem.Select(c => c.sCode).ToArray());
+            var detail = await Reply<Response<StraPCDetailRsp>>(cb => service.GetStrategyPCDetailAsync(new StraPCDetailReq { iType = strategies.Data.vStrategySelectList[0].iStrategyId }, cb));
+            Assert.Equal(new[] { Moutai }, detail.Data.vtStraData.Select(d => d.sCode).ToArray());
+            Assert.Equal(detail.Data.vtFieldAttr.Select(f => f.iFieldId), detail.Data.vtStraData[0].vtData.Select(v => v.iFieldId));
+
+            // Region selection: more than 2 million shares a day on average over the dates asked.
+            Task<Response<RegionSelectionStockResp>> Region(int begin, int end) => Reply<Response<RegionSelectionStockResp>>(cb => service.GetRegionSelectionStock(new RegionSelectionStockReq { iBeginData = begin, iEndDate = end, vtFactors = new List<int> { 302 } }, cb));
+            Assert.Equal(Moutai, Assert.Single((await Region(20261207, 20261211)).Data.vtStockList).sStockCode);
+            Assert.Empty((await Region(20261209, 20261209)).Data.vtStockList ?? new List<StockData>());
+        }
+
+        [Fact]
+        public async Task AdvisorAndInformationPages_TheServerListsAddresses_AnswerWithAPage()
+        {
+            using (var http = new System.Net.Http.HttpClient { Timeout = Wait })
+            {
+                foreach (var url in new[] { ServerConfigHandler.Instance.AdvisorUrl, ServerConfigHandler.Instance.InformationUrl })
+                {
+                    Assert.StartsWith("http://127.0.0.1:", url);
+                    Assert.Contains("<title>LANBENOR stand-in pages</title>", await http.GetStringAsync(url));
+                }
             }
         }
     }

@@ -145,7 +145,7 @@ namespace MarketServer
         private NFQuoteSortRsp SortQuotes(IEnumerable<string> codes, int sortField, int sortDir, int start, int count)
         {
             var rows = codes.Distinct().Select(GetQuote).Where(q => q != null).Select(SortRow).ToList();
-            Func<NFQuoteSortDesc, IComparable> key = SortKey(sortField);
+            Func<NFQuoteSortDesc, IComparable> key = PCSortKey(sortField);
             if (key != null)
             {
                 rows = sortDir == 1 ? rows.OrderBy(key).ToList() : rows.OrderByDescending(key).ToList();
