@@ -236,6 +236,17 @@ namespace LANBENOR.Tests
         }
 
         [Fact]
+        public async Task MessageList_RefusedAnswer_HandsOnNoPageWithoutThrowing()
+        {
+            var messages = Singleton<MessageCenterCore>.Instance.GetMessageCenter(string.Empty);
+
+            var refused = await Reply<MessageCenterEventArgs>(cb => messages.GetMsgListByUserIdAndClassId(cb, 99));
+
+            Assert.Equal(99, refused.ClassId);
+            Assert.Null(refused.Item);
+        }
+
+        [Fact]
         public async Task AdvisorAndInformationPages_TheServerListsAddresses_AnswerWithAPage()
         {
             using (var http = new System.Net.Http.HttpClient { Timeout = Wait })

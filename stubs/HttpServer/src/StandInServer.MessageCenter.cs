@@ -1,7 +1,7 @@
 // Stand-in, not the real service: the message centre's HTTP paths, answered from messages.json in the
 // data folder (the message classes and each class's messages). The class list counts a class's
 // messages pushed after the time the client last read it; the message list pages a class's messages,
-// newest first; clearing a class hides its messages pushed until then.
+// newest first (a class not in the file is refused); clearing a class hides its messages pushed until then.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -32,6 +32,8 @@ namespace HttpServer
                     int.TryParse(form.TryGetValue("classId", out var classId) ? classId : null, out var id);
                     int.TryParse(form.TryGetValue("pageNo", out var pageNo) ? pageNo : null, out var page);
                     int.TryParse(form.TryGetValue("pageSize", out var pageSize) ? pageSize : null, out var size);
+                    if (!MessageData()["classes"].Any(c => (int)c["classId"] == id))
+                        return Json(Refused<MsgClassDetailData>(404, "no message class " + id));
                     var all = Messages(id);
                     return Json(Ok(new JObject
                     {
