@@ -64,6 +64,9 @@ namespace LANBENOR.Core
 		}
 
 		public T Data { get; private set; }
+
+		/// <summary>The reply's data, as the follow-limit grid names it.</summary>
+		public T SubRspPackData => Data;
 		private void SetData(T value)
 		{
 			Data = value;

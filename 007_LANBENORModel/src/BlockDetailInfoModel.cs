@@ -15,6 +15,10 @@ namespace LANBENOR.Model
     /// </summary>
     public class BlockDetailInfoModel : IStock , INotifyPropertyChanged
     {
+        public int PickUpGroupID { get; set; }
+        public int PickUpGroupID1 { get; set; }
+        public string ReasonEvent { get; set; }
+
         private string _secCode = string.Empty;
         private string _stockName = string.Empty;
         public string SecCode

@@ -15,6 +15,21 @@ namespace LANBENOR.Model
         /// 证券名称  平安银行
         /// </summary>
         string StockName { get; set; }
+
+        /// <summary>
+        /// 所属分组（选股分组号）
+        /// </summary>
+        int PickUpGroupID { get; set; }
+
+        /// <summary>
+        /// 所属第二分组
+        /// </summary>
+        int PickUpGroupID1 { get; set; }
+
+        /// <summary>
+        /// 入选原因事件
+        /// </summary>
+        string ReasonEvent { get; set; }
     }
 
     /// <summary>

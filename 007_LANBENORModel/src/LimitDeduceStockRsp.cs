@@ -21,6 +21,7 @@ namespace LANBENOR.Model
 		private string sDtSecCode_ = string.Empty;
 		private string sMDayNLimit_ = string.Empty;
 		private string sReason_ = string.Empty;
+		private List<RelatePushInfo> vRelateInfos_;
 		
 		public LimitDeduceStockRsp()
 		{
@@ -154,6 +155,21 @@ namespace LANBENOR.Model
 		}
 		
 		/// <summary>
+		    ///该股的跟涨推送记录 </summary>
+		public List<RelatePushInfo> vRelateInfos
+		{
+			get
+			{
+				return vRelateInfos_;
+			}
+			
+			set
+			{
+				this.vRelateInfos_ = value;
+			}
+		}
+		
+		/// <summary>
 		/// Tags 0 to 8 fix the order: code, message, security code, streak days, streak text,
 		/// reason, subject list, next-limit rate, related-stock list.
 		/// </summary>
@@ -169,6 +185,7 @@ namespace LANBENOR.Model
 			_os.Write(this.vSubject, 6);
 			_os.Write(this.fNextLimitRate, 7);
 			_os.Write(this.vLimitRelateInfo, 8);
+			_os.Write(this.vRelateInfos, 9);
 		}
 		//读取函数
 		public override void ReadFrom(ProtocolDecodeStream _is)
@@ -185,6 +202,7 @@ namespace LANBENOR.Model
 			// fNextLimitRate is a float, and ReadFrom casts it back as a float.
 			this.fNextLimitRate = (float)_is.Read(this.fNextLimitRate, 7, false);
 			this.vLimitRelateInfo = (List<LimitRelateInfo>)_is.Read(this.vLimitRelateInfo, 8, false);
+			this.vRelateInfos = _is.Read(this.vRelateInfos, 9, false);
 		}
 		//显示函数
 		public override void Display(StringBuilder _os, int _level)
@@ -199,6 +217,7 @@ namespace LANBENOR.Model
 			_ds.Display(this.vSubject, l.ej(1628106452));
 			_ds.Display(this.fNextLimitRate, l.ej(1628051881));
 			_ds.Display(this.vLimitRelateInfo, l.ej(1628106437));
+			_ds.Display(this.vRelateInfos, "vRelateInfos");
 		}
 	}
 }

@@ -80,6 +80,18 @@ namespace LANBENOR.Model
         /// fVolumeRatio:量比
         /// </summary>
         private float _fVolumeRatio = 0;
+        /// <summary>
+        /// LimitReason:关联类别（0 概念，1 行业，2 地域）
+        /// </summary>
+        private int _LimitReason = 0;
+        /// <summary>
+        /// LimitUpReason:推送类别（1 涨停，2 炸板，其他 0）
+        /// </summary>
+        private int _LimitUpReason = 0;
+        /// <summary>
+        /// PushDate:推送日期 yyyyMMdd
+        /// </summary>
+        private int _PushDate = 0;
         public LimitRelateInfo()
         {
         }
@@ -170,10 +182,31 @@ namespace LANBENOR.Model
             get { return _fVolumeRatio; }
             set { _fVolumeRatio = value; }
         }
+        public int LimitReason
+        {
+            get { return _LimitReason; }
+            set { _LimitReason = value; }
+        }
+        public int LimitUpReason
+        {
+            get { return _LimitUpReason; }
+            set { _LimitUpReason = value; }
+        }
+        public int PushDate
+        {
+            get { return _PushDate; }
+            set { _PushDate = value; }
+        }
+        /// <summary>推送时间：即 iPushTime</summary>
+        public int PushTime
+        {
+            get { return _iPushTime; }
+            set { _iPushTime = value; }
+        }
 
 
         /// <summary>
-        /// Tags 0 to 16 follow field declaration order; ReadFrom mirrors this exactly, and a tag
+        /// Tags 0 to 19 follow field declaration order; ReadFrom mirrors this exactly, and a tag
         /// must never be renumbered once peers depend on it.
         /// </summary>
         public override void WriteTo(ProtocolEncodeStream es)
@@ -196,6 +229,9 @@ namespace LANBENOR.Model
             _os.Write(this.fBigOrderVolumeRate, 14);
             _os.Write(this.fHsl, 15);
             _os.Write(this.fVolumeRatio, 16);
+            _os.Write(this.LimitReason, 17);
+            _os.Write(this.LimitUpReason, 18);
+            _os.Write(this.PushDate, 19);
         }
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
@@ -218,6 +254,9 @@ namespace LANBENOR.Model
             this.fBigOrderVolumeRate = _is.Read(this.fBigOrderVolumeRate, 14, false);
             this.fHsl = _is.Read(this.fHsl, 15, false);
             this.fVolumeRatio = _is.Read(this.fVolumeRatio, 16, false);
+            this.LimitReason = _is.Read(this.LimitReason, 17, false);
+            this.LimitUpReason = _is.Read(this.LimitUpReason, 18, false);
+            this.PushDate = _is.Read(this.PushDate, 19, false);
         }
         /// <summary>
         /// Lists are shown through the displayer the same way scalar fields are, one entry per
@@ -243,6 +282,9 @@ namespace LANBENOR.Model
             _ds.Display(this.fBigOrderVolumeRate, "fBigOrderVolumeRate");
             _ds.Display(this.fHsl, "fHsl");
             _ds.Display(this.fVolumeRatio, "fVolumeRatio");
+            _ds.Display(this.LimitReason, "LimitReason");
+            _ds.Display(this.LimitUpReason, "LimitUpReason");
+            _ds.Display(this.PushDate, "PushDate");
         }
 
     }

@@ -29,6 +29,10 @@ namespace LANBENOR.Model
         /// vRelate:
         /// </summary>
         private List<RelateHisRecord> _vRelate;
+        /// <summary>
+        /// vRelateInfos: the pushed stock first, then the stock it follows
+        /// </summary>
+        private List<RelatePushInfo> _vRelateInfos;
         public LimitRelatePushRecord()
         {
         }
@@ -59,6 +63,11 @@ namespace LANBENOR.Model
             get { return _vRelate; }
             set { _vRelate = value; }
         }
+        public List<RelatePushInfo> vRelateInfos
+        {
+            get { return _vRelateInfos; }
+            set { _vRelateInfos = value; }
+        }
 
 
         /// <summary>
@@ -73,6 +82,7 @@ namespace LANBENOR.Model
             _os.Write(this.sLimitSecName, 2);
             _os.Write(this.fLimitRise, 3);
             _os.Write(this.vRelate, 4);
+            _os.Write(this.vRelateInfos, 5);
         }
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
@@ -82,6 +92,7 @@ namespace LANBENOR.Model
             this.fLimitRise = _is.Read(this.fLimitRise, 3, false);
             // vRelate starts out null and stays null if tag 4 is absent.
             this.vRelate = _is.Read(this.vRelate, 4, false);
+            this.vRelateInfos = _is.Read(this.vRelateInfos, 5, false);
         }
         public override void Display(StringBuilder _os, int _level)
         {
@@ -91,6 +102,7 @@ namespace LANBENOR.Model
             _ds.Display(this.sLimitSecName, "sLimitSecName");
             _ds.Display(this.fLimitRise, "fLimitRise");
             _ds.Display(this.vRelate, "vRelate");
+            _ds.Display(this.vRelateInfos, "vRelateInfos");
         }
 
     }

@@ -13,6 +13,10 @@ namespace LANBENOR.Model
     /// </summary>
     public class MUnivereSignal : ViewModelBase, IStock, IStockRemind
     {
+        public int PickUpGroupID { get; set; }
+        public int PickUpGroupID1 { get; set; }
+        public string ReasonEvent { get; set; }
+
 
         /// <summary>
         /// Shared cache keyed by image URI, so each star picture is loaded once per process.

@@ -10,6 +10,10 @@ namespace LANBENOR.Model
     /// </summary>
     public class MarketAssistantModel : ViewModelBase,IStockRemind, IStock
     {
+        public int PickUpGroupID { get; set; }
+        public int PickUpGroupID1 { get; set; }
+        public string ReasonEvent { get; set; }
+
 
         #region 公共属性
 

@@ -9,6 +9,13 @@ namespace LANBENOR.Model
     [SugarTable("THistoryStockInfo")]
     public class THistoryStockInfo : IStock
     {
+        [SugarColumn(IsIgnore = true)]
+        public int PickUpGroupID { get; set; }
+        [SugarColumn(IsIgnore = true)]
+        public int PickUpGroupID1 { get; set; }
+        [SugarColumn(IsIgnore = true)]
+        public string ReasonEvent { get; set; }
+
         [SugarColumn(IsPrimaryKey = true, IsNullable = false)]
         public string SecCode { get; set; }
         [SugarColumn(IsNullable = true)]

@@ -48,6 +48,8 @@ namespace LANBENOR.Model
 				this._vRelate = value;
 			}
 		}
+		/// <summary>The pairs of vRelate, as the follow-limit grid names them.</summary>
+		public List<RelateStockPair> TopRelateStockList => this.vRelate;
 		public override void WriteTo(ProtocolEncodeStream es)
 		{
 			ProtocolEncodeStream _os = new ProtocolEncodeStream(es);

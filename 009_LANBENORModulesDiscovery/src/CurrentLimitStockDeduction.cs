@@ -11,6 +11,10 @@ namespace LANBENOR.Modules.Discovery
     /// </summary>
     public class CurrentLimitStockDeduction : ViewModelBase, IStock, IStockRemind
     {
+        public int PickUpGroupID { get; set; }
+        public int PickUpGroupID1 { get; set; }
+        public string ReasonEvent { get; set; }
+
         /// <summary>
         /// Builds a row from a limit-up record. TpFlag is never assigned here, so prices and
         /// percentages use the default precision of 2.

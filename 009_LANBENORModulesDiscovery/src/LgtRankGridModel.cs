@@ -14,6 +14,10 @@ namespace LANBENOR.Modules.Discovery
     /// </summary>
     public class LgtRankGridModel : ViewModelBase, IStock
     {
+        public int PickUpGroupID { get; set; }
+        public int PickUpGroupID1 { get; set; }
+        public string ReasonEvent { get; set; }
+
         // Display constants: missing value, two-decimal number, fraction shown as percent, "F"+decimals, percent sign.
         private const string NaStr = "--", priceFormatter = "F2", LessFormatter = "P2", LSFormatter = "F", PlantPtr = "%";
 

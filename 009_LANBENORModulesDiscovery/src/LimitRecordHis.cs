@@ -8,6 +8,10 @@ namespace LANBENOR.Modules.Discovery
     /// </summary>
     public class LimitRecordHis : ViewModelBase, IStock
     {
+        public int PickUpGroupID { get; set; }
+        public int PickUpGroupID1 { get; set; }
+        public string ReasonEvent { get; set; }
+
         public string SecCode { get; set; }
 
         public string StockName { get; set; }

@@ -7,6 +7,10 @@ namespace LANBENOR.Modules.Discovery
     /// </summary>
     public class MCallAuctionItem : IStock
     {
+        public int PickUpGroupID { get; set; }
+        public int PickUpGroupID1 { get; set; }
+        public string ReasonEvent { get; set; }
+
         public string SecCode { get; set; }
 
         public string StockCode { get; set; }

@@ -10,6 +10,10 @@ namespace LANBENOR.Modules.Discovery
     /// </summary>
     public class MNewStock : IStock
     {
+        public int PickUpGroupID { get; set; }
+        public int PickUpGroupID1 { get; set; }
+        public string ReasonEvent { get; set; }
+
         public DateTime ApplyDate { get; set; }
 
         public DateTime BidOpenDate { get; set; }

@@ -9,6 +9,10 @@ namespace LANBENOR.Modules.Discovery
     /// </summary>
     public class TopRelateStockModel : LANBENOR.Utility.ViewModelBase, LANBENOR.Model.IStock
     {
+        public int PickUpGroupID { get; set; }
+        public int PickUpGroupID1 { get; set; }
+        public string ReasonEvent { get; set; }
+
         public TopRelateStockModel()
         {
 
@@ -74,6 +78,28 @@ namespace LANBENOR.Modules.Discovery
                 this.Hsl = rInfo.fHsl;
 
                 this.VolumeRatio = rInfo.fVolumeRatio;
+            }
+        }
+
+        /// <summary>
+        /// A row of the follow-limit grid. selectLink (the code selected in the grid when the pool was
+        /// asked for) is not kept: the strategy reselects rows by code itself.
+        /// </summary>
+        public TopRelateStockModel(RelateStockPair rsp, string selectLink) : this(rsp)
+        {
+        }
+
+        /// <summary>市场：SH、SZ，其他为空</summary>
+        public string MarketCode
+        {
+            get
+            {
+                switch (ComponetConvert.GetMarketType(this.SecCode))
+                {
+                    case E_MARKET_TYPE.E_MT_SH: return "SH";
+                    case E_MARKET_TYPE.E_MT_SZ: return "SZ";
+                    default: return string.Empty;
+                }
             }
         }
 

@@ -11,6 +11,10 @@ namespace LANBENOR.Modules.Stare
     /// </summary>
     public class AuctionLimitModel :IStock, INotifyPropertyChanged
     {
+        public int PickUpGroupID { get; set; }
+        public int PickUpGroupID1 { get; set; }
+        public string ReasonEvent { get; set; }
+
         #region field
         string _sec_code=string.Empty;
         string _stock_name = string.Empty;

@@ -12,6 +12,10 @@ namespace LANBENOR.Modules.StockSelection
     /// </summary>
     internal class OverallViewPlateModel : ViewModelBase, IStock
     {
+        public int PickUpGroupID { get; set; }
+        public int PickUpGroupID1 { get; set; }
+        public string ReasonEvent { get; set; }
+
         public string SecCode { get; set; }
         public string StockName { get; set; }
         public string StockCode { get; set; }

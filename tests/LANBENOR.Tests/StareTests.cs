@@ -73,6 +73,10 @@ namespace LANBENOR.Tests
 
         private sealed class Row : IStock
         {
+            public int PickUpGroupID { get; set; }
+            public int PickUpGroupID1 { get; set; }
+            public string ReasonEvent { get; set; }
+
             public Row(string code, string name, double change)
             {
                 SecCode = code;

@@ -11,6 +11,10 @@ namespace LANBENOR.Model.ComponetModel
     /// </summary>
     public class MHistoryQuote : ViewModelBase, IStock, IStockRemind
     {
+        public int PickUpGroupID { get; set; }
+        public int PickUpGroupID1 { get; set; }
+        public string ReasonEvent { get; set; }
+
         public const string NullDisplayString = "--";
         public const double NullNumber = 0;
 

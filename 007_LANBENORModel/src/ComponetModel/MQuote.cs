@@ -12,6 +12,10 @@ namespace LANBENOR.Model.ComponetModel
     /// </summary>
     public class MQuote : ViewModelBase, IStock, IStockRemind
     {
+        public int PickUpGroupID { get; set; }
+        public int PickUpGroupID1 { get; set; }
+        public string ReasonEvent { get; set; }
+
         /// <summary>
         /// 空数据显示符
         /// </summary>

@@ -11,6 +11,10 @@ namespace LANBENOR.Model.HttpModel
     /// </summary>
     public class OldMarketAssistantModel : ViewModelBase, IStockRemind, IStock
     {
+        public int PickUpGroupID { get; set; }
+        public int PickUpGroupID1 { get; set; }
+        public string ReasonEvent { get; set; }
+
         private string _price;
         private string _stockCode;
         private Brush _remindBackground;

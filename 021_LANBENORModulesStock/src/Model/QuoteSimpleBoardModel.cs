@@ -12,6 +12,10 @@ namespace LANBENOR.Modules.Stock.Model
     /// </summary>
     public class QuoteSimpleBoardModel : ViewModelBase, IStock
     {
+        public int PickUpGroupID { get; set; }
+        public int PickUpGroupID1 { get; set; }
+        public string ReasonEvent { get; set; }
+
         #region 构造方法
         public QuoteSimpleBoardModel() { }
 
