@@ -235,6 +235,7 @@ namespace MarketServer
                         fNow = F(g.First()["fNow"]),
                         fRelateScore = g.Count(),
                     }).ToList(),
+                vRelateInfos = FollowPushInfos(req.sDtSecCode),
             };
         }
 
