@@ -15,7 +15,7 @@ namespace HttpServer
 
         private Reply RouteF10(Request request)
         {
-            if (request.Method != "GET" || !request.Path.StartsWith(F10Prefix, StringComparison.Ordinal))
+            if (request.Method != "GET" || !request.Path.StartsWith(F10Prefix, StringComparison.Ordinal) || request.Path == NewStockPath)
                 return null;
             var name = request.Path.Substring(F10Prefix.Length);
             request.Query.TryGetValue("uId", out var sign);

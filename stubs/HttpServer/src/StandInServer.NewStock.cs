@@ -1,4 +1,4 @@
-// Stand-in, not the real service: the IPO calendar (newstock/contents) from newstock.json of the data folder
+// Stand-in, not the real service: the IPO calendar (ais/newstock/contents: the client puts it under the F10 prefix) from newstock.json of the data folder
 // (the rows as the client reads them), picked by the list kind (hasCurPrice: 3 pending listing, 4 STAR
 // board, 5 registration-based boards, otherwise all), ordered by tmpMark (a row field, any case; isNew 1
 // ascending, otherwise descending) and paged by pageNo/pageSize. Unreadable parameters get code 1.
@@ -14,7 +14,7 @@ namespace HttpServer
 {
     public sealed partial class StandInServer
     {
-        public const string NewStockPath = "newstock/contents";
+        public const string NewStockPath = "ais/newstock/contents";
 
         private Reply RouteNewStock(Request request)
         {
