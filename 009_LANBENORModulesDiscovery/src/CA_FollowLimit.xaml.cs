@@ -60,6 +60,7 @@ namespace LANBENOR.Modules.Discovery
             ///板块追踪全市场
             _followLimitStrategy = new FollowLimitStrategy();
             DataGridQuoteGrid.Strategy = _followLimitStrategy;
+            _followLimitStrategy.QuoteStrategyDataGrid = DataGridQuoteGrid;
             _followLimitStrategy.OnSelectedCode += LoadDateFromSelectedCode;
             _followLimitStrategy.ClearData += ClearChartValue;
         }

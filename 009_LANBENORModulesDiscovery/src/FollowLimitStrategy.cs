@@ -410,7 +410,7 @@ namespace LANBENOR.Modules.Discovery
                         this.StockDic = dic;
                         this.SetDataSource(sortDataSource);
 
-                        var list = DataSource as List<IStock>;
+                        var list = new List<IStock>();
                         //获取订阅数据列表
                         DataSource.ForEach((s) => {
                             var item = s as TopRelateStockModel;

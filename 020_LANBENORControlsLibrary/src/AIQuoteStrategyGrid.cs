@@ -44,8 +44,8 @@ namespace LANBENOR.ControlsLibrary
         /// <summary>表格里的证券（策略的数据源）</summary>
         public IEnumerable<IStock> Datas => (IEnumerable<IStock>)_strategy?.DataSource ?? Enumerable.Empty<IStock>();
 
-        /// <summary>当前选中（联动）行的证券代码</summary>
-        public string SelectLink => (SelectedItem as IStock)?.SecCode;
+        /// <summary>当前选中（联动）行的证券代码（策略在工作线程上读它：经表格的线程取）</summary>
+        public string SelectLink => Dispatcher.CheckAccess() ? (SelectedItem as IStock)?.SecCode : Dispatcher.Invoke(() => (SelectedItem as IStock)?.SecCode);
 
         /// <summary>默认排序字段和方向（LoadData 重置时使用）</summary>
         public string DefaultSortField { get; set; }
