@@ -33,5 +33,12 @@ namespace LANBENOR.Modules.Discovery
 
         /// <summary>推送记录的首条关联信息</summary>
         public object TopLimit { get; set; }
+
+        /// <summary>列表里的一行（列表无模板）：推送时刻 HH:mm、名称、首个概念、推送后收益</summary>
+        public override string ToString()
+        {
+            string time = PushTime.ToString().PadLeft(9, '0');
+            return time.Substring(0, 2) + ":" + time.Substring(2, 2) + " " + StockName + " " + AdditionalTag + " " + Profit;
+        }
     }
 }
