@@ -36,13 +36,17 @@ namespace LANBENOR.ControlsLibrary
         }
 
         /// <summary>
-        /// 按输入列出匹配的证券（至多 20 只），选中第一只；输入为空时清空
+        /// 按输入列出匹配的证券（至多 20 只；设了 Strategy 时由它检索），选中第一只；输入为空时清空
         /// </summary>
         public void InitData(string keyword)
         {
             var items = new List<SecInfo>();
             keyword = keyword?.Trim();
-            if (!string.IsNullOrEmpty(keyword))
+            if (!string.IsNullOrEmpty(keyword) && Strategy != null)
+            {
+                items = Strategy.Search(keyword) ?? items;
+            }
+            else if (!string.IsNullOrEmpty(keyword))
             {
                 foreach (TCodeInfo code in Singleton<LocalSearchDataHandler>.Instance.FindStockList(keyword, MaxCount) ?? new List<TCodeInfo>())
                     items.Add(new SecInfo { sDtSecCode = code.sCode, sCHNShortName = code.sName });
@@ -50,6 +54,11 @@ namespace LANBENOR.ControlsLibrary
             _list.ItemsSource = items;
             _list.SelectedIndex = items.Count > 0 ? 0 : -1;
         }
+
+        /// <summary>
+        /// 候选证券的检索策略（不设时查本地码表）
+        /// </summary>
+        public IKeyboardWizardStrategy Strategy { get; set; }
 
         /// <summary>
         /// 输入框转来的按键：上下键移动选中项，回车选中；这些键返回 true（已处理），其余返回 false

@@ -124,7 +124,7 @@ namespace LANBENOR.ControlsLibrary
         {
         }
 
-        public void UpdateData(SecQuote snapshop)
+        public virtual void UpdateData(SecQuote snapshop)
         {
             if (EnableQuoteRefresh && _subscribeDic.TryGetValue(snapshop.sDtSecCode, out IStock stock) && stock is MQuote quote)
                 quote.SetData(snapshop);

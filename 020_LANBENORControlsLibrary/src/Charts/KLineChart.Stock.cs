@@ -3,11 +3,13 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls.Primitives;
+using System.Windows.Controls;
 using System.Windows.Input;
 using LANBENOR.ChartControls;
 using LANBENOR.DataCenter;
 using LANBENOR.Model;
 using LANBENOR.Model.ComponetModel;
+using LANBENOR.Utility;
 
 namespace LANBENOR.ControlsLibrary.Charts
 {
@@ -30,7 +32,13 @@ namespace LANBENOR.ControlsLibrary.Charts
         /// <summary>叠加个股窗口（打开时个股页换股会刷新它）</summary>
         public OverlayStockWindow _overlayStockWindow;
 
-        // 个股页要的图表事件在第一次取用时挂到主图上
+        // 图表一载入就挂上个股页要的主图事件（缩放、双击悬浮窗、点信息地雷、信号图层）
+        static KLineChart()
+        {
+            EventManager.RegisterClassHandler(typeof(KLineChart), LoadedEvent, new RoutedEventHandler((s, e) => (s as KLineChart)?.AttachStockHooks()));
+        }
+
+        // 个股页要的图表事件挂到主图上（载入时，或更早用到时），只挂一次
         private void AttachStockHooks()
         {
             if (_stockHooksAttached)
@@ -42,6 +50,8 @@ namespace LANBENOR.ControlsLibrary.Charts
                     OnChartZoom?.Invoke();
             };
             price.SelectItems += (s, e) => _interval = e.Items;
+            price.AddExtraDataGraphic(_signalDraw);
+            price.MouseLeftButtonUp += (s, e) => ShowInformationAt(e.GetPosition(price));
             price.MouseLeftButtonDown += (s, e) =>
             {
                 if (e.ClickCount == 2)
@@ -127,26 +137,38 @@ namespace LANBENOR.ControlsLibrary.Charts
             ClosePopup(ref _dailyLimitTrendPopup);
         }
 
-        /// <summary>信息地雷标记被点中：在标记处弹出它的资讯</summary>
+        // 信息地雷标记画在图上的位置（每次重画时由 InformationMineDraw 报来）
+        private readonly Dictionary<InformationMineDataItem, Point> _informationMarks = new Dictionary<InformationMineDataItem, Point>();
+
+        private const double InformationMarkRadius = 8;
+
+        /// <summary>信息地雷标记画在了 arg.Position：记下，点中它时弹出它的资讯</summary>
         public void InformationWindowPosition(InformationMineEventArg arg)
         {
-            ClosePopup(ref _informationPopup);
-            if (arg?.Item == null)
+            AttachStockHooks();
+            if (arg?.Item != null)
+                _informationMarks[arg.Item] = arg.Position;
+        }
+
+        // 点在某个信息地雷标记上时，在标记处弹出该日的资讯标题
+        private void ShowInformationAt(Point position)
+        {
+            var hit = _informationMarks.Where(m => (m.Value - position).Length <= InformationMarkRadius).Select(m => m.Key).FirstOrDefault();
+            if (hit == null)
                 return;
+            ClosePopup(ref _informationPopup);
+            var lines = new System.Windows.Controls.StackPanel { Margin = new Thickness(6), MaxWidth = 320 };
+            lines.Children.Add(new System.Windows.Controls.TextBlock { Text = hit.publishTime, Foreground = System.Windows.Media.Brushes.Gray });
+            foreach (var item in hit.list ?? new List<InformationMineItem>())
+                lines.Children.Add(new System.Windows.Controls.TextBlock { Text = item.title, Foreground = System.Windows.Media.Brushes.White, TextWrapping = TextWrapping.Wrap });
             _informationPopup = new Popup
             {
                 PlacementTarget = price,
                 Placement = PlacementMode.Relative,
-                HorizontalOffset = arg.Position.X,
-                VerticalOffset = arg.Position.Y,
+                HorizontalOffset = _informationMarks[hit].X,
+                VerticalOffset = _informationMarks[hit].Y + InformationMarkRadius,
                 StaysOpen = false,
-                Child = new System.Windows.Controls.Border
-                {
-                    Background = System.Windows.Media.Brushes.Black,
-                    BorderBrush = System.Windows.Media.Brushes.Gray,
-                    BorderThickness = new Thickness(1),
-                    Child = new System.Windows.Controls.TextBlock { Text = arg.Item.ToString(), Foreground = System.Windows.Media.Brushes.White, Margin = new Thickness(6), TextWrapping = TextWrapping.Wrap, MaxWidth = 320 },
-                },
+                Child = new System.Windows.Controls.Border { Background = System.Windows.Media.Brushes.Black, BorderBrush = System.Windows.Media.Brushes.Gray, BorderThickness = new Thickness(1), Child = lines },
                 IsOpen = true,
             };
         }
@@ -159,22 +181,44 @@ namespace LANBENOR.ControlsLibrary.Charts
         public event Action OnChartZoom;
 
         /// <summary>副图（指标图）个数，0 到 6</summary>
-        public int ChartAmount { get; private set; } = 1;
+        public int ChartAmount { get; private set; } = 6;
 
         /// <summary>副图个数改变</summary>
         public event Action<int> ChartAmountChanged;
 
-        /// <summary>设副图个数（Alt+数字）；isSave 时记为该周期的设置</summary>
+        /// <summary>
+        /// 设副图个数（Alt+数字，0 到 6）：保留现有副图的指标，不够时按默认布局补上，多出的收起；isSave 时记为该周期的个数
+        /// </summary>
         public void SetChartAmount(int amount, bool isSave)
         {
             AttachStockHooks();
             amount = Math.Max(0, Math.Min(6, amount));
-            if (amount == ChartAmount)
-                return;
             ChartAmount = amount;
             if (isSave)
                 _savedChartAmount[LineType] = amount;
+            if (amount > 0)
+            {
+                var current = PaneIndexes;
+                _smallChartIndexes.Clear();
+                var defaults = PaneIndexes;
+                _smallChartIndexes.AddRange(current.Concat(defaults.Except(current)).Take(amount));
+            }
+            SetSmallZhanfa();
+            ApplyChartAmount();
             ChartAmountChanged?.Invoke(amount);
+        }
+
+        // 第 ChartAmount 个以后的副图收起（行高为 0）
+        private void ApplyChartAmount()
+        {
+            for (int i = 0; i < _panels.Count; i++)
+            {
+                var visible = i < ChartAmount;
+                _panels[i].Visibility = visible ? Visibility.Visible : Visibility.Collapsed;
+                var row = Grid.GetRow(_panels[i]);
+                if (row < _layout.RowDefinitions.Count)
+                    _layout.RowDefinitions[row].Height = visible ? new GridLength(1, GridUnitType.Star) : new GridLength(0);
+            }
         }
 
         private readonly Dictionary<E_K_LINE_TYPE, int> _savedChartAmount = new Dictionary<E_K_LINE_TYPE, int>();
@@ -225,6 +269,10 @@ namespace LANBENOR.ControlsLibrary.Charts
         /// <summary>信号图层被关掉</summary>
         public event Action SiganleClosed;
 
+        // 信号图层：牛熊信号（蓝转红）出现的日期，画在主图K线下方
+        private readonly ExtraDataSignalMarkDraw _signalDraw = new ExtraDataSignalMarkDraw();
+        private List<DateTime> _signalDates;
+
         /// <summary>当前信号图层</summary>
         public PortfolioTypeEnum SignalType { get; private set; }
 
@@ -236,7 +284,7 @@ namespace LANBENOR.ControlsLibrary.Charts
 
         public int SignalEndDate { get; private set; }
 
-        /// <summary>打开一种信号；isRaise 时重取数据</summary>
+        /// <summary>打开一种信号；isRaise 时重取数据（牛熊信号取证券的蓝转红信号日期画在图上）</summary>
         public void InitSignal(PortfolioTypeEnum type, bool isRaise)
         {
             AttachStockHooks();
@@ -246,8 +294,41 @@ namespace LANBENOR.ControlsLibrary.Charts
             UserSelectedPortfolio = type;
             if (isRaise)
                 IndexDataEntrance();
-            else
-                price.ForceDraw();
+            LoadSignalDates();
+        }
+
+        // 牛熊信号的日期在后台取，取回时证券和信号都没变才画；其余信号在这一版没有数据来源，不画
+        private void LoadSignalDates()
+        {
+            _signalDates = null;
+            ShowSignalDates();
+            var code = _baseStockInfo?.sDtSecCode;
+            var type = SignalType;
+            if (type != PortfolioTypeEnum.BullBear || string.IsNullOrEmpty(code))
+                return;
+            System.Threading.Tasks.Task.Run(() =>
+            {
+                var dates = LANBENOR.Utility.Singleton<BullBearPeriodHandle>.Instance.GetBullBearTrendSig(code, E_BULLBEAR_TR_IND.E_BULLBEAR_TR_IND_RG).Select(s => s.Date).ToList();
+                Dispatcher.BeginInvoke(new Action(() =>
+                {
+                    if (SignalType != type || _baseStockInfo?.sDtSecCode != code)
+                        return;
+                    _signalDates = dates;
+                    ShowSignalDates();
+                }));
+            });
+        }
+
+        // 画 SignalBeginDate 到 SignalEndDate（yyyyMMdd，0 为不限）之间的信号
+        private void ShowSignalDates()
+        {
+            _signalDraw.ExtraData = _signalDates?.Where(d =>
+            {
+                var day = DateTimeUtil.ToYYYYMMDD(d);
+                return (SignalBeginDate <= 0 || day >= SignalBeginDate) && (SignalEndDate <= 0 || day <= SignalEndDate);
+            }).ToList();
+            price.ForceRefreshExtraData();
+            price.ForceDraw();
         }
 
         /// <summary>关掉信号；isRaise 时通知 SiganleClosed</summary>
@@ -265,17 +346,18 @@ namespace LANBENOR.ControlsLibrary.Charts
             SignalType = PortfolioTypeEnum.None;
             CurrentCacheType = ChartCacheType.Normal;
             SignalBeginDate = SignalEndDate = 0;
-            price.ForceDraw();
+            _signalDates = null;
+            ShowSignalDates();
         }
 
-        /// <summary>只显示 begin 到 end（yyyyMMdd）之间的信号，并把这段放进视野</summary>
+        /// <summary>只显示 begin 到 end（yyyyMMdd）之间的信号</summary>
         public void SetSignalShow(PortfolioTypeEnum type, int begin, int end)
         {
             if (type != SignalType)
                 InitSignal(type, false);
             SignalBeginDate = begin;
             SignalEndDate = end;
-            price.ForceDraw();
+            ShowSignalDates();
         }
 
         /// <summary>每分钟按当前周期重取信号数据（换周期时由个股页调用）</summary>
@@ -284,11 +366,11 @@ namespace LANBENOR.ControlsLibrary.Charts
             if (_signalTimer == null)
             {
                 _signalTimer = new System.Windows.Threading.DispatcherTimer { Interval = TimeSpan.FromMinutes(1) };
-                _signalTimer.Tick += (s, e) => { if (SignalType != PortfolioTypeEnum.None) IndexDataEntrance(); };
+                _signalTimer.Tick += (s, e) => { if (SignalType != PortfolioTypeEnum.None) LoadSignalDates(); };
             }
             _signalTimer.Start();
             if (immediately && SignalType != PortfolioTypeEnum.None)
-                IndexDataEntrance();
+                LoadSignalDates();
         }
 
         public void StopRefreshSignal()
@@ -368,13 +450,17 @@ namespace LANBENOR.ControlsLibrary.Charts
             callback?.Invoke();
         }
 
-        /// <summary>在副图上打开指标（按名称）</summary>
+        /// <summary>在副图上打开指标（按名称）：现有副图不变，加一个该指标的副图</summary>
         public void OpenIndex(string indexName)
         {
+            if (string.IsNullOrEmpty(indexName))
+                return;
+            if (_smallChartIndexes.Count == 0)
+                _smallChartIndexes.AddRange(PaneIndexes);
             AddChartForSmallChart(indexName);
-            if (ChartAmount < _smallChartIndexes.Count)
-                SetChartAmount(_smallChartIndexes.Count, false);
+            ChartAmount = Math.Max(ChartAmount, _smallChartIndexes.Count);
             SetSmallZhanfa();
+            ApplyChartAmount();
         }
 
         /// <summary>在副图上打开指标（按指标标识）</summary>
