@@ -19,12 +19,6 @@ namespace LiveCharts
         {
         }
 
-        public void AddRange(IEnumerable<T> items)
-        {
-            foreach (var item in items)
-                Add(item);
-        }
-
         public IEnumerable<ChartPoint> GetPoints(ISeriesView seriesView)
         {
             var mapper = seriesView?.Configuration as CartesianMapper<T>;

@@ -6,6 +6,5 @@ namespace LiveCharts
         Auto,
         OnlySender,
         SharedXValues,
-        SharedYValues,
     }
 }

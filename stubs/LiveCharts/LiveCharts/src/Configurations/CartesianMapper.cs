@@ -1,5 +1,5 @@
 // Stand-in for LiveCharts' CartesianMapper<T> (LiveCharts 0.9 core, not served): how a value of type T becomes a point
-// (X and Y, by value or by value and index) and which fill and stroke it gets.
+// (X by value and index, Y by value) and which fill and stroke it gets.
 using System;
 
 namespace LiveCharts.Configurations
@@ -13,12 +13,6 @@ namespace LiveCharts.Configurations
 
         public Func<T, object> StrokePredicate { get; private set; }
 
-        public CartesianMapper<T> X(Func<T, double> predicate)
-        {
-            _x = (value, index) => predicate(value);
-            return this;
-        }
-
         public CartesianMapper<T> X(Func<T, int, double> predicate)
         {
             _x = predicate;
@@ -28,12 +22,6 @@ namespace LiveCharts.Configurations
         public CartesianMapper<T> Y(Func<T, double> predicate)
         {
             _y = (value, index) => predicate(value);
-            return this;
-        }
-
-        public CartesianMapper<T> Y(Func<T, int, double> predicate)
-        {
-            _y = predicate;
             return this;
         }
 

@@ -5,10 +5,6 @@ namespace LiveCharts.Defaults
 {
     public class DateTimePoint
     {
-        public DateTimePoint()
-        {
-        }
-
         public DateTimePoint(DateTime dateTime, double value)
         {
             DateTime = dateTime;

@@ -3,10 +3,6 @@ namespace LiveCharts.Defaults
 {
     public class ObservableValue
     {
-        public ObservableValue()
-        {
-        }
-
         public ObservableValue(double value)
         {
             Value = value;

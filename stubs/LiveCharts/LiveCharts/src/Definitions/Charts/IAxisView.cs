@@ -3,10 +3,5 @@ namespace LiveCharts.Definitions.Charts
 {
     public interface IAxisView
     {
-        AxisCore Model { get; }
-
-        double ActualMinValue { get; }
-
-        double ActualMaxValue { get; }
     }
 }

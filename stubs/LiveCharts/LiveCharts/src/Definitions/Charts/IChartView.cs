@@ -3,8 +3,6 @@ namespace LiveCharts.Definitions.Charts
 {
     public interface IChartView
     {
-        global::LiveCharts.Charts.ChartCore Model { get; }
-
         SeriesCollection Series { get; set; }
     }
 }

@@ -11,8 +11,6 @@ namespace LiveCharts.Definitions.Series
 
         object Configuration { get; set; }
 
-        string Title { get; set; }
-
         int ScalesXAt { get; set; }
 
         int ScalesYAt { get; set; }
