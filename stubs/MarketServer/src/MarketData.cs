@@ -123,7 +123,13 @@ namespace MarketServer
         /// <summary>The rows of a CSV file of the folder (path parts under it) as T; none when the file is missing.</summary>
         public List<T> ReadTable<T>(params string[] path) where T : new()
         {
-            return Rows(Path.Combine(new[] { Folder }.Concat(path).ToArray())).Select(Fill<T>).ToList();
+            return ReadRows(path).Select(Fill<T>).ToList();
+        }
+
+        /// <summary>The rows of a CSV file of the folder (path parts under it) as column name to text; none when the file is missing.</summary>
+        public List<Dictionary<string, string>> ReadRows(params string[] path)
+        {
+            return Rows(Path.Combine(new[] { Folder }.Concat(path).ToArray()));
         }
 
         public static int TimeStamp(DateTime localTime)
@@ -131,7 +137,7 @@ namespace MarketServer
             return (int)new DateTimeOffset(localTime).ToUnixTimeSeconds();
         }
 
-        /// <summary>The rows of a CSV file as column name to text; none when the file is missing.</summary>
+        /// <summary>The rows of a CSV file as column name to text ('#' lines skipped); none when the file is missing.</summary>
         private static List<Dictionary<string, string>> Rows(string path)
         {
             var rows = new List<Dictionary<string, string>>();
@@ -139,7 +145,7 @@ namespace MarketServer
             {
                 return rows;
             }
-            string[] lines = File.ReadAllLines(path).Where(l => l.Trim().Length > 0).ToArray();
+            string[] lines = File.ReadAllLines(path).Where(l => l.Trim().Length > 0 && !l.StartsWith("#", StringComparison.Ordinal)).ToArray();
             if (lines.Length == 0)
             {
                 return rows;

@@ -129,7 +129,7 @@ namespace MarketServer
 
         private List<Dictionary<string, string>> AuctionCsv(string name)
         {
-            return Csv(Path.Combine(Data.Folder, "callauction", name));
+            return Data.ReadRows("callauction", name);
         }
 
         private static double D(string text)

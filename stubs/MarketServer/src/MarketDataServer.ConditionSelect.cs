@@ -37,8 +37,8 @@ namespace MarketServer
 
         private List<MainFactorDesc> Factors()
         {
-            List<Dictionary<string, string>> conditions = StandInRows("conditionselect_conditions.csv");
-            return StandInRows("conditionselect_factors.csv").Select(f => new MainFactorDesc
+            List<Dictionary<string, string>> conditions = Data.ReadRows("conditionselect_conditions.csv");
+            return Data.ReadRows("conditionselect_factors.csv").Select(f => new MainFactorDesc
             {
                 iFactorID = Int(f["iFactorID"]),
                 sMainFactorName = f["sMainFactorName"],
@@ -59,10 +59,10 @@ namespace MarketServer
 
         private QuotaInitResp GetQuotaInitData()
         {
-            Dictionary<string, string> names = StandInRows("conditionselect_conditions.csv").ToDictionary(c => c["iId"], c => c["sSelectionCondName"]);
+            Dictionary<string, string> names = Data.ReadRows("conditionselect_conditions.csv").ToDictionary(c => c["iId"], c => c["sSelectionCondName"]);
             return new QuotaInitResp
             {
-                vtFactors = StandInRows("conditionselect_quotas.csv").Select(q => new MainQuotaDesc
+                vtFactors = Data.ReadRows("conditionselect_quotas.csv").Select(q => new MainQuotaDesc
                 {
                     iId = Int(q["iId"]),
                     sQuotaName = q["sQuotaName"],
@@ -81,7 +81,7 @@ namespace MarketServer
         {
             List<int> ids = req.vtFactors?.Count > 0
                 ? req.vtFactors
-                : Ids(StandInRows("conditionselect_quotas.csv").FirstOrDefault(q => Int(q["iId"]) == req.iQuotaId)?["conditions"]);
+                : Ids(Data.ReadRows("conditionselect_quotas.csv").FirstOrDefault(q => Int(q["iId"]) == req.iQuotaId)?["conditions"]);
             return new SelectionStockResp
             {
                 vtStockList = Select(ids).Select(s => new StockData
@@ -111,10 +111,10 @@ namespace MarketServer
         /// <summary>The stocks the strategy's conditions select, a column (field) per condition, dated today.</summary>
         private StraPCDetailRsp GetStrategyPCDetail(StraPCDetailReq req)
         {
-            Dictionary<string, string> strategy = StandInRows("strategyselect.csv").FirstOrDefault(s => Int(s["iStrategyId"]) == req.iType);
+            Dictionary<string, string> strategy = Data.ReadRows("strategyselect.csv").FirstOrDefault(s => Int(s["iStrategyId"]) == req.iType);
             List<int> ids = Ids(strategy?["conditions"]);
-            Dictionary<string, Dictionary<string, string>> factors = StandInRows("conditionselect_factors.csv").ToDictionary(f => f["iFactorID"]);
-            List<Dictionary<string, string>> conditions = StandInRows("conditionselect_conditions.csv").Where(c => ids.Contains(Int(c["iId"]))).ToList();
+            Dictionary<string, Dictionary<string, string>> factors = Data.ReadRows("conditionselect_factors.csv").ToDictionary(f => f["iFactorID"]);
+            List<Dictionary<string, string>> conditions = Data.ReadRows("conditionselect_conditions.csv").Where(c => ids.Contains(Int(c["iId"]))).ToList();
             DateTime today = DateTime.Today;
             return new StraPCDetailRsp
             {
@@ -139,7 +139,7 @@ namespace MarketServer
         {
             return new StrategySelectRsp
             {
-                vStrategySelectList = StandInRows("strategyselect.csv").Where(s => Int(s["iType"]) == req.iType).Select(s => new StrategySelectItem
+                vStrategySelectList = Data.ReadRows("strategyselect.csv").Where(s => Int(s["iType"]) == req.iType).Select(s => new StrategySelectItem
                 {
                     iStrategyId = Int(s["iStrategyId"]),
                     sStrategyName = s["sStrategyName"],
@@ -164,8 +164,8 @@ namespace MarketServer
         /// </summary>
         private List<Tuple<SecQuote, Dictionary<int, double>>> Select(List<int> conditionIds, Func<SecQuote, List<object>> records = null)
         {
-            Dictionary<string, Dictionary<string, string>> factors = StandInRows("conditionselect_factors.csv").ToDictionary(f => f["iFactorID"]);
-            List<Dictionary<string, string>> conditions = StandInRows("conditionselect_conditions.csv")
+            Dictionary<string, Dictionary<string, string>> factors = Data.ReadRows("conditionselect_factors.csv").ToDictionary(f => f["iFactorID"]);
+            List<Dictionary<string, string>> conditions = Data.ReadRows("conditionselect_conditions.csv")
                 .Where(c => conditionIds.Contains(Int(c["iId"])))
                 .ToList();
             var selected = new List<Tuple<SecQuote, Dictionary<int, double>>>();

@@ -35,7 +35,7 @@ namespace MarketServer
         /// </summary>
         private HSHKSortRsp GetHshkSort(HSHKSortReq req)
         {
-            var rows = Csv(Path.Combine(Data.Folder, "hshk", "hshk.csv"))
+            var rows = Data.ReadRows("hshk", "hshk.csv")
                 .Where(r => req.iSortSet == 3 || (req.iSortSet == 1 && r["market"] == "SH") || (req.iSortSet == 2 && r["market"] == "SZ"))
                 .ToList();
             var items = rows.Select(HshkItem).ToList();

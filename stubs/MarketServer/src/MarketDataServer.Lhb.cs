@@ -144,7 +144,7 @@ namespace MarketServer
 
         private List<Dictionary<string, string>> LhbCsv(string name)
         {
-            return Csv(Path.Combine(Data.Folder, "lhb", name));
+            return Data.ReadRows("lhb", name);
         }
     }
 }

@@ -27,7 +27,7 @@ namespace MarketServer
             _messageTimer = new Timer(_ =>
             {
                 int now = Interlocked.Increment(ref seconds);
-                foreach (Dictionary<string, string> row in StandInRows("pushmessages.csv"))
+                foreach (Dictionary<string, string> row in Data.ReadRows("pushmessages.csv"))
                 {
                     if (row.TryGetValue("everySeconds", out string every) && every.Length > 0 && now % int.Parse(every) == 0)
                     {
@@ -40,7 +40,7 @@ namespace MarketServer
         /// <summary>Pushes the message msgId of pushmessages.csv, stamped with the current time; false when the file has no such message.</summary>
         public bool PushMessage(string msgId)
         {
-            Dictionary<string, string> row = StandInRows("pushmessages.csv").FirstOrDefault(r => r["msgId"] == msgId);
+            Dictionary<string, string> row = Data.ReadRows("pushmessages.csv").FirstOrDefault(r => r["msgId"] == msgId);
             if (row == null)
             {
                 return false;

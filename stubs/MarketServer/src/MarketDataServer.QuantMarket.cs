@@ -24,9 +24,9 @@ namespace MarketServer
         /// <summary>The strategies started on or before the asked trading day, with their earnings up to that day.</summary>
         private StrategyInfoRsp GetStrategyInfo(StrategyInfoReq req)
         {
-            List<Dictionary<string, string>> earnings = StandInRows("quantmarket_earnings.csv");
+            List<Dictionary<string, string>> earnings = Data.ReadRows("quantmarket_earnings.csv");
             var strategies = new List<StrategyInfo>();
-            foreach (Dictionary<string, string> row in StandInRows("quantmarket.csv"))
+            foreach (Dictionary<string, string> row in Data.ReadRows("quantmarket.csv"))
             {
                 int startDate = int.Parse(row["iStartDate"], CultureInfo.InvariantCulture);
                 if (req.iTradingDate != 0 && startDate > req.iTradingDate)
@@ -58,28 +58,6 @@ namespace MarketServer
                 });
             }
             return new StrategyInfoRsp { iTradingDate = req.iTradingDate, vInfo = strategies };
-        }
-
-        /// <summary>The rows of a CSV file of the data folder as column name to text; none when the file is missing.</summary>
-        private List<Dictionary<string, string>> StandInRows(string file)
-        {
-            string path = Path.Combine(Data.Folder, file);
-            if (!File.Exists(path))
-            {
-                return new List<Dictionary<string, string>>();
-            }
-            string[] lines = File.ReadAllLines(path).Where(l => l.Trim().Length > 0 && !l.StartsWith("#", StringComparison.Ordinal)).ToArray();
-            string[] header = lines.Length > 0 ? lines[0].Split(',').Select(h => h.Trim()).ToArray() : new string[0];
-            return lines.Skip(1).Select(line =>
-            {
-                string[] cells = line.Split(',');
-                var row = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-                for (int i = 0; i < header.Length; i++)
-                {
-                    row[header[i]] = i < cells.Length ? cells[i].Trim() : string.Empty;
-                }
-                return row;
-            }).ToList();
         }
     }
 }

@@ -362,34 +362,7 @@ namespace MarketServer
 
         private List<Dictionary<string, string>> LimitCsv(string name)
         {
-            return Csv(Path.Combine(Data.Folder, "limitup", name));
-        }
-
-        /// <summary>The rows of a CSV file (header row first) as column name to text; none when the file is missing.</summary>
-        private static List<Dictionary<string, string>> Csv(string path)
-        {
-            var rows = new List<Dictionary<string, string>>();
-            if (!File.Exists(path))
-            {
-                return rows;
-            }
-            string[] lines = File.ReadAllLines(path).Where(l => l.Trim().Length > 0).ToArray();
-            if (lines.Length == 0)
-            {
-                return rows;
-            }
-            string[] header = lines[0].Split(',').Select(h => h.Trim()).ToArray();
-            foreach (string line in lines.Skip(1))
-            {
-                string[] cells = line.Split(',');
-                var row = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-                for (int i = 0; i < header.Length; i++)
-                {
-                    row[header[i]] = i < cells.Length ? cells[i].Trim() : string.Empty;
-                }
-                rows.Add(row);
-            }
-            return rows;
+            return Data.ReadRows("limitup", name);
         }
     }
 }
