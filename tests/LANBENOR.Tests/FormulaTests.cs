@@ -145,10 +145,10 @@ namespace LANBENOR.Tests
             Assert.Equal((Closes[6] + Closes[7]) / 2, Values(line)[7], 6);
         }
 
-        private sealed class FakeDataCache : IDataCache
+        internal sealed class FakeDataCache : IDataCache
         {
             private readonly FakeStockCache _stock;
-            public FakeDataCache(List<StockItem> bars) { _stock = new FakeStockCache(bars); }
+            public FakeDataCache(List<StockItem> bars, string secCode = SecCode) { _stock = new FakeStockCache(bars, secCode); }
             public IStockDataCache this[string secCode] => _stock;
             public void DisposeCache(string secCode) { }
             public void InitCache(string secCode) { }
@@ -158,8 +158,8 @@ namespace LANBENOR.Tests
         private sealed class FakeStockCache : IStockDataCache
         {
             private readonly FakeLoader _loader;
-            public FakeStockCache(List<StockItem> bars) { _loader = new FakeLoader(bars); }
-            public string SecCode => FormulaTests.SecCode;
+            public FakeStockCache(List<StockItem> bars, string secCode) { _loader = new FakeLoader(bars, secCode); SecCode = secCode; }
+            public string SecCode { get; }
             public SecInfo BaseInfo => null;
             public IChartDataLoader GetChartDataLoader(E_K_LINE_TYPE klineType, E_RESTORATION_TYPE restoration = E_RESTORATION_TYPE.None) => _loader;
             public SecQuote Quote => null;
@@ -176,9 +176,9 @@ namespace LANBENOR.Tests
 
         private sealed class FakeLoader : IChartDataLoader
         {
-            public FakeLoader(List<StockItem> bars) { Data = bars; }
+            public FakeLoader(List<StockItem> bars, string secCode) { Data = bars; StockCode = secCode; }
             public List<StockItem> Data { get; }
-            public string StockCode => FormulaTests.SecCode;
+            public string StockCode { get; }
             public string StockName => string.Empty;
             public E_K_LINE_TYPE LineType => E_K_LINE_TYPE.Day;
             public SecQuote CurrentQuote => null;

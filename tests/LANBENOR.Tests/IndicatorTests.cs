@@ -45,7 +45,7 @@ namespace LANBENOR.Tests
         private static ChartLineGroup RunCustom(string name, string content)
         {
             var bars = Bars();
-            ContainerContext.RegisterInstance<IDataCache>(new BarsCache(bars));
+            ContainerContext.RegisterInstance<IDataCache>(new FormulaTests.FakeDataCache(bars, SecCode));
             var info = new IndexInfo { IndexName = name, Content = content, ImplementIndexType = IndexType.Custom, IndexPeriod = E_K_LINE_TYPE.Day, Params = new List<IndexParam>() };
             var data = new Dictionary<IndexDataType, object> { { IndexDataType.StockItems, bars } };
             return ChartFormulas.CalcIndexFormula(SecCode, E_K_LINE_TYPE.Day, info, info.Params, data, bars.Count);
@@ -119,7 +119,7 @@ namespace LANBENOR.Tests
             // the chips pile up 100, 200, 400 from the lowest price; half of them (200) lie at or below 11.
             var day = new DateTime(2024, 1, 2);
             var bars = new[] { 10.0, 11, 12 }.Select((c, i) => new StockItem { Date = day.AddDays(i), Open = c, High = c, Low = c, Close = c, Value = c, Volumn = i == 2 ? 200 : 100 }).ToList();
-            ContainerContext.RegisterInstance<IDataCache>(new BarsCache(bars));
+            ContainerContext.RegisterInstance<IDataCache>(new FormulaTests.FakeDataCache(bars, SecCode));
             var info = new IndexInfo { IndexName = "COST1", Content = "X:COST(50);Y:COST(90);", ImplementIndexType = IndexType.Custom, IndexPeriod = E_K_LINE_TYPE.Day, Params = new List<IndexParam>() };
             var group = ChartFormulas.CalcIndexFormula(SecCode, E_K_LINE_TYPE.Day, info, info.Params, new Dictionary<IndexDataType, object> { { IndexDataType.StockItems, bars } }, bars.Count);
 
@@ -160,47 +160,6 @@ namespace LANBENOR.Tests
             var b = Values(group.Lines.Single(l => l.LineName == "B"));
             Assert.Equal(Closes.Select((c, i) => 2 * (c - Opens[i])).ToArray(), b);
             Assert.Equal(Closes.Select((c, i) => c - Opens[i]).ToArray(), Values(group.Lines.Single(l => l.LineName == "A")));
-        }
-
-        internal sealed class BarsCache : IDataCache, IStockDataCache, IChartDataLoader
-        {
-            public BarsCache(List<StockItem> bars) { Data = bars; }
-            public IStockDataCache this[string secCode] => this;
-            public void DisposeCache(string secCode) { }
-            public void InitCache(string secCode) { }
-            public void Dispose() { }
-            public string SecCode => IndicatorTests.SecCode;
-            public SecInfo BaseInfo => null;
-            public IChartDataLoader GetChartDataLoader(E_K_LINE_TYPE klineType, E_RESTORATION_TYPE restoration = E_RESTORATION_TYPE.None) => this;
-            public SecQuote Quote => null;
-            public IStockDataCache IndexStockData => null;
-            public List<TickDesc> GetTickDesc(int startIndex = 0, int count = 100) => new List<TickDesc>();
-            public List<CapitalAllDDZDesc> GetCapitalDDZ(E_CAPITAL_DDZ_TYPE capitalType, int startIndex, int reqNum, E_K_LINE_TYPE klineType) => null;
-            public List<NFQuoteSortDesc> GetBlockData(string plateCode, SEC_QUOTE_PCSORT_FIELD sortField = SEC_QUOTE_PCSORT_FIELD.E_SQPCD_CHG, SEC_QUOTE_PCSORT_DIRECTION sortDir = SEC_QUOTE_PCSORT_DIRECTION.E_SQPCD_DIR_DESC) => null;
-            public double GetFinanceData(double index, long start, long end) => 0;
-            public List<ITimerDataCache> GetTimerCaches() => new List<ITimerDataCache>();
-            public E_RESTORATION_TYPE Restoration => E_RESTORATION_TYPE.None;
-            public List<StockItem> Data { get; }
-            public string StockCode => IndicatorTests.SecCode;
-            public string StockName => string.Empty;
-            public E_K_LINE_TYPE LineType => E_K_LINE_TYPE.Day;
-            public SecQuote CurrentQuote => null;
-            public LoadStatusEnum LoadStatus => default(LoadStatusEnum);
-            public int RefrenceCount => 1;
-            public event EventHandler<ChartDataLoadEventArgs> QuoteUpdated { add { } remove { } }
-            public event Action<int, int> KLineCountChange { add { } remove { } }
-            public void HandleQuote(SecQuote quote) { }
-            public List<StockItem> LoadData(int? count = null) => Data;
-            public void LoadDataAsync(Action<List<StockItem>> callBack, int? count = null) => callBack?.Invoke(Data);
-            public List<StockItem> ReLoadData(E_RESTORATION_TYPE rType, int? count = null) => Data;
-            public void ReLoadDataAsync(E_RESTORATION_TYPE rType, Action<List<StockItem>> callBack, int? count = null) => callBack?.Invoke(Data);
-            public void InvokeRefreshEvent() { }
-            public void ClearData(E_RESTORATION_TYPE rType) { }
-            public List<StockItem> CallAuctionData => new List<StockItem>();
-            public DateTime FirstItemTime => Data[0].Date;
-            public List<StockItem> TrendMultiData => new List<StockItem>();
-            public List<StockItem> GetTrendAllData(bool needCallAuctionData = false, E_MULTI_DAY_TIME eMultiDay = E_MULTI_DAY_TIME.E_MULTI_NONE, bool isSuspended = false) => Data;
-            public List<StockItem> GetMultiDayAllData(E_MULTI_DAY_TIME eMultiDay, out double preClose) { preClose = 0; return Data; }
         }
     }
 
