@@ -13,23 +13,10 @@ namespace LANBENOR.DataCenter
     /// <summary>
     /// 资金类大数据：各窗口登记所看的证券；按证券与周期向服务端取资金（大单）数据，留最近一次结果
     /// </summary>
-    public class LargeDataHandle : Singleton<LargeDataHandle>
+    public class LargeDataHandle : WindowCodesHandle<LargeDataHandle>
     {
-        // 窗口编号 → (证券代码 → 行情)
-        private readonly ConcurrentDictionary<string, ConcurrentDictionary<string, SecQuote>> _dicAllCodes = new ConcurrentDictionary<string, ConcurrentDictionary<string, SecQuote>>();
-
         // 证券代码_周期 → 最近一次资金数据
         private readonly ConcurrentDictionary<string, QuoteAdaptCapitalDDZRsp> _capitalDDZ = new ConcurrentDictionary<string, QuoteAdaptCapitalDDZRsp>();
-
-        /// <summary>
-        /// 登记（或更新）窗口 windowId 所看的证券
-        /// </summary>
-        public void AddOrUpdateDicAllCodes(string windowId, SecQuote quote)
-        {
-            if (windowId == null || quote?.sDtSecCode == null)
-                return;
-            _dicAllCodes.GetOrAdd(windowId, key => new ConcurrentDictionary<string, SecQuote>())[quote.sDtSecCode] = quote;
-        }
 
         /// <summary>
         /// 取证券的资金数据（日线取日数据，其它周期取分钟数据）；请求失败时给最近一次取到的
@@ -52,41 +39,8 @@ namespace LANBENOR.DataCenter
             return _capitalDDZ.TryGetValue(key, out data) ? data : null;
         }
 
-        // 证券代码 → 请求条数（K线根数多于缺省时由图表告知）
-        private readonly ConcurrentDictionary<string, int> _reqCount = new ConcurrentDictionary<string, int>();
-
         // 数据种类_证券代码[_周期] → 最近一次取到的数据
         private readonly ConcurrentDictionary<string, object> _cache = new ConcurrentDictionary<string, object>();
-
-        /// <summary>
-        /// 窗口关闭：去掉它登记的证券
-        /// </summary>
-        public void RemoveDicAllCodes(string windowId)
-        {
-            ConcurrentDictionary<string, SecQuote> codes;
-            if (windowId != null)
-                _dicAllCodes.TryRemove(windowId, out codes);
-        }
-
-        /// <summary>
-        /// 窗口换了编号：它登记的证券改记到新编号下
-        /// </summary>
-        public void ChangeWindowId(string oldId, string newId)
-        {
-            ConcurrentDictionary<string, SecQuote> codes;
-            if (oldId == null || newId == null || !_dicAllCodes.TryRemove(oldId, out codes))
-                return;
-            _dicAllCodes[newId] = codes;
-        }
-
-        /// <summary>
-        /// 图表载入的K线多于缺省条数时，按它的根数取该证券的K线资金数据
-        /// </summary>
-        public void UpdateReqCount(string secCode, int reqCount)
-        {
-            if (secCode != null)
-                _reqCount[secCode] = reqCount;
-        }
 
         /// <summary>
         /// 用户是否买了大单资金类指标（五日大单权限）
@@ -164,12 +118,6 @@ namespace LANBENOR.DataCenter
         private static IQuoteService Quote => DataCenterContext.Get<IQuoteService>();
 
         private static byte[] Guid => DataCenterContext.LoginInfo?.stAccountTicket?.vtTicket;
-
-        private int ReqCount(string secCode)
-        {
-            int count;
-            return secCode != null && _reqCount.TryGetValue(secCode, out count) ? count : 1000;
-        }
 
         // 分时取分钟资金，日/周/月/年K取对应周期，其余周期按分钟
         private CapitalDDZReq DdzReq(string secCode, E_K_LINE_TYPE lineType)
