@@ -23,11 +23,7 @@ namespace HttpServer
                 return null;
             }
             // The client posts the form "stockCode=<code>".
-            var code = Encoding.UTF8.GetString(request.Body ?? new byte[0]).Split('&')
-                .Select(p => p.Split(new[] { '=' }, 2))
-                .Where(p => p.Length == 2 && p[0] == "stockCode")
-                .Select(p => Uri.UnescapeDataString(p[1]))
-                .FirstOrDefault();
+            ParseQuery(Encoding.UTF8.GetString(request.Body ?? new byte[0])).TryGetValue("stockCode", out var code);
             var file = Path.Combine(DataFolder, "realtimelimit.json");
             var entry = code != null && File.Exists(file) ? JObject.Parse(File.ReadAllText(file))[code] : null;
             if (entry == null)
