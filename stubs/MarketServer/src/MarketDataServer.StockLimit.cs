@@ -205,7 +205,7 @@ namespace MarketServer
         /// <summary>
         /// A stock's limit-up deduction on the newest day: its run, the plates it belongs to (each with that
         /// plate's up-limit stocks) and the related stocks (the other stocks of its plates, scored by the
-        /// number of plates shared).
+        /// number of plates shared), and the pushes it was in with the other stock of each (vRelateInfos: MarketDataServer.FollowLimit.cs).
         /// </summary>
         private LimitDeduceStockRsp GetLimitDeduceStock(LimitDeduceStockReq req)
         {
