@@ -344,7 +344,7 @@ namespace MarketServer
             else if (_handlers.TryGetValue(key, out Func<ProtocolUniPacket, ProtocolStruct> handler))
             {
                 try { body = handler(request); }
-                catch (NotServedException ex) { return NotServedPacket(request, ex.ReturnCode); }
+                catch (NotServedException ex) { return Packet(request.RequestId, request.ServantName, request.FuncName, null, ex.ReturnCode); }
             }
             else if (_packetHandlers.TryGetValue(key, out Func<Connection, ProtocolUniPacket, ProtocolUniPacket> packetHandler))
             {
