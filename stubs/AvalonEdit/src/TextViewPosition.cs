@@ -11,9 +11,5 @@ namespace ICSharpCode.AvalonEdit
         }
 
         public TextLocation Location { get; }
-
-        public int Line => Location.Line;
-
-        public int Column => Location.Column;
     }
 }

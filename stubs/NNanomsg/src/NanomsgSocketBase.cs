@@ -25,10 +25,6 @@ namespace NNanomsg
 
         public NanomsgSocketOptions Options { get; } = new NanomsgSocketOptions();
 
-        public abstract void Send(byte[] buffer);
-        /// <summary>Next message, or null when the receive timeout runs out.</summary>
-        public abstract byte[] Receive();
-
         public void Dispose()
         {
             if (Disposed) return;

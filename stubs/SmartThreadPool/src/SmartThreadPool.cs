@@ -43,11 +43,6 @@ namespace Amib.Threading
             return QueueWorkItem(callback, null, null);
         }
 
-        public IWorkItemResult QueueWorkItem(WorkItemCallback callback, object state)
-        {
-            return QueueWorkItem(callback, state, null);
-        }
-
         public IWorkItemResult QueueWorkItem(WorkItemCallback callback, object state, PostExecuteWorkItemCallback postExecuteWorkItemCallback)
         {
             return Enqueue(new WorkItem(callback, state, postExecuteWorkItemCallback, WorkItemPriority.Normal));

@@ -4,9 +4,6 @@ namespace Amib.Threading
     public enum WorkItemPriority
     {
         Lowest,
-        BelowNormal,
-        Normal,
-        AboveNormal,
-        Highest,
+        Normal = 2,
     }
 }

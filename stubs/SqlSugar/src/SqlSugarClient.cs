@@ -30,8 +30,6 @@ namespace SqlSugar
 
         public DbMaintenanceProvider DbMaintenance { get; }
 
-        internal SqliteConnection Connection => _connection;
-
         public ISugarQueryable<T> Queryable<T>() where T : class, new()
         {
             return new SugarQueryable<T>(this);
@@ -131,7 +129,6 @@ namespace SqlSugar
     public enum DbType
     {
         MySql = 0,
-        SqlServer = 1,
         Sqlite = 2,
     }
 

@@ -6,7 +6,5 @@ namespace Unity.Interception.PolicyInjection.Pipeline
     public interface IMethodReturn
     {
         Exception Exception { get; set; }
-
-        object ReturnValue { get; set; }
     }
 }

@@ -14,8 +14,6 @@ namespace ICSharpCode.AvalonEdit.Folding
         {
         }
 
-        public IEnumerable<NewFolding> AllFoldings => _foldings;
-
         public static FoldingManager Install(TextArea textArea) => new FoldingManager();
 
         public void UpdateFoldings(IEnumerable<NewFolding> newFoldings, int firstErrorOffset)

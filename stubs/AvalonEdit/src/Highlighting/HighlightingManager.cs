@@ -20,11 +20,5 @@ namespace ICSharpCode.AvalonEdit.Highlighting
                     _byExtension[extension] = highlighting;
             }
         }
-
-        public IHighlightingDefinition GetDefinition(string name)
-        {
-            lock (_byName)
-                return _byName.TryGetValue(name, out var definition) ? definition : null;
-        }
     }
 }

@@ -3,12 +3,5 @@ namespace CefSharp
 {
     public interface IWebBrowser
     {
-        string Address { get; }
-
-        bool IsBrowserInitialized { get; }
-
-        void Load(string url);
-
-        IBrowser GetBrowser();
     }
 }

@@ -4,6 +4,5 @@ namespace CefSharp
     public enum KeyType
     {
         RawKeyDown = 0,
-        KeyUp = 2,
     }
 }

@@ -3,6 +3,5 @@ namespace LANBENOR.AvalonDock.Layout
 {
     public interface ILayoutElement
     {
-        ILayoutElement Parent { get; }
     }
 }

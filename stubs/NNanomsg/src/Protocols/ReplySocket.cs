@@ -43,7 +43,7 @@ namespace NNanomsg.Protocols
             new Thread(() => Accept(listener)) { IsBackground = true, Name = "nanomsg rep " + address }.Start();
         }
 
-        public override byte[] Receive()
+        public byte[] Receive()
         {
             if (Disposed) throw new ObjectDisposedException(nameof(ReplySocket));
             var timeout = Options.ReceiveTimeout.HasValue ? (int)Options.ReceiveTimeout.Value.TotalMilliseconds : Timeout.Infinite;
@@ -56,7 +56,7 @@ namespace NNanomsg.Protocols
             return request.Body;
         }
 
-        public override void Send(byte[] buffer)
+        public void Send(byte[] buffer)
         {
             if (Disposed) throw new ObjectDisposedException(nameof(ReplySocket));
             var request = _current ?? throw new InvalidOperationException("No request to reply to.");

@@ -25,7 +25,7 @@ namespace NNanomsg.Protocols
             _endPoint = Resolve(address, false);
         }
 
-        public override void Send(byte[] buffer)
+        public void Send(byte[] buffer)
         {
             if (Disposed) throw new ObjectDisposedException(nameof(RequestSocket));
             if (_endPoint == null) throw new InvalidOperationException("Connect first.");
@@ -34,7 +34,7 @@ namespace NNanomsg.Protocols
             _sent = TrySend();
         }
 
-        public override byte[] Receive()
+        public byte[] Receive()
         {
             if (Disposed) throw new ObjectDisposedException(nameof(RequestSocket));
             if (_request == null) throw new InvalidOperationException("No request sent.");
