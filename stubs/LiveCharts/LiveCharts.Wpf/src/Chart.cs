@@ -140,7 +140,7 @@ namespace LiveCharts.Wpf.Charts.Base
             {
                 chartTooltip.Data = new TooltipData
                 {
-                    Points = new List<DataPointViewModel> { new DataPointViewModel { ChartPoint = point } },
+                    Points = new List<DataPointViewModel> { new DataPointViewModel { ChartPoint = point, Series = point.SeriesView as Series } },
                     SharedValue = point.X,
                     SelectionMode = chartTooltip.SelectionMode ?? (sharedX ? TooltipSelectionMode.SharedXValues : TooltipSelectionMode.OnlySender),
                     XFormatter = AxisX?.FirstOrDefault()?.LabelFormatter ?? (x => x.ToString()),

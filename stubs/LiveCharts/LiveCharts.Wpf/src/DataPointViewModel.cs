@@ -4,5 +4,8 @@ namespace LiveCharts.Wpf
     public class DataPointViewModel
     {
         public ChartPoint ChartPoint { get; set; }
+
+        /// <summary>The series the point belongs to (its Title and Fill label the point).</summary>
+        public Series Series { get; set; }
     }
 }
