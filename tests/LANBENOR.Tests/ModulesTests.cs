@@ -191,7 +191,7 @@ namespace LANBENOR.Tests
             Assert.Equal("Fell 4% within five minutes", page.Item.list[0].model_2.sNotifyMsg);
 
             var raised = new TaskCompletionSource<MsgClassDetailDataEventArgs>();
-            PushDataToMainWindow badge = e => raised.TrySetResult(e);
+            PushDataToMainWindow badge = e => { if (e.Item?.list?.FirstOrDefault()?.msgId == "p-7-1") raised.TrySetResult(e); };
             messages.UpdateEntrance += badge;
             try
             {
@@ -233,6 +233,17 @@ namespace LANBENOR.Tests
             Task<Response<RegionSelectionStockResp>> Region(int begin, int end) => Reply<Response<RegionSelectionStockResp>>(cb => service.GetRegionSelectionStock(new RegionSelectionStockReq { iBeginData = begin, iEndDate = end, vtFactors = new List<int> { 302 } }, cb));
             Assert.Equal(Moutai, Assert.Single((await Region(20261207, 20261211)).Data.vtStockList).sStockCode);
             Assert.Empty((await Region(20261209, 20261209)).Data.vtStockList ?? new List<StockData>());
+        }
+
+        [Fact]
+        public async Task MessageList_RefusedAnswer_HandsOnNoPageWithoutThrowing()
+        {
+            var messages = Singleton<MessageCenterCore>.Instance.GetMessageCenter(string.Empty);
+
+            var refused = await Reply<MessageCenterEventArgs>(cb => messages.GetMsgListByUserIdAndClassId(cb, 99));
+
+            Assert.Equal(99, refused.ClassId);
+            Assert.Null(refused.Item);
         }
 
         [Fact]
