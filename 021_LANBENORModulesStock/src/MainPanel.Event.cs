@@ -277,6 +277,8 @@ namespace LANBENOR.Modules.Stock
                     case SenderType.UserCode:
                     case SenderType.Diagnosis:
                     case SenderType.FilterStrategy:
+                    // The main window's keyboard wizard opens the stock with this sender.
+                    case SenderType.IndexStockSelected:
                         SetData(msgContent);
                         // The trend button is clicked only when the sender asks to use its entry
                         // period, that period is K_LINE_H, and the chart is not already on
