@@ -304,7 +304,8 @@ namespace LANBENOR.Tests
             Assert.True(loaded.Task.Wait(TimeSpan.FromSeconds(10)));
             var paper = loaded.Task.Result;
             Assert.Equal("000000", paper.code);
-            Assert.Equal(2, paper.data.subjectList.Count);
+            // Question.xaml.cs steps through the subjects by order and opens the signature panel after order 20.
+            Assert.Equal(Enumerable.Range(1, 20), paper.data.subjectList.Select(q => q.subjectOrder));
 
             // Question.xaml.cs's paper: every subject with its chosen option ids (here the last of each).
             var req = new CommitRiskPaperReq
@@ -324,7 +325,7 @@ namespace LANBENOR.Tests
             risk.CommitRiskAssessmentPaper(req, r => scored.TrySetResult(r));
             Assert.True(scored.Task.Wait(TimeSpan.FromSeconds(10)));
             Assert.True(scored.Task.Result.success, scored.Task.Result.msg);
-            Assert.Equal(20, scored.Task.Result.content.stRiskDesc.dEvalScore);
+            Assert.Equal(200, scored.Task.Result.content.stRiskDesc.dEvalScore);
             Assert.Equal("积极型", scored.Task.Result.content.stRiskDesc.sRiskType);
         }
     }
