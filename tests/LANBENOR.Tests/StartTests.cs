@@ -295,6 +295,34 @@ namespace LANBENOR.Tests
         }
 
         [Fact]
+        public void PersonalCentre_AreaChange_ComesBackWithTheAccountInfo()
+        {
+            ServerConfigHandler.Instance.LoadServiceAddresses();
+            var author = DataCenterContext.Get<IHttpAuthorService>();
+            var signedIn = author.LoginByUserName("13800000002", ClientPassword("stand-in-pass-2"));
+            Assert.True(signedIn.success, signedIn.msg);
+            DataCenterContext.CurrentToken = signedIn.data;
+            try
+            {
+                // PersonalCenter's area change (modifyType 8), then the account as the next sign-in reads it.
+                var changed = author.UpdateUserInfo(new UpdateUserInfoReqModel
+                {
+                    modifyType = 8,
+                    accountInfo = new LANBENOR.Model.HttpModel.UpdateUserInfo.AccountInfo { province = "广东", city = "深圳" },
+                });
+                Assert.True(changed.success, changed.msg);
+                Assert.True(DataCenterContext.RefreshAccountInfo());
+                Assert.Equal("广东", DataCenterContext.AccountInfo.sProvince);
+                Assert.Equal("深圳", DataCenterContext.AccountInfo.sCity);
+            }
+            finally
+            {
+                DataCenterContext.CurrentToken = null;
+                DataCenterContext.LoginInfo = null;
+            }
+        }
+
+        [Fact]
         public void RiskQuestionnaire_LoadedAndScored_ByTheChosenOptionsPoints()
         {
             ServerConfigHandler.Instance.LoadServiceAddresses();

@@ -1,9 +1,9 @@
 // Stand-in, not the real service: the account dialogs' paths. The personal centre's account
 // attributes (whether a password is set) and changes (password with the old one checked, phone
 // password, user name, gender, area, profile, address, head image) for the account whose
-// access_token the call carries, kept in memory over accounts.txt; the risk questionnaire from
-// questionnaire.json, and a submitted paper scored by the points of the chosen options, the level
-// read from the same file.
+// access_token the call carries, kept in memory over accounts.txt (user/login/loginInfo answers
+// them); the risk questionnaire from questionnaire.json, and a submitted paper scored by the points
+// of the chosen options, the level read from the same file.
 using System;
 using System.Collections.Concurrent;
 using System.IO;
@@ -103,6 +103,23 @@ namespace HttpServer
                 }
                 return Ok(JsonConvert.DeserializeObject<UpdateUserInfoRspModel>(JsonConvert.SerializeObject(profile)));
             }
+        }
+
+        /// <summary>The account as loginInfo gives it: with the changes made in the personal centre, where there are any.</summary>
+        private LANBENOR.Model.AccountInfo WithProfile(LANBENOR.Model.AccountInfo info)
+        {
+            if (!_profiles.TryGetValue(info.iAccountId, out var profile)) return info;
+            lock (profile)
+            {
+                info.sUserName = profile.userName;
+                info.iGender = profile.gender;
+                info.sFaceUrl = profile.faceUrl;
+                info.sProvince = profile.province;
+                info.sCity = profile.city;
+                info.sProfile = profile.profile;
+                info.sAddress = profile.address;
+            }
+            return info;
         }
 
         private JObject Questionnaire()

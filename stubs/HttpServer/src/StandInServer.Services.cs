@@ -77,7 +77,7 @@ namespace HttpServer
                 case "user/login/loginInfo":
                     return Json(account == null ? Refused<LoginRsp>(TokenInvalidCode, "invalid access token") : Ok(new LoginRsp
                     {
-                        stAccountInfo = new AccountInfo { iAccountId = account.Id, sUserName = account.UserName, sPhoneNum = account.Phone, sAccessToken = accessToken },
+                        stAccountInfo = WithProfile(new AccountInfo { iAccountId = account.Id, sUserName = account.UserName, sPhoneNum = account.Phone, sAccessToken = accessToken }),
                     }));
                 case "permissions/userProduct/userAuth":
                     return Json(account == null ? Refused<ProductPermissions>(TokenInvalidCode, "invalid access token") : Ok(new ProductPermissions { list = Granted(account.Id) }));
