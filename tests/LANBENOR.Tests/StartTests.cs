@@ -323,6 +323,18 @@ namespace LANBENOR.Tests
         }
 
         [Fact]
+        public void Feedback_AsTheFeedbackWindowPostsIt_IsTaken()
+        {
+            ServerConfigHandler.Instance.LoadServiceAddresses();
+            // FeedbackWindow.Submit_Click's model for the signed-in account.
+            var model = new FeedbackModel { accountId = "10001", accountNumber = "13800000001", contact = "13800000001", msg = "stand-in feedback" };
+            var answered = new System.Threading.Tasks.TaskCompletionSource<HttpResponseSingleData<string>>();
+            DataCenterContext.Get<IHttpFeedbackService>().CommitFeedback(model, r => answered.TrySetResult(r));
+            Assert.True(answered.Task.Wait(TimeSpan.FromSeconds(10)));
+            Assert.True(answered.Task.Result.success, answered.Task.Result.msg);
+        }
+
+        [Fact]
         public void RiskQuestionnaire_LoadedAndScored_ByTheChosenOptionsPoints()
         {
             ServerConfigHandler.Instance.LoadServiceAddresses();
