@@ -119,7 +119,17 @@ namespace LANBENOR.Tests
             }
 
             Assert.Equal(_http.Server.ReleaseUrl, update.Updater.ServerAddress.ReleaseServer);
-            Assert.True(update.CheckUpdate());
+            // Offered only with the program in its package.
+            var program = Path.Combine(_http.DataFolder, "packages", "latest", "LANBENOR.exe");
+            File.Copy(Path.Combine(StartTests.ProgramFolder(), "LANBENOR.exe"), program);
+            try
+            {
+                Assert.True(update.CheckUpdate());
+            }
+            finally
+            {
+                File.Delete(program);
+            }
             Assert.Equal(new Version(9, 1, 0, 0), update.ReleaseInfo.NewVersion);
         }
     }

@@ -13,8 +13,11 @@ namespace LANBENOR.Tests
     [Collection("DataCenter")]
     public class LauncherTests
     {
+        private readonly HttpStandInFixture _http;
+
         public LauncherTests(HttpStandInFixture http)
         {
+            _http = http;
         }
 
         [Fact]
@@ -25,6 +28,10 @@ namespace LANBENOR.Tests
             var config = Singleton<ConfigHandler>.Instance;
             var done = new TaskCompletionSource<bool>();
             LANBENOR.Launcher.UpdateHandler.Navgation = page => done.TrySetException(new Exception(page + " " + LANBENOR.Launcher.UpdateHandler.ExceptionInfo));
+            // The example package holds no program: no version is offered, and README's start starts 1.0.0.0.
+            Assert.False(config.CheckUpdate());
+            var program = Path.Combine(_http.DataFolder, "packages", "latest", "LANBENOR.exe");
+            File.Copy(Path.Combine(StartTests.ProgramFolder(), "LANBENOR.exe"), program);
             try
             {
                 Assert.True(config.CheckUpdate());
@@ -36,7 +43,7 @@ namespace LANBENOR.Tests
                 Assert.True(done.Task.Wait(TimeSpan.FromSeconds(30)), "the update did not complete");
 
                 // Unzipped into the version folder (the launcher's working directory is its own folder).
-                Assert.True(File.Exists(Path.Combine("9.1.0.0", "release-notes.txt")));
+                Assert.True(File.Exists(Path.Combine("9.1.0.0", "LANBENOR.exe")));
                 Assert.True(File.Exists(Path.Combine("9.1.0.0", "Resource", "version.txt")));
                 // The program reads it back: the new version, and the update tips to show once.
                 var written = XmlSerializer<MUpdater>.Read(ConfigHandler.UpdaterXmlPath);
@@ -48,6 +55,7 @@ namespace LANBENOR.Tests
             finally
             {
                 LANBENOR.Launcher.UpdateHandler.Navgation = null;
+                File.Delete(program);
                 foreach (var folder in Directory.GetDirectories(".", "9.1.0.0*")) Directory.Delete(folder, true);
             }
         }

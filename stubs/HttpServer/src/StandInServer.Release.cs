@@ -1,5 +1,6 @@
 // Stand-in, not the real service: the update server. The release path answers release.json of the
-// data folder, with status 1 (update) when its version is newer than the client's version header.
+// data folder, with status 1 (update) when its version is newer than the client's version header and
+// its package holds the program (packages/latest/LANBENOR.exe, which the launcher starts after unzipping).
 // The packages the launcher downloads (latest.zip, latest_cef.zip, latest_launcher.zip, under any
 // brand or environment path) are zipped on request from the folders packages/latest,
 // packages/latest_cef and packages/latest_launcher of the data folder; a missing folder is a 404.
@@ -34,7 +35,8 @@ namespace HttpServer
         {
             var release = JsonConvert.DeserializeObject<MReleaseInfo>(File.ReadAllText(Path.Combine(DataFolder, "release.json")));
             Version.TryParse(clientVersion, out var client);
-            release.status = client == null || new Version(release.newVersion) > client ? 1 : 0;
+            bool holdsProgram = File.Exists(Path.Combine(DataFolder, "packages", "latest", "LANBENOR.exe"));
+            release.status = holdsProgram && (client == null || new Version(release.newVersion) > client) ? 1 : 0;
             return Ok(release);
         }
 
