@@ -575,8 +575,8 @@ namespace LANBENOR.Model
         Condition = 15, // 条件选股
         Think = 16, // 推荐策略
         MyCondition = 17, // 我的策略
-        Select = 18,
-        Unselect = 19,
+        Select = Add, // other version's name: a condition option picked (StockSelectionSearch.Update adds it)
+        Unselect = Delete, // other version's name: a condition option dropped
         // 021 (stock page) spellings.
         OpenQuoteSnapshot = 20,
         CloseQuoteSnapshot = 21,
