@@ -61,25 +61,30 @@ namespace LANBENOR.Modules.StockSelection
                 if (!x.SecCode.IsNullOrNullDisplay() && !_stockDic.ContainsKey(x.SecCode))
                     _stockDic.Add(x.SecCode, x);
             });
-            if (column != null)
-                Sort(column);
-            else
-                UpdateSortDataSource(list?.ToList() ?? new List<IStock>());
+            var items = list?.ToList() ?? new List<IStock>();
+            UpdateSortDataSource(column != null ? Sorted(items, column) : items);
             if (EnableQuoteRefresh && Date == null)
                 SubscribeStock(_stockDic.Keys.ToList());
         }
 
         public void Sort(DataGridColumn column, bool isTimeSort = false)
         {
+            UpdateSortDataSource(Sorted(DataSource?.ToList() ?? new List<IStock>(), column));
+        }
+
+        /// <summary>
+        /// 按列（无列时按默认列，降序）排好的列表
+        /// </summary>
+        private List<IStock> Sorted(List<IStock> list, DataGridColumn column)
+        {
             var path = column?.SortMemberPath ?? Sortcolumn;
             var desc = column == null || column.SortDirection != ListSortDirection.Ascending;
-            var list = DataSource?.ToList() ?? new List<IStock>();
             if (!path.IsNull())
             {
                 list = desc ? list.OrderByDescending(x => SortValue(x, path)).ToList()
                             : list.OrderBy(x => SortValue(x, path)).ToList();
             }
-            UpdateSortDataSource(list);
+            return list;
         }
 
         private static IComparable SortValue(IStock stock, string path)
