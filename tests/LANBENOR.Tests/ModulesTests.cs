@@ -216,6 +216,7 @@ namespace LANBENOR.Tests
             var factors = await Reply<Response<FactorInitResp>>(cb => service.GetFactorInitDataAsync(new FactorInitReq { iClass = 1 }, cb));
             var price = factors.Data.vtFactors.Single(f => f.iFactorID == 1);
             Assert.Equal(new[] { 101, 102, 103 }, price.vtCondition.Select(c => c.ID).ToArray());
+            Assert.False(price.vtCondition[0].HiddenData); // the result grid shows the factor's values
 
             // Price 100 to 1000 and more than 5 million shares traded.
             var selected = await Reply<Response<SelectionStockResp>>(cb => service.GetSelectionStockAsync(new SelectionStockReq { vtFactors = new List<int> { 102, 301 } }, cb));

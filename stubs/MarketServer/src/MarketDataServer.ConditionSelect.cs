@@ -1,6 +1,7 @@
 // Stand-in for the market server's condition stock selection (conditionselect) and strategy selection
 // (StrategySelect) servants (not the real services). Data files in the data folder:
-//   conditionselect_factors.csv  a main factor a line: the quote field it reads (field) and where it is shown (iType 1: conditions, 2: regions)
+//   conditionselect_factors.csv  a main factor a line: the quote field it reads (field), where it is shown (iType 1: conditions, 2: regions)
+//                                and whether its values are kept from the result list (bHiddenData 1)
 //   conditionselect_conditions.csv  a selectable condition a line: its factor and the range [min, max] of the field
 //   conditionselect_quotas.csv  a classic strategy a line: its conditions (ids separated by |)
 //   strategyselect.csv  a strategy of a strategy page (iType) a line: its conditions
@@ -46,6 +47,7 @@ namespace MarketServer
                 sFactorUnit = f["sFactorUnit"],
                 iDecimal = Int(f["iDecimal"]),
                 iType = Int(f["iType"]),
+                bHiddenData = f["bHiddenData"] == "1",
                 dMultiple = 1,
                 vtSubFactors = conditions.Where(c => c["iMainFactorId"] == f["iFactorID"]).Select(c => new SubFactorDesc
                 {
