@@ -291,6 +291,9 @@ namespace LANBENOR.Modules.Discovery
                             tmp = null;
 
                             TopGroups = new ObservableCollection<HotBlockModel>(show);
+                            // The list box shows the new collection, with the reselection made above.
+                            this.hotGroupControl.ItemsSource = TopGroups;
+                            this.hotGroupControl.SelectedItem = show.FirstOrDefault(func);
                             if(null!=TopGroups && 0<TopGroups.Count)
                             {
                                 foreach (HotBlockModel item in TopGroups)

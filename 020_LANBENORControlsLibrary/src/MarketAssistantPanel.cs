@@ -1,17 +1,36 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using LANBENOR.DataCenter;
+using LANBENOR.DataCenter.Service;
 using LANBENOR.Model;
 using LANBENOR.Model.ComponetModel;
 
 namespace LANBENOR.ControlsLibrary
 {
     /// <summary>
-    /// 市场助手面板：勾选项、表格类型和选中股票变化时发出各自的事件
+    /// 市场助手面板：表格列出所设交易日的涨停股（当日连板梯队，按过滤项去掉 ST 股、新股，带当日行情）；
+    /// 勾选项、表格类型和选中股票变化时发出各自的事件
     /// </summary>
     public class MarketAssistantPanel : ContentControl
     {
+        private readonly AIQuoteStrategyGrid _grid = new AIQuoteStrategyGrid();
+
+        private readonly MarketAssistantSortStrategy _strategy = new MarketAssistantSortStrategy { Type = MarketAssistantType.LimitUpList };
+
+        public MarketAssistantPanel()
+        {
+            _grid.Strategy = _strategy;
+            _grid.QuoteGridSelected += (s, e) =>
+            {
+                mQuotes = e.StockList;
+                RaiseEvent(new GenericRoutedEventArgs<MQuote>(e.QuoteSnapshot, StockChangedEvent));
+            };
+            Content = _grid;
+        }
+
         public static readonly RoutedEvent OnCheckedChangedEvent = EventManager.RegisterRoutedEvent(
             "OnCheckedChanged", RoutingStrategy.Bubble, typeof(GenericRoutedEventHandler<IStock>), typeof(MarketAssistantPanel));
 
@@ -56,11 +75,23 @@ namespace LANBENOR.ControlsLibrary
         /// </summary>
         public bool EnableOverlay { get; set; }
 
-        /// <summary>过滤 ST 股</summary>
-        public bool FilterSTStock { get; set; } = true;
+        private bool _filterSTStock = true;
 
-        /// <summary>过滤新股</summary>
-        public bool FilterNewStock { get; set; } = true;
+        /// <summary>过滤 ST 股（改变时重新取表）</summary>
+        public bool FilterSTStock
+        {
+            get { return _filterSTStock; }
+            set { _filterSTStock = value; LoadLimitUpStocks(); }
+        }
+
+        private bool _filterNewStock = true;
+
+        /// <summary>过滤新股（改变时重新取表）</summary>
+        public bool FilterNewStock
+        {
+            get { return _filterNewStock; }
+            set { _filterNewStock = value; LoadLimitUpStocks(); }
+        }
 
         /// <summary>
         /// 当前表格里的股票（联动时随选中股票发出）
@@ -70,6 +101,53 @@ namespace LANBENOR.ControlsLibrary
         public void SetDate(string date)
         {
             Date = date;
+            LoadLimitUpStocks();
+        }
+
+        /// <summary>
+        /// 取 Date 当日的涨停股（连板梯队）及其当日行情装入表格；当日的表格随行情刷新
+        /// </summary>
+        private void LoadLimitUpStocks()
+        {
+            if (!DateTime.TryParse(Date, out DateTime day))
+                return;
+            var date = Date;
+            var iDate = int.Parse(day.ToString("yyyyMMdd"));
+            var req = new ContinueUpLimitReq { iDate = iDate, bSt = !FilterSTStock, bNew = !FilterNewStock };
+            DataCenterContext.Get<IStockLimitService>().GetContinueUpLimit(req, r =>
+            {
+                var ladder = r != null && r.ErrorCode == 0 ? r.Data?.stContinueUpLimitData?.vContinueUpLimit : null;
+                var codes = (ladder ?? new List<ContinueUpLimit>()).SelectMany(x => x.vContinueStock ?? new List<StockBaseInfo>()).Select(x => x.sDtSecCode).Distinct().ToList();
+                if (codes.Count == 0)
+                {
+                    ShowLimitUpStocks(date, day, codes, null);
+                    return;
+                }
+                // 回调在收包线程上：行情用异步请求取
+                DataCenterContext.Get<IQuoteService>().GetHisQuoteAsync(new HisQuoteReq { iDate = iDate, vDtSecCode = codes },
+                    q => ShowLimitUpStocks(date, day, codes, q?.Data?.vSecHisQuote));
+            });
+        }
+
+        private void ShowLimitUpStocks(string date, DateTime day, List<string> codes, List<SecHisQuote> quotes)
+        {
+            var rows = codes.Select(code =>
+            {
+                var quote = new MQuote(code);
+                var his = quotes?.FirstOrDefault(q => q.stSecQuote?.sDtSecCode == code);
+                if (his != null)
+                    quote.SetData(his.stSecQuote);
+                return quote;
+            }).ToList();
+            Dispatcher.BeginInvoke(new Action(() =>
+            {
+                // 换了日期的旧回复丢弃
+                if (Date != date)
+                    return;
+                mQuotes = rows;
+                _strategy.EnableQuoteRefresh = day.Date == QuoteTimeManager.Instance.ServerTime.Date;
+                _grid.ItemSource = rows.Cast<IStock>().ToList();
+            }));
         }
 
         public bool IsSelectedLimitUpNum()

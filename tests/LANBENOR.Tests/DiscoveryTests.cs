@@ -56,6 +56,38 @@ namespace LANBENOR.Tests
         }
     
         /// <summary>
+        /// The limit-up stocks tab (MarketAssistantPanel): a day's up-limit stocks by their run of limit-up
+        /// days, ST stocks only when asked for, then that day's quotes of them.
+        /// </summary>
+        [Fact]
+        public void LimitUpStocksOfADay_ByRunOfLimitUpDays_WithTheDaysQuotes()
+        {
+            var service = DataCenterContext.Get<IStockLimitService>();
+            var ladder = Await<ContinueUpLimitRsp>(cb => service.GetContinueUpLimit(new ContinueUpLimitReq { iDate = 20261214 }, cb)).Data.stContinueUpLimitData.vContinueUpLimit;
+
+            Assert.Equal(new[] { 2, 1 }, ladder.Select(l => l.iContinue).ToArray());
+            Assert.Equal(new[] { "宁德时代", "赣锋锂业" }, ladder.SelectMany(l => l.vContinueStock).Select(s => s.sSecName).ToArray());
+            var quotes = DataCenterContext.Get<IQuoteService>().GetHisQuote(new HisQuoteReq { iDate = 20261214, vDtSecCode = new List<string> { "0001300750" } });
+            Assert.Equal(217.8, Assert.Single(quotes.Data.vSecHisQuote).stSecQuote.fNow, 2);
+
+            Func<bool, string[]> day11 = st => Await<ContinueUpLimitRsp>(cb => service.GetContinueUpLimit(new ContinueUpLimitReq { iDate = 20261211, bSt = st, bNew = true }, cb))
+                .Data.stContinueUpLimitData.vContinueUpLimit.SelectMany(l => l.vContinueStock).Select(s => s.sSecName).ToArray();
+            Assert.Equal(new[] { "五粮液", "宁德时代" }, day11(false));
+            Assert.Contains("ST酒鬼", day11(true));
+        }
+
+        /// <summary>
+        /// The plates tab's default "今日" (BLOCK_TYPE.EFFECTIVE): the plates holding a stock at its up limit.
+        /// </summary>
+        [Fact]
+        public void HotPlates_TodayEffective_ArePlatesWithAnUpLimitStock()
+        {
+            var hot = Await<HotBlockRsp>(cb => DataCenterContext.Get<IStockLimitService>().GetHotBlock(new HotBlockReq { eBlockType = (int)BLOCK_TYPE.EFFECTIVE, bSt = true, bNew = true }, cb));
+
+            Assert.Equal(new[] { "锂电池" }, hot.Data.vecHotBlock.Select(b => b.blockName).ToArray());
+        }
+
+        /// <summary>
         /// The deduction grid orders its stocks by the sort column (descending unless asked otherwise)
         /// and, when a load leaves it empty, tells the page to reset (ClearData).
         /// </summary>

@@ -1,6 +1,7 @@
 // Stand-in for the market-data server's limit-up servant "stocklimit" (not the real service): plates and
-// their stocks of a day from the data folder's limitup/ files, computed per request; also the day quotes of
-// those plates and stocks (quote/getHisQuote) that the limit-up analysis asks for.
+// their stocks of a day, and the day's limit-up ladder, from the data folder's limitup/ files, computed per
+// request; also the day quotes of those plates and stocks (quote/getHisQuote) that the limit-up analysis
+// asks for.
 //   limitup/blocks.csv        blockCode,blockName,iBlockId,eBlockType,iDealAmount,fClose (the plate's level the day before)
 //   limitup/constituents.csv  date (yyyyMMdd),blockCode,sDtSecCode,sSecName,fClose,fNow,attrs (';'-separated
 //                             security attributes: 14/15 ST, 6 new stock),fBigOrderVolumeRate
@@ -28,6 +29,7 @@ namespace MarketServer
             handlers[StockLimitServant + "/getHotBlock"] = p => GetHotBlock(p.Get(Const.REQ, new HotBlockReq()));
             handlers[StockLimitServant + "/getTopBlock"] = p => GetTopBlock(p.Get(Const.REQ, new TopBlockReq()));
             handlers[StockLimitServant + "/getCurrentLimitStock"] = p => GetCurrentLimitStock();
+            handlers[StockLimitServant + "/getContinueUpLimit"] = p => GetContinueUpLimit(p.Get(Const.REQ, new ContinueUpLimitReq()));
             handlers[StockLimitServant + "/getBlockDetail"] = p => GetBlockDetail(p.Get(Const.REQ, new BlockDetailReq()));
             handlers["quote/getHisQuote"] = p => GetHisQuote(p.Get(Const.REQ, new HisQuoteReq()));
             handlers[StockLimitServant + "/getLimitDeduceStock"] = p => GetLimitDeduceStock(p.Get(Const.REQ, new LimitDeduceStockReq()));
@@ -203,6 +205,41 @@ namespace MarketServer
         }
 
         /// <summary>
+        /// The limit-up ladder of a day (iDate 0: the newest): its stocks at their up limit (ST and new
+        /// stocks only if asked for), grouped by their run of limit-up days up to that day, the longest first.
+        /// </summary>
+        private ContinueUpLimitRsp GetContinueUpLimit(ContinueUpLimitReq req)
+        {
+            var rows = LimitRows(req.iDate).Where(IsUpLimit)
+                .Where(r => (req.bSt || !Attrs(r).Any(a => a == 14 || a == 15)) && (req.bNew || !Attrs(r).Contains(6)))
+                .GroupBy(r => r["sDtSecCode"]).Select(g => g.First()).ToList();
+            if (rows.Count == 0)
+            {
+                return new ContinueUpLimitRsp { iRetCode = NoDataCode, sRetMsg = "no up-limit stocks on " + req.iDate, iDate = req.iDate };
+            }
+            int date = int.Parse(rows[0]["date"], CultureInfo.InvariantCulture);
+            return new ContinueUpLimitRsp
+            {
+                iRetCode = 0,
+                iDate = date,
+                stContinueUpLimitData = new ContinueUpLimitData
+                {
+                    vContinueUpLimit = rows.GroupBy(r => LimitRun(r["sDtSecCode"], date)).OrderByDescending(g => g.Key).Select(g => new ContinueUpLimit
+                    {
+                        iContinue = g.Key,
+                        vContinueStock = g.Select(r => new StockBaseInfo
+                        {
+                            sDtSecCode = r["sDtSecCode"],
+                            sSecName = r["sSecName"],
+                            bSt = Attrs(r).Any(a => a == 14 || a == 15),
+                            bNew = Attrs(r).Contains(6),
+                        }).ToList(),
+                    }).ToList(),
+                },
+            };
+        }
+
+        /// <summary>
         /// A stock's limit-up deduction on the newest day: its run, the plates it belongs to (each with that
         /// plate's up-limit stocks) and the related stocks (the other stocks of its plates, scored by the
         /// number of plates shared), and the pushes it was in with the other stock of each (vRelateInfos: MarketDataServer.FollowLimit.cs).
@@ -270,11 +307,11 @@ namespace MarketServer
             return LimitCsv("blocks.csv").Where(b => b["blockCode"] == blockCode).Select(b => b["blockName"]).FirstOrDefault() ?? blockCode;
         }
 
-        /// <summary>How many of the file's days, back from the newest, the stock closed at its up limit in a row.</summary>
-        private int LimitRun(string code)
+        /// <summary>How many of the file's days, back from the newest (or from a given day), the stock closed at its up limit in a row.</summary>
+        private int LimitRun(string code, int until = 0)
         {
             int run = 0;
-            foreach (int date in LimitCsv("constituents.csv").Select(r => int.Parse(r["date"], CultureInfo.InvariantCulture)).Distinct().OrderByDescending(d => d))
+            foreach (int date in LimitCsv("constituents.csv").Select(r => int.Parse(r["date"], CultureInfo.InvariantCulture)).Distinct().Where(d => until == 0 || d <= until).OrderByDescending(d => d))
             {
                 var row = LimitRows(date).FirstOrDefault(r => r["sDtSecCode"] == code);
                 if (row == null || !IsUpLimit(row))
@@ -289,18 +326,21 @@ namespace MarketServer
         private sealed class LimitBlock
         {
             public string Code, Name;
-            public int Id, Type, Stocks;
+            public int Id, Type, Stocks, UpLimit;
             public long DealAmount;
             public float Rise;
             public List<BlockTopStock> TopThree;
         }
 
-        /// <summary>Plates of a day with their mean rise (in %), the ST and new stocks left out unless asked for.</summary>
+        /// <summary>
+        /// Plates of a day with their mean rise (in %), the ST and new stocks left out unless asked for;
+        /// BLOCK_TYPE.EFFECTIVE (今日有效): the plates holding a stock at its up limit that day.
+        /// </summary>
         private List<LimitBlock> Blocks(int date, int blockType, bool withSt, bool withNew)
         {
             var rows = LimitRows(date).Where(r => (withSt || !Attrs(r).Any(a => a == 14 || a == 15)) && (withNew || !Attrs(r).Contains(6))).ToList();
             return LimitCsv("blocks.csv")
-                .Where(b => blockType == 0 || blockType == 100 || int.Parse(b["eBlockType"], CultureInfo.InvariantCulture) == blockType)
+                .Where(b => blockType == 0 || blockType == 100 || blockType == (int)BLOCK_TYPE.EFFECTIVE || int.Parse(b["eBlockType"], CultureInfo.InvariantCulture) == blockType)
                 .Select(b =>
                 {
                     var stocks = rows.Where(r => r["blockCode"] == b["blockCode"]).ToList();
@@ -321,9 +361,10 @@ namespace MarketServer
                             fPreClosePrice = F(r["fClose"]),
                         }).ToList(),
                         Stocks = stocks.Count,
+                        UpLimit = stocks.Count(IsUpLimit),
                     };
                 })
-                .Where(b => b.Stocks > 0)
+                .Where(b => b.Stocks > 0 && (blockType != (int)BLOCK_TYPE.EFFECTIVE || b.UpLimit > 0))
                 .OrderByDescending(b => b.Rise)
                 .ToList();
         }
