@@ -35,9 +35,12 @@ namespace LANBENOR.Modules.Discovery
             this._blockDetailStrategy.ChooseFilter += ChooseFilter;
             this._blockDetailStrategy.ClearData += ClearData;
             this.plateMarket.Strategy = _blockDetailStrategy;
+            this._blockDetailStrategy.dataGrid = this.plateMarket.dgQuote;
+            this._blockDetailStrategy.QuoteStrategyDataGrid = this.plateMarket;
 
             _hsStockStrategy = new HSStockStrategy();
             this.plateWhole.Strategy = _hsStockStrategy;
+            this._hsStockStrategy.dataGrid = this.plateWhole.dgQuote;
 
         }
 
