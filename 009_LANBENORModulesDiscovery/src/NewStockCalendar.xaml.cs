@@ -445,6 +445,7 @@ namespace LANBENOR.Modules.Discovery
                 // Selecting row 0 raises SelectionChanged, which publishes the first stock as the
                 // current quote.
                 DataSource = data.ToObserverableCollection();
+                adgList.ItemsSource = DataSource;
                 adgList.SelectedIndex = 0;
             }));
 
