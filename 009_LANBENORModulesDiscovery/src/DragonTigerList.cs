@@ -602,10 +602,12 @@ namespace LANBENOR.Modules.Discovery
             {
                 // The code treats the first entry of vDate as the newest and the last as the
                 // oldest. Setting SelectedDate last triggers the first data load, after the
-                // display range is set.
+                // display range is set; its setter reads the page's controls, so it runs on the
+                // UI thread (this method runs on a pool thread).
                 this.StartDate = result.Data.vDate.LastOrDefault();
                 this.EndDate = result.Data.vDate.FirstValue();
-                this.SelectedDate = result.Data.vDate.FirstValue();
+                var newest = result.Data.vDate.FirstValue();
+                this.Dispatcher.BeginInvoke((Action)(() => this.SelectedDate = newest));
                 // Convert.ToDateTime uses the current culture and throws FormatException on text
                 // it cannot parse.
                 DateTime startDateTime = Convert.ToDateTime(this.StartDate);
