@@ -88,6 +88,21 @@ namespace LANBENOR.Tests
         }
 
         /// <summary>
+        /// The call auction's chart: the newest day the date list offers has its auction breadth.
+        /// </summary>
+        [Fact]
+        public void CallAuction_NewestOfferedDay_HasItsBreadth()
+        {
+            var service = DataCenterContext.Get<ICallAuctionService>();
+            var newest = service.GetEffectedDateList(new StockEffectedDateReq()).Data.vDate.Last();
+
+            var info = Await<AuctionInfoRsp>(cb => service.GetAutionInfoAsync(new AuctionInfoReq { sDate = newest }, cb));
+
+            Assert.Equal(0, info.Data.iRetCode);
+            Assert.Equal(3, info.Data.mAution[QuoteConst.SZZSCode].vChangeStatDesc.Count);
+        }
+
+        /// <summary>
         /// The deduction grid orders its stocks by the sort column (descending unless asked otherwise)
         /// and, when a load leaves it empty, tells the page to reset (ClearData).
         /// </summary>
