@@ -21,8 +21,9 @@ namespace LANBENOR.Model
         /// 打开自定义的TabItem
         /// </summary>
         Custom,
-        // Other spellings.
-        SingleMenuOpenType = Tab,
+        // Other spellings. The menu forwarded to its ParentID module (MainWindow's SingleMenuOpenType
+        // when not clicked, FloatingWindow's LinkOpen) is one value; a Tab menu opens its own module.
+        SingleMenuOpenType = TabToCustom,
         LayoutOpen = Tab,
         LinkOpen = TabToCustom,
         PopMenuOpenType = Window,

@@ -68,6 +68,24 @@ namespace LANBENOR.Tests
         }
 
         /// <summary>
+        /// The top menu, the navigation bar and the first menu at start go through MainWindow.OpenSubMenu
+        /// unclicked: a SingleMenuOpenType menu is sent to its ParentID module (0 here, as FloatingWindow
+        /// sends a LinkOpen one), any other type opens by the menu's own id (FloatOpenModule, or
+        /// OpenFunctionInvoke for Custom), the module ModuleManager creates from that id's menu.
+        /// </summary>
+        [Fact]
+        public void TopAndNavigationMenus_OpenTheirOwnModule()
+        {
+            List<MenuModel> top = null;
+            MenuManager.GetTopMenus(ref top);
+            MenuManager.GetHotMenus(out var hot);
+            var opened = top.Concat(hot)
+                .Where(m => m.MenuOpenType != MenuOpenEnum.SingleMenuOpenType && MenuManager.GetMenu(m.ModuleId) == m)
+                .Select(m => m.Id).Distinct().OrderBy(id => id);
+            Assert.Equal(new[] { 1, 20000, 30000, 40000, 50100, 50200, 50300, 50400, 50600, 50700, 60000, 70000, 80300, 90000 }, opened);
+        }
+
+        /// <summary>
         /// The NLog.config beside the program names the targets the code writes to, and after sign-in
         /// LoggerHelper.UpdateConfig moves a user's files to logs/&lt;user&gt; (the target paths stay paths).
         /// </summary>
