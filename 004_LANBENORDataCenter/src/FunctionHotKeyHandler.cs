@@ -12,7 +12,7 @@ namespace LANBENOR.DataCenter
             var menu = MenuManager.GetMenu(code);
             if (menu == null)
                 return;
-            Singleton<CrosslinkManager>.Instance.Send(menu.ModuleId, code);
+            Singleton<CrosslinkManager>.Instance.Send(menu.ModuleId, code, true);
         }
     }
 }

@@ -173,8 +173,8 @@ namespace LANBENOR.Model
         kLine = 3,
         // The receiver of CrosslinkManager's load request: the main window, which registers as _Unknown.
         Other = _Unknown,
-        // Other spellings.
-        _Unknown = Default,
+        // Other spellings. The main window's own id (it registers as _Unknown; modules send it tips as MainWindow).
+        _Unknown = MainWindow,
         // New members.
         MyCollectionMGrid = 150001,
         QuatationSignal = 150002,

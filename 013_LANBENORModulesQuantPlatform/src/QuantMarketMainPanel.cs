@@ -90,7 +90,7 @@ namespace LANBENOR.Modules.QuantPlatform
             }
             if (item is Button button && button.Tag is StrategyInfo model)
             {
-                Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.Quant_Deatil, new Tuple<StrategyInfo, List<StrategyInfo>, bool>(model, DataSource.ToList(), false));
+                Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.Quant_Deatil, new Tuple<StrategyInfo, List<StrategyInfo>, bool>(model, DataSource.ToList(), false), true);
             }
         }
 
@@ -103,7 +103,7 @@ namespace LANBENOR.Modules.QuantPlatform
             }
             if (item is ProfitChart chart && chart.DataStruct is StrategyInfo model)
             {
-                Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.Quant_Deatil, new Tuple<StrategyInfo, List<StrategyInfo>, bool>(model, DataSource.ToList(), true));
+                Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.Quant_Deatil, new Tuple<StrategyInfo, List<StrategyInfo>, bool>(model, DataSource.ToList(), true), true);
             }
         }
 

@@ -86,6 +86,28 @@ namespace LANBENOR.Tests
         }
 
         /// <summary>
+        /// The main window registers in its window's modules under its ModuleId (_Unknown), where
+        /// CrosslinkManager looks a receiver up by id: the tips 012 and 014 send to MainWindow, and the
+        /// load request a forced send makes (to Other), find it.
+        /// </summary>
+        [Fact]
+        public void CrosslinkReceivers_MainWindowAndLoadRequest_FindTheMainWindow()
+        {
+            var uuid = Guid.NewGuid().ToString();
+            var mainWindow = new ModuleBaseInfo(ModuleIdEnum._Unknown);
+            ModuleManager.Register(mainWindow, uuid);
+            try
+            {
+                Assert.Same(mainWindow, ModuleManager.GetModule(new ModuleBaseInfo(ModuleIdEnum.MainWindow), uuid));
+                Assert.Same(mainWindow, ModuleManager.GetModule(new ModuleBaseInfo(ModuleIdEnum.Other), uuid));
+            }
+            finally
+            {
+                ModuleManager.UnRegisterWindow(uuid);
+            }
+        }
+
+        /// <summary>
         /// The NLog.config beside the program names the targets the code writes to, and after sign-in
         /// LoggerHelper.UpdateConfig moves a user's files to logs/&lt;user&gt; (the target paths stay paths).
         /// </summary>
