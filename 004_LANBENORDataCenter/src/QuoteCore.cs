@@ -432,46 +432,46 @@ namespace LANBENOR.DataCenter
             if (callBack != null)
                 RegisterQuotePushed(callBack, targetObj, quoteLevel);
 
-            if (invokeSnapshot)
-            {
-                // The snapshot is fetched at the requested level, cached at that level and sent to
-                // that level's subscribers as if pushed; an empty or failed response does nothing.
-                GetQuoteAsync(stockCodeList, rsp =>
-                {
-                    var list = rsp?.Data?.vSecQuote;
-                    if (list == null || list.Count < 1)
-                        return;
-                    list.ForEach(quote =>
-                    {
-                        if (quoteLevel == QuoteLevel.Level1 && quoteCacheData.SnapshotCache != null)
-                            quoteCacheData.SnapshotCache.AddOrUpdate(quote.sDtSecCode, quote, (key, value) => { return quote; });
-                        else if (quoteLevel == QuoteLevel.Level2 && level2CacheData.SnapshotCache != null)
-                            level2CacheData.SnapshotCache.AddOrUpdate(quote.sDtSecCode, quote, (key, value) => { return quote; });
-
-
-                        if (quoteLevel == QuoteLevel.Level1)
-                        {
-                            var list1 = quoteCacheData.GetSubscribeObject(quote.sDtSecCode);
-                            list1?.ForEach(obj => quotePushedEvent.BeginInvoke(obj, quote));
-                        }
-                        else if (quoteLevel == QuoteLevel.Level2)
-                        {
-                            var list2 = level2CacheData.GetSubscribeObject(quote.sDtSecCode);
-                            list2?.ForEach(obj => level2PushedEvent.BeginInvoke(obj, quote));
-                        }
-
-                    });
-                }, quoteLevel);
-            }
-
-            // Server subscription is queued after the snapshot request, so the snapshot may arrive
-            // before the subscription is active.
+            // The subscription (with the server and of this object) is registered before the
+            // snapshot is asked for, so the snapshot sent to the subscribers reaches this one.
             ThreadPoolManager.GetThreadPoolWorkItemsGroup(nameof(QuoteCore), 5).QueueWorkItem(() =>
             {
                 if (quoteLevel == QuoteLevel.Level1)
                     quoteCacheData.Subscribe(stockCodeList, targetObj);
                 else if (quoteLevel == QuoteLevel.Level2)
                     level2CacheData.Subscribe(stockCodeList, targetObj);
+
+                if (invokeSnapshot)
+                {
+                    // The snapshot is fetched at the requested level, cached at that level and sent to
+                    // that level's subscribers as if pushed; an empty or failed response does nothing.
+                    GetQuoteAsync(stockCodeList, rsp =>
+                    {
+                        var list = rsp?.Data?.vSecQuote;
+                        if (list == null || list.Count < 1)
+                            return;
+                        list.ForEach(quote =>
+                        {
+                            if (quoteLevel == QuoteLevel.Level1 && quoteCacheData.SnapshotCache != null)
+                                quoteCacheData.SnapshotCache.AddOrUpdate(quote.sDtSecCode, quote, (key, value) => { return quote; });
+                            else if (quoteLevel == QuoteLevel.Level2 && level2CacheData.SnapshotCache != null)
+                                level2CacheData.SnapshotCache.AddOrUpdate(quote.sDtSecCode, quote, (key, value) => { return quote; });
+
+
+                            if (quoteLevel == QuoteLevel.Level1)
+                            {
+                                var list1 = quoteCacheData.GetSubscribeObject(quote.sDtSecCode);
+                                list1?.ForEach(obj => quotePushedEvent.BeginInvoke(obj, quote));
+                            }
+                            else if (quoteLevel == QuoteLevel.Level2)
+                            {
+                                var list2 = level2CacheData.GetSubscribeObject(quote.sDtSecCode);
+                                list2?.ForEach(obj => level2PushedEvent.BeginInvoke(obj, quote));
+                            }
+
+                        });
+                    }, quoteLevel);
+                }
             }, WorkItemPriority.Normal);
             
             // Every code subscribed here, at either level, is also added to the dynamic L2 set.

@@ -120,6 +120,29 @@ namespace LANBENOR.Tests
             }
         }
 
+        /// <summary>
+        /// The status bar's index bar subscribes the three indices once and shows what its callback
+        /// gets: the first Subscribe hands the subscriber the snapshot, with no quote changing.
+        /// </summary>
+        [Fact]
+        public void Subscribe_FirstRequest_HandsTheSnapshotToTheSubscriber()
+        {
+            var subscriber = new object();
+            var codes = new List<string> { QuoteConst.SZZSCode, QuoteConst.SZCZCode, QuoteConst.CYBZCode };
+            var shown = new System.Collections.Concurrent.ConcurrentDictionary<string, float>();
+            QuoteCore.Subscribe(codes, subscriber, q => shown[q.sDtSecCode] = q.fNow);
+            try
+            {
+                Assert.True(SpinWait.SpinUntil(() => shown.Count == codes.Count, Wait), "the snapshot did not reach the subscriber");
+                Assert.Equal(codes.Select(c => _server.GetQuote(c).fNow), codes.Select(c => shown[c]));
+            }
+            finally
+            {
+                QuoteCore.UnSubscribe(codes, subscriber);
+                GC.KeepAlive(subscriber);
+            }
+        }
+
         [Fact]
         public void QuoteSocket_StandInRestarts_ReconnectsResubscribesAndAnswersAgain()
         {
