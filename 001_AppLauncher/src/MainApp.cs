@@ -50,8 +50,13 @@ namespace App.Launcher
             StartupStopwatch.Reset();
             LANBENOR.App.UserControls.Login.LoginWindow window = new LANBENOR.App.UserControls.Login.LoginWindow(StartupStopwatch);
             window.GotoRegisterPage(setOutStatus);
+            // Closed without signing in, the window is gone and the program is ending (it was the
+            // main window): nothing is left to activate.
+            bool closed = false;
+            window.Closed += (s, a) => closed = true;
             window.ShowDialog();
-            window.Activate();
+            if (!closed)
+                window.Activate();
         }
 
         protected override void OnExit(ExitEventArgs e)
