@@ -19,6 +19,11 @@ namespace LANBENOR.ControlsLibrary
         public static readonly RoutedEvent QuoteGridSortingEvent = EventManager.RegisterRoutedEvent(
             "QuoteGridSorting", RoutingStrategy.Bubble, typeof(QuoteEventHandler), typeof(AIQuoteGrid));
 
+        static AIQuoteGrid()
+        {
+            DefaultStyleKeyProperty.OverrideMetadata(typeof(AIQuoteGrid), new FrameworkPropertyMetadata(typeof(AIQuoteGrid)));
+        }
+
         public AIQuoteGrid()
         {
             dgQuote.Sorting += (s, e) => RaiseEvent(NewQuoteEventArgs(QuoteGridSortingEvent));
@@ -37,8 +42,21 @@ namespace LANBENOR.ControlsLibrary
             MultiFields,
         }
 
-        /// <summary>当前使用的表格模板</summary>
-        public Template GridTemplate { get; set; }
+        private Template _gridTemplate;
+
+        /// <summary>当前使用的表格模板：多字段时显示各周期涨幅，实时行情时为样式的列</summary>
+        public Template GridTemplate
+        {
+            get { return _gridTemplate; }
+            set
+            {
+                _gridTemplate = value;
+                if (value == Template.MultiFields)
+                    Fields = "涨幅:ChangePct:E_SQPCD_CHG,5日涨幅:Change5Pct:E_SQPCD_5DAY_CHANGE,10日涨幅:Change10Pct:E_SQPCD_10DAY_CHANGE,20日涨幅:Change20Pct:E_SQPCD_20DAY_CHANGE";
+                else
+                    ClearValue(FieldsProperty);
+            }
+        }
 
         private List<MQuote> _itemSource;
 
@@ -82,32 +100,21 @@ namespace LANBENOR.ControlsLibrary
             }
         }
 
-        /// <summary>板块资金列：各周期涨幅和游资净买</summary>
+        /// <summary>板块资金列：各周期的涨幅、游资净买、外资净买和涨跌分布（5、10、20 日的列先收起，由使用方按周期显示）</summary>
         public void SetLightPlate()
         {
-            AddTextColumns(Tuple.Create("涨幅", nameof(MQuote.Change)), Tuple.Create("5日涨幅", nameof(MQuote.Change5Pct)),
-                Tuple.Create("10日涨幅", nameof(MQuote.Change10Pct)), Tuple.Create("20日涨幅", nameof(MQuote.Change20Pct)),
-                Tuple.Create("游资净买", nameof(MQuote.Hot_NetAmt)), Tuple.Create("5日游资净买", nameof(MQuote.Hot_5DaysNetAmt)),
-                Tuple.Create("10日游资净买", nameof(MQuote.Hot_10DaysNetAmt)), Tuple.Create("20日游资净买", nameof(MQuote.Hot_20DaysNetAmt)));
+            Fields = "涨幅:ChangePct:ChangePctSort,5日涨幅:Change5Pct,10日涨幅:Change10Pct,20日涨幅:Change20Pct,"
+                + "游资净买:Hot_NetAmt,5日游资净买:Hot_5DaysNetAmt,10日游资净买:Hot_10DaysNetAmt,20日游资净买:Hot_20DaysNetAmt,"
+                + "外资净买:Fore_NetAmt,5日外资净买:Fore_5DaysNetAmt,10日外资净买:Fore_10DaysNetAmt,20日外资净买:Fore_20DaysNetAmt,"
+                + "涨跌分布:UpDown,5日涨跌分布:Fore5DayUpDown,10日涨跌分布:Fore10DayUpDown,20日涨跌分布:Fore20DayUpDown";
+            SetVisibleColumn(null, dgQuote.Columns.Select(c => c.Header as string).Where(h => h != null && h.Contains("日")).ToList());
         }
 
         /// <summary>个股外资列：涨幅、各周期外资净买和外资连续增持天数</summary>
         public void SetForeNet()
         {
-            AddTextColumns(Tuple.Create("涨幅", nameof(MQuote.Change)), Tuple.Create("外资净买", nameof(MQuote.Fore_NetAmt)),
-                Tuple.Create("5日外资净买", nameof(MQuote.Fore_5DaysNetAmt)), Tuple.Create("10日外资净买", nameof(MQuote.Fore_10DaysNetAmt)),
-                Tuple.Create("20日外资净买", nameof(MQuote.Fore_20DaysNetAmt)), Tuple.Create("连续增持", nameof(MQuote.iDaysOfAmtIncrease)));
-        }
-
-        // 在代码、名称之后加文字列（表头, 绑定与排序字段）
-        private void AddTextColumns(params Tuple<string, string>[] columns)
-        {
-            foreach (var c in columns)
-            {
-                if (dgQuote.Columns.Any(x => Equals(x.Header, c.Item1)))
-                    continue;
-                dgQuote.Columns.Add(new DataGridTextColumn { Header = c.Item1, Binding = new System.Windows.Data.Binding(c.Item2), SortMemberPath = c.Item2 });
-            }
+            Fields = "涨幅:ChangePct:ChangePctSort,外资净买:Fore_NetAmt,5日外资净买:Fore_5DaysNetAmt,10日外资净买:Fore_10DaysNetAmt,"
+                + "20日外资净买:Fore_20DaysNetAmt,连续增持:iDaysOfAmtIncrease";
         }
 
         /// <summary>把下一页行情接到列表后面</summary>

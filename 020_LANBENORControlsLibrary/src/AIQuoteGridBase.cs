@@ -62,6 +62,32 @@ namespace LANBENOR.ControlsLibrary
         /// <summary>用键盘上下移动了选中行</summary>
         public event Action KeyBoardSlided;
 
+        public static readonly DependencyProperty FieldsProperty = DependencyProperty.Register(
+            "Fields", typeof(string), typeof(AIQuoteGridBase), new PropertyMetadata(null, (d, e) => ((AIQuoteGridBase)d).SetFields((string)e.NewValue)));
+
+        /// <summary>
+        /// 代码、名称之后的列（样式以 Setter 设定）：逗号分隔，每列“表头:绑定字段[:排序字段]”，
+        /// 排序字段省略时按绑定字段排序
+        /// </summary>
+        public string Fields
+        {
+            get { return (string)GetValue(FieldsProperty); }
+            set { SetValue(FieldsProperty, value); }
+        }
+
+        private void SetFields(string fields)
+        {
+            while (dgQuote.Columns.Count > 2)
+                dgQuote.Columns.RemoveAt(2);
+            if (SortedColumn != null && !dgQuote.Columns.Contains(SortedColumn))
+                SortedColumn = null;
+            foreach (var field in (fields ?? string.Empty).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                var parts = field.Trim().Split(':');
+                dgQuote.Columns.Add(new DataGridTextColumn { Header = parts[0], Binding = new Binding(parts[1]), SortMemberPath = parts.Length > 2 ? parts[2] : parts[1] });
+            }
+        }
+
         /// <summary>模板中的快捷菜单宿主（模板没有时为不带模板的空控件）</summary>
         public Control tblQuickMenu { get; private set; } = new Control();
 
@@ -88,7 +114,11 @@ namespace LANBENOR.ControlsLibrary
         {
             base.OnApplyTemplate();
             if (GetTemplateChild("tblQuickMenu") is Control quickMenu)
+            {
+                // 宿主不显示，不经布局也要展开它的模板，使用方才取得到其中的菜单
+                quickMenu.ApplyTemplate();
                 tblQuickMenu = quickMenu;
+            }
             AppliedTemplate?.Invoke();
         }
 

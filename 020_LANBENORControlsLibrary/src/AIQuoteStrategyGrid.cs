@@ -2,10 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Data;
 using System.Windows.Threading;
 using LANBENOR.Model;
+using LANBENOR.Model.ComponetModel;
 
 namespace LANBENOR.ControlsLibrary
 {
@@ -16,6 +19,11 @@ namespace LANBENOR.ControlsLibrary
     {
         public static readonly RoutedEvent QuoteGridSortingEvent = EventManager.RegisterRoutedEvent(
             "QuoteGridSorting", RoutingStrategy.Bubble, typeof(SortingEventHandler), typeof(AIQuoteStrategyGrid));
+
+        static AIQuoteStrategyGrid()
+        {
+            DefaultStyleKeyProperty.OverrideMetadata(typeof(AIQuoteStrategyGrid), new FrameworkPropertyMetadata(typeof(AIQuoteStrategyGrid)));
+        }
 
         public AIQuoteStrategyGrid()
         {
@@ -138,10 +146,30 @@ namespace LANBENOR.ControlsLibrary
             {
                 _itemSource = value;
                 _timerSuspended = false;
+                SetFactorColumns(value);
                 if (_strategy != null)
                     _strategy.LoadStockList(value ?? new List<IStock>(), SortedColumn);
                 else
                     dgQuote.ItemsSource = value;
+            }
+        }
+
+        private readonly List<DataGridColumn> _factorColumns = new List<DataGridColumn>();
+
+        // 选股结果（MDynamicQuote）的每个因子、字段一列：显示 [名称] 的值，按“名称_Sort”排序
+        private void SetFactorColumns(List<IStock> list)
+        {
+            _factorColumns.ForEach(c => dgQuote.Columns.Remove(c));
+            _factorColumns.Clear();
+            var first = list?.OfType<MDynamicQuote>().FirstOrDefault();
+            if (first == null)
+                return;
+            foreach (var name in first.FactorFieldAttrs.Keys.Concat(first.FieldAttrs?.Keys ?? Enumerable.Empty<string>()))
+            {
+                var path = "[" + Regex.Replace(name, @"([\[\],^()])", "^$1") + "]";
+                var column = new DataGridTextColumn { Header = name, Binding = new Binding(path), SortMemberPath = name + "_Sort" };
+                _factorColumns.Add(column);
+                dgQuote.Columns.Add(column);
             }
         }
 

@@ -116,6 +116,13 @@ namespace LANBENOR.Model.ComponetModel
                 results = value;
             }
         }
+        /// <summary>
+        /// 表格的涨跌分布列显示“涨/平/跌”家数
+        /// </summary>
+        public override string ToString()
+        {
+            return Up + "/" + Flat + "/" + Down;
+        }
     }
     /// <summary>
     /// One segment of the breadth chart, pairing a colour category with its share.
