@@ -211,6 +211,7 @@ namespace LANBENOR.Modules.Stare
                     {
                         //数据绑定
                         gridZt.ItemSource = sourceMQuoteList;
+                        gridZt.UpdateNoQuoteSnapData();
                         if (gridZt.ItemSource != null && gridZt.ItemSource.Count > 0)
                         {
                             gridZt.Focus();

@@ -185,6 +185,7 @@ namespace LANBENOR.Modules.Stare
                 list = CreateMQuotes(item.vProSecInfo);
             }
             TransactionPlata.ItemSource = list;
+            TransactionPlata.UpdateNoQuoteSnapData();
         }
 
         private void MouceTrust_StockDoubleClicked(object sender, QuoteEventArgs e)

@@ -26,7 +26,7 @@ namespace LANBENOR.ControlsLibrary
             foreach (var desc in sortDescs)
             {
                 var row = current.FirstOrDefault(r => r.SecCode == desc.sSecCode) ?? new MQuote();
-                row.SetData(desc);
+                row.SetData(desc, true, true);
                 if (!rows.Contains(row))
                     rows.Add(row);
             }

@@ -95,7 +95,7 @@ namespace LANBENOR.ControlsLibrary
                 grid.ItemSource = list.Select(x =>
                 {
                     var quote = new MQuote(x.sSecCode);
-                    quote.SetData(x);
+                    quote.SetData(x, true, true);
                     return quote;
                 }).ToList();
             }), DispatcherPriority.ContextIdle);

@@ -754,12 +754,12 @@ namespace LANBENOR.Model.ComponetModel
         }
 
         /// <summary>
-        /// 由排序行情建一条行情
+        /// 由排序行情建一条行情（价格、涨幅等也取自排序行情）
         /// </summary>
         public static MQuote Bulid(NFQuoteSortDesc desc)
         {
             var quote = new MQuote(desc.sSecCode);
-            quote.SetData(desc);
+            quote.SetData(desc, true, true);
             return quote;
         }
 
