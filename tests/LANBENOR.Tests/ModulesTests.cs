@@ -113,6 +113,32 @@ namespace LANBENOR.Tests
         }
 
         [Fact]
+        public void Watchlist_LoadedAtStart_ReplacesTheHeldListAndTellsItsListeners()
+        {
+            var before = DataCenterContext.LoginInfo;
+            var baseData = DataCenterContext.Get<IBaseData>();
+            var heard = new List<GroupInfo>();
+            Action<CommandEnum, GroupInfo> listener = (command, group) => { if (command == CommandEnum.Update) heard.Add(group); };
+            try
+            {
+                DataCenterContext.LoginInfo = Account(7004);
+                Assert.Equal(0, DataCenterContext.Get<IPortfolioService>().AddPortfolio(new GroupInfo(string.Empty) { vProSecInfo = new List<ProSecInfo> { new ProSecInfo { sDtSecCode = Moutai } } }).ErrorCode);
+                baseData.SelfStockUpdated += listener;
+                // Another account signs in: its (empty) list replaces the one held, and the panels hear it.
+                DataCenterContext.LoginInfo = Account(7005);
+                baseData.LoadBaseData();
+
+                Assert.Null(Assert.Single(heard));
+                Assert.DoesNotContain(baseData.SelfSelectedStock.vProSecInfo, s => s.sDtSecCode == Moutai);
+            }
+            finally
+            {
+                baseData.SelfStockUpdated -= listener;
+                DataCenterContext.LoginInfo = before;
+            }
+        }
+
+        [Fact]
         public async Task BackTest_RunnerPushesResult_StrategyGetsIt_QuantServerListsAndDeletesIt()
         {
             var before = DataCenterContext.LoginInfo;

@@ -85,7 +85,8 @@ namespace LANBENOR.DataCenter.Service
 
         /// <summary>
         /// Loads the code table, the plate statistics and the watchlist (first the cached copy,
-        /// then the server's).
+        /// then the server's); when the watchlist is replaced, listeners of SelfStockUpdated hear
+        /// Update with no group, as after a save of the whole list.
         /// </summary>
         public void LoadBaseData()
         {
@@ -102,6 +103,7 @@ namespace LANBENOR.DataCenter.Service
                 SecStatInfoDic = dic;
             }
 
+            var before = _selfSelectedStock;
             var cached = ReadSelfStock();
             if (cached != null)
             {
@@ -115,6 +117,10 @@ namespace LANBENOR.DataCenter.Service
                 list.vGroupInfo = list.vGroupInfo ?? new List<GroupInfo>();
                 _selfSelectedStock = list;
                 StoreSelfStockData();
+            }
+            if (_selfSelectedStock != before)
+            {
+                SelfStockUpdated?.Invoke(CommandEnum.Update, null);
             }
         }
 

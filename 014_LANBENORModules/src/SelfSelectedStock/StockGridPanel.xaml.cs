@@ -102,7 +102,33 @@ namespace LANBENOR.Modules.SelfSelectedStock
                 stocks = _viewModel.Update(CurrentSelectedGroupGuid);
             }
             Quotes = stocks?.Select(p => new MQuote(p.sDtSecCode)).ToList() ?? new List<MQuote>();
-            quoteGrid.dgQuote.ItemsSource = Quotes;
+            quoteGrid.ItemSource = Quotes;
+            quoteGrid.UpdateNoQuoteSnapData();
+            SubscribeQuotes();
+        }
+
+        private List<string> _subscribedCodes = new List<string>();
+
+        /// <summary>
+        /// 订阅当前页签证券的行情（先退订上一次的），推送到来时刷新对应的行
+        /// </summary>
+        private void SubscribeQuotes()
+        {
+            QuoteCore.UnSubscribe(_subscribedCodes, this, OnQuotePushed);
+            _subscribedCodes = Quotes.Select(q => q.SecCode).Where(c => !string.IsNullOrEmpty(c)).Distinct().ToList();
+            if (_subscribedCodes.Count > 0)
+            {
+                QuoteCore.Subscribe(_subscribedCodes, this, OnQuotePushed);
+            }
+        }
+
+        private void OnQuotePushed(SecQuote quote)
+        {
+            if (quote == null)
+            {
+                return;
+            }
+            Dispatcher.BeginInvoke(new Action(() => Quotes?.Where(q => q.SecCode == quote.sDtSecCode).ToList().ForEach(q => q.SetData(quote))));
         }
 
         private void QuoteGrid_QuoteGridSelected(object sender, QuoteEventArgs e)
