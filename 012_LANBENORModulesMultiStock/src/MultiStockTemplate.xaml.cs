@@ -111,7 +111,7 @@ namespace LANBENOR.Modules.MultiStock
         private bool CheckStockIsSelected(string stockid)
         {
             var temp = DataCenterContext.Get<IBaseData>().SelfSelectedStock;
-            var model = temp.vProSecInfo.Find(p => p.sDtSecCode == stockid);
+            var model = temp.vProSecInfo.Find(p => p.sDtSecCode == stockid && !p.isDel);
             return model != null;
         }
 

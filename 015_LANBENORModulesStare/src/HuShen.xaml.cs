@@ -560,7 +560,7 @@ namespace LANBENOR.Modules.Stare
         /// </summary>
         private void AddStockList(string secCode, Action done)
         {
-            var group = new GroupInfo { vProSecInfo = new List<ProSecInfo> { new ProSecInfo { sDtSecCode = secCode } } };
+            var group = new GroupInfo(string.Empty) { vProSecInfo = new List<ProSecInfo> { new ProSecInfo { sDtSecCode = secCode } } };
             System.Threading.Tasks.Task.Run(() =>
             {
                 var rsp = DataCenterContext.Get<IPortfolioService>().AddPortfolio(group);
@@ -582,7 +582,7 @@ namespace LANBENOR.Modules.Stare
         private void RemoveStock(List<MQuote> quotes)
         {
             var codes = quotes.Select(q => q.SecCode).ToList();
-            var group = new GroupInfo { vProSecInfo = codes.Select(c => new ProSecInfo { sDtSecCode = c }).ToList() };
+            var group = new GroupInfo(string.Empty) { vProSecInfo = codes.Select(c => new ProSecInfo { sDtSecCode = c }).ToList() };
             System.Threading.Tasks.Task.Run(() =>
             {
                 var rsp = DataCenterContext.Get<IPortfolioService>().DelPortfolio(group);

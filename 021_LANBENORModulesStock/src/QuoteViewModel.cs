@@ -162,7 +162,7 @@ namespace LANBENOR.Modules.Stock
                 return;
             }
             var info = new GroupInfo(string.Empty) { vProSecInfo = new List<ProSecInfo> { new ProSecInfo { sDtSecCode = SecStockCode } } };
-            var selected = DataCenterContext.Get<IBaseData>().SelfSelectedStock?.vProSecInfo?.Find(p => p.sDtSecCode == SecStockCode) != null;
+            var selected = DataCenterContext.Get<IBaseData>().SelfSelectedStock?.vProSecInfo?.Find(p => p.sDtSecCode == SecStockCode && !p.isDel) != null;
             if (selected)
             {
                 DataCenterContext.Get<IPortfolioService>().DelPortfolio(info);
