@@ -12,8 +12,10 @@ namespace LANBENOR.Model.ComponetModel
         多档小图 = 3,
         多档叠加 = 4,
         窗口通知 = 5,
-        Smart = 6,
-        EditStock = 7,
+        // 014's plate menu sends the group's stocks from the selected one (paged as 多档小图); the
+        // keyboard wizard sends one stock for the page shown (placed as 窗口通知 places it).
+        Smart = 多档小图,
+        EditStock = 窗口通知,
         SubOrderNewStock = 8,
         ZT = 9, // 015 (limit-up transaction detail)
     }
