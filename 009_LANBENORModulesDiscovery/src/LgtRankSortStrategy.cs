@@ -3,13 +3,16 @@ using LANBENOR.DataCenter.Service;
 using LANBENOR.Model;
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using System.Windows;
+using System.Windows.Controls;
 
 namespace LANBENOR.Modules.Discovery
 {
     /// <summary>
-    /// 陆股通排行表格策略：默认刷新按 SortSet（沪/深/全部）请求港股通排序，行情推送更新行
+    /// 陆股通排行表格策略：按 SortSet（沪/深/全部）和排序列（表格列的排序路径即 SEC_HSHK_SORT_FIELD
+    /// 的名字）请求港股通排序，表头排序也由服务端完成；行情推送更新行
     /// </summary>
     public class LgtRankSortStrategy : StockDeductionSortStrategy
     {
@@ -19,10 +22,13 @@ namespace LANBENOR.Modules.Discovery
 
         public override void DefaultUpdate()
         {
+            SEC_HSHK_SORT_FIELD field;
+            if (!Enum.TryParse(Sortcolumn, out field))
+                field = SEC_HSHK_SORT_FIELD.E_SHSF_DEFAULT;
             var req = new HSHKSortReq
             {
                 iSortSet = (int)SortSet,
-                eSortField = (int)SEC_HSHK_SORT_FIELD.E_SHSF_DEFAULT,
+                eSortField = (int)field,
                 eSortDir = IsAscending ? 1 : 0,
                 vReqField = ReqFields,
             };
@@ -32,6 +38,13 @@ namespace LANBENOR.Modules.Discovery
                 var rows = list.Select(x => (IStock)new LgtRankGridModel(x)).ToList();
                 Application.Current?.Dispatcher.BeginInvoke(new Action(() => LoadStockList(rows)));
             });
+        }
+
+        public override void Sort(DataGridColumn column, bool isTimeSort = false)
+        {
+            Sortcolumn = column.SortMemberPath;
+            IsAscending = column.SortDirection == ListSortDirection.Ascending;
+            DefaultUpdate();
         }
 
         public override void UpdateData(SecQuote snapshop)

@@ -83,7 +83,7 @@ namespace LANBENOR.ControlsLibrary
             UpdateSortDataSource(shown);
         }
 
-        public void Sort(DataGridColumn column, bool isTimeSort = false)
+        public virtual void Sort(DataGridColumn column, bool isTimeSort = false)
         {
             if (Type == MarketAssistantType.UnusualPlate && !isTimeSort)
                 OnFilterDayPlate?.Invoke();
