@@ -62,7 +62,7 @@ namespace LANBENOR.DataCenter
         {
             if (_subscriptions.TryRemove(handler, out var pushed))
             {
-                QuoteCore.UnSubscribeTopic(Topic(handler.ExpectLevel), handler.StockCodes, handler, pushed, handler.ExpectLevel);
+                QuoteCore.UnSubscribeTopic(Topic(handler), handler.StockCodes, handler, pushed, DataCenterContext.QuoteLevel);
             }
         }
 
@@ -77,13 +77,19 @@ namespace LANBENOR.DataCenter
             };
             if (_subscriptions.TryAdd(handler, pushed))
             {
-                QuoteCore.SubscribeTopic(Topic(handler.ExpectLevel), handler.StockCodes, handler, pushed, handler.ExpectLevel);
+                QuoteCore.SubscribeTopic(Topic(handler), handler.StockCodes, handler, pushed, DataCenterContext.QuoteLevel);
             }
         }
 
-        private static string Topic(QuoteLevel level)
+        /// <summary>
+        /// A level-1 handler with codes takes the level-1 topic; one without codes follows the whole market,
+        /// which only the all-market topic carries (QuoteCore.IsSubscribe: a level-1 subscription without
+        /// codes is never sent). Both are kept under the current quote level, where QuoteCore.OnPushed
+        /// looks the subscribers of a push up.
+        /// </summary>
+        private static string Topic(ShortWizardDataHandler handler)
         {
-            return level == QuoteLevel.L1 ? TarsFunctionNames.S_L1_COMMON_SUBSCRIBE : TarsFunctionNames.S_COMMON_SUBSCRIBE;
+            return handler.ExpectLevel == QuoteLevel.L1 && handler.StockCodes != null ? TarsFunctionNames.S_L1_COMMON_SUBSCRIBE : TarsFunctionNames.S_COMMON_SUBSCRIBE;
         }
 
         private static ShortWizardItemType NewItem(E_MONITOR_TYPE type)

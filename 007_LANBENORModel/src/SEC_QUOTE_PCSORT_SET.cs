@@ -31,5 +31,8 @@ namespace LANBENOR.Model
         SEC_QUOTE_PCSORT_DEFAULT = 105,
         SEC_QUOTE_PCSORT_1_MIN_UP = 106,
         SEC_QUOTE_PC_ORDER_DAILYHOTEST = 107,
+        // 015 (stare) plate lists by 3- and 5-minute rise (PlateHot, PlateHot_MTK tags): new values.
+        SEC_QUOTE_PCSORT_3_MIN_UP = 108,
+        SEC_QUOTE_PCSORT_5_MIN_UP = 109,
     }
 }

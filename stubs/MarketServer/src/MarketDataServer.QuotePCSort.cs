@@ -1,12 +1,17 @@
 // Stand-in for the market server's PC sort servant (QuotePCSort; not the real service): sorted, paged
-// quote lists of a sort set (A-share boards, plate lists, the watchlist's default group), computed from
+// quote lists of a sort set (A-share boards, plate lists, the watchlist's main list), computed from
 // quotes.csv, plates.csv (plate members) and plateinfo.csv (plates and their kind). A plate's members and
 // a code list are sorted in MarketDataServer.Stock.cs.
 //   plates.csv     sPlateCode,sPlateName,sDtSecCode   one row per member stock of a plate
 //   plateinfo.csv  sDtSecCode,sSecName,eType          eType 1 industry, 2 concept, 3 region
-//   watchlist.csv  sDtSecCode                         the default group of the watchlist (sort set 200)
+// Sort set 200 is the main list of the account last seen on the asking machine's watchlist calls
+// (MarketDataServer.Portfolio.cs; the packet's MacAddress), its stocks not flagged removed.
 // A plate without a row in quotes.csv gets a quote computed from its members: previous close 1000 and
 // the members' mean change.
+// Each row carries its 5-, 10- and 15-minute speed (MarketDataServer.QuantData.cs), its 委比 (appointment)
+// from its Level-2 order queue, orders/<code>.csv: (bid - ask) / (bid + ask) volume in %, and its 量比
+// (volume ratio): the day's volume over the mean of the up to five day bars before the newest (the day
+// itself), kline/<code>_day.csv.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -19,21 +24,21 @@ namespace MarketServer
     public sealed partial class MarketDataServer
     {
         private const string QuotePCSortServant = "QuotePCSort";
-        /// <summary>Sort set of the watchlist's default group (015 SortSet.SortSet_DefaultGroupOptional).</summary>
+        /// <summary>Sort set of the watchlist's main list (015 SortSet.SortSet_DefaultGroupOptional).</summary>
         private const int WatchlistSortSet = 200;
 
         private void RegisterQuotePCSort(Dictionary<string, Func<ProtocolUniPacket, ProtocolStruct>> handlers)
         {
-            handlers[QuotePCSortServant + "/getPCQuoteSort"] = p => GetPCQuoteSort(p.Get(Const.REQ, new NFQuoteSortReq()));
+            handlers[QuotePCSortServant + "/getPCQuoteSort"] = p => GetPCQuoteSort(p.Get(Const.REQ, new NFQuoteSortReq()), Machine(p));
         }
 
-        private NFQuoteSortRsp GetPCQuoteSort(NFQuoteSortReq req)
+        private NFQuoteSortRsp GetPCQuoteSort(NFQuoteSortReq req, string machine)
         {
-            return SortPage(SortSetRows(req.iSortSet), req.eSortField, req.eSortDir, req.iStartIdx, req.iWantNum);
+            return SortPage(SortSetRows(req.iSortSet, machine), req.eSortField, req.eSortDir, req.iStartIdx, req.iWantNum);
         }
 
-        /// <summary>The rows of a sort set: A-share boards by code, plate lists by kind.</summary>
-        private List<NFQuoteSortDesc> SortSetRows(int sortSet)
+        /// <summary>The rows of a sort set: A-share boards by code, plate lists by kind, the watchlist of the machine's account.</summary>
+        private List<NFQuoteSortDesc> SortSetRows(int sortSet, string machine)
         {
             IEnumerable<SecQuote> stocks = _quotes.Values.Where(q => SecType(q.sDtSecCode) == "01" || SecType(q.sDtSecCode) == "07");
             switch ((SEC_QUOTE_PCSORT_SET)sortSet)
@@ -51,6 +56,8 @@ namespace MarketServer
                 case SEC_QUOTE_PCSORT_SET.E_SQPCS_PLATE:
                 case SEC_QUOTE_PCSORT_SET.SEC_QUOTE_PCSORT_DEFAULT:
                 case SEC_QUOTE_PCSORT_SET.SEC_QUOTE_PCSORT_1_MIN_UP:
+                case SEC_QUOTE_PCSORT_SET.SEC_QUOTE_PCSORT_3_MIN_UP:
+                case SEC_QUOTE_PCSORT_SET.SEC_QUOTE_PCSORT_5_MIN_UP:
                 case SEC_QUOTE_PCSORT_SET.SEC_QUOTE_PC_ORDER_DAILYHOTEST:
                     return PlateInfos().Select(p => PlateRow(p.sDtSecCode, p.sSecName)).ToList();
                 case SEC_QUOTE_PCSORT_SET.E_SQPCS_PLATE_HY:
@@ -62,7 +69,12 @@ namespace MarketServer
             }
             if (sortSet == WatchlistSortSet)
             {
-                return StockRows(Data.ReadTable<WatchlistRow>("watchlist.csv").Select(w => w.sDtSecCode).ToList());
+                if (!_machineAccounts.TryGetValue(machine, out long account))
+                {
+                    throw new NotServedException("no watchlist saved or queried from this machine");
+                }
+                List<ProSecInfo> main = _portfolios.TryGetValue(account, out ProSecInfoList list) ? list.vProSecInfo : null;
+                return StockRows((main ?? new List<ProSecInfo>()).Where(s => !s.isDel).Select(s => s.sDtSecCode).ToList());
             }
             throw new NotServedException("sort set " + sortSet + " not served");
         }
@@ -100,6 +112,10 @@ namespace MarketServer
                 case SEC_QUOTE_PCSORT_FIELD.E_SQPCD_PRICE_DIFF:
                 case SEC_QUOTE_PCSORT_FIELD.E_SQPCD_CHANGE_DIFF: return r => r.fNow - r.fPreClose;
                 case SEC_QUOTE_PCSORT_FIELD.E_SQPCD_5MIN_CHANGE_SEEP: return r => r.fFiveMinChangeSpeed;
+                case SEC_QUOTE_PCSORT_FIELD.E_SQPCD_10MIN_CHANGE_SEEP: return r => r.fTenMinChangeSpeed;
+                case SEC_QUOTE_PCSORT_FIELD.E_SQPCD_15MIN_CHANGE_SEEP: return r => r.fFifteenMinChangeSpeed;
+                case SEC_QUOTE_PCSORT_FIELD.E_SQPCD_VOLUMERATIO: return r => r.fVolumeRatio;
+                case SEC_QUOTE_PCSORT_FIELD.E_SQPCD_APPOINTMENT: return r => r.fAppointment;
                 case SEC_QUOTE_PCSORT_FIELD.E_SQPCD_VOLUME: return r => r.lVolume;
                 case SEC_QUOTE_PCSORT_FIELD.E_SQPCD_AMOUT: return r => r.fAmout;
                 case SEC_QUOTE_PCSORT_FIELD.E_SQPCD_HSL: return r => r.fFhsl;
@@ -114,7 +130,7 @@ namespace MarketServer
             return codes.Select(c => _quotes.TryGetValue(c, out SecQuote q) ? SortRow(q) : null).Where(r => r != null).ToList();
         }
 
-        private static NFQuoteSortDesc SortRow(SecQuote q)
+        private NFQuoteSortDesc SortRow(SecQuote q)
         {
             return new NFQuoteSortDesc
             {
@@ -131,7 +147,30 @@ namespace MarketServer
                 iTime = q.iTime,
                 eSecStatus = q.eSecStatus,
                 iTpFlag = q.iTpFlag,
+                fFiveMinChangeSpeed = Speed(q.sDtSecCode, 5),
+                fTenMinChangeSpeed = Speed(q.sDtSecCode, 10),
+                fFifteenMinChangeSpeed = Speed(q.sDtSecCode, 15),
+                fAppointment = Appointment(q.sDtSecCode),
+                fVolumeRatio = VolumeRatio(q),
             };
+        }
+
+        /// <summary>委比 in %: (bid - ask) / (bid + ask) of the volumes queued in the code's Level-2 orders (0 without orders).</summary>
+        private float Appointment(string code)
+        {
+            List<OrderDesc> orders = Data.ReadTable<OrderDesc>("orders", code + ".csv");
+            long bid = orders.Where(o => o.iBSFlag == 1).Sum(o => o.lVolume);
+            long ask = orders.Where(o => o.iBSFlag == 0).Sum(o => o.lVolume);
+            return bid + ask == 0 ? 0f : (float)((bid - ask) * 100.0 / (bid + ask));
+        }
+
+        /// <summary>量比: the day's volume over the mean volume of the up to five day bars before the newest (0 without them).</summary>
+        private float VolumeRatio(SecQuote q)
+        {
+            List<KLineDesc> bars = Data.ReadBars(q.sDtSecCode, (int)E_K_LINE_TYPE.E_KLT_DAY);
+            List<KLineDesc> before = bars.Take(bars.Count - 1).Skip(Math.Max(0, bars.Count - 6)).ToList();
+            double mean = before.Count == 0 ? 0 : before.Average(b => (double)b.lVolume);
+            return mean == 0 ? 0f : (float)(q.lVolume / mean);
         }
 
         /// <summary>A plate's row: its quote (quotes.csv, else computed from its members) with its members' counts and leader.</summary>
@@ -200,12 +239,6 @@ namespace MarketServer
             public string sSecName { get; set; }
 
             public int eType { get; set; }
-        }
-
-        /// <summary>A row of watchlist.csv.</summary>
-        public sealed class WatchlistRow
-        {
-            public string sDtSecCode { get; set; }
         }
     }
 }

@@ -2,6 +2,9 @@
 // of the A shares' changes (limit up, 9-10 %, ... flat ..., limit down) computed from quotes.csv at the
 // time asked, and the stocks related to a code (those sharing a plate with it, plates.csv).
 // The stand-in keeps no history: a request for several entries gets the current one.
+// The opening auction's limit list (getAuctionLimitDetail): the A shares of quotes.csv whose opening
+// price (the auction's) reached their limit, with the limit now sealed or opened, their sealing amount
+// from the Level-2 orders queued at the limit (orders/<code>.csv) and their 量比 (as QuotePCSort's).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -20,6 +23,7 @@ namespace MarketServer
         {
             handlers[StatInfoServant + "/getChangeStatDesc"] = p => GetChangeStatDesc(p.Get(Const.REQ, new ChangeStatReq()));
             handlers[StatInfoServant + "/getMarketRelateStock"] = p => GetMarketRelateStock(p.Get(Const.REQ, new MarketRelateStockReq()));
+            handlers[StatInfoServant + "/getAuctionLimitDetail"] = p => GetAuctionLimitDetail(p.Get(Const.REQ, new AuctionLimitDetailReq()));
         }
 
         private ChangeStatRsp GetChangeStatDesc(ChangeStatReq req)
@@ -52,9 +56,7 @@ namespace MarketServer
                 d.iChangeStop++;
                 return;
             }
-            double limit = LimitPct(q);
-            double up = q.fMaxLimit > 0 ? q.fMaxLimit : Math.Round(q.fClose * (1 + limit / 100.0), 2);
-            double down = q.fMinLimit > 0 ? q.fMinLimit : Math.Round(q.fClose * (1 - limit / 100.0), 2);
+            (double up, double down) = LimitPrices(q);
             double pct = ChangePct(q.fNow, q.fClose);
             if (q.fNow >= up - 0.001) { d.iChangeMax++; return; }
             if (q.fNow <= down + 0.001) { d.iChangeMin++; return; }
@@ -92,6 +94,56 @@ namespace MarketServer
                     default: d.iChange09++; break;
                 }
             }
+        }
+
+        /// <summary>The limit prices: fMaxLimit/fMinLimit, or without them the previous close moved by the limit (LimitPct).</summary>
+        private static (double up, double down) LimitPrices(SecQuote q)
+        {
+            double limit = LimitPct(q);
+            return (q.fMaxLimit > 0 ? q.fMaxLimit : Math.Round(q.fClose * (1 + limit / 100.0), 2),
+                q.fMinLimit > 0 ? q.fMinLimit : Math.Round(q.fClose * (1 - limit / 100.0), 2));
+        }
+
+        /// <summary>
+        /// The A shares that opened at their limit, up (eSet 1), down (eSet 2) or both (0): sealed while the price
+        /// is still there, else opened; the sealing amount is the volume queued at the limit on its side times the price.
+        /// </summary>
+        private AuctionLimitDetailRsp GetAuctionLimitDetail(AuctionLimitDetailReq req)
+        {
+            if (req.eSet < (int)AUCTION_LIMIT_INFO_SET.E_AUCTION_LIMIT_ALL || req.eSet > (int)AUCTION_LIMIT_INFO_SET.E_AUCTION_LIMIT_DOWN)
+            {
+                throw new NotServedException("auction limit set " + req.eSet + " not served");
+            }
+            var list = new List<AuctionLimitDetailInfo>();
+            foreach (SecQuote q in _quotes.Values.Where(q => (SecType(q.sDtSecCode) == "01" || SecType(q.sDtSecCode) == "07") && q.fClose > 0 && q.fOpen > 0).OrderBy(q => q.sDtSecCode, StringComparer.Ordinal))
+            {
+                (double up, double down) = LimitPrices(q);
+                bool isUp = q.fOpen >= up - 0.001;
+                // Neither limit reached, or the list asked is the other side's.
+                if ((!isUp && q.fOpen > down + 0.001) || req.eSet == (int)(isUp ? AUCTION_LIMIT_INFO_SET.E_AUCTION_LIMIT_DOWN : AUCTION_LIMIT_INFO_SET.E_AUCTION_LIMIT_UP))
+                {
+                    continue;
+                }
+                double limit = isUp ? up : down;
+                bool sealedNow = isUp ? q.fNow >= up - 0.001 : q.fNow <= down + 0.001;
+                double seal = sealedNow
+                    ? Data.ReadTable<OrderDesc>("orders", q.sDtSecCode + ".csv").Where(o => o.iBSFlag == (isUp ? 1 : 0) && Math.Abs(o.fPrice - limit) < 0.001).Sum(o => o.lVolume) * limit
+                    : 0;
+                list.Add(new AuctionLimitDetailInfo
+                {
+                    sSecCode = q.sDtSecCode,
+                    sCodeName = q.sSecName,
+                    fSealOrderAmount = (float)seal,
+                    fSealListRadio = q.fCirculationmarketvalue > 0 ? (float)(seal / q.fCirculationmarketvalue) : 0f,
+                    iCodeStatus = (int)(isUp ? (sealedNow ? E_CODE_STATUS.UP : E_CODE_STATUS.UP_BREAK_BOARD) : (sealedNow ? E_CODE_STATUS.DOWN : E_CODE_STATUS.DOWN_BREAK_BOARD)),
+                    fSealTransactionRadio = q.fAmout > 0 ? (float)(seal / q.fAmout) : 0f,
+                    fQuoteChange = (float)(ChangePct(q.fNow, q.fClose) / 100),
+                    fAmount = q.fAmout,
+                    fHandTurnoverRate = q.fFhsl,
+                    fVolumeRate = VolumeRatio(q),
+                });
+            }
+            return new AuctionLimitDetailRsp { vAuctionLimitDetailInfo = list };
         }
 
         private static double LimitPct(SecQuote q)

@@ -254,13 +254,14 @@ namespace MarketServer
 
         private SubInfoRsp Subscribe(Connection connection, SubInfoReq req)
         {
-            List<string> codes = req.vDtSecCode ?? new List<string> { AllCodes };
+            List<string> codes = req.vDtSecCode?.Count > 0 ? req.vDtSecCode : new List<string> { AllCodes };
             connection.Subscribe(req.sBiz ?? string.Empty, codes, req.eSubType == 0);
             return new SubInfoRsp { iRet = 0 };
         }
 
         private void Push(SecQuote quote)
         {
+            PushMonitorItems(quote);
             foreach (Connection connection in _connections.Keys)
             {
                 if (connection.Subscribes(MonitorTopic, quote.sDtSecCode))
