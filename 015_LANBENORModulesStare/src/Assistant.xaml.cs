@@ -459,8 +459,8 @@ namespace LANBENOR.Modules.Stare
         }
 
         /// <summary>
-        /// Only the success check is used. The chart receives null with the current templateId, and
-        /// a failed response leaves the chart unchanged.
+        /// The chart receives the answer's list with the current templateId; a failed response leaves
+        /// the chart unchanged.
         /// </summary>
         private void OnFindPlateRequestCallBack(Response<UnusualDetailRsp> result)
         {
@@ -468,7 +468,7 @@ namespace LANBENOR.Modules.Stare
             {
                 Dispatcher.BeginInvoke(new Action(() =>
                 {
-                    ms.UpdateData(null, templateId);
+                    ms.UpdateData(result.Data.vUnusualDetailInfo, templateId);
                 }));
             }
         }

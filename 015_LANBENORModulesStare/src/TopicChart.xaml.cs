@@ -49,6 +49,8 @@ namespace LANBENOR.Modules.Stare
         public void InitData()
         {
             vmInvestment.Init(this.Dispatcher);
+            // Init only makes the timer: the charts fill on its first run, now, and then every minute.
+            vmInvestment.ActiveUpdate();
         }
 
         /// <summary>
