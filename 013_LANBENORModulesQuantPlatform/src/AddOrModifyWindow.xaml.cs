@@ -31,7 +31,7 @@ namespace LANBENOR.Modules.QuantPlatform
 
         private List<StrategyTreeNodeModel> menuList;
 
-        // 0-新建类别；1-新建策略；2-编辑；3-复制策略到其他类别
+        // 0-新建策略；1-新建类别；2-编辑；3-复制策略到其他类别
         private int showType;
 
         private StrategyTreeNodeModel node;
@@ -55,11 +55,11 @@ namespace LANBENOR.Modules.QuantPlatform
 
             if (type == 0)
             {
-                this.Title = "新建类别";
+                this.Title = "新建策略";
             }
             else if (type == 1)
             {
-                this.Title = "新建策略";
+                this.Title = "新建类别";
             }
             else if (type == 2)
             {

@@ -29,10 +29,19 @@ namespace LANBENOR.Modules.QuantPlatform
             text.SetBinding(TextBlock.TextProperty, new System.Windows.Data.Binding("Name"));
             template.VisualTree = text;
             tree.ItemTemplate = template;
-            tree.SelectedItemChanged += (s, e) => OnChecked?.Invoke(e.NewValue as StrategyTreeNodeModel);
+            // Only a strategy (or no selection) goes to the editor: a category's path is its folder.
+            tree.SelectedItemChanged += (s, e) =>
+            {
+                var node = e.NewValue as StrategyTreeNodeModel;
+                if (node == null || node.FileType == (int)FileActionTypeEnum.Strategy)
+                {
+                    OnChecked?.Invoke(node);
+                }
+            };
             var menu = new ContextMenu();
-            AddMenuItem(menu, "新建类别", 0);
-            AddMenuItem(menu, "新建策略", 1);
+            // The types AddOrModifyWindow.Sure reads: 0 makes a strategy (Strategy.cs from the template), 1 a category.
+            AddMenuItem(menu, "新建类别", 1);
+            AddMenuItem(menu, "新建策略", 0);
             AddMenuItem(menu, "编辑策略", 2);
             AddMenuItem(menu, "复制策略到其他类别", 3);
             tree.ContextMenu = menu;

@@ -118,7 +118,8 @@ namespace LANBENOR.Tests
             var before = DataCenterContext.LoginInfo;
             DataCenterContext.LoginInfo = Account(42);
             var script = Path.Combine(Path.GetTempPath(), "lanbenor-strategy-" + Guid.NewGuid().ToString("N") + ".py");
-            File.WriteAllText(script, "stock = \"" + Moutai + "\"\n");
+            // A new strategy as AddOrModifyWindow makes it: the template shipped in the program's Resource\Libs.
+            File.Copy(Path.Combine(StartTests.ProgramFolder(), "Resource", "Libs", "QuantTermial.dll"), script);
             Environment.SetEnvironmentVariable("LANBENOR_MARKET_SERVER", "127.0.0.1:" + _market.Server.Port);
             using (var quantServer = StartQuantServer())
             try

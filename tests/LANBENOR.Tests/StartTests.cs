@@ -96,7 +96,7 @@ namespace LANBENOR.Tests
         }
 
         /// <summary>001's output folder in this build's configuration (the tests run from bin/&lt;configuration&gt;).</summary>
-        private static string ProgramFolder()
+        internal static string ProgramFolder()
         {
             var testOutput = new DirectoryInfo(AppContext.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
             var configuration = testOutput;
