@@ -124,6 +124,9 @@ namespace LANBENOR.Modules.QuantPlatform
         {
             if (downloadResponse.ErrorCode == 0 && downloadResponse.Data != null)
             {
+                // The pictures are made on the panel's thread, which draws them (an image not frozen
+                // belongs to the thread that made it; this callback runs on the socket's).
+                this.Dispatcher.BeginInvoke(new Action(() => {
                 downloadResponse.Data.vInfo?.ForEach(data =>
                 {
                     var bitmapImageSource = new BitmapImage();
@@ -144,7 +147,6 @@ namespace LANBENOR.Modules.QuantPlatform
                     }
                     data.UrlToImage = bitmapImageSource;
                 });
-                this.Dispatcher.BeginInvoke(new Action(() => {
                     var infoList = downloadResponse.Data.vInfo;
                     if (ObjectExtensions.IsNull(infoList))
                     {

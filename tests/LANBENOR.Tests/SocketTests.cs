@@ -1,9 +1,10 @@
-// Sockets (003 BaseSocketClient): a connect that completes, a server that closes the connection.
+// Sockets (003 BaseSocketClient): a connect that completes, a server that closes the connection, a callback that throws.
 using System;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using LANBENOR.Core.CustomSockets;
+using LANBENOR.Core.Protocol;
 using Xunit;
 
 namespace LANBENOR.Tests
@@ -34,6 +35,38 @@ namespace LANBENOR.Tests
                 Assert.True(second.Wait(TimeSpan.FromSeconds(30)), "the client did not come back");
                 Assert.True(reconnected.Wait(TimeSpan.FromSeconds(10)), "status " + client.ConnectStatus);
                 second.Result.Close();
+            }
+            finally
+            {
+                client.Disconnect(true);
+                listener.Stop();
+            }
+        }
+
+        [Fact]
+        public void CallbackThrows_ClientGoesOnReceiving()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var client = new BaseSocketClient("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port, "throwing");
+            var replied = new ManualResetEventSlim();
+            client.RegisterOnPushed(Guid.NewGuid(), (s, r) => throw new InvalidOperationException("a faulty subscriber"));
+            client.RegisterOnResponsed(7, (s, r) => replied.Set());
+            try
+            {
+                var server = listener.AcceptTcpClientAsync();
+                client.ConnectAsync();
+                Assert.True(server.Wait(TimeSpan.FromSeconds(10)), "the client did not connect");
+                // A push, whose subscriber throws, then the reply to request 7.
+                foreach (int requestId in new[] { 0, 7 })
+                {
+                    var packet = new ProtocolUniPacket { RequestId = requestId, ServantName = "s", FuncName = "f", Compress = 0 };
+                    packet.Put(string.Empty, 0);
+                    byte[] bytes = packet.Encode();
+                    server.Result.GetStream().Write(bytes, 0, bytes.Length);
+                }
+                Assert.True(replied.Wait(TimeSpan.FromSeconds(10)), "nothing received after the throwing callback");
+                server.Result.Close();
             }
             finally
             {

@@ -589,9 +589,15 @@ namespace LANBENOR.Core.CustomSockets {
             Response<ProtocolTarsUniPacket> result = new Response<ProtocolTarsUniPacket>(resp, SocketError.Success, 0);
 
             //设置成功了，并且请求id为0，表示没有经过请求下发，属于推送数据
+            // Each callback runs in its own try block, as in SetConnectStatus: one that throws is
+            // logged and neither stops the others nor the receiving.
             if (resp.RequestId == 0) {
                 foreach (var action in _subActions.Values) {
-                    action?.Invoke(this, result);
+                    try {
+                        action?.Invoke(this, result);
+                    } catch (Exception ex) {
+                        LoggerHelper.SocketLogger.Error(ex);
+                    }
                 }
 
                 return true;
@@ -600,7 +606,11 @@ namespace LANBENOR.Core.CustomSockets {
             // A callback is removed when its reply arrives, so it runs at most once. A reply with
             // an unregistered id is dropped.
             if (_actions.TryRemove(resp.RequestId, out EventHandler<Response<ProtocolTarsUniPacket>> handler)) {
-                handler?.Invoke(this, result);
+                try {
+                    handler?.Invoke(this, result);
+                } catch (Exception ex) {
+                    LoggerHelper.SocketLogger.Error(ex);
+                }
             }
 
             return true;
