@@ -77,6 +77,9 @@ namespace LANBENOR.RDP
                     LoggerHelper.DefaultLogger.Info("Connect_UseOld is Connected SUCCESS");
                     if (sendclient.Connected)
                     {
+                        // The relay's packets are unpacked back to the local client on a task of
+                        // their own.
+                        Task.Factory.StartNew(() => SelectTCPClient(sendclient, tcpclient, true));
                         // Runs on this task and forwards local data outward as DataRequest
                         // packets.
                         SelectTCPClient(tcpclient, sendclient, false);
@@ -101,9 +104,8 @@ namespace LANBENOR.RDP
                 // Allows a backlog of 5 pending connections.
                 server.Listen(5);
                 LoggerHelper.DefaultLogger.Info("Listen Start");
-                // Poll takes microseconds, so 3000 is 3 ms. The accept loop runs only if a
-                // connection is pending within that time.
-                if (server.Poll(3000, SelectMode.SelectRead))
+                // Poll takes microseconds; -1 waits until a connection is pending.
+                if (server.Poll(-1, SelectMode.SelectRead))
                 {
                     while (true)
                     {
@@ -123,9 +125,14 @@ namespace LANBENOR.RDP
                         }
                         if (rdoptclient.Connected)
                         {
+                            var shareclient = new TcpClient() { Client = cli };
+                            var relayclient = rdoptclient;
+                            // The relay's packets are unpacked back to this client on a task of
+                            // their own.
+                            Task.Factory.StartNew(() => SelectTCPClient(relayclient, shareclient, true));
                             // Runs synchronously, so the next client is accepted only after this
                             // relay ends.
-                            SelectTCPClient(new TcpClient() { Client = cli }, rdoptclient, false);
+                            SelectTCPClient(shareclient, relayclient, false);
                         }
                     }
                 }

@@ -89,45 +89,22 @@ namespace LANBENOR.Tests
         }
     }
 
-    /// <summary>Remote assistance: who is staff and who a customer (MainWindow.get_info) over the HTTP stand-in.</summary>
-    [Collection("DataCenter")]
-    public class RulesRemoteAssistanceIdentityTests
-    {
-        public RulesRemoteAssistanceIdentityTests(DataCenterFixture dataCenter, HttpStandInFixture http)
-        {
-        }
-
-        [Fact]
-        public void Identity_StaffAccountIsStaff_OtherAccountACustomer()
-        {
-            ServerConfigHandler.Instance.LoadServiceAddresses();
-            Assert.Equal(1, IdentityType(10002));
-            Assert.Equal(0, IdentityType(10001));
-        }
-
-        private static int IdentityType(long accountId)
-        {
-            var done = new TaskCompletionSource<HttpResponseSingleData<UserIdentity>>();
-            DataCenterContext.Get<IHttpRDPService>().GetUserIdentity(accountId.ToString(), r => done.TrySetResult(r));
-            Assert.True(done.Task.Wait(TimeSpan.FromSeconds(20)), "no identity");
-            Assert.Equal(0, done.Task.Result.code);
-            return done.Task.Result.data.Type;
-        }
-    }
-
     /// <summary>
     /// Remote assistance over the relay stand-in, each side as its requests go out of RDPQuestService and as
-    /// MainWindow reads the replies and pushes: one socket per side (in the program each has its own).
+    /// MainWindow reads the replies and pushes: one socket per side (in the program each has its own); each
+    /// side's role from its identity (HTTP stand-in), as MainWindow.get_info reads it.
     /// </summary>
+    [Collection("DataCenter")]
     public class RulesRemoteAssistanceTests : IDisposable
     {
         private static readonly TimeSpan Deadline = TimeSpan.FromSeconds(20);
         private readonly MarketDataServer _server = new MarketDataServer(Path.Combine(AppContext.BaseDirectory, "Data", "Market"));
         private readonly List<BaseSocketClient> _sockets = new List<BaseSocketClient>();
 
-        public RulesRemoteAssistanceTests()
+        public RulesRemoteAssistanceTests(DataCenterFixture dataCenter, HttpStandInFixture http)
         {
             _server.Start();
+            ServerConfigHandler.Instance.LoadServiceAddresses();
         }
 
         [Fact]
@@ -135,26 +112,27 @@ namespace LANBENOR.Tests
         {
             var (customer, customerPushes) = Connect();
             var (staff, staffPushes) = Connect();
+            string customerRole = Role(10001), staffRole = Role(10002);
 
-            // Codes issued (MainWindow.SetConnect / HandleCallServerResponsed), each in its side's key.
-            string customerCode = Request(customer, "DisCallServer", role: "0")[StringResources.dd(2132799778)];
-            string staffCode = Request(staff, "DisCallServer", role: "1")[StringResources.dd(2132799763)];
+            // Codes issued (MainWindow.SetConnect / HandleCallServerResponsed), each in its side's key: staff as staff.
+            string customerCode = Request(customer, "DisCallServer", customerRole)[StringResources.dd(2132799778)];
+            string staffCode = Request(staff, "DisCallServer", staffRole)[StringResources.dd(2132799763)];
             Assert.NotEqual(string.Empty, customerCode);
             Assert.NotEqual(string.Empty, staffCode);
 
             // The customer shares its desktop and calls the staff code; the staff's main window gets the call.
             Assert.True(Singleton<DesktopShare>.Instance.ShareDesktopInit());
             string invitation = Singleton<DesktopShare>.Instance.OutConnectString;
-            Request(customer, "help", "0", customerCode, staffCode, clientKey: invitation);
+            Request(customer, "help", customerRole, customerCode, staffCode, clientKey: invitation);
             var call = Next(staffPushes, "CallServer");
             Assert.Equal(customerCode, call.Context[StringResources.dd(2132799778)]);
             Assert.Equal(staffCode, call.Context[StringResources.dd(2132799763)]);
 
             // The staff accepts in the invite dialog (RemoteAssistanceConnect, then StartConnect); the
             // customer's assistance window reads it as Connecting and the customer starts the session.
-            Request(staff, "StartConnect", "1", customerCode, staffCode, status: StringResources.dd(2132796813));
+            Request(staff, "StartConnect", staffRole, customerCode, staffCode, status: StringResources.dd(2132796813));
             Assert.Equal(RDPStatus.Connecting, Next(customerPushes, "status").Context[ConstString.Status]);
-            Request(customer, "FinishConnect", "0", customerCode, staffCode, clientKey: invitation);
+            Request(customer, "FinishConnect", customerRole, customerCode, staffCode, clientKey: invitation);
 
             // Both sides get the relay and the invitation; the staff then its StartConnect (HandleStartConnectPushed).
             var finish = Next(staffPushes, "FinishConnect");
@@ -167,23 +145,40 @@ namespace LANBENOR.Tests
             var entries = (XElement.Parse(finish.Context[StringResources.dd(2132796906)]).LastNode as XContainer).LastNode as XContainer;
             Assert.Contains(entries.Elements(), e => e.LastAttribute.Value == IPAddress.Loopback.ToString() && int.TryParse(e.FirstAttribute.Value, out _));
 
-            // Packets relayed: what the viewer sends into the staff's RemoteHelper reaches the customer's end.
+            // Packets relayed both ways between the sides' RemoteHelpers: the customer's takes the sharing
+            // session's end (ListenShare), the staff's the viewer's (Listen).
             string relayIp = finish.Context[StringResources.dd(2132796801)];
             int relayPort = int.Parse(finish.Context[StringResources.dd(2132796824)]);
-            using (var customerEnd = new TcpClient(relayIp, relayPort))
+            var sharer = new RemoteHelper();
+            var helper = new RemoteHelper();
+            int sessionPort = FreePort(), viewerPort = FreePort();
+            sharer.ListenShare(relayIp, relayPort, "127.0.0.1", sessionPort);
+            helper.Listen(relayIp, relayPort, "127.0.0.1", viewerPort);
+            try
             {
-                var helper = new RemoteHelper();
-                int viewerPort = FreePort();
-                helper.Listen(relayIp, relayPort, "127.0.0.1", viewerPort);
+                using (var session = ConnectWhenListening(sessionPort))
                 using (var viewer = new TcpClient("127.0.0.1", viewerPort))
                 {
+                    session.GetStream().Write(new byte[] { 1, 2, 3 }, 0, 3);
+                    Assert.Equal(new byte[] { 1, 2, 3 }, Read(viewer, 3));
                     viewer.GetStream().Write(new byte[] { 7, 8, 9 }, 0, 3);
-                    ProtocolTarsUniPacket packet = ReadPacket(customerEnd);
-                    Assert.Equal("SinglePkgRequest", packet.FuncName);
-                    Assert.Equal(new byte[] { 7, 8, 9 }, packet.Get(Const.REQ, new PipeData()).vtData);
+                    Assert.Equal(new byte[] { 7, 8, 9 }, Read(session, 3));
                 }
+            }
+            finally
+            {
+                sharer.CloseTool();
                 helper.CloseTool();
             }
+        }
+
+        /// <summary>The role MainWindow.get_info registers with: what the identity callback set when the call returned.</summary>
+        private static string Role(long accountId)
+        {
+            int? role = null;
+            DataCenterContext.Get<IHttpRDPService>().GetUserIdentity(accountId.ToString(), r => role = r.code == 0 ? r.data?.Type : null);
+            Assert.NotNull(role);
+            return role.ToString();
         }
 
         private (BaseSocketClient, BlockingCollection<ProtocolTarsUniPacket>) Connect()
@@ -232,19 +227,31 @@ namespace LANBENOR.Tests
             throw new Xunit.Sdk.XunitException("no " + function + " push");
         }
 
-        private static ProtocolTarsUniPacket ReadPacket(TcpClient client)
+        private static byte[] Read(TcpClient client, int count)
         {
             client.ReceiveTimeout = (int)Deadline.TotalMilliseconds;
-            var tool = new UnpackingTool();
-            var buffer = new byte[4096];
+            var data = new byte[count];
+            for (int read = 0, n; read < count; read += n)
+            {
+                n = client.GetStream().Read(data, read, count - read);
+                Assert.True(n > 0, "the relay closed");
+            }
+            return data;
+        }
+
+        /// <summary>ListenShare binds on a task of its own: connects once it listens.</summary>
+        private static TcpClient ConnectWhenListening(int port)
+        {
+            DateTime end = DateTime.UtcNow + Deadline;
             while (true)
             {
-                int read = client.GetStream().Read(buffer, 0, buffer.Length);
-                Assert.True(read > 0, "the relay closed");
-                var packets = tool.Decode(buffer, read);
-                if (packets.Count > 0)
+                try
                 {
-                    return packets[0];
+                    return new TcpClient("127.0.0.1", port);
+                }
+                catch (SocketException) when (DateTime.UtcNow < end)
+                {
+                    Task.Delay(20).Wait();
                 }
             }
         }

@@ -12,7 +12,8 @@ namespace LANBENOR.DataCenter.Service
         public void GetUserIdentity(string accountId, Action<HttpResponseSingleData<UserIdentity>> callBack = null)
         {
             var reqUrl = HttpServantNameConst.GET_AUTHOR_IDENTITY + "?accountId=" + accountId;
-            BeginGetSingle("UserIdentity", ServerConfigHandler.Instance.DefaultHttpServer, reqUrl, callBack);
+            // Answered before returning: MainWindow.get_info waits for this call, then reads the role the callback set.
+            callBack?.Invoke(GetApiData<UserIdentity>("UserIdentity", reqUrl, 10000, Host(ServerConfigHandler.Instance.DefaultHttpServer), null));
         }
     }
 }
