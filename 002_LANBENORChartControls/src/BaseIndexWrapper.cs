@@ -174,7 +174,7 @@ namespace LANBENOR.ChartControls
                     mainCollection = new StockItemCollection(id1, stockItems, GetPen(KLineRaiseBrush), GetPen(KLineFallBrush), null, true, style);
                 }
             }
-            else if (indexInfo.IndexName.ToUpper() == "VOLUME" || indexInfo.IndexName.ToUpper() == "VOLUMEMA" || indexInfo.IndexName.ToUpper() == "VOLUMEMA1")
+            else if (indexInfo.IndexName.ToUpper() == "VOLUME" || indexInfo.IndexName.ToUpper() == "VOLUMEMA" || indexInfo.IndexName.ToUpper() == "VOLUMEMA1" || indexInfo.IndexName.ToUpper() == FormulaEngine.VOLUME)
             {
                 mainCollection = CreateVolumn(LineType, stockItems, id1, raisePen, fallPen, cnSettings, eMultiDay, indexInfo);
                 mainCollection.NeedDrawCallAuctionLine = true;
@@ -297,7 +297,7 @@ namespace LANBENOR.ChartControls
                 }
                 else
                 {
-                    var AssistCollection = source.AssistCollection?.FindHaveItem();
+                    var AssistCollection = source.SubCollection?.FindHaveItem();
                     var Items = AssistCollection?.Items;
 
                     // This transparent series only carries dates and values for the axis and
@@ -415,7 +415,7 @@ namespace LANBENOR.ChartControls
             // collections get their items replaced.
             if (!isMainChart)
             {
-                if ((indexInfo.IndexName.ToUpper() == "VOLUME" || indexInfo.IndexName.ToUpper() == "VOLUMEMA" || indexInfo.IndexName.ToUpper() == "VOLUMEMA1"))
+                if ((indexInfo.IndexName.ToUpper() == "VOLUME" || indexInfo.IndexName.ToUpper() == "VOLUMEMA" || indexInfo.IndexName.ToUpper() == "VOLUMEMA1" || indexInfo.IndexName.ToUpper() == FormulaEngine.VOLUME))
                 {
                     // Volume is rebuilt from the bars rather than from a line, because volume is
                     // not computed as an indicator.
@@ -511,7 +511,7 @@ namespace LANBENOR.ChartControls
                     }
                     else
                     {
-                        var AssistCollection = source.AssistCollection?.FindHaveItem();
+                        var AssistCollection = source.SubCollection?.FindHaveItem();
 
                         var Items = AssistCollection?.Items;
                         List<StockItem> _Items = new List<StockItem>();

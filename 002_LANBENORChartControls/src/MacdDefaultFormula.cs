@@ -205,7 +205,9 @@ namespace LANBENOR.ChartControls
                 LineName = "dif",
                 StockItems = macdItem,
                 Color = mid_color,
-                LineDrawType = DrawType.StickLine
+                LineDrawType = DrawType.StickLine,
+                // The histogram: the pane draws it as MACD bars (BaseIndexWrapper looks for this type).
+                ChartLineType = (int)E_ChartLineType.Macd
             });
             // The trade-point line is added only for six-hour charts and only when there are bars.
             if (indexInfo != null && indexInfo.IndexPeriod == E_K_LINE_TYPE.K_LINE_TYPE_6_HOURS && resultItems.Count > 0)

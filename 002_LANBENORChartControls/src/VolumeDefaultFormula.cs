@@ -28,7 +28,8 @@ namespace LANBENOR.ChartControls
                 IsRaise = m.IsRaise ?? m.Close >= m.Open
             }).ToList();
             List<double> values = datas.Select(m => m.Volumn).ToList();
-            result.Lines.Add(new ChartLine { LineName = "VOLUME", StockItems = volumes, Color = IndexColorList.GetIndexColor(0), TitleVisible = true });
+            // VOLSTICK: drawn as the pane's volume bars, not as a line
+            result.Lines.Add(new ChartLine { LineName = "VOLUME", StockItems = volumes, Color = IndexColorList.GetIndexColor(0), TitleVisible = true, LineDrawType = DrawType.Volumn });
             result.Lines.Add(new ChartLine { LineName = "MA" + m1, StockItems = DefaultFormulaHelper.ToItems(datas, DefaultFormulaHelper.MovingAverage(values, m1)), Color = DefaultFormulaHelper.GetColor(param, 0, 2) });
             result.Lines.Add(new ChartLine { LineName = "MA" + m2, StockItems = DefaultFormulaHelper.ToItems(datas, DefaultFormulaHelper.MovingAverage(values, m2)), Color = DefaultFormulaHelper.GetColor(param, 1, 4) });
             return result;

@@ -157,7 +157,8 @@ namespace LANBENOR.FormulaEngine
                 this.Results = CopySource2List(sources, ToString());
                 return;
             }
-            if (this.ExpType == EnumExpType.None)
+            // Text and colour constants are a draw function's arguments: nothing to compute.
+            if (this.ExpType == EnumExpType.StringLiteral || this.ExpType == EnumExpType.Brush)
             {
                 return;
             }

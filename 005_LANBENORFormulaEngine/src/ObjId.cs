@@ -102,5 +102,15 @@ namespace LANBENOR.FormulaEngine
                 }
             }
         }
+
+        /// <summary>
+        /// The results are handed on as they are (the line that outputs this id holds them), so a
+        /// reset lets go of them instead of clearing them.
+        /// </summary>
+        public override void ResetCache()
+        {
+            Results = null;
+            base.ResetCache();
+        }
     }
 }

@@ -658,7 +658,6 @@ namespace LANBENOR.Model
         Function = 110,
         KLineKeyword = 111,
         MultiOut = 112,
-        None = 113,
         Normal = 114,
         Number = 115,
         OPTIONAL = 116,

@@ -1,4 +1,5 @@
 using System.Windows;
+using System.Windows.Media;
 
 namespace LANBENOR.Utility
 {
@@ -8,11 +9,16 @@ namespace LANBENOR.Utility
     public static class ResourceHelper
     {
         /// <summary>
-        /// 在应用程序资源（含合并的主题字典）中找 key；没有应用程序、找不到或类型不符时返回 default(T)
+        /// 在应用程序资源（含合并的主题字典）中找 key；写成颜色的 key（"#56A4FD"，指标线的颜色）给出该颜色的画刷；
+        /// 没有应用程序、找不到或类型不符时返回 default(T)
         /// </summary>
         public static T GetResource<T>(string key)
         {
             object value = Application.Current?.TryFindResource(key);
+            if (value == null && key != null && key.StartsWith("#"))
+            {
+                value = new BrushConverter().ConvertFromString(key);
+            }
             return value is T ? (T)value : default(T);
         }
     }

@@ -145,6 +145,21 @@ namespace LANBENOR.Tests
             Assert.Equal((Closes[6] + Closes[7]) / 2, Values(line)[7], 6);
         }
 
+        [Fact]
+        public void DrawFunctions_TextAndColourArguments_Compute()
+        {
+            // The text and the colour are the drawing's arguments, not a statement's result.
+            var text = Run("T6", "DRAWTEXT(CLOSE>OPEN,LOW,'UP');");
+            Assert.True(text.ErrorCode == 0, text.ErrorMsg);
+            var line = Assert.Single(text.Data.Lines);
+            Assert.Equal(Closes.Select((c, i) => c > Opens[i] ? Math.Min(Opens[i], c) - 0.5 : 0).ToArray(), Values(line));
+            Assert.Equal("UP", line.FDrawExtraData["Middle"][0].FDrawContent);
+
+            var band = Run("T7", "DRAWBAND(CLOSE,COLORRED,OPEN,COLORGREEN);");
+            Assert.True(band.ErrorCode == 0, band.ErrorMsg);
+            Assert.Equal(EnumFDrawType.DRAWBAND, Assert.Single(band.Data.Lines).LineType);
+        }
+
         internal sealed class FakeDataCache : IDataCache
         {
             private readonly FakeStockCache _stock;

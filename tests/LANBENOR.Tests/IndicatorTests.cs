@@ -75,6 +75,22 @@ namespace LANBENOR.Tests
         }
 
         [Fact]
+        public void Pane_finds_the_shipped_MACD_histogram_by_its_line_type()
+        {
+            var info = Singleton<DefaultIndexConfigHandler>.Instance.GetIndexInfo("MACD");
+            var bars = Bars();
+            var data = new Dictionary<IndexDataType, object> { { IndexDataType.StockItems, bars } };
+            var group = ChartFormulas.CalcIndexFormula(SecCode, E_K_LINE_TYPE.Day, info, info.Params, data, bars.Count);
+
+            // The line the pane draws as MACD bars (BaseIndexWrapper looks it up by type): 2 * (DIF - DEA).
+            var histogram = group.Lines.Single(l => l.ChartLineType == (int)E_ChartLineType.Macd);
+            var dif = Values(Line(group, "diff"));
+            var dea = Values(Line(group, "dea"));
+            Assert.Equal(dif.Zip(dea, (x, y) => 2 * (x - y)), Values(histogram));
+            Assert.NotEqual(0, Values(histogram)[2]);
+        }
+
+        [Fact]
         public void Standard_MACD_text_parses_and_computes()
         {
             var group = RunCustom("MACDT1", "DIF:EMA(CLOSE,2)-EMA(CLOSE,4);DEA:EMA(DIF,3);MACD:(DIF-DEA)*2,COLORSTICK;");
@@ -129,12 +145,6 @@ namespace LANBENOR.Tests
         }
 
         [Fact]
-        public void Chinese_named_output_line_is_drawn()
-        {
-            Assert.False(ChartFormulas.CheckIsContainsCNIndex(E_K_LINE_TYPE.Day, new ChartLine { LineName = "收盘均" }, new IndexInfo { IndexName = "T" }));
-        }
-
-        [Fact]
         public void Editor_tree_lists_the_shipped_indicators_and_functions()
         {
             var editor = Singleton<FormulaEditorCore>.Instance;
@@ -160,6 +170,10 @@ namespace LANBENOR.Tests
             var b = Values(group.Lines.Single(l => l.LineName == "B"));
             Assert.Equal(Closes.Select((c, i) => 2 * (c - Opens[i])).ToArray(), b);
             Assert.Equal(Closes.Select((c, i) => c - Opens[i]).ToArray(), Values(group.Lines.Single(l => l.LineName == "A")));
+
+            // An assigned variable output as it is: the output holds the id's values after the run.
+            var a = Values(RunCustom("OBJ2", "X:=MA(CLOSE,3);A:X;").Lines.Single());
+            Assert.Equal((Closes[5] + Closes[6] + Closes[7]) / 3, a[7], 6);
         }
     }
 

@@ -67,8 +67,9 @@ namespace LANBENOR.ControlsLibrary.Charts
             var collections = new List<ChartItemCollection> { source?.MainCollection };
             collections.AddRange(source?.AssistCollection ?? new List<ChartItemCollection>());
             collections.AddRange(source?.SubCollection ?? new List<ChartItemCollection>());
-            // 指标线（ChartItems：线名 → 点），按线的颜色各画一条
-            source?.ChartItems?.ToList().ForEach(kv => collections.Add(new ChartItemCollection(new CollectionId(SecCode, (int)LineType, kv.Key?.ToString(), null, null, SecCode), kv.Value,
+            // 指标线（ChartItems：线名 → 点），按线的颜色各画一条；主数据集已是量柱时，量线（VOLSTICK）不再画成线
+            var isVolumeBars = source?.MainCollection is VolumnItemCollection;
+            source?.ChartItems?.Where(kv => !isVolumeBars || lines?.Lines?.FirstOrDefault(l => Equals(l.LineName, kv.Key))?.LineDrawType != DrawType.Volumn).ToList().ForEach(kv => collections.Add(new ChartItemCollection(new CollectionId(SecCode, (int)LineType, kv.Key?.ToString(), null, null, SecCode), kv.Value,
                 LANBENOR.ChartControls.Drawing.DrawingObjectFactory.CreatePen(DefaultColor.GetBrush(lines?.Lines?.FirstOrDefault(l => Equals(l.LineName, kv.Key))?.Color)), null)));
             collections = collections.Where(c => c != null).ToList();
             if (collections.Count == 0)

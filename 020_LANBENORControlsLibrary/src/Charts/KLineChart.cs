@@ -66,7 +66,8 @@ namespace LANBENOR.ControlsLibrary.Charts
 
         private readonly List<ChartPanel> _panels = new List<ChartPanel>();
 
-        private E_K_LINE_TYPE _lineType;
+        // 未给周期时为 MaxValue（见 LoadLineType）
+        private E_K_LINE_TYPE _lineType = E_K_LINE_TYPE.MaxValue;
 
         public KLineChart()
         {
@@ -125,8 +126,9 @@ namespace LANBENOR.ControlsLibrary.Charts
             }
         }
 
-        // 未给周期（MaxValue）时按日K取
-        private E_K_LINE_TYPE LoadLineType => LineType == E_K_LINE_TYPE.MaxValue ? E_K_LINE_TYPE.E_KLT_DAY : LineType;
+        // 未给周期（MaxValue）时：给了历史分时日期取那天的分时，否则按日K取
+        private E_K_LINE_TYPE LoadLineType => LineType != E_K_LINE_TYPE.MaxValue ? LineType
+            : HistoryTrendDate.HasValue ? E_K_LINE_TYPE.E_K_LINE_TYPE_TREND_DAY : E_K_LINE_TYPE.E_KLT_DAY;
 
         /// <summary>主图（价格图）</summary>
         public ChartControl price { get; } = new ChartControl { IsMainChart = true };
@@ -137,8 +139,21 @@ namespace LANBENOR.ControlsLibrary.Charts
         /// <summary>自绘工具条是否显示</summary>
         public bool IsCustomDrawToolBarVisbile { get; set; }
 
-        /// <summary>历史分时的日期（为空时取当天）</summary>
-        public DateTime? HistoryTrendDate { get; set; }
+        private DateTime? _historyTrendDate;
+
+        /// <summary>历史分时的日期（为空时取当天）；已有证券时换日期即重新载入</summary>
+        public DateTime? HistoryTrendDate
+        {
+            get { return _historyTrendDate; }
+            set
+            {
+                if (_historyTrendDate == value)
+                    return;
+                _historyTrendDate = value;
+                if (_baseStockInfo != null)
+                    Load(true);
+            }
+        }
 
         /// <summary>SetData 换了K线周期时通知新周期</summary>
         public event Action<E_K_LINE_TYPE> OnLineTypeChangedNotify;
