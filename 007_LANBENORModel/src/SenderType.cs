@@ -52,7 +52,7 @@ namespace LANBENOR.Model
         AutoSwitchContent = 152,
         AIStockSuperDetailMsg = 153,
         // 021 (stock page) senders (new values).
-        Null = 210,
+        Null = Other, // no sender named: the default value
         Normal = 211,
         QSBLeft = 212,
         QSBMain = 213,

@@ -279,6 +279,8 @@ namespace LANBENOR.Modules.Stock
                     case SenderType.FilterStrategy:
                     // The main window's keyboard wizard opens the stock with this sender.
                     case SenderType.IndexStockSelected:
+                    // Every other sender (lists, grids, double-clicks of the other modules) opens its stock here too.
+                    default:
                         SetData(msgContent);
                         // The trend button is clicked only when the sender asks to use its entry
                         // period, that period is K_LINE_H, and the chart is not already on

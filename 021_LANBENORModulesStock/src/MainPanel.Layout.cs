@@ -72,9 +72,24 @@ namespace LANBENOR.Modules.Stock
 
         private void LineType_Click(object sender, RoutedEventArgs e)
         {
+            // 周期按钮回到图表：F10 和诊股收起
+            if (Uc_StockInfoDetails.Visibility == Visibility.Visible)
+                SetStockInfoDetailsVisible(false);
+            if (StockDiagnosis.IsVisible)
+                SetStockDiagnosisVisible(false);
             E_K_LINE_TYPE lineType;
             if (sender is FrameworkElement button && Enum.TryParse(button.Tag?.ToString(), out lineType))
                 KlineTypeChanged(lineType);
+        }
+
+        /// <summary>
+        /// F10 按钮：当前证券经本页的 F10 消息（SenderType.F10）打开资料；消息出自本模块，行情不重载
+        /// </summary>
+        private void StockInfoDetails_Click(object sender, RoutedEventArgs e)
+        {
+            if (mQuote == null)
+                return;
+            MessageBroker(new CrosslinkMessage(new MMsgContent(mQuote, SenderType.F10, wheelStockList) { ModuleId = thisModuleId }) { Sender = this });
         }
 
         /// <summary>

@@ -132,8 +132,10 @@ namespace LANBENOR.Modules.Stock
                 this.TbCapName.Text = "十档盘口";
             }
 
-            // A reconnect goes through a separate view-model path; _viewModel is null until the
-            // first Loaded, so data set earlier is dropped.
+            // A reconnect goes through a separate view-model path. Before the first Loaded (the
+            // panel's tab not shown yet) the view model is fetched here, so the tick list that
+            // shares it still gets the stock.
+            _viewModel = _viewModel ?? SingletonManager<QuoteViewModel>.Instance(this.SingletonID);
             if (reconnected)
             {
                 _viewModel?.ReconnectedSetData(quote);

@@ -84,6 +84,21 @@ namespace LANBENOR.Tests
     public partial class HttpServerTests
     {
         [Fact]
+        public void F10FirstTab_BigReminder_AnswersTheStocksNoticesUnderTheRequestSign()
+        {
+            // The F10 view opens on 交易提示, whose panel asks for the stock's notices and keeps only an answer signed with its request id.
+            ServerConfigHandler.Instance.LoadServiceAddresses();
+            var sign = System.Guid.NewGuid().ToString("N");
+            HttpResponseSingleData<SingleData<LANBENOR.Model.HttpModel.BigReminderData>> answer = null;
+            var answered = new System.Threading.ManualResetEventSlim();
+            DataCenterContext.Get<IHttpF10Service>().GetBigReminder("0101600519", 0, sign, r => { answer = r; answered.Set(); });
+
+            Assert.True(answered.Wait(System.TimeSpan.FromSeconds(20)), "no answer for the notices");
+            Assert.Equal(sign, answer.sign);
+            Assert.Equal(new[] { "2024-06-19", "2024-05-29" }, answer.data.rows.Select(r => r.Convert().dateTime).ToArray());
+        }
+
+        [Fact]
         public void LevelTwoGranted_QuoteLevelCheck_OpensLevelTwoSocketsAndTheTickListAnswers()
         {
             // Unpaid unless granted: this test grants the account the Level-2 product on the HTTP stand-in.
