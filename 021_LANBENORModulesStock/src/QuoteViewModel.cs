@@ -54,6 +54,22 @@ namespace LANBENOR.Modules.Stock
             set { _priceTickSource = value; OnPropertyChanged(() => PriceTickSource); }
         }
 
+        private List<QuoteGearModel> _bidList = new List<QuoteGearModel>();
+        /// <summary>The snapshot's bid levels (买1, 买2, ...), shown by QuoteBidOffer's bidTap.</summary>
+        public List<QuoteGearModel> BidList
+        {
+            get { return _bidList; }
+            set { _bidList = value; OnPropertyChanged(() => BidList); }
+        }
+
+        private List<QuoteGearModel> _askList = new List<QuoteGearModel>();
+        /// <summary>The snapshot's ask levels (卖1, 卖2, ...), shown by QuoteBidOffer's askTap.</summary>
+        public List<QuoteGearModel> AskList
+        {
+            get { return _askList; }
+            set { _askList = value; OnPropertyChanged(() => AskList); }
+        }
+
         private string _stockNote;
         public string StockNote
         {
@@ -123,17 +139,40 @@ namespace LANBENOR.Modules.Stock
             if (quote != null)
             {
                 _priceTickList = _priceTickData.HandleL1Quote(quote) ?? _priceTickList;
+                var bids = Gears("买", quote.vBuyp, quote.vBuyv, quote);
+                var asks = Gears("卖", quote.vSellp, quote.vSellv, quote);
+                OnDispatcher(() => { BidList = bids; AskList = asks; });
             }
             if (_priceTickList == null)
             {
                 return;
             }
             var rows = _priceTickDisplayCount > 0 ? _priceTickList.Take(_priceTickDisplayCount) : _priceTickList;
-            Action show = () => PriceTickSource = new ObservableCollection<QuotePriceTickItemModel>(rows);
+            OnDispatcher(() => PriceTickSource = new ObservableCollection<QuotePriceTickItemModel>(rows));
+        }
+
+        private void OnDispatcher(Action show)
+        {
             if (_dispatcher == null || _dispatcher.CheckAccess())
                 show();
             else
                 _dispatcher.BeginInvoke(show);
+        }
+
+        /// <summary>
+        /// One order-book row per price level of one side of the snapshot, with its volume and the stock's
+        /// price precision (iTpFlag).
+        /// </summary>
+        private static List<QuoteGearModel> Gears(string side, List<float> prices, List<long> volumes, SecQuote quote)
+        {
+            return (prices ?? new List<float>()).Select((price, i) => new QuoteGearModel
+            {
+                Title = side + (i + 1),
+                Price = price,
+                ClosePrice = quote.fClose,
+                Amount = volumes != null && i < volumes.Count ? volumes[i] : 0,
+                Digit = quote.iTpFlag,
+            }).ToList();
         }
 
         public void UpdatePriceTickDisplayCount(int count)
