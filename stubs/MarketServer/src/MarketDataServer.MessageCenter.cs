@@ -24,7 +24,7 @@ namespace MarketServer
         private void RegisterMessageCenter(Dictionary<string, Func<ProtocolUniPacket, ProtocolStruct>> handlers)
         {
             int seconds = 0;
-            _messageTimer = new Timer(_ =>
+            _messageTimer = new Timer(Guarded(_ =>
             {
                 int now = Interlocked.Increment(ref seconds);
                 foreach (Dictionary<string, string> row in Data.ReadRows("pushmessages.csv"))
@@ -34,7 +34,7 @@ namespace MarketServer
                         PushMessage(row["msgId"]);
                     }
                 }
-            }, null, 1000, 1000);
+            }), null, 1000, 1000);
         }
 
         /// <summary>Pushes the message msgId of pushmessages.csv, stamped with the current time; false when the file has no such message.</summary>

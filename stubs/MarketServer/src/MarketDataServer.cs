@@ -38,6 +38,8 @@ namespace MarketServer
         private const string AllCodes = "*";
         /// <summary>Return code of a function this stand-in does not serve (the server has no such function).</summary>
         public const int NoSuchFunction = -3;
+        /// <summary>Return code of a request whose handler failed (a fault of the stand-in or its data).</summary>
+        public const int Failed = -5;
 
         private readonly ConcurrentDictionary<string, SecQuote> _quotes = new ConcurrentDictionary<string, SecQuote>();
         private readonly ConcurrentDictionary<Connection, byte> _connections = new ConcurrentDictionary<Connection, byte>();
@@ -97,7 +99,7 @@ namespace MarketServer
             Port = ((IPEndPoint)_listener.LocalEndpoint).Port;
             Task.Run(() => AcceptLoop(_listener));
 
-            _reloadTimer = new Timer(_ => LoadQuotes(push: true));
+            _reloadTimer = new Timer(Guarded(_ => LoadQuotes(push: true)));
             _watcher = new FileSystemWatcher(Data.Folder, Path.GetFileName(Data.QuotesPath));
             FileSystemEventHandler changed = (s, e) => _reloadTimer?.Change(200, Timeout.Infinite);
             _watcher.Changed += changed;
@@ -344,17 +346,43 @@ namespace MarketServer
             else if (_handlers.TryGetValue(key, out Func<ProtocolUniPacket, ProtocolStruct> handler))
             {
                 try { body = handler(request); }
-                catch (NotServedException ex) { return Packet(request.RequestId, request.ServantName, request.FuncName, null, ex.ReturnCode); }
+                catch (Exception ex) { return Refused(request, ex); }
             }
             else if (_packetHandlers.TryGetValue(key, out Func<Connection, ProtocolUniPacket, ProtocolUniPacket> packetHandler))
             {
-                return packetHandler(connection, request).Encode();
+                try { return packetHandler(connection, request).Encode(); }
+                catch (Exception ex) { return Refused(request, ex); }
             }
             else
             {
                 return Packet(request.RequestId, request.ServantName, request.FuncName, null, NoSuchFunction);
             }
             return Packet(request.RequestId, request.ServantName, request.FuncName, body);
+        }
+
+        /// <summary>
+        /// The reply to a request whose handler threw: a NotServedException's return code; any other
+        /// exception (a fault of the stand-in or its data) is logged and answers <see cref="Failed"/>.
+        /// The connection and the process go on.
+        /// </summary>
+        private static byte[] Refused(ProtocolUniPacket request, Exception ex)
+        {
+            if (ex is NotServedException notServed)
+            {
+                return Packet(request.RequestId, request.ServantName, request.FuncName, null, notServed.ReturnCode);
+            }
+            Console.Error.WriteLine("market-data stand-in: " + request.ServantName + "/" + request.FuncName + " failed: " + ex);
+            return Packet(request.RequestId, request.ServantName, request.FuncName, null, Failed);
+        }
+
+        /// <summary>A timer callback whose exception is logged, so that tick fails and the process goes on.</summary>
+        private static TimerCallback Guarded(TimerCallback callback)
+        {
+            return state =>
+            {
+                try { callback(state); }
+                catch (Exception ex) { Console.Error.WriteLine("market-data stand-in: timer failed: " + ex); }
+            };
         }
 
         private static SecQuote Copy(SecQuote quote)
