@@ -97,6 +97,29 @@ namespace LANBENOR.Tests
         }
 
         [Fact]
+        public void QuotePush_ThroughChartDataHandler_AddsTodaysDayBar()
+        {
+            var loader = ChartDataHandler.GetDataLoader(Wuliangye, E_K_LINE_TYPE.E_K_LINE_TYPE_DAY, E_RESTORATION_TYPE.None);
+            Assert.Equal(new DateTime(2026, 12, 11), loader.LoadData(100).Last().Date);
+            var original = _server.GetQuote(Wuliangye);
+            int ten = DateTimeUtil.GetTimeStamp(DateTime.Today.AddHours(10));
+            try
+            {
+                Assert.True(SpinWait.SpinUntil(() => _server.HasSubscriber(Wuliangye), Wait), "not subscribed");
+                // Quotes of today's session; the first one a loader sees only becomes its current quote.
+                _server.UpdateQuote(Wuliangye, q => { q.fNow = 142.5f; q.iTime = ten; });
+                Assert.True(SpinWait.SpinUntil(() => ((ChartDataLoader)loader).CurrentQuote != null, Wait), "no quote reached the loader");
+                _server.UpdateQuote(Wuliangye, q => { q.fNow = 143.5f; q.iTime = ten + 30; });
+                Assert.True(SpinWait.SpinUntil(() => loader.Data.Last().Value == 143.5, Wait), "the push reached no bar");
+                Assert.Equal(DateTime.Today, loader.Data.Last().Date);
+            }
+            finally
+            {
+                _server.UpdateQuote(Wuliangye, q => q.fNow = original.fNow);
+            }
+        }
+
+        [Fact]
         public void Subscription_QuoteChange_PushReachesQuoteCoreSubscriber()
         {
             var subscriber = new object();

@@ -55,7 +55,7 @@ namespace LANBENOR.Tests
             Assert.Equal(new[] { (5, 3, 1, 1), (20, 12, 7, 1) },
                 first.mChangeStatField.OrderBy(p => p.Key).Select(p => (p.Key, p.Value.iUpnum, p.Value.iDownnum, p.Value.iFlatNum)));
             Assert.Equal("平安银行", back.vNFQuoteSortDesc[1].sSecName);
-            Assert.Null(back.vNFQuoteSortDesc[1].stPlateInfo);
+            Assert.Equal(string.Empty, back.vNFQuoteSortDesc[1].stPlateInfo.sDtSecCode); // absent: an empty struct
         }
 
         [Fact]

@@ -97,11 +97,11 @@ namespace LANBENOR.Tests
         [Fact]
         public void Absent_optional_fields_keep_defaults_unknown_fields_are_skipped_absent_required_raises()
         {
-            // Only tag 0 is present: the string keeps its default and the nested struct stays null.
+            // Only tag 0 is present: the string keeps its default and the nested struct reads as an empty one.
             GetModuleVersionRsp partial = new ProtocolDecodeStream(new byte[] { 0x01, 0x01, 0x2C }).Read<GetModuleVersionRsp>();
             Assert.Equal(300, partial.iRetCode);
             Assert.Equal(string.Empty, partial.sRetMsg);
-            Assert.Null(partial.stModuleVersion);
+            Assert.Equal(0, partial.stModuleVersion.iSeq);
 
             // A newer sender adds tag 7 to the first list item; it is skipped and the second item still reads.
             byte[] newer =

@@ -387,10 +387,17 @@ namespace LANBENOR.Core.Protocol
             return (Dictionary<K, V>)ReadValue(typeof(Dictionary<K, V>), map, tag, islRequire);
         }
 
-        /// <summary>A value of type T (a nested struct, usually); default(T) when absent.</summary>
+        /// <summary>
+        /// A value of type T (a nested struct, usually). An absent struct reads as a new, empty one, as the
+        /// generated readers' callers use it (a quote's stOtherData, say); any other absent value as default(T).
+        /// </summary>
         public T Read<T>(int tag, bool islRequire)
         {
             object value = ReadValue(typeof(T), null, tag, islRequire);
+            if (value == null && typeof(ProtocolStruct).IsAssignableFrom(typeof(T)) && !typeof(T).IsAbstract)
+            {
+                value = Activator.CreateInstance(typeof(T));
+            }
             return value == null ? default(T) : (T)value;
         }
 

@@ -2,6 +2,7 @@
 // Every file is CSV with a header row; a column named like a property of the project's Model class
 // sets that property, other columns are read by name where noted.
 //   quotes.csv                  SecQuote columns (sDtSecCode,sSecName,fNow,fOpen,fMax,fMin,fClose,lVolume,fAmout,...)
+//                               and OtherData columns (stOtherData)
 //   kline/<code>_<type>.csv     KLineDesc columns, oldest bar first; type: 1min 5min 15min 30min 60min day week month season year
 //   trend/<code>.csv            TrendDesc columns (iMinute,fNow,fAverage,lNowvol,...)
 //   tradingtime.csv             eMarketType,eTradingTimeType,eTradingDealType,open,close (open/close as HH:mm of the current day)
@@ -50,7 +51,12 @@ namespace MarketServer
 
         public List<SecQuote> ReadQuotes()
         {
-            return Rows(QuotesPath).Select(Fill<SecQuote>).ToList();
+            return Rows(QuotesPath).Select(row =>
+            {
+                SecQuote quote = Fill<SecQuote>(row);
+                quote.stOtherData = Fill<OtherData>(row);
+                return quote;
+            }).ToList();
         }
 
         /// <summary>Bars of one code and K-line type, oldest first; none when the type has no file.</summary>

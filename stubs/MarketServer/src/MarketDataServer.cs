@@ -135,13 +135,14 @@ namespace MarketServer
 
         /// <summary>
         /// Changes the quote of a code (it must be in the quote file), stamps it with the current
-        /// time and pushes it to its subscribers.
+        /// time (unless the change sets a time of its own) and pushes it to its subscribers.
         /// </summary>
         public void UpdateQuote(string code, Action<SecQuote> change)
         {
             SecQuote quote = GetQuote(code) ?? throw new ArgumentException("no quote for " + code, nameof(code));
+            int time = quote.iTime;
             change(quote);
-            quote.iTime = MarketData.TimeStamp(DateTime.Now);
+            quote.iTime = quote.iTime != time ? quote.iTime : MarketData.TimeStamp(DateTime.Now);
             _quotes[code] = quote;
             Push(quote);
         }
