@@ -176,14 +176,14 @@ namespace LANBENOR.Tests
         [Fact]
         public void History_trend_of_a_past_day_loads_that_day()
         {
-            var loader = ChartDataHandler.GetDataLoader(Moutai, E_K_LINE_TYPE.E_K_LINE_TYPE_TREND_DAY, E_RESTORATION_TYPE.BACKWARD, new DateTime(2024, 12, 10, 14, 0, 0));
+            var loader = ChartDataHandler.GetDataLoader(Moutai, E_K_LINE_TYPE.E_K_LINE_TYPE_TREND_DAY, E_RESTORATION_TYPE.BACKWARD, new DateTime(2026, 12, 10, 14, 0, 0));
 
             Assert.IsType<TickTrendChartDataLoader>(loader);
             var items = loader.LoadData();
-            Assert.Equal(new[] { new DateTime(2024, 12, 10, 9, 30, 0), new DateTime(2024, 12, 10, 9, 31, 0), new DateTime(2024, 12, 10, 9, 32, 0) }, items.Select(i => i.Date).ToArray());
-            Assert.Equal(new[] { 1490.00, 1492.20, 1491.00 }, items.Select(i => Math.Round(i.Value, 2)).ToArray());
-            // the first minute's change is measured from that day's previous close
-            Assert.Equal((1490.00 - 1484.00) / 1484.00, items[0].ValueChange, 5);
+            Assert.Equal(new[] { new DateTime(2026, 12, 10, 9, 30, 0), new DateTime(2026, 12, 10, 9, 31, 0), new DateTime(2026, 12, 10, 9, 32, 0) }, items.Select(i => i.Date).ToArray());
+            Assert.Equal(new[] { 1493.00, 1494.60, 1493.80 }, items.Select(i => Math.Round(i.Value, 2)).ToArray());
+            // the first minute's change is measured from that day's previous close (the day bar before)
+            Assert.Equal((1493.00 - 1492.30) / 1492.30, items[0].ValueChange, 5);
         }
 
         [Fact]
@@ -191,11 +191,13 @@ namespace LANBENOR.Tests
         {
             var items = ChartDataHandler.GetDataLoader(Moutai, E_K_LINE_TYPE.E_K_LINE_TYPE_TREND_WEEK, E_RESTORATION_TYPE.BACKWARD).LoadData();
 
-            // the file holds three days (fewer than the week's five): all nine minutes, oldest first
-            Assert.Equal(9, items.Count);
-            Assert.Equal(new DateTime(2024, 12, 9, 9, 30, 0), items[0].Date);
-            Assert.Equal(new DateTime(2024, 12, 11, 9, 32, 0), items[8].Date);
-            Assert.Equal(1499.90, Math.Round(items[8].Value, 2));
+            // the file holds three days before today's (four, fewer than the week's five): all twelve minutes,
+            // oldest first, today's (the trend file's) last
+            Assert.Equal(12, items.Count);
+            Assert.Equal(new DateTime(2026, 12, 9, 9, 30, 0), items[0].Date);
+            Assert.Equal(new DateTime(2026, 12, 11, 9, 32, 0), items[8].Date);
+            Assert.Equal(DateTime.Today.AddHours(9).AddMinutes(32), items[11].Date);
+            Assert.Equal(1504.10, Math.Round(items[11].Value, 2));
         }
     }
 }

@@ -62,11 +62,22 @@ namespace MarketServer
         /// <summary>Bars of one code and K-line type, oldest first; none when the type has no file.</summary>
         public List<KLineDesc> ReadBars(string code, int kLineType)
         {
-            if (!KLineTypeNames.TryGetValue(kLineType, out string name))
+            if (!HasBars(code, kLineType))
             {
                 return new List<KLineDesc>();
             }
-            return Rows(Path.Combine(Folder, "kline", code + "_" + name + ".csv")).Select(Fill<KLineDesc>).ToList();
+            return Rows(BarsPath(code, kLineType)).Select(Fill<KLineDesc>).ToList();
+        }
+
+        /// <summary>True when the folder holds a bar file of the code and K-line type.</summary>
+        public bool HasBars(string code, int kLineType)
+        {
+            return KLineTypeNames.ContainsKey(kLineType) && File.Exists(BarsPath(code, kLineType));
+        }
+
+        private string BarsPath(string code, int kLineType)
+        {
+            return Path.Combine(Folder, "kline", code + "_" + KLineTypeNames[kLineType] + ".csv");
         }
 
         public List<TrendDesc> ReadTrend(string code)

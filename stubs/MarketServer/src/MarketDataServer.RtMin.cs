@@ -3,8 +3,10 @@
 //   rtmin/<code>.csv   sDate (yyyyMMdd), fPreClose, then the TrendDesc columns iMinute, fNow, fAverage, lNowvol,
 //                      fAmount, lTotalvol, fTotalAmount: one row a minute, oldest day first
 // The request picks the days: with sDate and iNum > 0, iNum days from sDate on (1: that day alone); with sDate
-// and iNum 0, every day from sDate on; without sDate, the last iNum days. The days come newest first (index 0
-// the latest, as the client's multi-day loader reads them); a request naming no day is not served.
+// and iNum 0, every day from sDate on; without sDate, the last iNum days, today the first of them (the trend
+// of trend/<code>.csv on the day of the code's quote, as quote/getTrend answers it), then the file's days. The
+// days come newest first (index 0 the latest, today, as the client's multi-day loader reads them); a request
+// naming no day, or a code with neither file, is not served.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -29,12 +31,25 @@ namespace MarketServer
                 throw new NotServedException("getRtMinEx names no day");
             }
             List<RtMinDesc> days = ReadRtMinDays(req.sDtSecCode);
-            IEnumerable<RtMinDesc> picked = dated ? days.Where(d => string.CompareOrdinal(d.sDate, req.sDate) >= 0) : days.AsEnumerable().Reverse();
+            IEnumerable<RtMinDesc> picked = dated ? days.Where(d => string.CompareOrdinal(d.sDate, req.sDate) >= 0) : WithToday(req.sDtSecCode, days);
             if (req.iNum > 0)
             {
                 picked = picked.Take(req.iNum);
             }
             return new RtMinRsp { vRtMinDesc = picked.OrderByDescending(d => d.sDate, StringComparer.Ordinal).ToList(), bSupport = true };
+        }
+
+        /// <summary>Today's minutes, then the file's other days, newest first.</summary>
+        private IEnumerable<RtMinDesc> WithToday(string code, List<RtMinDesc> days)
+        {
+            TrendRsp trend = GetTrend(new TrendReq { sDtSecCode = code });
+            if (trend.vTrendDesc.Count == 0 && days.Count == 0)
+            {
+                throw new NotServedException("getRtMinEx: no minutes of " + code);
+            }
+            var today = new RtMinDesc { sDate = trend.iTradeDate.ToString(CultureInfo.InvariantCulture), fPreClose = trend.fPreClosePrice, vTrendDesc = trend.vTrendDesc };
+            today.vTrendDesc.ForEach(point => point.iTradeDate = trend.iTradeDate);
+            return new[] { today }.Concat(days.Where(d => d.sDate != today.sDate).Reverse());
         }
 
         /// <summary>The days of a code's minute file, oldest first, each with its rows in file order.</summary>

@@ -196,7 +196,7 @@ namespace MarketServer
         /// <summary>count bars ending startIndex bars before the newest (0: up to the newest); count 0 gives all.</summary>
         private KLineRsp GetKLine(KLineReq req)
         {
-            List<KLineDesc> bars = Data.ReadBars(req.sDtSecCode, req.eKLineType);
+            List<KLineDesc> bars = Bars(req.sDtSecCode, req.eKLineType);
             int end = Math.Max(0, bars.Count - Math.Max(0, req.iStartxh));
             int begin = req.iWantnum > 0 ? Math.Max(0, end - req.iWantnum) : 0;
             return new KLineRsp { eKLineType = req.eKLineType, vKLineDesc = bars.Skip(begin).Take(end - begin).ToList() };
@@ -210,7 +210,7 @@ namespace MarketServer
         {
             long begin = long.TryParse(req.sBeginDate, out long b) ? b : long.MinValue;
             long end = long.TryParse(req.sEndDate, out long e) ? e : long.MaxValue;
-            List<KLineDesc> bars = Data.ReadBars(req.sDtSecCode, req.eKLineType)
+            List<KLineDesc> bars = Bars(req.sDtSecCode, req.eKLineType)
                 .Where(bar => BarDate(bar) >= begin && BarDate(bar) < end)
                 .ToList();
             if (req.iWantnum > 0 && bars.Count > req.iWantnum)
@@ -218,6 +218,16 @@ namespace MarketServer
                 bars = bars.Skip(bars.Count - req.iWantnum).ToList();
             }
             return new KLineDateRsp { eKLineType = req.eKLineType, vKLineDesc = bars };
+        }
+
+        /// <summary>The bars of a code and period; a period the data holds no bars of is not served.</summary>
+        private List<KLineDesc> Bars(string code, int kLineType)
+        {
+            if (!Data.HasBars(code, kLineType))
+            {
+                throw new NotServedException("no bars of type " + kLineType + " for " + code);
+            }
+            return Data.ReadBars(code, kLineType);
         }
 
         private static long BarDate(KLineDesc bar)
