@@ -48,10 +48,10 @@ namespace LANBENOR.Core.CustomSockets
         ReConnected = Reconnected,
         OnConnecting = Connecting,
         OnConnected = Connected,
-        CONNECT_SUCCESS = Connected,
+        CONNECT_SUCCESS = Reconnected, // its first-commit handlers reload after a reconnect
         ConnectFinish = Connected,
-        LoginSuccess = Connected,
-        LoginSuccessed = Connected,
+        LoginSuccess = Reconnected, // the same (QuoteTimeManager, IndexTrialHandler, DataCenterContext.QuoteInit)
+        LoginSuccessed = Reconnected, // the same (MinStockChance)
         HandshakeSucess = Connected,
         SocketConnected = Connected,
         Online = Connected,
