@@ -1215,7 +1215,8 @@ namespace LANBENOR.DataCenter
                 this.Global_UserParams = new List<TUserParam>();
             }
 
-            var query = this.GetGlobalUserParams().FirstOrDefault(p => p.Equals(param));
+            // Found by its key (module, line type, setting type, name), as the per-user path does.
+            var query = this.GetGlobalUserParams().FirstOrDefault(p => p.ModuleId == param.ModuleId && p.LineType == param.LineType && p.SettingType == param.SettingType && p.ParamName == param.ParamName);
             if (query == null)
             {
                 this.GetGlobalUserParams().Add(param);
@@ -1227,7 +1228,9 @@ namespace LANBENOR.DataCenter
                         new SettingArgs(param.ModuleId, param.LineType, (GlobalConfigTypeEnum)param.SettingType, param));
                 }
 
-                return DataCenterContext.Get<IGlobalUserLocalDataService>().InsertTable<TUserParam>(param);
+                // The row's identity is kept, so a later change updates this row.
+                param.ID = DataCenterContext.Get<IGlobalUserLocalDataService>().InsertIdentityItem<TUserParam>(param);
+                return param.ID;
             }
             else
             {

@@ -225,8 +225,9 @@ KLPropertyEnum propertyName,
                 // changed, passing the status so a reset can be told apart from a normal save.
                 kv.Value.NotifyUpdate(actionStatus);
             }
-            // Rebuilds the cache and marks every property as stored, so the next StoreData
-            // writes only what changes after this save rather than inserting it again.
+            // Rebuilds the cache and marks every property as stored, with the saved value as its
+            // stored value, so the next StoreData writes only what changes after this save (a
+            // change back to an earlier value included) rather than inserting it again.
             this.Update_KLPropertiesCache(true);
             if (storedCallback != null)
             {
@@ -347,7 +348,7 @@ KLPropertyEnum propertyName,
             this.kLPropertiesCache = new List<IKLPropertyModel>(list);
             if (syncGlobal)            //  同步更新全局KL属性
             {
-                this.kLPropertiesCache.ForEach(p => p.Status = KLPropertyStatusEnum.Default);
+                this.kLPropertiesCache.ForEach(p => { p.Status = KLPropertyStatusEnum.Default; p.SetStoredValue(); });
             }
         }
 

@@ -30,33 +30,47 @@ namespace LANBENOR.Tests
         private static readonly TimeSpan Deadline = TimeSpan.FromSeconds(30);
 
         [Fact]
-        public void KLineSettings_ChangedAdjustment_ReadBackAfterReload()
+        public void KLineSettings_ChangedAdjustment_ReadBackAfterReload_AlsoWhenChangedBack()
         {
-            var saved = Task.Run(() =>
+            E_RESTORATION_TYPE SaveAndReload(E_RESTORATION_TYPE value)
             {
-                Singleton<KLSettingsFactory>.Instance.SetGlobalPropertyValue(E_RESTORATION_TYPE.Back, KLPropertyEnum.Restoration);
-                Singleton<KLSettingsFactory>.Instance.StoreData(null);
-            });
-            Assert.True(saved.Wait(Deadline), "settings never loaded");
+                var saved = Task.Run(() =>
+                {
+                    Singleton<KLSettingsFactory>.Instance.SetGlobalPropertyValue(value, KLPropertyEnum.Restoration);
+                    Singleton<KLSettingsFactory>.Instance.StoreData(null);
+                });
+                Assert.True(saved.Wait(Deadline), "settings never loaded");
+                var reloaded = new KLSettingsFactory();
+                reloaded.Init();
+                var read = Task.Run(() => reloaded.GetGlobalPropertyValue<E_RESTORATION_TYPE>(KLPropertyEnum.Restoration, null, null));
+                Assert.True(read.Wait(Deadline), "reload never finished");
+                return read.Result;
+            }
 
-            var reloaded = new KLSettingsFactory();
-            reloaded.Init();
-            var value = Task.Run(() => reloaded.GetGlobalPropertyValue<E_RESTORATION_TYPE>(KLPropertyEnum.Restoration, null, null));
-            Assert.True(value.Wait(Deadline), "reload never finished");
-            Assert.Equal(E_RESTORATION_TYPE.Back, value.Result);
+            Assert.Equal(E_RESTORATION_TYPE.Back, SaveAndReload(E_RESTORATION_TYPE.Back));
+            // Back to the default it started from: the saved Back is what the change is measured against.
+            Assert.Equal(E_RESTORATION_TYPE.Forward, SaveAndReload(E_RESTORATION_TYPE.Forward));
         }
 
         [Fact]
         public void GlobalSettings_ChangedTwice_OneRowWithTheNewValue()
         {
             var manager = Singleton<GlobalSettingsManager>.Instance;
-            var saved = Task.Run(() => manager.UpdateMultiPeriodSetting("first") && manager.UpdateMultiPeriodSetting("second"));
+            var saved = Task.Run(() => manager.UpdateMultiPeriodSetting("first") && manager.UpdateMultiPeriodSetting("second")
+                && manager.UpdateStearFilterOver("a") && manager.UpdateStearFilterOver("b"));
             Assert.True(saved.Wait(Deadline), "settings never loaded");
             Assert.True(saved.Result);
 
             var stored = DataCenterContext.Get<IAppUserLocalDataService>().QueryTable<TUserParam>(p => p.ParamName == GlobalSettingsManager.SETTING_MULTIPERIODCHART);
             Assert.Equal("second", Assert.Single(stored).ParamValue);
-            Assert.Equal("second", manager.GetMultiPeriodSetting());
+            // The global (all users') parameter too, read back after a restart.
+            var global = DataCenterContext.Get<IGlobalUserLocalDataService>().QueryTable<TUserParam>(p => p.ParamName == GlobalSettingsManager.STEAR_IS_ENABLE_FILTEROVER);
+            Assert.Equal("b", Assert.Single(global).ParamValue);
+            var restarted = new GlobalSettingsManager();
+            restarted.Initialize();
+            var read = Task.Run(() => (restarted.GetMultiPeriodSetting(), restarted.GetStearFilterOver()));
+            Assert.True(read.Wait(Deadline), "restart never loaded");
+            Assert.Equal(("second", "b"), read.Result);
         }
 
         [Fact]
