@@ -1,6 +1,7 @@
 using LANBENOR.AvalonDock.Layout;
 using LANBENOR.Model;
 using LANBENOR.Model.ComponetModel;
+using LANBENOR.Utility.Extensions;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -144,13 +145,14 @@ namespace LANBENOR.DataCenter
         }
 
         /// <summary>
-        /// Posts one usage record of this module: the fields joined by '|' in the order given.
+        /// Posts one usage record of this module: the fields joined by '|' in the order given, the enums as
+        /// their bury-point keys.
         /// </summary>
         public void SendBuryPointMsg(string eventId, BuryPoint_EventType eventType, BuryPoint_ActionType actionType = BuryPoint_ActionType.Default,
             string fromObject = "", string targetId = "", MQuote quote = null, string content = "",
             BuryPoint_LogType logType = BuryPoint_LogType.Client, BuryPoint_Color color = BuryPoint_Color.Black)
         {
-            var line = string.Join("|", eventId, eventType, actionType, fromObject, targetId, quote?.SecCode, content, logType, color, ModuleId);
+            var line = string.Join("|", eventId, eventType.GetBuryPointKey(), actionType.GetBuryPointKey(), fromObject, targetId, quote?.SecCode, content, logType.GetBuryPointKey(), color.GetBuryPointKey(), ModuleId);
             DataCenterContext.PostBuryPointInfo(line);
         }
 

@@ -1,5 +1,6 @@
 using LANBENOR.Model;
 using LANBENOR.Utility;
+using LANBENOR.Utility.Extensions;
 using System.Collections.Concurrent;
 
 namespace LANBENOR.DataCenter
@@ -64,11 +65,11 @@ namespace LANBENOR.DataCenter
         }
 
         /// <summary>
-        /// Posts one record: the fields joined by '|' in the order given.
+        /// Posts one record: the fields joined by '|' in the order given, the enums as their bury-point keys.
         /// </summary>
         public void SendBuryPoint(string eventId, BuryPoint_EventType eventType, BuryPoint_ActionType actionType, string fromObject, string targetId, BuryPoint_LogType logType, BuryPoint_Color color)
         {
-            DataCenterContext.PostBuryPointInfo(string.Join("|", eventId, eventType, actionType, fromObject, targetId, logType, color));
+            DataCenterContext.PostBuryPointInfo(string.Join("|", eventId, eventType.GetBuryPointKey(), actionType.GetBuryPointKey(), fromObject, targetId, logType.GetBuryPointKey(), color.GetBuryPointKey()));
         }
     }
 }
