@@ -201,6 +201,8 @@ namespace LANBENOR.Tests
                 var item = Assert.Single(pushed.Item.list);
                 Assert.Equal(7, item.classId);
                 Assert.Equal("Orders of chip makers rose again", item.model_7_8.sMsg);
+                // of the kind the main window shows as a corner pop-up
+                Assert.Equal((int)E_PC_NOTIFY_TYPE.PUSH, item.pcNotifyType);
                 Assert.Equal(item.pushTime, Assert.Single(local.QueryTable<TMessageCenter>(m => m.ClassId == 7)).LastPushTime);
             }
             finally

@@ -1,8 +1,9 @@
 // Stand-in for the market server's message push (not the real service): pushes a message of
-// pushmessages.csv (msgId,classId,title,description,secCode,everySeconds) in the data folder to every
-// connection, as the message servant pushes it: a PushMsgRsp whose message text carries the PushData
-// (class 2: a SecNotify payload, any other class: an ActivityNotify payload) in Base64. A message with
-// everySeconds is pushed every that many seconds from the stand-in's start; the others when asked
+// pushmessages.csv (msgId,classId,title,description,secCode,everySeconds,ePCNotifyType) in the data folder to
+// every connection, as the message servant pushes it: a PushMsgRsp whose message text carries the PushData
+// (class 2: a SecNotify payload, any other class: an ActivityNotify payload) in Base64, its PC notify type
+// the client's E_PC_NOTIFY_TYPE named in ePCNotifyType (PUSH: the corner pop-up; empty: unset). A message
+// with everySeconds is pushed every that many seconds from the stand-in's start; the others when asked
 // (PushMessage).
 using System;
 using System.Collections.Generic;
@@ -58,6 +59,7 @@ namespace MarketServer
                 sTitle = row["title"],
                 sDescription = row["description"],
                 iClassID = classId,
+                ePCNotifyType = row.TryGetValue("ePCNotifyType", out string notifyType) && notifyType.Length > 0 ? (int)Enum.Parse<E_PC_NOTIFY_TYPE>(notifyType) : 0,
             };
             var message = new PushMsgRsp
             {
