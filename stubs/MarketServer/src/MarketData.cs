@@ -1,8 +1,8 @@
 // Stand-in for the market-data server (not the real service): reads the plain files of a data folder.
 // Every file is CSV with a header row; a column named like a property of the project's Model class
-// sets that property, other columns are read by name where noted.
-//   quotes.csv                  SecQuote columns (sDtSecCode,sSecName,fNow,fOpen,fMax,fMin,fClose,lVolume,fAmout,...)
-//                               and OtherData columns (stOtherData)
+// sets that property (a list property from its items separated by ';'), other columns are read by name where noted.
+//   quotes.csv                  SecQuote columns (sDtSecCode,sSecName,fNow,fOpen,fMax,fMin,fClose,lVolume,fAmout,iTpFlag,
+//                               the order book vBuyp,vBuyv,vSellp,vSellv,...) and OtherData columns (stOtherData)
 //   kline/<code>_<type>.csv     KLineDesc columns, oldest bar first; type: 1min 5min 15min 30min 60min day week month season year
 //   trend/<code>.csv            TrendDesc columns (iMinute,fNow,fAverage,lNowvol,...)
 //   tradingtime.csv             eMarketType,eTradingTimeType,eTradingDealType,open,close (open/close as HH:mm of the current day)
@@ -10,6 +10,7 @@
 //   codes.csv                   codeInfo columns (sCode,sName,sSpell,...), the code list of the local search
 //   modules.csv                 eModuleType,iVersion
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
@@ -194,10 +195,22 @@ namespace MarketServer
                 Type type = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
                 object value = type.IsEnum
                     ? Enum.ToObject(type, int.Parse(text, CultureInfo.InvariantCulture))
+                    : type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>) ? ListOf(type.GetGenericArguments()[0], text)
                     : Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
                 property.SetValue(item, value);
             }
             return item;
+        }
+
+        /// <summary>A list column's items, separated by ';'.</summary>
+        private static IList ListOf(Type itemType, string text)
+        {
+            var list = (IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(itemType));
+            foreach (string item in text.Split(';'))
+            {
+                list.Add(Convert.ChangeType(item.Trim(), itemType, CultureInfo.InvariantCulture));
+            }
+            return list;
         }
     }
 }
