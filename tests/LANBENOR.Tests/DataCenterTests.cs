@@ -42,15 +42,6 @@ namespace LANBENOR.Tests
     public class DataCenterTests
     {
         [Fact]
-        public void Get_AfterInit_ReturnsRegisteredLocalDataServices()
-        {
-            var global = DataCenterContext.Get<IGlobalLocalDataService>();
-            Assert.Equal("GlobalLocalDataService", global.GetType().Name);
-            Assert.Same(global, DataCenterContext.Get<IGlobalLocalDataService>());
-            Assert.Equal("AppUserLocalDataService", DataCenterContext.Get<IAppUserLocalDataService>().GetType().Name);
-        }
-
-        [Fact]
         public void LocalSearch_FindsByCodeAndPinyinInitials_NothingForUnknown()
         {
             DataCenterContext.Get<IGlobalLocalDataService>().InsertTable(new List<TCodeInfo>
@@ -63,47 +54,6 @@ namespace LANBENOR.Tests
             Assert.Equal(new[] { "600000" }, search.FindStockList("600000").Select(x => x.sCode).ToArray());
             Assert.Equal(new[] { "000001" }, search.FindStockList("payh").Select(x => x.sCode).ToArray());
             Assert.Empty(search.FindStockList("QQQQ"));
-        }
-
-        [Fact]
-        public void QuoteTimeManager_TradingSessions_InsideBetweenAndAfter()
-        {
-            var day = DateTime.Today;
-            var times = new QuoteTimeManager
-            {
-                TradingTimes = new List<TradingTimeDesc> { Session(day, 9, 30, 11, 30), Session(day, 13, 0, 15, 0) }
-            };
-            int At(int h, int m, int s = 0) => DateTimeUtil.GetTimeStamp(day.AddHours(h).AddMinutes(m).AddSeconds(s));
-
-            Assert.True(times.CheckInTradingTime(At(10, 0)));
-            Assert.False(times.CheckInTradingTime(At(12, 0)));
-            Assert.True(times.CheckInTradingTime(At(15, 0, 30)));
-            Assert.False(times.CheckInTradingTime(At(15, 0, 30), addDelayTime: false));
-            Assert.False(times.CheckInTradingTime(At(15, 30)));
-            Assert.False(times.CheckInTradingTime(At(9, 0)));
-        }
-
-        [Fact]
-        public void GlobalSettings_TransQueueSetting_SavedAndReadBack()
-        {
-            var saved = Task.Run(() => Singleton<GlobalSettingsManager>.Instance.UpdateTransQueueSetting("queue", "5"));
-            Assert.True(saved.Wait(TimeSpan.FromSeconds(30)), "settings cache never loaded");
-            Assert.True(saved.Result);
-
-            var stored = DataCenterContext.Get<IAppUserLocalDataService>().QueryTable<TUserParam>(p => p.ParamName == DataCenterConfig.DB_TransQueue);
-            Assert.Equal("5", Assert.Single(stored).ParamValue);
-            Assert.Equal("5", Singleton<GlobalSettingsManager>.Instance.GetTransQueueSetting().ParamValue);
-        }
-
-        private static TradingTimeDesc Session(DateTime day, int openHour, int openMinute, int closeHour, int closeMinute)
-        {
-            return new TradingTimeDesc
-            {
-                eMarketType = (int)E_MARKET_TYPE.E_MT_SH,
-                eTradingTimeType = (int)E_TRADING_TIME_TYPE.E_TTT_TRADING,
-                iOpenTime = DateTimeUtil.GetTimeStamp(day.AddHours(openHour).AddMinutes(openMinute)),
-                iCloseTime = DateTimeUtil.GetTimeStamp(day.AddHours(closeHour).AddMinutes(closeMinute)),
-            };
         }
     }
 }

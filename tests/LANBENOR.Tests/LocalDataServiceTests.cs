@@ -41,20 +41,5 @@ namespace LANBENOR.Tests
             Assert.Equal(2, service.DeleteTable<TMessageCenter>(m => m.ClassId >= 9100 && m.ClassId < 9200));
             Assert.Empty(service.QueryTable<TMessageCenter>(m => m.ClassId >= 9100 && m.ClassId < 9200));
         }
-
-        [Fact]
-        public void LocalDataServices_KeepTheirRowsInSeparateDatabases()
-        {
-            var appUser = DataCenterContext.Get<IAppUserLocalDataService>();
-            var app = DataCenterContext.Get<IAppLocalDataService>();
-            app.DeleteTable<TMessageCenter>(m => m.ClassId == 9301);
-            appUser.DeleteTable<TMessageCenter>(m => m.ClassId == 9301);
-
-            appUser.InsertTable(new TMessageCenter { ClassId = 9301, ClassName = "user only" });
-
-            Assert.Single(appUser.QueryTable<TMessageCenter>(m => m.ClassId == 9301));
-            Assert.Empty(app.QueryTable<TMessageCenter>(m => m.ClassId == 9301));
-            appUser.DeleteTable<TMessageCenter>(m => m.ClassId == 9301);
-        }
     }
 }

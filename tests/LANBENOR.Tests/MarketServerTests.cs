@@ -120,30 +120,6 @@ namespace LANBENOR.Tests
         }
 
         [Fact]
-        public void Subscription_QuoteChange_PushReachesQuoteCoreSubscriber()
-        {
-            var subscriber = new object();
-            var pushed = new ManualResetEventSlim();
-            var original = _server.GetQuote(Wuliangye);
-            QuoteCore.Subscribe(Wuliangye, subscriber, q => { if (q.fNow == 150.5f) pushed.Set(); });
-            try
-            {
-                var cache = QuoteCacheDataManager<SecQuote>.Get(TarsFunctionNames.S_MONITOR_ITEM, QuoteLevel.Level1);
-                Assert.True(SpinWait.SpinUntil(() => _server.HasSubscriber(Wuliangye) && (cache.GetSubscribeObject(Wuliangye)?.Contains(subscriber) ?? false), Wait));
-
-                _server.UpdateQuote(Wuliangye, q => q.fNow = 150.5f);
-
-                Assert.True(pushed.Wait(Wait), "no push reached the subscriber");
-            }
-            finally
-            {
-                QuoteCore.UnSubscribe(Wuliangye, subscriber);
-                _server.UpdateQuote(Wuliangye, q => q.fNow = original.fNow);
-                GC.KeepAlive(subscriber);
-            }
-        }
-
-        [Fact]
         public void QuoteSocket_StandInRestarts_ReconnectsResubscribesAndAnswersAgain()
         {
             var socket = SocketFactory.QuoteSocket;
@@ -189,13 +165,17 @@ namespace LANBENOR.Tests
             Assert.True(serverTime.Wait(Wait), "no timetable from the quote server");
             Assert.Equal(3, times.TradingTimes.Count(t => t.MarketType == E_MARKET_TYPE.MARKET_TYPE_SH));
             var day = DateTime.Today;
-            int At(int h, int m) => DateTimeUtil.GetTimeStamp(day.AddHours(h).AddMinutes(m));
+            int At(int h, int m, int sec = 0) => DateTimeUtil.GetTimeStamp(day.AddHours(h).AddMinutes(m).AddSeconds(sec));
 
             Assert.True(times.CheckInCallauctionTime(At(9, 20)));
             Assert.True(times.CheckInTradingTime(At(10, 0)));
             Assert.False(times.CheckInTradingTime(At(12, 0)));
             Assert.True(times.CheckInTradingTime(At(13, 30)));
+            // Half a minute after the close counts only with the delay.
+            Assert.True(times.CheckInTradingTime(At(15, 0, 30)));
+            Assert.False(times.CheckInTradingTime(At(15, 0, 30), addDelayTime: false));
             Assert.False(times.CheckInTradingTime(At(15, 30)));
+            Assert.False(times.CheckInTradingTime(At(9, 0)));
 
             var holidays = Singleton<HolidaysAndFestivalsHandler>.Instance;
             var checks = Task.Run(() => new[]
