@@ -1,7 +1,8 @@
 // Stand-in for the market-data server (not the real service): reads the plain files of a data folder.
 // Every file is CSV with a header row; a column named like a property of the project's Model class
-// sets that property, other columns are read by name where noted.
-//   quotes.csv                  SecQuote columns (sDtSecCode,sSecName,fNow,fOpen,fMax,fMin,fClose,lVolume,fAmout,...)
+// sets that property (a list property from its items separated by ';'), other columns are read by name where noted.
+//   quotes.csv                  SecQuote columns (sDtSecCode,sSecName,fNow,fOpen,fMax,fMin,fClose,lVolume,fAmout,iTpFlag,
+//                               the order book vBuyp,vBuyv,vSellp,vSellv,...) and OtherData columns (stOtherData)
 //   kline/<code>_<type>.csv     KLineDesc columns, oldest bar first; type: 1min 5min 15min 30min 60min day week month season year
 //   trend/<code>.csv            TrendDesc columns (iMinute,fNow,fAverage,lNowvol,...)
 //   tradingtime.csv             eMarketType,eTradingTimeType,eTradingDealType,open,close (open/close as HH:mm of the current day)
@@ -9,6 +10,7 @@
 //   codes.csv                   codeInfo columns (sCode,sName,sSpell,...), the code list of the local search
 //   modules.csv                 eModuleType,iVersion
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
@@ -50,17 +52,33 @@ namespace MarketServer
 
         public List<SecQuote> ReadQuotes()
         {
-            return Rows(QuotesPath).Select(Fill<SecQuote>).ToList();
+            return Rows(QuotesPath).Select(row =>
+            {
+                SecQuote quote = Fill<SecQuote>(row);
+                quote.stOtherData = Fill<OtherData>(row);
+                return quote;
+            }).ToList();
         }
 
         /// <summary>Bars of one code and K-line type, oldest first; none when the type has no file.</summary>
         public List<KLineDesc> ReadBars(string code, int kLineType)
         {
-            if (!KLineTypeNames.TryGetValue(kLineType, out string name))
+            if (!HasBars(code, kLineType))
             {
                 return new List<KLineDesc>();
             }
-            return Rows(Path.Combine(Folder, "kline", code + "_" + name + ".csv")).Select(Fill<KLineDesc>).ToList();
+            return Rows(BarsPath(code, kLineType)).Select(Fill<KLineDesc>).ToList();
+        }
+
+        /// <summary>True when the folder holds a bar file of the code and K-line type.</summary>
+        public bool HasBars(string code, int kLineType)
+        {
+            return KLineTypeNames.ContainsKey(kLineType) && File.Exists(BarsPath(code, kLineType));
+        }
+
+        private string BarsPath(string code, int kLineType)
+        {
+            return Path.Combine(Folder, "kline", code + "_" + KLineTypeNames[kLineType] + ".csv");
         }
 
         public List<TrendDesc> ReadTrend(string code)
@@ -177,10 +195,22 @@ namespace MarketServer
                 Type type = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
                 object value = type.IsEnum
                     ? Enum.ToObject(type, int.Parse(text, CultureInfo.InvariantCulture))
+                    : type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>) ? ListOf(type.GetGenericArguments()[0], text)
                     : Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
                 property.SetValue(item, value);
             }
             return item;
+        }
+
+        /// <summary>A list column's items, separated by ';'.</summary>
+        private static IList ListOf(Type itemType, string text)
+        {
+            var list = (IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(itemType));
+            foreach (string item in text.Split(';'))
+            {
+                list.Add(Convert.ChangeType(item.Trim(), itemType, CultureInfo.InvariantCulture));
+            }
+            return list;
         }
     }
 }

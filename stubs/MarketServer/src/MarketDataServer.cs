@@ -38,6 +38,8 @@ namespace MarketServer
         private const string AllCodes = "*";
         /// <summary>Return code of a function this stand-in does not serve (the server has no such function).</summary>
         public const int NoSuchFunction = -3;
+        /// <summary>Return code of a request whose handler failed (a fault of the stand-in or its data).</summary>
+        public const int Failed = -5;
 
         private readonly ConcurrentDictionary<string, SecQuote> _quotes = new ConcurrentDictionary<string, SecQuote>();
         private readonly ConcurrentDictionary<Connection, byte> _connections = new ConcurrentDictionary<Connection, byte>();
@@ -97,7 +99,7 @@ namespace MarketServer
             Port = ((IPEndPoint)_listener.LocalEndpoint).Port;
             Task.Run(() => AcceptLoop(_listener));
 
-            _reloadTimer = new Timer(_ => LoadQuotes(push: true));
+            _reloadTimer = new Timer(Guarded(_ => LoadQuotes(push: true)));
             _watcher = new FileSystemWatcher(Data.Folder, Path.GetFileName(Data.QuotesPath));
             FileSystemEventHandler changed = (s, e) => _reloadTimer?.Change(200, Timeout.Infinite);
             _watcher.Changed += changed;
@@ -133,13 +135,14 @@ namespace MarketServer
 
         /// <summary>
         /// Changes the quote of a code (it must be in the quote file), stamps it with the current
-        /// time and pushes it to its subscribers.
+        /// time (unless the change sets a time of its own) and pushes it to its subscribers.
         /// </summary>
         public void UpdateQuote(string code, Action<SecQuote> change)
         {
             SecQuote quote = GetQuote(code) ?? throw new ArgumentException("no quote for " + code, nameof(code));
+            int time = quote.iTime;
             change(quote);
-            quote.iTime = MarketData.TimeStamp(DateTime.Now);
+            quote.iTime = quote.iTime != time ? quote.iTime : MarketData.TimeStamp(DateTime.Now);
             _quotes[code] = quote;
             Push(quote);
         }
@@ -193,7 +196,7 @@ namespace MarketServer
         /// <summary>count bars ending startIndex bars before the newest (0: up to the newest); count 0 gives all.</summary>
         private KLineRsp GetKLine(KLineReq req)
         {
-            List<KLineDesc> bars = Data.ReadBars(req.sDtSecCode, req.eKLineType);
+            List<KLineDesc> bars = Bars(req.sDtSecCode, req.eKLineType);
             int end = Math.Max(0, bars.Count - Math.Max(0, req.iStartxh));
             int begin = req.iWantnum > 0 ? Math.Max(0, end - req.iWantnum) : 0;
             return new KLineRsp { eKLineType = req.eKLineType, vKLineDesc = bars.Skip(begin).Take(end - begin).ToList() };
@@ -207,7 +210,7 @@ namespace MarketServer
         {
             long begin = long.TryParse(req.sBeginDate, out long b) ? b : long.MinValue;
             long end = long.TryParse(req.sEndDate, out long e) ? e : long.MaxValue;
-            List<KLineDesc> bars = Data.ReadBars(req.sDtSecCode, req.eKLineType)
+            List<KLineDesc> bars = Bars(req.sDtSecCode, req.eKLineType)
                 .Where(bar => BarDate(bar) >= begin && BarDate(bar) < end)
                 .ToList();
             if (req.iWantnum > 0 && bars.Count > req.iWantnum)
@@ -215,6 +218,16 @@ namespace MarketServer
                 bars = bars.Skip(bars.Count - req.iWantnum).ToList();
             }
             return new KLineDateRsp { eKLineType = req.eKLineType, vKLineDesc = bars };
+        }
+
+        /// <summary>The bars of a code and period; a period the data holds no bars of is not served.</summary>
+        private List<KLineDesc> Bars(string code, int kLineType)
+        {
+            if (!Data.HasBars(code, kLineType))
+            {
+                throw new NotServedException("no bars of type " + kLineType + " for " + code);
+            }
+            return Data.ReadBars(code, kLineType);
         }
 
         private static long BarDate(KLineDesc bar)
@@ -345,17 +358,43 @@ namespace MarketServer
             else if (_handlers.TryGetValue(key, out Func<ProtocolUniPacket, ProtocolStruct> handler))
             {
                 try { body = handler(request); }
-                catch (NotServedException ex) { return Packet(request.RequestId, request.ServantName, request.FuncName, null, ex.ReturnCode); }
+                catch (Exception ex) { return Refused(request, ex); }
             }
             else if (_packetHandlers.TryGetValue(key, out Func<Connection, ProtocolUniPacket, ProtocolUniPacket> packetHandler))
             {
-                return packetHandler(connection, request).Encode();
+                try { return packetHandler(connection, request).Encode(); }
+                catch (Exception ex) { return Refused(request, ex); }
             }
             else
             {
                 return Packet(request.RequestId, request.ServantName, request.FuncName, null, NoSuchFunction);
             }
             return Packet(request.RequestId, request.ServantName, request.FuncName, body);
+        }
+
+        /// <summary>
+        /// The reply to a request whose handler threw: a NotServedException's return code; any other
+        /// exception (a fault of the stand-in or its data) is logged and answers <see cref="Failed"/>.
+        /// The connection and the process go on.
+        /// </summary>
+        private static byte[] Refused(ProtocolUniPacket request, Exception ex)
+        {
+            if (ex is NotServedException notServed)
+            {
+                return Packet(request.RequestId, request.ServantName, request.FuncName, null, notServed.ReturnCode);
+            }
+            Console.Error.WriteLine("market-data stand-in: " + request.ServantName + "/" + request.FuncName + " failed: " + ex);
+            return Packet(request.RequestId, request.ServantName, request.FuncName, null, Failed);
+        }
+
+        /// <summary>A timer callback whose exception is logged, so that tick fails and the process goes on.</summary>
+        private static TimerCallback Guarded(TimerCallback callback)
+        {
+            return state =>
+            {
+                try { callback(state); }
+                catch (Exception ex) { Console.Error.WriteLine("market-data stand-in: timer failed: " + ex); }
+            };
         }
 
         private static SecQuote Copy(SecQuote quote)
