@@ -7,7 +7,7 @@ namespace LANBENOR.Model
         /// </summary>
         E_PNT_IMPORTANT = 0,
         E_PNT_UNIMPORTANT = 1,
-        PUSH = E_PNT_IMPORTANT,
+        PUSH = E_PNT_UNIMPORTANT, // PushData.ePCNotifyType: 1 is a pop-up message, 0 a silent one
         NONE = -1,
     }
 }
