@@ -101,6 +101,8 @@ namespace LANBENOR.Tests
         {
             var loader = ChartDataHandler.GetDataLoader(Wuliangye, E_K_LINE_TYPE.E_K_LINE_TYPE_DAY, E_RESTORATION_TYPE.None);
             Assert.Equal(new DateTime(2026, 12, 11), loader.LoadData(100).Last().Date);
+            var trend = ChartDataHandler.GetDataLoader(Wuliangye, E_K_LINE_TYPE.E_K_LINE_TYPE_TREND_DAY, E_RESTORATION_TYPE.None);
+            Assert.Equal(2, trend.LoadData().Count);
             var original = _server.GetQuote(Wuliangye);
             int ten = DateTimeUtil.GetTimeStamp(DateTime.Today.AddHours(10));
             try
@@ -108,10 +110,12 @@ namespace LANBENOR.Tests
                 Assert.True(SpinWait.SpinUntil(() => _server.HasSubscriber(Wuliangye), Wait), "not subscribed");
                 // Quotes of today's session; the first one a loader sees only becomes its current quote.
                 _server.UpdateQuote(Wuliangye, q => { q.fNow = 142.5f; q.iTime = ten; });
-                Assert.True(SpinWait.SpinUntil(() => ((ChartDataLoader)loader).CurrentQuote != null, Wait), "no quote reached the loader");
+                Assert.True(SpinWait.SpinUntil(() => ((ChartDataLoader)loader).CurrentQuote?.fNow == 142.5f, Wait), "no quote reached the loader");
                 _server.UpdateQuote(Wuliangye, q => { q.fNow = 143.5f; q.iTime = ten + 30; });
                 Assert.True(SpinWait.SpinUntil(() => loader.Data.Last().Value == 143.5, Wait), "the push reached no bar");
                 Assert.Equal(DateTime.Today, loader.Data.Last().Date);
+                // and today's trend gets the minute of the push
+                Assert.True(SpinWait.SpinUntil(() => trend.Data.Any(i => i.Date == DateTime.Today.AddHours(10).AddMinutes(1) && i.Value == 143.5), Wait), "the push reached no trend minute");
             }
             finally
             {

@@ -133,7 +133,7 @@ namespace LANBENOR.Tests
             var rsp = DataCenterContext.Get<IQuantDataService>().GetPCPlateSpeedDetail(new PCPlateSpeedDetailReq { iAccountID = 7101 });
 
             Assert.Equal(0, rsp.ErrorCode);
-            // 消费 holds only 600519 (rising); 白酒 also 000858, which has no trend, so half the speed.
+            // 消费 holds only 600519 (rising); 白酒 also 000858, whose trend is flat, so half the speed.
             Assert.Equal(new[] { "消费", "白酒" }, rsp.Data.vPCPlateUpSpeedInfo.Select(p => p.sPlateName).ToArray());
             Assert.Equal(new[] { Moutai, Wuliangye }, rsp.Data.vPCPlateUpSpeedInfo[1].vCodeSpeedInfo.Select(c => c.sSecCode).ToArray());
             Assert.Empty(rsp.Data.vPCPlateDownSpeedInfo ?? new List<PCPlateSpeedInfo>());

@@ -73,8 +73,10 @@ namespace LANBENOR.Tests
             signal.SetData(Moutai);
 
             Assert.True(loaded.Wait(System.TimeSpan.FromSeconds(20)), "the trend did not load");
-            Assert.Equal(new[] { 1502.50, 1505.00, 1504.10 }, signal.TrendLargeData.Select(i => System.Math.Round(i.Value, 2)).ToArray());
-            Assert.Equal(new object[] { false, true, false }, signal.TrendLargeData.Select(i => i.ExtraData.Get("if_limitup")).ToArray());
+            // The trend file's minutes (a push of today's session, from another test, may have added one).
+            var minutes = signal.TrendLargeData.Take(3).ToList();
+            Assert.Equal(new[] { 1502.50, 1505.00, 1504.10 }, minutes.Select(i => System.Math.Round(i.Value, 2)).ToArray());
+            Assert.Equal(new object[] { false, true, false }, minutes.Select(i => i.ExtraData.Get("if_limitup")).ToArray());
         }
     }
 
