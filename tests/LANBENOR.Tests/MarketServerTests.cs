@@ -107,8 +107,9 @@ namespace LANBENOR.Tests
             int ten = DateTimeUtil.GetTimeStamp(DateTime.Today.AddHours(10));
             try
             {
-                Assert.True(SpinWait.SpinUntil(() => _server.HasSubscriber(Wuliangye), Wait), "not subscribed");
-                // Quotes of today's session; the first one a loader sees only becomes its current quote.
+                // Subscribed: the snapshot, which follows the loaders' subscription, has reached them.
+                Assert.True(SpinWait.SpinUntil(() => _server.HasSubscriber(Wuliangye) && ((ChartDataLoader)loader).CurrentQuote != null, Wait), "not subscribed");
+                // Quotes of today's session.
                 _server.UpdateQuote(Wuliangye, q => { q.fNow = 142.5f; q.iTime = ten; });
                 Assert.True(SpinWait.SpinUntil(() => ((ChartDataLoader)loader).CurrentQuote?.fNow == 142.5f, Wait), "no quote reached the loader");
                 _server.UpdateQuote(Wuliangye, q => { q.fNow = 143.5f; q.iTime = ten + 30; });
