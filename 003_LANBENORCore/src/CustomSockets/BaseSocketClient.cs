@@ -223,6 +223,10 @@ namespace LANBENOR.Core.CustomSockets {
         private void Completed_Connect(object sender, SocketAsyncEventArgs e) {
             try {
                 Socket socket = sender as Socket;
+                // The connect of a socket a reconnect has since replaced: the current one decides.
+                if (socket != null && socket != InternalSocket) {
+                    return;
+                }
                 if (e.SocketError != SocketError.Success || socket == null) {
                     SetConnectStatus(ConnectStatus.ConnectFailed);
                     LoggerHelper.SocketLogger.ErrorFormat("连接服务端{0}出错，错误代码：{1}，当前类名：{2}", _endpoint.ToString(), e.SocketError.ToString(), Name);
@@ -438,6 +442,12 @@ namespace LANBENOR.Core.CustomSockets {
         /// <param name="e"></param>
         private void Completed_Receive(object sender, SocketAsyncEventArgs e) {
             Socket socket = sender as Socket;
+            // A socket a reconnect has closed and replaced (its receive ends OperationAborted): the
+            // current socket's own events decide, or this one would start the reconnect timer
+            // again and drop the new connection a reconnect time later.
+            if (socket != InternalSocket) {
+                return;
+            }
             if (e.SocketError != SocketError.Success) {
                 LoggerHelper.SocketLogger.WarnFormat(@"连接服务端开始监听数据，开始重新连接，原因：{0}，客户端{1}", e.SocketError.ToString(), Name);
                 TryDisconnectAndReconnect();
