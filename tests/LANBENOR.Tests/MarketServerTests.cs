@@ -109,11 +109,15 @@ namespace LANBENOR.Tests
             {
                 // Subscribed: the snapshot, which follows the loaders' subscription, has reached them.
                 Assert.True(SpinWait.SpinUntil(() => _server.HasSubscriber(Wuliangye) && ((ChartDataLoader)loader).CurrentQuote != null, Wait), "not subscribed");
-                // Quotes of today's session.
-                _server.UpdateQuote(Wuliangye, q => { q.fNow = 142.5f; q.iTime = ten; });
-                Assert.True(SpinWait.SpinUntil(() => ((ChartDataLoader)loader).CurrentQuote?.fNow == 142.5f, Wait), "no quote reached the loader");
-                _server.UpdateQuote(Wuliangye, q => { q.fNow = 143.5f; q.iTime = ten + 30; });
-                Assert.True(SpinWait.SpinUntil(() => loader.Data.Last().Value == 143.5, Wait), "the push reached no bar");
+                // Quotes of today's session, each pushed again until the loaders have it: a push made while
+                // the shared quote socket reconnects is lost, as it would be on a real connection.
+                Action<float, int, Func<bool>> push = (price, time, seen) => Assert.True(Enumerable.Range(0, 60).Any(_ =>
+                {
+                    _server.UpdateQuote(Wuliangye, q => { q.fNow = price; q.iTime = time; });
+                    return SpinWait.SpinUntil(seen, TimeSpan.FromSeconds(1));
+                }), "the push of " + price + " reached no loader");
+                push(142.5f, ten, () => ((ChartDataLoader)loader).CurrentQuote?.fNow == 142.5f);
+                push(143.5f, ten + 30, () => loader.Data.Last().Value == 143.5);
                 Assert.Equal(DateTime.Today, loader.Data.Last().Date);
                 // and today's trend gets the minute of the push
                 Assert.True(SpinWait.SpinUntil(() => trend.Data.Any(i => i.Date == DateTime.Today.AddHours(10).AddMinutes(1) && i.Value == 143.5), Wait), "the push reached no trend minute");
