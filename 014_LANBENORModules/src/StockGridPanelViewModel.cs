@@ -161,6 +161,41 @@ namespace LANBENOR.Modules
         }
 
         /// <summary>
+        /// Quick menu: adds the stocks to the main list (empty guid) or to the group. Nothing is
+        /// sent, and false returned, when that would pass the watchlist's limit.
+        /// </summary>
+        public bool AddStocks(string guid, List<string> codes)
+        {
+            if (!DataCenterContext.Get<IBaseData>().CheckAmount(guid, codes))
+                return false;
+            DataCenterContext.Get<IPortfolioService>().AddPortfolio(NewGroup(guid, codes));
+            return true;
+        }
+
+        /// <summary>
+        /// Quick menu: removes the stocks from the main list (empty guid) or from the group.
+        /// </summary>
+        public void RemoveStocks(string guid, List<string> codes)
+        {
+            DataCenterContext.Get<IPortfolioService>().DelPortfolio(NewGroup(guid, codes));
+        }
+
+        /// <summary>
+        /// Quick menu: moves the stocks to the top (isTop) or the bottom of their list.
+        /// </summary>
+        public void MoveStocks(string guid, List<string> codes, bool isTop)
+        {
+            var group = NewGroup(guid, codes);
+            group.IsTop = isTop;
+            DataCenterContext.Get<IPortfolioService>().UpdPortfolioSort(group);
+        }
+
+        private static GroupInfo NewGroup(string guid, List<string> codes)
+        {
+            return new GroupInfo(guid) { vProSecInfo = codes.Select(c => new ProSecInfo { sDtSecCode = c }).ToList() };
+        }
+
+        /// <summary>
         /// Reloads the version and the pool only. Group lists are not touched.
         /// </summary>
         public void Refresh()

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Data;
 using LANBENOR.ControlsLibrary;
 using LANBENOR.DataCenter;
 using LANBENOR.DataCenter.Service;
@@ -13,7 +14,8 @@ using LANBENOR.Utility;
 namespace LANBENOR.Modules.SelfSelectedStock
 {
     /// <summary>
-    /// 自选股列表：第一页签为全部自选股，其后每个自选股分组一个页签；选中、双击行情和“板块同列”交给主面板
+    /// 自选股列表：第一页签为全部自选股，其后每个自选股分组一个页签；选中、双击行情和“板块同列”交给主面板；
+    /// 行的快捷菜单对当前页签的分组删除、添加到分组、置顶、置底；表头排序在本地
     /// </summary>
     public partial class StockGridPanel : UserControl
     {
@@ -46,7 +48,89 @@ namespace LANBENOR.Modules.SelfSelectedStock
             _viewModel = new StockGridPanelViewModel(Dispatcher);
             _viewModel.InitGroup = InitGroupTabs;
             Loaded += (s, e) => _viewModel.Init();
-            DataCenterContext.Get<IBaseData>().SelfStockUpdated += (command, group) => Dispatcher.BeginInvoke(new Action(RefreshCurrentTab));
+            DataCenterContext.Get<IBaseData>().SelfStockUpdated += (command, group) => Dispatcher.BeginInvoke(new Action(() => OnSelfStockUpdated(command, group)));
+            quoteGrid.AppliedTemplate += () =>
+            {
+                if (quoteGrid.tblQuickMenu.Template?.FindName("contentQuickMenu", quoteGrid.tblQuickMenu) is ContextMenu menu)
+                {
+                    quoteGrid.dgQuote.ContextMenu = menu;
+                    menu.ContextMenuAddParam(BuildContextMenu);
+                }
+            };
+        }
+
+        /// <summary>
+        /// 自选股变化：整个列表换了（没有分组）、分组改名或排序、分组有增删时重建页签，否则只刷新当前页签
+        /// </summary>
+        private void OnSelfStockUpdated(CommandEnum command, GroupInfo group)
+        {
+            var tabs = groupTabControl.Items.OfType<AiTabItem>().Skip(1).Select(t => t.Tag as string);
+            var groups = DataCenterContext.Get<IBaseData>().SelfSelectedStock?.vGroupInfo?.Where(g => !g.isDel).Select(g => g.sGroupId) ?? Enumerable.Empty<string>();
+            if (group == null || command == CommandEnum.Update || command == CommandEnum.SortGroup || !new HashSet<string>(tabs).SetEquals(groups))
+            {
+                _viewModel.Init();
+            }
+            else
+            {
+                RefreshCurrentTab();
+            }
+        }
+
+        /// <summary>
+        /// 快捷菜单（同“板块同列”各分组的菜单）：从当前页签的分组删除、添加到其它页签的分组、置顶、置底（排序时不可用）
+        /// </summary>
+        private void BuildContextMenu(List<ContextMenuParam> list, bool loadFromDatabase, MQuote quoteItem)
+        {
+            var guid = CurrentSelectedGroupGuid;
+            list.Add(new ContextMenuParam { MenuName = ContextMenuAddNameStr.RemoveStr, Action = (s, e) => OnMenu(codes => _viewModel.RemoveStocks(guid, codes)) });
+            var groupMenu = new ContextMenuParam { MenuName = ContextMenuAddNameStr.StockGroupStr };
+            foreach (var tab in groupTabControl.Items.OfType<AiTabItem>().Where(t => t.Tag as string != guid))
+            {
+                groupMenu.Items.Add(new ContextMenuParam { MenuName = tab.Header as string, Tag = tab.Tag, Action = (s, e) => OnMenu(codes => AddStocks(tab.Tag as string, codes)) });
+            }
+            groupMenu.IsEnabled = groupMenu.Items.Count > 0;
+            list.Add(groupMenu);
+            var sorted = quoteGrid.SortedColumn != null;
+            list.Add(new ContextMenuParam { MenuName = ContextMenuAddNameStr.MoveTop, IsEnabled = !sorted, Action = (s, e) => OnMenu(codes => _viewModel.MoveStocks(guid, codes, true)) });
+            list.Add(new ContextMenuParam { MenuName = ContextMenuAddNameStr.MoveBottom, IsEnabled = !sorted, Action = (s, e) => OnMenu(codes => _viewModel.MoveStocks(guid, codes, false)) });
+        }
+
+        /// <summary>
+        /// 对选中行的证券（按表格顺序）执行菜单命令；没有选中行时不发请求（不带证券的删除会删掉整个分组）
+        /// </summary>
+        private void OnMenu(Action<List<string>> action)
+        {
+            var codes = quoteGrid.Items.OfType<MQuote>().Where(q => quoteGrid.SelectedItems.Contains(q)).Select(q => q.SecCode).ToList();
+            if (codes.Count > 0)
+            {
+                action(codes);
+            }
+        }
+
+        private void AddStocks(string guid, List<string> codes)
+        {
+            if (!_viewModel.AddStocks(guid, codes))
+            {
+                Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.MainWindow, new MsgTipInfo { Msg = ContextMenuAddNameStr.AddGrpStkOverRL, ShowType = ShowTypeEnum.SysTips, TipType = TipTypeEnum.WuChangBiao });
+            }
+        }
+
+        private static readonly Dictionary<string, string> LocalSortPaths = new Dictionary<string, string>
+        {
+            { nameof(MQuote.LastPrice), "Snapshot.fNow" }, { nameof(MQuote.ChangePct), "Snapshot.UpDownsRate" }, { nameof(MQuote.Change), "Snapshot.UpDowns" },
+            { nameof(MQuote.TotalVolumn), "Snapshot.lVolume" }, { nameof(MQuote.TotalAmount), "Snapshot.fAmout" }, { nameof(MQuote.TurnoverRatio), "Snapshot.fFhsl" },
+        };
+
+        /// <summary>
+        /// 表头排序（在表格的默认排序之前）：自选股在本地排序，默认样式的排序字段是服务端的（E_SQPCD_*），
+        /// 行上没有；改按行情快照的数值（没有时按绑定的属性）排序
+        /// </summary>
+        private void QuoteGrid_QuoteGridSorting(object sender, QuoteEventArgs e)
+        {
+            if (quoteGrid.SortedColumn is DataGridBoundColumn column && column.Binding is Binding binding)
+            {
+                column.SortMemberPath = LocalSortPaths.TryGetValue(binding.Path.Path, out var path) ? path : binding.Path.Path;
+            }
         }
 
         /// <summary>
@@ -69,10 +153,12 @@ namespace LANBENOR.Modules.SelfSelectedStock
 
         private void InitGroupTabs(List<GroupInfo> groups)
         {
+            var selected = CurrentSelectedGroupGuid;
             groupTabControl.Items.Clear();
             groupTabControl.Items.Add(new AiTabItem { Header = AppHelper.StrHeaderMyStock, Tag = string.Empty });
             groups?.ForEach(g => groupTabControl.Items.Add(new AiTabItem { Header = g.sGroupName, Tag = g.sGroupId }));
-            groupTabControl.SelectedIndex = 0;
+            // 重建后回到原来的页签（它的分组已删除时回到全部自选股）
+            groupTabControl.SelectedIndex = Math.Max(0, groupTabControl.Items.OfType<AiTabItem>().ToList().FindIndex(t => t.Tag as string == selected));
         }
 
         private void GroupTabControl_SelectionChanged(object sender, SelectionChangedEventArgs e)
