@@ -155,7 +155,8 @@ namespace LANBENOR.ControlsLibrary
         }
 
         /// <summary>
-        /// 自选股分组变化：删除时去掉这些股票，其余情况按分组里的顺序重排（已有行保留，新股票补快照）
+        /// 自选股分组变化（quotes 只是变化的股票）：删除时去掉这些股票，添加时接在后面，置顶/置底时移到最前/最后，
+        /// 其余情况按给出的顺序重排（已有行保留，新股票补快照）
         /// </summary>
         public void Update(List<MQuote> quotes, CommandEnum command, GroupInfo group)
         {
@@ -164,6 +165,16 @@ namespace LANBENOR.ControlsLibrary
             if (command == CommandEnum.Delete)
             {
                 result = current.Where(r => !quotes.Any(q => q.SecCode == r.SecCode)).ToList();
+            }
+            else if (command == CommandEnum.Add)
+            {
+                result = current.Concat(quotes.Where(q => !current.Any(r => r.SecCode == q.SecCode))).ToList();
+            }
+            else if (command == CommandEnum.Sort)
+            {
+                var moved = quotes.Select(q => current.FirstOrDefault(r => r.SecCode == q.SecCode) ?? q).ToList();
+                var rest = current.Where(r => !moved.Contains(r)).ToList();
+                result = group?.IsTop == true ? moved.Concat(rest).ToList() : rest.Concat(moved).ToList();
             }
             else
             {
