@@ -18,6 +18,9 @@ namespace LANBENOR.Modules.Stare
 
             // Every instance shares the same view-model singleton.
             this.DataContext = Singleton<MarketStrengthChartVm>.Instance;
+            // The charts fill once the view model runs (40200 alone has no Assistant to start it):
+            // set up on this dispatcher the first time, then queried now and every minute.
+            Loaded += (s, e) => Singleton<MarketStrengthChartVm>.Instance.ActiveUpdate();
         }
 
         /// <summary>
