@@ -201,7 +201,7 @@ namespace LANBENOR.Modules.MultiStock
         {
             // Only custom groups are offered, highest iGrpOrder first; a missing group list leaves
             // the item empty.
-            var lists = DataCenterContext.Get<IBaseData>().SelfSelectedStock.vGroupInfo?.Where(p => P_GROUP.ZiDinYi == (P_GROUP)p.iGrpId).OrderByDescending(p => p.iGrpOrder).ToList();
+            var lists = DataCenterContext.Get<IBaseData>().SelfSelectedStock.vGroupInfo?.Where(p => P_GROUP.ZiDinYi == (P_GROUP)p.iGrpId && !p.isDel).OrderByDescending(p => p.iGrpOrder).ToList();
             lists?.ForEach(g =>
             {
                 var addgroup = new MenuItem();
