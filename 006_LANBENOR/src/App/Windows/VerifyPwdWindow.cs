@@ -10,7 +10,7 @@ using System.Windows.Controls;
 namespace LANBENOR.App
 {
     /// <summary>
-    /// 修改或绑定手机号前验证登录密码：以当前账号和输入的密码（与登录相同的 DES 加密）向账号服务登录，成功则 DialogResult 为 true
+    /// 修改或绑定手机号前验证登录密码：以当前账号的登录名（手机号；昵称可改，不能用）和输入的密码（与登录相同的 DES 加密）向账号服务登录，成功则 DialogResult 为 true
     /// </summary>
     public class VerifyPwdWindow : Window
     {
@@ -38,7 +38,7 @@ namespace LANBENOR.App
         private void Ok_Click(object sender, RoutedEventArgs e)
         {
             byte[] buffer = EncryptUtil.EncodeDES(password.Password ?? string.Empty);
-            var rsp = DataCenterContext.Get<IHttpAuthorService>().LoginByUserName(DataCenterContext.AccountInfo?.sUserName, Convert.ToBase64String(buffer, 0, buffer.Length));
+            var rsp = DataCenterContext.Get<IHttpAuthorService>().LoginByUserName(DataCenterContext.AccountInfo?.sPhoneNum, Convert.ToBase64String(buffer, 0, buffer.Length));
             if (rsp != null && rsp.success && rsp.code == 0)
             {
                 DialogResult = true;
