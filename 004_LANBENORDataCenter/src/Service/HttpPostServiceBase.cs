@@ -34,7 +34,7 @@ namespace LANBENOR.DataCenter.Service
             {
                 return JsonConvert.DeserializeObject<T>(result.Html) ?? new T();
             }
-            return new T { code = (int)(result?.StatusCode ?? 0), msg = result?.StatusDescription };
+            return new T { code = result == null || result.StatusCode == 0 ? -1 : (int)result.StatusCode, msg = result?.StatusDescription };
         }
 
         /// <summary>
