@@ -64,6 +64,16 @@ namespace LANBENOR.Core
         public static string ThridPartLogin => Get("ThridPartLogin", string.Empty);
 
         /// <summary>
+        /// 策略运行时（Python）的文件（配置项 PythonRuntimePath），未配置时由注册表查找
+        /// </summary>
+        public static string PythonRuntimePath => Get("PythonRuntimePath", string.Empty);
+
+        /// <summary>
+        /// 量化服务程序的文件（配置项 QuantServerPath），未配置时在 Python 包目录下
+        /// </summary>
+        public static string QuantServerPath => Get("QuantServerPath", string.Empty);
+
+        /// <summary>
         /// 账号系统（个人中心）地址，取自配置项 PersonCentreBaseUrl
         /// </summary>
         public static AccountSystemHostConfig AccountSystemHost { get; } = new AccountSystemHostConfig();

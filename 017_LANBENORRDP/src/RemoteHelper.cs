@@ -20,6 +20,11 @@ namespace LANBENOR.RDP
         /// </summary>
         private TcpListener listener;
         /// <summary>
+        /// Listen's connection to the relay and ListenShare's listening socket, kept so CloseTool closes them.
+        /// </summary>
+        private TcpClient listenRelayClient;
+        private Socket shareListener;
+        /// <summary>
         /// Shared outbound connection for ListenShare. HeartBeatStart creates it and it carries the
         /// heartbeats, and every accepted share client writes into it.
         /// </summary>
@@ -71,7 +76,7 @@ namespace LANBENOR.RDP
                 tcpclient = listener.AcceptTcpClient();//是否收到请求
                 // The remote connection opens only after a local client is accepted. This
                 // constructor connects synchronously.
-                var sendclient = new TcpClient(sip, sport);
+                var sendclient = listenRelayClient = new TcpClient(sip, sport);
                 if (tcpclient != null)
                 {
                     LoggerHelper.DefaultLogger.Info("Connect_UseOld is Connected SUCCESS");
@@ -99,7 +104,7 @@ namespace LANBENOR.RDP
         {
             Task.Factory.StartNew(() =>
             {
-                Socket server = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+                Socket server = shareListener = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                 server.Bind(new IPEndPoint(IPAddress.Parse(lip), lport));
                 // Allows a backlog of 5 pending connections.
                 server.Listen(5);
@@ -244,6 +249,12 @@ namespace LANBENOR.RDP
                 LoggerHelper.DefaultLogger.Error("testRecvAndSend Process Exception:" + ex.Message);
                 rdpclient?.Close();
             }
+            finally
+            {
+                // When the relay's end closes, the local end is closed too, so the session ends on this side.
+                if (isOnLine)
+                    sendclient?.Close();
+            }
         }
 
         /// <summary>
@@ -259,10 +270,12 @@ namespace LANBENOR.RDP
                 var _heartBeat = Task.Factory.StartNew(HeartBeatStop);
                 checkNetCancel?.Cancel();
                 listener?.Stop(); listener = null;
+                listenRelayClient?.Close(); listenRelayClient = null;
+                shareListener?.Close(); shareListener = null;
                 rdoptclient?.Close(); rdoptclient = null;
-                upk.Dispose(); upk = null;
+                upk?.Dispose(); upk = null;
                 _heartBeat.Wait(); thread = null;
-                checkNetCancel?.Dispose();
+                checkNetCancel?.Dispose(); checkNetCancel = null;
             }
             catch (Exception ex)
             {

@@ -1569,7 +1569,7 @@ namespace LANBENOR.ControlsLibrary
                         {
                             res?.Data?.vHoliDay?.ForEach(x =>
                             {
-                                DateTime times2 = DateTimeUtil.ConvertFromString(x);
+                                DateTime times2 = new DateTime(hoReq.iYear, x / 10000, x % 10000 / 100);
                                 // Weekends are already keys, and a holiday list may repeat a
                                 // weekend date, so the key check keeps Add from throwing on a
                                 // duplicate.

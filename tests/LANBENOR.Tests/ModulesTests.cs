@@ -152,8 +152,9 @@ namespace LANBENOR.Tests
             {
                 Assert.True(QuantStrategyManager.StartService());
                 Assert.NotEqual(Environment.ProcessId.ToString(), CommunicationContext.Instance.SERVER_NAME.Split(':').Last());
-                // The runner stands where the registry check would have found Python.
-                QuantStrategyManager.PythonRuntimePath = Path.Combine(AppContext.BaseDirectory, OperatingSystem.IsWindows() ? "StrategyRunner.exe" : "StrategyRunner");
+                // The runner as the program's config names it: Run's check (HasInstallFramework) finds it there.
+                MarketServerFixture.SetAppSetting("PythonRuntimePath", Path.Combine(AppContext.BaseDirectory, OperatingSystem.IsWindows() ? "StrategyRunner.exe" : "StrategyRunner"));
+                Assert.True(QuantStrategyManager.HasInstallPython());
                 var id = Guid.NewGuid().ToString();
                 var strategy = QuantStrategyManager.CreateStrategy(id, "demo", script);
                 var pushed = new TaskCompletionSource<BackResult>();
@@ -183,6 +184,7 @@ namespace LANBENOR.Tests
             finally
             {
                 File.Delete(script);
+                MarketServerFixture.SetAppSetting("PythonRuntimePath", null);
                 DataCenterContext.LoginInfo = before;
             }
         }

@@ -177,6 +177,10 @@ namespace LANBENOR.Tests
                     Assert.Equal(new byte[] { 1, 2, 3 }, Read(viewer, 3));
                     viewer.GetStream().Write(new byte[] { 7, 8, 9 }, 0, 3);
                     Assert.Equal(new byte[] { 7, 8, 9 }, Read(session, 3));
+                    // The sharing side closes: the viewer's session ends too, and the sharing port no longer accepts.
+                    sharer.CloseTool();
+                    Assert.Equal(0, viewer.GetStream().Read(new byte[1], 0, 1));
+                    Assert.Throws<SocketException>(() => new TcpClient("127.0.0.1", sessionPort));
                 }
             }
             finally

@@ -313,6 +313,12 @@ namespace LANBENOR.QuantCore
         /// </summary>
         public static bool HasInstallPython()
         {
+            // A runtime the program's config names (PythonRuntimePath) is used where that file exists.
+            if (File.Exists(CoreConfig.PythonRuntimePath))
+            {
+                PythonRuntimePath = Path.GetFullPath(CoreConfig.PythonRuntimePath);
+                return true;
+            }
             // Each value is read from LocalMachine first and from CurrentUser only when that read
             // gives nothing. The check passes only on an exact match of both strings and a
             // non-empty Path.
@@ -342,9 +348,9 @@ namespace LANBENOR.QuantCore
         /// <returns></returns>
         public static bool HasInstallPythonLib()
         {
-            // The path is built by concatenation, so PythonPacketPath must end with a directory
-            // separator.
-            var path = PathConstants.PythonPacketPath + processName + ".exe";
+            // The quant server the program's config names (QuantServerPath) where that file exists,
+            // else by concatenation, so PythonPacketPath must end with a directory separator.
+            var path = File.Exists(CoreConfig.QuantServerPath) ? CoreConfig.QuantServerPath : PathConstants.PythonPacketPath + processName + ".exe";
             return File.Exists(path);
         }
 
@@ -358,7 +364,7 @@ namespace LANBENOR.QuantCore
             if (Process.GetProcessesByName(processName).Length == 0)
             {
                 LoggerHelper.Logger.Warn("量化服务未运行，正在启动");
-                var path = PathConstants.PythonPacketPath + processName + ".exe";
+                var path = File.Exists(CoreConfig.QuantServerPath) ? CoreConfig.QuantServerPath : PathConstants.PythonPacketPath + processName + ".exe";
                 if (File.Exists(path))
                 {
                     // Process.Start does not wait, and the result is not checked.
