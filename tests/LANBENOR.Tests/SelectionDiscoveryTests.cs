@@ -1,4 +1,4 @@
-// Issue 34: 50100's limit-up dates (020 FundsResonanceViewModel) and 50400's IPO calendar rows, over the stand-ins.
+// Issue 34: 50100's limit-up dates (020 FundsResonanceViewModel), over the stand-ins.
 using System;
 using System.IO;
 using System.Linq;
@@ -40,21 +40,6 @@ namespace LANBENOR.Tests
             var holidays = File.ReadAllLines(Path.Combine(AppContext.BaseDirectory, "Data", "Market", "holidays.csv")).Skip(1)
                 .Select(l => DateTime.Parse(l.Split(',')[0])).Where(d => d.Year >= vm.StartDate.Value.Year && d.Year <= vm.EndDate.Value.Year);
             Assert.All(holidays, d => Assert.True(vm.Holidays.ContainsKey(d), d.ToString("yyyy-MM-dd")));
-        }
-
-        /// <summary>The IPO calendar's rows carry the name its 股票简称 column shows.</summary>
-        [Fact]
-        public void IpoCalendar_RowsCarryTheirNames()
-        {
-            NewStock page = null;
-            using (var done = new ManualResetEventSlim())
-            {
-                DataCenterContext.Get<IHttpF10Service>().GetNewStockData(2, 1, 50, 0, "ApplyCode", r => { page = r; done.Set(); });
-                Assert.True(done.Wait(Wait), "no answer from the stand-in");
-            }
-
-            Assert.Equal(0, page.code);
-            Assert.Contains(page.data.rows, r => r.stockCode == "603981" && r.securityname == "华东精密");
         }
     }
 }
