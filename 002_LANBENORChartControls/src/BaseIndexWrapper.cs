@@ -106,6 +106,8 @@ namespace LANBENOR.ChartControls
                 // Lines that CheckIsContainsCNIndex rejects for this index are skipped entirely,
                 // so they get neither a sub collection nor a ChartItems entry.
                 if (FormulaEngine.CheckIsContainsCNIndex(LineType, line, indexInfo)) return;
+                // The MACD histogram is drawn once, as the pane's MACD bars (the main collection below).
+                if (line.ChartLineType == (int)E_ChartLineType.Macd) return;
 
                 var id = new CollectionId(secCode, (int)LineType, indexInfo?.IndexName, null, null, secCode);
 

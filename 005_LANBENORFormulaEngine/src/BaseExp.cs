@@ -157,8 +157,8 @@ namespace LANBENOR.FormulaEngine
                 this.Results = CopySource2List(sources, ToString());
                 return;
             }
-            // Text and colour constants are a draw function's arguments: nothing to compute.
-            if (this.ExpType == EnumExpType.StringLiteral || this.ExpType == EnumExpType.Brush)
+            // Text and colour constants that a draw function takes as arguments: nothing to compute.
+            if ((this as ValueString)?.IsDrawArgument == true)
             {
                 return;
             }

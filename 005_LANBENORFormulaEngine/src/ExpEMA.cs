@@ -41,12 +41,12 @@ namespace LANBENOR.FormulaEngine
             List<StockItem> result = new List<StockItem>(leftResults.Count);
             
 
-            // Leading bars whose value is not above zero are skipped, so the EMA array can be
-            // shorter than the input; the gap is padded below.
+            // Leading empty bars (no value yet) are skipped, so the EMA array can be shorter than
+            // the input; the gap is padded below.
             double[] emaValues = CalcEMA((int) rightConstValue, leftResults);
             int emaValuesCount = emaValues.Length;
             // diff is the number of skipped leading bars. For example, 10 inputs with the first
-            // positive value at index 3 give 7 EMA values and diff 3.
+            // value at index 3 give 7 EMA values and diff 3.
             int diff = leftResults.Count - emaValuesCount;
             //填充1：之前数据无效值
             for (int i = 0; i < diff; i++)
@@ -83,10 +83,10 @@ namespace LANBENOR.FormulaEngine
         }
         
         //EMA 基参变量传入， leftCalcResults 为参数 X
-        //业务无效数据个数(针对于Close 其前置数据为0)
+        //业务无效数据个数(前置的空数据)：从序列的第一个值开始，零和负值也是值
         private double[] CalcEMA(int nDays, List<StockItem> leftCalcResults)
         {
-            int startIndex = leftCalcResults.FindIndex(p => p.Value > 0);
+            int startIndex = leftCalcResults.FindIndex(p => !p.IsEmptyItem);
             if (startIndex < 0)
             {
                 startIndex = 0;

@@ -2375,6 +2375,15 @@ namespace LANBENOR.FormulaEngine
             {
                 expArguList.Analyze();
                 parms = expArguList;
+                // Text and colour constants among the arguments are the drawing's own, not a statement's result.
+                for (int i = 0; i < parms.Count; i++)
+                {
+                    var text = parms[i] as ValueString;
+                    if (text != null && (text.ExpType == EnumExpType.StringLiteral || text.ExpType == EnumExpType.Brush))
+                    {
+                        text.IsDrawArgument = true;
+                    }
+                }
             }
 
             // A draw function given a single argument produces null here, because every

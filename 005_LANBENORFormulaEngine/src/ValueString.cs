@@ -46,6 +46,11 @@ namespace LANBENOR.FormulaEngine
         {
             get { return _textValue; }
         }
+
+        /// <summary>
+        /// 绘图函数的文字或颜色参数（FormulaParser.GetDrawMethod 标记）：由绘图函数读取，不计算
+        /// </summary>
+        public bool IsDrawArgument { get; set; }
         #region internal data set
         private void SetInternalData(string value)
         {

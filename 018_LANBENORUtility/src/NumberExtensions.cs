@@ -5,10 +5,10 @@ using System.Text.RegularExpressions;
 namespace LANBENOR.Utility
 {
     /// <summary>
-    /// Unit branches are chosen by the length of Math.Abs(value).ToString("0.00"), which counts the
-    /// point and two decimals. Length above 4 means the value rounds to at least 10, above 8 to at
-    /// least 100000, above 12 to at least 1e9, above 16 to at least 1e13, and above 20 to at least
-    /// 1e17. Math.Round rounds halves to even, so 0.125 becomes 0.12.
+    /// Unit branches are chosen by the length of Math.Abs(value).ToString("0"), the whole digits of
+    /// the rounded value. Length above 4 means the value rounds to at least 1e4 (万), above 8 to at
+    /// least 1e8 (亿), above 12 to at least 1e12, above 16 to at least 1e16, and above 20 to at
+    /// least 1e20. Math.Round rounds halves to even, so 0.125 becomes 0.12.
     /// </summary>
     public static class NumberExtensions
     {
@@ -57,9 +57,9 @@ namespace LANBENOR.Utility
             // digit shapes only values below the 万 threshold; the 万 and 亿 branches always show two
             // decimals. A digit of -1 leaves the format empty, which gives the default ToString.
             string digitFormat = digit < 0 ? string.Empty : "F" + digit;
-            string strData = Math.Abs(data).ToString("0.00");
-            // 56789 formats as "56789.00", length 8, so it falls to the 万 branch and shows
-            // "5.68万".
+            string strData = Math.Abs(data).ToString("0");
+            // 56789 has five whole digits, so it falls to the 万 branch and shows "5.68万"; 141.75
+            // has three and shows as it is.
             if (strData.Length > 8)//以亿为单位（保证5位数）
             {
                 return (Math.Round(data / 100000000f, 2)).ToString("0.00") + "亿";
@@ -83,11 +83,11 @@ namespace LANBENOR.Utility
             // ArgumentOutOfRangeException for digits outside 0..15, so digit must stay in that
             // range.
             string digitFormat = digit < 0 ? string.Empty : "F" + digit;
-            string strData = Math.Abs(data).ToString("0.00");
+            string strData = Math.Abs(data).ToString("0");
 
             if (strData.Length > 20)
             {
-                // At 1e17 and above, the raw value is returned without a unit.
+                // At 1e20 and above, the raw value is returned without a unit.
                 return data.ToString();
             }
             else if (strData.Length > 16)
@@ -96,7 +96,7 @@ namespace LANBENOR.Utility
             }
             else if (strData.Length > 12)
             {
-                // 3.456e12 formats to length 16, so it lands here and shows 3.456e12 / 1e12 =
+                // 3.456e12 has 13 whole digits, so it lands here and shows 3.456e12 / 1e12 =
                 // "3.46万亿" with digit 2.
                 return (Math.Round(data / 1000000000000D, digit)).ToString(digitFormat) + "万亿";
             }
@@ -126,9 +126,9 @@ namespace LANBENOR.Utility
             if (format.Contains("N"))
                 digit = 4;
 
-            // Values are scaled as in ToChineseUnitNumber but no unit is appended. 123456789 is
-            // "123456789.00", length 12, so it is divided by 1e8 and "F2" prints "1.23".
-            string strData = Math.Abs(data).ToString("0.00");
+            // Values are scaled as in ToChineseUnitNumber but no unit is appended. 123456789 has
+            // nine whole digits, so it is divided by 1e8 and "F2" prints "1.23".
+            string strData = Math.Abs(data).ToString("0");
 
             if (strData.Length > 20)
             {
@@ -162,7 +162,7 @@ namespace LANBENOR.Utility
         public static string ConvertToChineseUnitNumberEx(this float data, Int32 digit = -1)
         {
             string digitFormat = digit < 0 ? string.Empty : "F" + digit;
-            string strData = Math.Abs(data).ToString("0.00");
+            string strData = Math.Abs(data).ToString("0");
             // Math.Pow returns double, so the float is divided in double precision.
             if (strData.Length > 12)//以亿为单位（保证5位数）
             {
@@ -220,14 +220,13 @@ namespace LANBENOR.Utility
         {
             string digitFormat = digit < 0 ? string.Empty : "F" + digit;
 
-            var strData = Math.Abs(data).ToString("0.00");
+            var strData = Math.Abs(data).ToString("0");
             var verifyLength = 0;
             var unitStr = string.Empty;
             if (needConvertToHand)
             {
                 // Counting in 手 raises every threshold by two characters and every divisor by 100.
-                // 1234567 is "1234567.00", length 10, which is above 6, so it shows 1234567 / 1e6
-                // = "1.23万手".
+                // 1234567 has seven whole digits, above 6, so it shows 1234567 / 1e6 = "1.23万手".
                 verifyLength += 2;
                 unitStr = "手";
             }
@@ -275,7 +274,7 @@ namespace LANBENOR.Utility
         {
             string digitFormat = digit < 0 ? string.Empty : "F" + digit;
 
-            var strData = Math.Abs(data).ToString("0.00");
+            var strData = Math.Abs(data).ToString("0");
             var verifyLength = 0;
             var unitStr = string.Empty;
             if (needConvertToHand)
@@ -324,7 +323,7 @@ namespace LANBENOR.Utility
             string digitFormat = digit < 0 ? string.Empty : "F" + digit;
             // int.MinValue has no positive counterpart, so Math.Abs throws OverflowException for
             // it.
-            var strData = Math.Abs(data).ToString("0.00");
+            var strData = Math.Abs(data).ToString("0");
             var verifyLength = 0;
             var unitStr = string.Empty;
             if (needConvertToHand)
@@ -377,7 +376,7 @@ namespace LANBENOR.Utility
             // ignored. 250 gives "2手" and -250 gives "-3手".
             string digitFormat = digit < 0 ? string.Empty : "F" + digit;
 
-            var strData = Math.Abs(data).ToString("0.00");
+            var strData = Math.Abs(data).ToString("0");
             var verifyLength = 0; //用于处理手
             var unitStr = string.Empty;
             if (needConvertToHand) //需要转手
@@ -453,7 +452,7 @@ namespace LANBENOR.Utility
         {
             // Results use the default ToString, so trailing zeros drop: 15000 shows "1.5万". digits
             // must stay within 0..15 for Math.Round.
-            var strData = Math.Abs(data).ToString("0.00");
+            var strData = Math.Abs(data).ToString("0");
             Int32 changeLen = 0;
             string tmp = string.Empty;
 
@@ -491,7 +490,7 @@ namespace LANBENOR.Utility
             {
                 return dataStr;
             }
-            var strData = Math.Abs(data).ToString("0.00");
+            var strData = Math.Abs(data).ToString("0");
             var verifyLength = 0; //用于处理手
             var unitStr = string.Empty;
             if (needConvertToHand) //需要转手
@@ -540,7 +539,7 @@ namespace LANBENOR.Utility
                 //string合法性处理
                 return dataStr;
             }
-            var strData = Math.Abs(data).ToString("0.00");
+            var strData = Math.Abs(data).ToString("0");
             Int32 verifyLength = 0;
 
             if (strData.Length > 8 + verifyLength)//以亿为单位（保证5位数）
@@ -615,7 +614,7 @@ namespace LANBENOR.Utility
         {
             string digitFormat = digit < 0 ? string.Empty : "F" + digit;
             // long.MinValue makes Math.Abs throw OverflowException.
-            string strData = Math.Abs(data).ToString("0.00");
+            string strData = Math.Abs(data).ToString("0");
             if (strData.Length > 8)//以亿为单位（保证5位数）
             {
                 // No Math.Round is applied here; the "0.00" format does the rounding.

@@ -31,9 +31,14 @@ namespace LANBENOR.Utility
 
         private static List<FieldInfo> _getTypeFields(Type _type_inner)
         {
-            // Without DeclaredOnly, this includes inherited public and protected instance fields
-            // but not private fields declared on base types.
-            return _type_inner.GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).ToList();
+            // Inherited public and protected instance fields come with the type; private fields
+            // declared on base types are taken from each base type in turn.
+            var fields = _type_inner.GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).ToList();
+            for (var baseType = _type_inner.BaseType; baseType != null; baseType = baseType.BaseType)
+            {
+                fields.AddRange(baseType.GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => f.IsPrivate));
+            }
+            return fields;
         }
         /// <summary>
         /// 拷贝方法的声明

@@ -96,14 +96,14 @@ namespace LANBENOR.Tests
             var group = RunCustom("MACDT1", "DIF:EMA(CLOSE,2)-EMA(CLOSE,4);DEA:EMA(DIF,3);MACD:(DIF-DEA)*2,COLORSTICK;");
 
             Assert.Equal(new[] { "DIF", "DEA", "MACD" }, group.Lines.Select(l => l.LineName).ToArray());
-            // EMA(X,N) = (2X + (N-1)EMA')/(N+1). DEA, an EMA of a computed line, starts on bar 1 at DIF there.
+            // EMA(X,N) = (2X + (N-1)EMA')/(N+1). DEA, an EMA of a computed line, starts on bar 0 at DIF there (0).
             double e2 = Closes[0], e4 = Closes[0], dea = 0;
             var macd = Values(Line(group, "MACD"));
             for (int i = 1; i < Closes.Length; i++)
             {
                 e2 = (2 * Closes[i] + e2) / 3;
                 e4 = (2 * Closes[i] + 3 * e4) / 5;
-                dea = i == 1 ? e2 - e4 : (2 * (e2 - e4) + 2 * dea) / 4;
+                dea = (2 * (e2 - e4) + 2 * dea) / 4;
                 Assert.Equal(2 * (e2 - e4 - dea), macd[i], 6);
             }
         }
