@@ -13,7 +13,7 @@ namespace LANBENOR.Tests
 {
     /// <summary>
     /// The stock page's panes over the market stand-in's Moutai day bars (whole copies of the bars, formulas from their
-    /// first bar), formula errors, and numbers in 万/亿.
+    /// first bar: IndicatorTests' MACD), formula errors, and numbers in 万/亿.
     /// </summary>
     [Collection("DataCenter")]
     public class PaneDataTests : IDisposable
@@ -58,20 +58,6 @@ namespace LANBENOR.Tests
             var vol = Pane(Singleton<DefaultIndexConfigHandler>.Instance.GetIndexInfo("VOL"), bars).Lines.Single(l => l.LineName == "VOLUME");
             var aligned = ChartFormulas.ComputeReult(copies, E_K_LINE_TYPE.Day, vol, null, E_MULTI_DAY_TIME._1Day);
             Assert.Equal(bars.Select(b => b.Volumn), aligned.Select(a => a.Value));
-        }
-
-        [Fact]
-        public void MACD_formula_text_starts_DIF_and_DEA_at_the_first_bar()
-        {
-            var bars = MoutaiDays();
-            ContainerContext.RegisterInstance<IDataCache>(new FormulaTests.FakeDataCache(bars, Moutai));
-            var shipped = Singleton<DefaultIndexConfigHandler>.Instance.GetIndexInfo("MACD");
-            var group = Pane(new IndexInfo { IndexName = "MACDTEXT", Content = shipped.Content, ImplementIndexType = IndexType.Custom, IndexPeriod = E_K_LINE_TYPE.Day, Params = shipped.Params }, bars);
-
-            // By hand: EMA12 and EMA26 start at 1490; DIF 0, 17.6/13 - 17.6/27; DEA = EMA(DIF,9) starts at DIF's 0.
-            double[] Line(string name) => group.Lines.Single(l => l.LineName == name).StockItems.Take(3).Select(s => Math.Round(s.Value, 4)).ToArray();
-            Assert.Equal(new[] { 0, 0.702, 0.7255 }, Line("DIF"));
-            Assert.Equal(new[] { 0, 0.1404, 0.2574 }, Line("DEA"));
         }
 
         [Fact]
