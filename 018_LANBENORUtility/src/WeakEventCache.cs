@@ -64,13 +64,13 @@ namespace LANBENOR.Utility
         }
 
         /// <summary>
-        /// 在线程池上通知所有订阅者
+        /// 在线程池上通知所有订阅者；每个订阅者依到达顺序逐个收到
         /// </summary>
         public void BeginInvoke(T args)
         {
             foreach (var entry in Snapshot(null))
             {
-                Task.Run(() => entry.Invoke(args));
+                entry.Post(args);
             }
         }
 
@@ -81,7 +81,7 @@ namespace LANBENOR.Utility
         {
             foreach (var entry in Snapshot(target))
             {
-                Task.Run(() => entry.Invoke(args));
+                entry.Post(args);
             }
         }
 
@@ -102,6 +102,8 @@ namespace LANBENOR.Utility
             private readonly WeakReference _target;
             private readonly MethodInfo _method;
             private readonly Action<T> _strong;
+            // The deliveries of BeginInvoke run one after another, in the order they were posted.
+            private Task _delivered = Task.FromResult(0);
 
             public Entry(Action<T> callback, object recipient)
             {
@@ -134,6 +136,14 @@ namespace LANBENOR.Utility
                     return false;
                 }
                 return _strong != null ? _strong.Equals(callback) : _method == callback.Method && ReferenceEquals(_target.Target, callback.Target);
+            }
+
+            public void Post(T args)
+            {
+                lock (this)
+                {
+                    _delivered = _delivered.ContinueWith(t => Invoke(args), TaskScheduler.Default);
+                }
             }
 
             public void Invoke(T args)
