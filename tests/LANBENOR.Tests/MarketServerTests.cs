@@ -76,7 +76,7 @@ namespace LANBENOR.Tests
             Assert.Equal(new[] { "贵州茅台", "五粮液" }, quotes.Select(q => q.sSecName).ToArray());
             Assert.Equal(new[] { 1510.20f, 141.75f }, quotes.Select(q => q.fNow).ToArray());
             Assert.Equal(1500.00f, quotes[0].fClose);
-            Assert.Equal(8812300L, quotes[1].lVolume);
+            Assert.Equal(88123L, quotes[1].lVolume);
         }
 
         [Fact]

@@ -2,9 +2,10 @@
 // Every file is CSV with a header row; a column named like a property of the project's Model class
 // sets that property (a list property from its items separated by ';'), other columns are read by name where noted.
 //   quotes.csv                  SecQuote columns (sDtSecCode,sSecName,fNow,fOpen,fMax,fMin,fClose,lVolume,fAmout,iTpFlag,
-//                               the order book vBuyp,vBuyv,vSellp,vSellv,...) and OtherData columns (stOtherData)
-//   kline/<code>_<type>.csv     KLineDesc columns, oldest bar first; type: 1min 5min 15min 30min 60min day week month season year
-//   trend/<code>.csv            TrendDesc columns (iMinute,fNow,fAverage,lNowvol,...)
+//                               the order book vBuyp,vBuyv,vSellp,vSellv,...) and OtherData columns (stOtherData); volumes in lots
+//                               of 100 shares, as the client reads a quote (its K-line loader multiplies them by 100)
+//   kline/<code>_<type>.csv     KLineDesc columns, oldest bar first; type: 1min 5min 15min 30min 60min day week month season year; volumes in shares
+//   trend/<code>.csv            TrendDesc columns (iMinute,fNow,fAverage,lNowvol,...); volumes in lots, as the quote's (the trend loader subtracts one from the other)
 //   tradingtime.csv             eMarketType,eTradingTimeType,eTradingDealType,open,close (open/close as HH:mm of the current day)
 //   holidays.csv                date (yyyy-MM-dd),eMarketType (empty: every market)
 //   codes.csv                   codeInfo columns (sCode,sName,sSpell,...), the code list of the local search

@@ -152,6 +152,7 @@ namespace MarketServer
                 fFifteenMinChangeSpeed = Speed(q.sDtSecCode, 15),
                 fAppointment = Appointment(q.sDtSecCode),
                 fVolumeRatio = VolumeRatio(q),
+                mSecAttr = new Dictionary<int, string>(),
             };
         }
 
@@ -164,13 +165,13 @@ namespace MarketServer
             return bid + ask == 0 ? 0f : (float)((bid - ask) * 100.0 / (bid + ask));
         }
 
-        /// <summary>量比: the day's volume over the mean volume of the up to five day bars before the newest (0 without them).</summary>
+        /// <summary>量比: the day's volume (the quote's lots, 100 shares each) over the mean volume (shares) of the up to five day bars before the newest (0 without them).</summary>
         private float VolumeRatio(SecQuote q)
         {
             List<KLineDesc> bars = Data.ReadBars(q.sDtSecCode, (int)E_K_LINE_TYPE.E_KLT_DAY);
             List<KLineDesc> before = bars.Take(bars.Count - 1).Skip(Math.Max(0, bars.Count - 6)).ToList();
             double mean = before.Count == 0 ? 0 : before.Average(b => (double)b.lVolume);
-            return mean == 0 ? 0f : (float)(q.lVolume / mean);
+            return mean == 0 ? 0f : (float)(q.lVolume * 100 / mean);
         }
 
         /// <summary>A plate's row: its quote (quotes.csv, else computed from its members) with its members' counts and leader.</summary>
@@ -186,6 +187,7 @@ namespace MarketServer
                 fNow = 1000f * (1f + (members.Count == 0 ? 0f : (float)members.Average(q => ChangePct(q.fNow, q.fClose)) / 100f)),
                 lVolume = members.Sum(q => q.lVolume),
                 fAmout = members.Sum(q => q.fAmout),
+                mSecAttr = new Dictionary<int, string>(),
             };
             row.iUpnum = members.Count(q => q.fNow > q.fClose);
             row.iDownnum = members.Count(q => q.fNow < q.fClose);
