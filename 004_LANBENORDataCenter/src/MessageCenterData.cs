@@ -449,8 +449,9 @@ namespace LANBENOR.DataCenter
             this.GetMsgDetailItem(messageDetail, pushData.PushMessage);
 
             // The local push time is updated before the events fire, so any handler that reads the
-            // table sees the new value.
-            Singleton<MessageCenterCore>.Instance.UpdateTableParam(messageDetail.classId, messageDetail.pushTime);
+            // table sees the new value. The push carries seconds; the table and the class list hold
+            // milliseconds (as the server's class list and OneClickRead write them).
+            Singleton<MessageCenterCore>.Instance.UpdateTableParam(messageDetail.classId, messageDetail.pushTime * 1000);
 
             // The main-window entrance is notified first, then the weak-cache subscribers.
             // The main window lights its badge and shows the new message.

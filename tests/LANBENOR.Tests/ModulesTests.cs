@@ -168,7 +168,7 @@ namespace LANBENOR.Tests
                 var closes = File.ReadAllLines(Path.Combine(AppContext.BaseDirectory, "Data", "Market", "kline", Moutai + "_day.csv")).Skip(1)
                     .Select(l => double.Parse(l.Split(',')[4], CultureInfo.InvariantCulture)).ToList();
                 Assert.Equal(closes.Count, result.stOneDay.Count);
-                Assert.Equal(1000000 + 600 * (closes.Last() - closes[0]), result.stOneDay.Last().stCash.balance, 0.5);
+                Assert.Equal(1000000 + 600 * (closes.Last() - closes[0]), result.stOneDay.Last().stCash.balance, 2);
                 Assert.Equal(600 * (closes.Last() - closes[0]) / 1000000, result.stIndicate.pnl_ratio, 6);
 
                 var listed = await Reply<Response<QueryRspBackResult>>(cb => QuantService.QueryBackResultListAsync(id, cb));
@@ -230,7 +230,7 @@ namespace LANBENOR.Tests
                 Assert.Equal("Orders of chip makers rose again", item.model_7_8.sMsg);
                 // of the kind the main window shows as a corner pop-up
                 Assert.Equal((int)E_PC_NOTIFY_TYPE.PUSH, item.pcNotifyType);
-                Assert.Equal(item.pushTime, Assert.Single(local.QueryTable<TMessageCenter>(m => m.ClassId == 7)).LastPushTime);
+                Assert.Equal(item.pushTime * 1000, Assert.Single(local.QueryTable<TMessageCenter>(m => m.ClassId == 7)).LastPushTime);
             }
             finally
             {

@@ -1,7 +1,7 @@
 // Stand-in for the market server's message push (not the real service): pushes a message of
 // pushmessages.csv (msgId,classId,title,description,secCode,everySeconds,ePCNotifyType) in the data folder to
 // every connection, as the message servant pushes it: a PushMsgRsp whose message text carries the PushData
-// (class 2: a SecNotify payload, any other class: an ActivityNotify payload) in Base64, its PC notify type
+// (class 2: a SecNotify payload naming the stock as its quote does, any other class: an ActivityNotify payload) in Base64, its PC notify type
 // the client's E_PC_NOTIFY_TYPE named in ePCNotifyType (PUSH: the corner pop-up; empty: unset). A message
 // with everySeconds is pushed every that many seconds from the stand-in's start; the others when asked
 // (PushMessage).
@@ -48,7 +48,7 @@ namespace MarketServer
             }
             int classId = int.Parse(row["classId"]);
             ProtocolStruct payload = classId == 2
-                ? new SecNotify { sNotifyMsg = row["description"], stSecInfo = new SecInfo { sDtSecCode = row["secCode"] } }
+                ? new SecNotify { sNotifyMsg = row["description"], stSecInfo = new SecInfo { sDtSecCode = row["secCode"], sCHNShortName = GetQuote(row["secCode"])?.sSecName } }
                 : (ProtocolStruct)new ActivityNotify { sTitle = row["title"], sMsg = row["description"] };
             var data = new PushData
             {
