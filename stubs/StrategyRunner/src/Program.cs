@@ -142,13 +142,16 @@ namespace StrategyRunner
             {
                 throw new InvalidDataException("no day bars for " + code + " in the range");
             }
-            long shares = (long)(cash / bars[0].fClose / LotSize) * LotSize;
-            double left = cash - shares * (double)bars[0].fClose;
+            // In cents, as the prices are written (a float close such as 1498.80f is 1498.800048828125).
+            long cashCents = (long)Math.Round(cash * 100);
+            long shares = cashCents / Cents(bars[0].fClose) / LotSize * LotSize;
+            long leftCents = cashCents - shares * Cents(bars[0].fClose);
+            double left = leftCents / 100.0;
             double peak = cash, maxDrawdown = 0, balance = cash;
             var days = new List<OnedayInfo>();
             foreach (KLineDesc bar in bars)
             {
-                balance = left + shares * (double)bar.fClose;
+                balance = (leftCents + shares * Cents(bar.fClose)) / 100.0;
                 peak = Math.Max(peak, balance);
                 maxDrawdown = Math.Max(maxDrawdown, (peak - balance) / peak);
                 days.Add(new OnedayInfo
@@ -167,6 +170,11 @@ namespace StrategyRunner
                 stOneDay = days,
                 vcLogInfo = new List<LogInfo> { new LogInfo { sMsg = "bought " + shares + " of " + code, lTime = now, sStrategyId = strategyId, sUser = token } },
             };
+        }
+
+        private static long Cents(float price)
+        {
+            return (long)Math.Round((decimal)price * 100);
         }
 
         private static ProtocolUniPacket Packet(E_QUANT_FUNCNAME function, string token, string strategyId, ProtocolStruct body)
