@@ -841,7 +841,7 @@ namespace LANBENOR.DataCenter
             // a half-cleared cache.
             ThreadUtility.InterLockedHandled(() =>
             {
-                lastMinItem = this.GetLastStockItem();
+                lastMinItem = this.GetLastStockItem(date);
             }, ref this._isReloading);
             // Per-minute volume is computed as a difference from the previous minute, so without a
             // previous minute the quote cannot be used and is dropped.
@@ -1137,11 +1137,12 @@ namespace LANBENOR.DataCenter
         }
 
         /// <summary>
-        /// The latest minute of the intraday line, or null when none is held.
+        /// The latest minute of the intraday line up to the given one (the minute before the one a
+        /// push updates), or null when none is held.
         /// </summary>
-        protected StockItem GetLastStockItem()
+        protected StockItem GetLastStockItem(DateTime date)
         {
-            return this._stockItems.Values.OrderBy(p => p.Date).LastOrDefault();
+            return this._stockItems.Values.Where(p => p.Date <= date).OrderBy(p => p.Date).LastOrDefault();
         }
 
         /// <summary>
