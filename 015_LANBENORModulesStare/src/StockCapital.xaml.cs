@@ -195,7 +195,7 @@ namespace LANBENOR.Modules.Stare
                     if (s.Data.vNFQuoteSortDesc == null || s.Data.vNFQuoteSortDesc.IsNull()) return;
                     s.Data.vNFQuoteSortDesc?.ForEach(k =>
                     {
-                        var quote = new MQuote(k.sSecCode); quote.SetData(k); stocks.Add(quote);
+                        var quote = new MQuote(k.sSecCode); quote.SetData(k, true, true); stocks.Add(quote);
                     });
                     //数据填充异步执行
                     Dispatcher?.BeginInvoke(new Action(() =>
@@ -241,7 +241,7 @@ namespace LANBENOR.Modules.Stare
                     if (s.Data.vNFQuoteSortDesc.IsNull()) return;
                     s.Data.vNFQuoteSortDesc?.ForEach(k =>
                     {
-                        var quote = new MQuote(k.sSecCode); quote.SetData(k); stocks.Add(quote);
+                        var quote = new MQuote(k.sSecCode); quote.SetData(k, true, true); stocks.Add(quote);
                     });
                     //数据填充异步执行
                     Dispatcher?.BeginInvoke(new Action(() =>

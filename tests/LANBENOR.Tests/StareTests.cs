@@ -8,6 +8,7 @@ using LANBENOR.Core;
 using LANBENOR.DataCenter;
 using LANBENOR.DataCenter.Service;
 using LANBENOR.Model;
+using LANBENOR.Model.ComponetModel;
 using MarketServer;
 using Xunit;
 
@@ -87,6 +88,31 @@ namespace LANBENOR.Tests
 
                 Assert.Contains(Wuliangye, codes);
                 Assert.DoesNotContain(Moutai, codes);
+            }
+            finally
+            {
+                DataCenterContext.LoginInfo = before;
+            }
+        }
+
+        /// <summary>
+        /// 个股资金's rows (StockCapital.InitData and RefreshStockData build each from its sort record): they carry
+        /// the record's price, change and amount.
+        /// </summary>
+        [Fact]
+        public void StockCapital_Rows_CarryPriceChangeAndAmount()
+        {
+            var before = DataCenterContext.LoginInfo;
+            try
+            {
+                DataCenterContext.LoginInfo = new LoginRsp { stAccountInfo = new AccountInfo { iAccountId = 7102 }, stAccountTicket = new AccountTicket { sTicket = "ticket-7102" } };
+                var main = new GroupInfo(string.Empty) { vProSecInfo = new List<ProSecInfo> { new ProSecInfo { sDtSecCode = Wuliangye } } };
+                Assert.Equal(0, DataCenterContext.Get<IPortfolioService>().AddPortfolio(main).ErrorCode);
+                var k = Sorted(200, SEC_QUOTE_PCSORT_FIELD.SORT_QUOTE_RECOMMEND).vNFQuoteSortDesc.Single(r => r.sSecCode == Wuliangye);
+
+                var quote = new MQuote(k.sSecCode); quote.SetData(k, true, true);
+
+                Assert.Equal(("141.75", "1.18%", "1.65", "12.50亿"), (quote.LastPrice, quote.ChangePct, quote.Change, quote.TotalAmount));
             }
             finally
             {
