@@ -224,9 +224,9 @@ namespace LANBENOR.Modules.SelfSelectedStock
 
         private void GetAllSelfSelectedGroup(ContextMenuParam baseMenu)
         {
-            // Only groups whose IsTop is null are listed, newest OrderId first; each item carries
-            // its group id in Tag for the add handler.
-            var list = DataCenterContext.Get<IBaseData>().SelfSelectedStock.vGroupInfo?.Where(t => t.IsTop == null).OrderByDescending(t => t.OrderId).ToList();
+            // Only groups not flagged deleted whose IsTop is null are listed, newest OrderId first;
+            // each item carries its group id in Tag for the add handler.
+            var list = DataCenterContext.Get<IBaseData>().SelfSelectedStock.vGroupInfo?.Where(t => t.IsTop == null && !t.isDel).OrderByDescending(t => t.OrderId).ToList();
 
             if (list == null) return;
 
