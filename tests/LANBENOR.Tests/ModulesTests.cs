@@ -261,10 +261,13 @@ namespace LANBENOR.Tests
             Assert.Equal(new[] { Moutai }, detail.Data.vtStraData.Select(d => d.sCode).ToArray());
             Assert.Equal(detail.Data.vtFieldAttr.Select(f => f.iFieldId), detail.Data.vtStraData[0].vtData.Select(v => v.iFieldId));
 
-            // Region selection: more than 2 million shares a day on average over the dates asked.
+            // Region selection: more than 20 thousand lots a day on average over the dates asked.
             Task<Response<RegionSelectionStockResp>> Region(int begin, int end) => Reply<Response<RegionSelectionStockResp>>(cb => service.GetRegionSelectionStock(new RegionSelectionStockReq { iBeginData = begin, iEndDate = end, vtFactors = new List<int> { 302 } }, cb));
             Assert.Equal(Moutai, Assert.Single((await Region(20261207, 20261211)).Data.vtStockList).sStockCode);
             Assert.Empty((await Region(20261209, 20261209)).Data.vtStockList ?? new List<StockData>());
+            // Today's bar is today's quote: region and condition selection read its volume in one unit, lots.
+            var lots = await Reply<Response<SelectionStockResp>>(cb => service.GetSelectionStockAsync(new SelectionStockReq { vtFactors = new List<int> { 302 } }, cb));
+            Assert.Equal(lots.Data.vtStockList.Single(s => s.sStockCode == Moutai).vtFactorValues.Single().stValue.Value, Assert.Single((await Region(20261211, 20261211)).Data.vtStockList).vtFactorValues.Single().stValue.Value);
         }
 
         [Fact]

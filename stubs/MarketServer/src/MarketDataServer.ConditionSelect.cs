@@ -100,6 +100,7 @@ namespace MarketServer
             {
                 vtStockList = Select(req.vtFactors ?? new List<int>(), quote => Data.ReadBars(quote.sDtSecCode, (int)E_K_LINE_TYPE.E_KLT_DAY)
                         .Where(bar => bar.lYmd >= req.iBeginData && bar.lYmd <= req.iEndDate)
+                        .Select(bar => { bar.lVolume /= 100; return bar; }) // the bars count shares, quotes and conditions lots
                         .Cast<object>()
                         .ToList())
                     .Select(s => new StockData
