@@ -143,7 +143,9 @@ namespace LANBENOR.Tests
         {
             var before = DataCenterContext.LoginInfo;
             DataCenterContext.LoginInfo = Account(42);
-            var script = Path.Combine(Path.GetTempPath(), "lanbenor-strategy-" + Guid.NewGuid().ToString("N") + ".py");
+            // The script lies in a folder whose name holds a space, as under a program folder such as "lay out".
+            var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "lanbenor lay out " + Guid.NewGuid().ToString("N"))).FullName;
+            var script = Path.Combine(folder, "Strategy.cs");
             // A new strategy as AddOrModifyWindow makes it: the template shipped in the program's Resource\Libs.
             File.Copy(Path.Combine(StartTests.ProgramFolder(), "Resource", "Libs", "QuantTermial.dll"), script);
             Environment.SetEnvironmentVariable("LANBENOR_MARKET_SERVER", "127.0.0.1:" + _market.Server.Port);
@@ -183,7 +185,7 @@ namespace LANBENOR.Tests
             }
             finally
             {
-                File.Delete(script);
+                Directory.Delete(folder, true);
                 MarketServerFixture.SetAppSetting("PythonRuntimePath", null);
                 DataCenterContext.LoginInfo = before;
             }

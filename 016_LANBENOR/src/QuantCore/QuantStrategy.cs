@@ -241,14 +241,15 @@ namespace LANBENOR.QuantCore
                 {
                     foreach (var item in args)
                     {
-                        // Each argument is prefixed with one space and is not quoted. For example,
-                        // "s.py" with ["--initial-cash", "1000"] gives "s.py --initial-cash 1000".
+                        // Each argument is prefixed with one space and is not quoted (the script
+                        // path is). For example, s.py with ["--initial-cash", "1000"] gives
+                        // "s.py" --initial-cash 1000.
                         // A value that contains a space reaches the script as separate tokens.
                         sb.Append($@" {item}");
                     }
                 }
 
-                this.ProcessObj.StartInfo.Arguments = $@"{pyPath}{sb.ToString()}";
+                this.ProcessObj.StartInfo.Arguments = $@"""{pyPath}""{sb.ToString()}";
 
                 // The handlers are attached before the process starts, because BeginOutputReadLine
                 // in the parameterless overload begins raising them.
