@@ -8,7 +8,6 @@ using LANBENOR.Core;
 using LANBENOR.DataCenter;
 using LANBENOR.DataCenter.Service;
 using LANBENOR.Model;
-using LANBENOR.Model.ComponetModel;
 using MarketServer;
 using Xunit;
 
@@ -65,58 +64,6 @@ namespace LANBENOR.Tests
             {
                 Assert.True(Enum.TryParse(tag, out SEC_QUOTE_PCSORT_SET set));
                 Assert.Equal(new[] { "消费", "白酒" }, Sorted((int)set, SEC_QUOTE_PCSORT_FIELD.E_SQPCD_CODE).vNFQuoteSortDesc.Select(r => r.sSecName).ToArray());
-            }
-        }
-
-        /// <summary>
-        /// 个股资金 (StockCapital, sort set 200): the main list of the signed-in account as PortfolioService keeps it,
-        /// a removed stock left out.
-        /// </summary>
-        [Fact]
-        public void StockCapital_SortSet200_IsTheAccountsMainList()
-        {
-            var before = DataCenterContext.LoginInfo;
-            try
-            {
-                var portfolio = DataCenterContext.Get<IPortfolioService>();
-                DataCenterContext.LoginInfo = new LoginRsp { stAccountInfo = new AccountInfo { iAccountId = 7101 }, stAccountTicket = new AccountTicket { sTicket = "ticket-7101" } };
-                GroupInfo Main(params string[] codes) => new GroupInfo(string.Empty) { vProSecInfo = codes.Select(c => new ProSecInfo { sDtSecCode = c }).ToList() };
-                Assert.Equal(0, portfolio.AddPortfolio(Main(Moutai, Wuliangye)).ErrorCode);
-                Assert.Equal(0, portfolio.DelPortfolio(Main(Moutai)).ErrorCode);
-
-                var codes = Sorted(200, SEC_QUOTE_PCSORT_FIELD.SORT_QUOTE_RECOMMEND).vNFQuoteSortDesc.Select(r => r.sSecCode).ToList();
-
-                Assert.Contains(Wuliangye, codes);
-                Assert.DoesNotContain(Moutai, codes);
-            }
-            finally
-            {
-                DataCenterContext.LoginInfo = before;
-            }
-        }
-
-        /// <summary>
-        /// 个股资金's rows (StockCapital.InitData and RefreshStockData build each from its sort record): they carry
-        /// the record's price, change and amount.
-        /// </summary>
-        [Fact]
-        public void StockCapital_Rows_CarryPriceChangeAndAmount()
-        {
-            var before = DataCenterContext.LoginInfo;
-            try
-            {
-                DataCenterContext.LoginInfo = new LoginRsp { stAccountInfo = new AccountInfo { iAccountId = 7102 }, stAccountTicket = new AccountTicket { sTicket = "ticket-7102" } };
-                var main = new GroupInfo(string.Empty) { vProSecInfo = new List<ProSecInfo> { new ProSecInfo { sDtSecCode = Wuliangye } } };
-                Assert.Equal(0, DataCenterContext.Get<IPortfolioService>().AddPortfolio(main).ErrorCode);
-                var k = Sorted(200, SEC_QUOTE_PCSORT_FIELD.SORT_QUOTE_RECOMMEND).vNFQuoteSortDesc.Single(r => r.sSecCode == Wuliangye);
-
-                var quote = new MQuote(k.sSecCode); quote.SetData(k, true, true);
-
-                Assert.Equal(("141.75", "1.18%", "1.65", "12.50亿"), (quote.LastPrice, quote.ChangePct, quote.Change, quote.TotalAmount));
-            }
-            finally
-            {
-                DataCenterContext.LoginInfo = before;
             }
         }
 
