@@ -68,6 +68,33 @@ namespace LANBENOR.Tests
         }
 
         /// <summary>
+        /// 个股资金 (StockCapital, sort set 200): the main list of the signed-in account as PortfolioService keeps it,
+        /// a removed stock left out.
+        /// </summary>
+        [Fact]
+        public void StockCapital_SortSet200_IsTheAccountsMainList()
+        {
+            var before = DataCenterContext.LoginInfo;
+            try
+            {
+                var portfolio = DataCenterContext.Get<IPortfolioService>();
+                DataCenterContext.LoginInfo = new LoginRsp { stAccountInfo = new AccountInfo { iAccountId = 7101 }, stAccountTicket = new AccountTicket { sTicket = "ticket-7101" } };
+                GroupInfo Main(params string[] codes) => new GroupInfo(string.Empty) { vProSecInfo = codes.Select(c => new ProSecInfo { sDtSecCode = c }).ToList() };
+                Assert.Equal(0, portfolio.AddPortfolio(Main(Moutai, Wuliangye)).ErrorCode);
+                Assert.Equal(0, portfolio.DelPortfolio(Main(Moutai)).ErrorCode);
+
+                var codes = Sorted(200, SEC_QUOTE_PCSORT_FIELD.SORT_QUOTE_RECOMMEND).vNFQuoteSortDesc.Select(r => r.sSecCode).ToList();
+
+                Assert.Contains(Wuliangye, codes);
+                Assert.DoesNotContain(Moutai, codes);
+            }
+            finally
+            {
+                DataCenterContext.LoginInfo = before;
+            }
+        }
+
+        /// <summary>
         /// 竞价涨停 (CallAuctionLimitGrid's AuctionLimitViewModel, all limits): a stock whose opening price reached its
         /// limit is listed, sealed while its price stays there.
         /// </summary>
