@@ -138,6 +138,25 @@ namespace LANBENOR.Tests
             }
         }
 
+        /// <summary>Adding to a group (PlateTemplate's and MultiStockTemplate's menus): the 500 limit counts that group's codes, not the main list's.</summary>
+        [Fact]
+        public void Watchlist_AddAmountCheck_CountsTheGroupAddedTo()
+        {
+            var baseData = DataCenterContext.Get<IBaseData>();
+            var full = new GroupInfo("full-group") { vGroupSecInfo = Enumerable.Range(0, 500).Select(i => new GroupSecInfo { sDtSecCode = "0001" + i.ToString("D6") }).ToList() };
+            baseData.SelfSelectedStock.vGroupInfo.Add(full);
+            try
+            {
+                Assert.False(baseData.CheckAmount("full-group", new List<string> { Moutai }));
+                Assert.True(baseData.CheckAmount("full-group", new List<string> { "0001000000" }));
+                Assert.True(baseData.CheckAmount(string.Empty, new List<string> { Moutai }));
+            }
+            finally
+            {
+                baseData.SelfSelectedStock.vGroupInfo.Remove(full);
+            }
+        }
+
         [Fact]
         public async Task BackTest_RunnerPushesResult_StrategyGetsIt_QuantServerListsAndDeletesIt()
         {

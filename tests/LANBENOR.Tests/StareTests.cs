@@ -8,6 +8,7 @@ using LANBENOR.Core;
 using LANBENOR.DataCenter;
 using LANBENOR.DataCenter.Service;
 using LANBENOR.Model;
+using LANBENOR.Model.ComponetModel;
 using MarketServer;
 using Xunit;
 
@@ -87,6 +88,38 @@ namespace LANBENOR.Tests
 
                 Assert.Contains(Wuliangye, codes);
                 Assert.DoesNotContain(Moutai, codes);
+            }
+            finally
+            {
+                DataCenterContext.LoginInfo = before;
+            }
+        }
+
+        /// <summary>
+        /// 个股资金's 主力净买 column (MainNetBuyAmount, sort field 39): the rows carry the newest day's capital flow,
+        /// super and big in less out, and sort by it both ways.
+        /// </summary>
+        [Fact]
+        public void StockCapital_MainNetBuy_ShownAndSortedBothWays()
+        {
+            var before = DataCenterContext.LoginInfo;
+            try
+            {
+                DataCenterContext.LoginInfo = new LoginRsp { stAccountInfo = new AccountInfo { iAccountId = 7101 }, stAccountTicket = new AccountTicket { sTicket = "ticket-7101" } };
+                var main = new GroupInfo(string.Empty) { vProSecInfo = new[] { Moutai, Wuliangye }.Select(c => new ProSecInfo { sDtSecCode = c }).ToList() };
+                Assert.Equal(0, DataCenterContext.Get<IPortfolioService>().AddPortfolio(main).ErrorCode);
+                List<NFQuoteSortDesc> Rows(SEC_QUOTE_PCSORT_DIRECTION dir)
+                {
+                    var rsp = DataCenterContext.Get<IQuoteService>().GetPCQuoteSort(new NFQuoteSortReq { iSortSet = 200, eSortField = (int)SEC_QUOTE_PCSORT_FIELD.E_SQPCD_ZJL_JIN, eSortDir = (int)dir, iWantNum = 50 }, QuoteLevel.LV1);
+                    Assert.Equal(0, rsp.ErrorCode);
+                    return rsp.Data.vNFQuoteSortDesc;
+                }
+
+                var desc = Rows(SEC_QUOTE_PCSORT_DIRECTION.E_SQPCD_DIR_DESC);
+                Assert.Equal(new[] { Wuliangye, Moutai }, desc.Select(r => r.sSecCode).ToArray());
+                Assert.Equal(new[] { Moutai, Wuliangye }, Rows(SEC_QUOTE_PCSORT_DIRECTION.E_SQPCD_DIR_ASC).Select(r => r.sSecCode).ToArray());
+                string Shown(NFQuoteSortDesc row) { var quote = new MQuote(row.sSecCode); quote.SetData(row, true, true); return quote.MainNetBuyAmount; }
+                Assert.Equal(new[] { "190", "0" }, desc.Select(Shown).ToArray());
             }
             finally
             {

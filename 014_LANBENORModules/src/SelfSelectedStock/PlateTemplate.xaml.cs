@@ -206,7 +206,7 @@ namespace LANBENOR.Modules.SelfSelectedStock
 
                 // The amount check runs before the add request; if it fails a tip is shown and
                 // nothing is sent.
-                if (!DataCenterContext.Get<IBaseData>().CheckAmount(string.Empty, secList))
+                if (!DataCenterContext.Get<IBaseData>().CheckAmount(groupDesc, secList))
                 {
                     MsgTipInfo msgInfo = new MsgTipInfo()
                     {

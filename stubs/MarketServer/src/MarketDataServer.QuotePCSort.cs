@@ -11,7 +11,8 @@
 // Each row carries its 5-, 10- and 15-minute speed (MarketDataServer.QuantData.cs), its 委比 (appointment)
 // from its Level-2 order queue, orders/<code>.csv: (bid - ask) / (bid + ask) volume in %, and its 量比
 // (volume ratio): the day's volume over the mean of the up to five day bars before the newest (the day
-// itself), kline/<code>_day.csv.
+// itself), kline/<code>_day.csv. Its super and big in/out amounts are the newest day of capitalflow/<code>.csv
+// (0 without it); field 39 (E_SQPCD_ZJL_JIN) sorts by super and big in less out.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -120,6 +121,7 @@ namespace MarketServer
                 case SEC_QUOTE_PCSORT_FIELD.E_SQPCD_AMOUT: return r => r.fAmout;
                 case SEC_QUOTE_PCSORT_FIELD.E_SQPCD_HSL: return r => r.fFhsl;
                 case SEC_QUOTE_PCSORT_FIELD.E_SQPCD_BLOCK_LIMIT_UP_COUNT: return r => r.iUpLimitNum;
+                case SEC_QUOTE_PCSORT_FIELD.E_SQPCD_ZJL_JIN: return r => r.fSuperInAmt - r.fSuperOutAmt + r.fBigInAmt - r.fBigOutAmt;
             }
             return null;
         }
@@ -132,6 +134,7 @@ namespace MarketServer
 
         private NFQuoteSortDesc SortRow(SecQuote q)
         {
+            CapitalFlow flow = Data.ReadTable<CapitalFlow>("capitalflow", q.sDtSecCode + ".csv").LastOrDefault() ?? new CapitalFlow();
             return new NFQuoteSortDesc
             {
                 sSecCode = q.sDtSecCode,
@@ -152,6 +155,10 @@ namespace MarketServer
                 fFifteenMinChangeSpeed = Speed(q.sDtSecCode, 15),
                 fAppointment = Appointment(q.sDtSecCode),
                 fVolumeRatio = VolumeRatio(q),
+                fSuperInAmt = flow.fSuperin,
+                fSuperOutAmt = flow.fSuperout,
+                fBigInAmt = flow.fBigin,
+                fBigOutAmt = flow.fBigout,
                 mSecAttr = new Dictionary<int, string>(),
             };
         }
