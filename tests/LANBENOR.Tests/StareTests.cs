@@ -32,9 +32,9 @@ namespace LANBENOR.Tests
             _server = market.Server;
         }
 
-        private static NFQuoteSortRsp Sorted(int sortSet, SEC_QUOTE_PCSORT_FIELD field)
+        private static NFQuoteSortRsp Sorted(int sortSet, SEC_QUOTE_PCSORT_FIELD field, SEC_QUOTE_PCSORT_DIRECTION dir = SEC_QUOTE_PCSORT_DIRECTION.E_SQPCD_DIR_DESC)
         {
-            var rsp = DataCenterContext.Get<IQuoteService>().GetPCQuoteSort(new NFQuoteSortReq { iSortSet = sortSet, eSortField = (int)field, iWantNum = 50 }, QuoteLevel.LV1);
+            var rsp = DataCenterContext.Get<IQuoteService>().GetPCQuoteSort(new NFQuoteSortReq { iSortSet = sortSet, eSortField = (int)field, eSortDir = (int)dir, iWantNum = 50 }, QuoteLevel.LV1);
             Assert.Equal(0, rsp.ErrorCode);
             return rsp.Data;
         }
@@ -108,12 +108,7 @@ namespace LANBENOR.Tests
                 DataCenterContext.LoginInfo = new LoginRsp { stAccountInfo = new AccountInfo { iAccountId = 7101 }, stAccountTicket = new AccountTicket { sTicket = "ticket-7101" } };
                 var main = new GroupInfo(string.Empty) { vProSecInfo = new[] { Moutai, Wuliangye }.Select(c => new ProSecInfo { sDtSecCode = c }).ToList() };
                 Assert.Equal(0, DataCenterContext.Get<IPortfolioService>().AddPortfolio(main).ErrorCode);
-                List<NFQuoteSortDesc> Rows(SEC_QUOTE_PCSORT_DIRECTION dir)
-                {
-                    var rsp = DataCenterContext.Get<IQuoteService>().GetPCQuoteSort(new NFQuoteSortReq { iSortSet = 200, eSortField = (int)SEC_QUOTE_PCSORT_FIELD.E_SQPCD_ZJL_JIN, eSortDir = (int)dir, iWantNum = 50 }, QuoteLevel.LV1);
-                    Assert.Equal(0, rsp.ErrorCode);
-                    return rsp.Data.vNFQuoteSortDesc;
-                }
+                List<NFQuoteSortDesc> Rows(SEC_QUOTE_PCSORT_DIRECTION dir) => Sorted(200, SEC_QUOTE_PCSORT_FIELD.E_SQPCD_ZJL_JIN, dir).vNFQuoteSortDesc;
 
                 var desc = Rows(SEC_QUOTE_PCSORT_DIRECTION.E_SQPCD_DIR_DESC);
                 Assert.Equal(new[] { Wuliangye, Moutai }, desc.Select(r => r.sSecCode).ToArray());
