@@ -200,10 +200,10 @@ namespace LANBENOR.ChartControls
                     var limit = IsUp ? 0.04 : 0.05;
                     if (!(item > limit || item < -limit))
                     {
-                        // Needs a rising value against five items back; newStockStartTimes of at
-                        // least 5 keeps i above 4 only when stockItems starts at the open with one
-                        // item per minute.
-                        if (!(stockItems[i].Value <= 0 || stockItems[i].Value <= stockItems[i - 5].Value))
+                        // Needs a rising value against five items back. i is checked too, because
+                        // newStockStartTimes of at least 5 keeps i above 4 only when stockItems
+                        // starts at the open with one item per minute.
+                        if (i >= 5 && !(stockItems[i].Value <= 0 || stockItems[i].Value <= stockItems[i - 5].Value))
                         {
                             var finfTnx = i - 5;
                             // Minimum over the five chart items before i, indexed by stock
