@@ -98,9 +98,9 @@ namespace LANBENOR.ChartControls
             List<StockItem> dataFill = new List<StockItem>(list.Count);
 
             // The order of these arrays matters. get_cci_data takes (close, high, low), so Value
-            // fills the close slot, Close fills the high slot and Low fills the low slot.
+            // fills the close slot, High fills the high slot and Low fills the low slot.
             double[] doubles_cci = list.Select(r => r.Value).ToArray();
-            double[] doubles_05 = list.Select(r => r.Close).ToArray();
+            double[] doubles_05 = list.Select(r => r.High).ToArray();
             double[] doubles_09 = list.Select(r => r.Low).ToArray();
 
             // get_cci_data writes into this array in place, so it must be as long as the input
@@ -964,8 +964,8 @@ namespace LANBENOR.ChartControls
 
         /// <summary>
         /// For each bar this computes 100 - 100 * (H - C) / (H - L). H and L come from up to 170
-        /// trailing bars. For example, H 20, L 10 and C 15 give 50. When H equals L, the division
-        /// produces NaN or an infinity.
+        /// trailing bars. For example, H 20, L 10 and C 15 give 50. When H equals L, the result
+        /// is 0.
         /// </summary>
         public static void get_hhv_data(double[] value_close, double[] value_high, double[] value_low, ref double[] result_hhv)
         {
@@ -974,7 +974,7 @@ namespace LANBENOR.ChartControls
                 double close_b = value_close[i];
                 double high_b = get_highWithDay(170, i, value_high);
                 double low_b = get_lowWithDay(170, i, value_low);
-                result_hhv[i] = 100 - 100 * (high_b - close_b) / (high_b - low_b);
+                result_hhv[i] = high_b == low_b ? 0 : 100 - 100 * (high_b - close_b) / (high_b - low_b);
             }
 
         }
