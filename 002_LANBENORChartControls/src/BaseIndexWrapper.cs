@@ -117,9 +117,10 @@ namespace LANBENOR.ChartControls
                 {
 
                     // For an intraday main chart CreateLine can return null, and a null is then
-                    // added to SubCollection. Setting PriceFormat on that null result would throw.
+                    // added to SubCollection, so PriceFormat is set only on a real collection.
                     var collection = CreateLine(secCode, line, id, GetPen(ResourceHelper.GetResource<Brush>(line.Color)), LineType, cnSettings, eMultiDay, PreClose, isMainChart, lastQuote);
-                    collection.PriceFormat = priceFormat;
+                    if (collection != null)
+                        collection.PriceFormat = priceFormat;
                     source.SubCollection.Add(collection);
                 }
                 //指标公式
