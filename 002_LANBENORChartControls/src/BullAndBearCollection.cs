@@ -336,6 +336,11 @@ namespace LANBENOR.ChartControls
 
                     X = PointSnapper.SnapValue(x + xOffset);
 
+                    if (flag + iStartPosition > Items.Count - 1)
+                    {
+                        break;
+                    }
+
                     StockItem item = Items[flag + iStartPosition] as StockItem; ;
                     if (item != null && item.IsEmptyItem == false && item.IsUnPermission == false)
                     {
