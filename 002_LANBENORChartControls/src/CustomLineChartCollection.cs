@@ -146,7 +146,7 @@ namespace LANBENOR.ChartControls
 
             i = 0;
 
-            int streamStartIndex = 0;
+            int streamStartIndex = -1;
             i += this.iStartPosition;
 
             //找到第一个不为空的item
@@ -156,10 +156,9 @@ namespace LANBENOR.ChartControls
                 {
                     if (!Items[i].IsEmptyItem)
                     {
-                        // This uses the raw volume and the date of Items[streamStartIndex], where
-                        // streamStartIndex is still 0, only to test validity. Because i starts at
-                        // iStartPosition, the index found is absolute.
-                        Point temp = SnapCurrentPoint(halfDistance, Items[i].Volumn, Items[streamStartIndex].Date);
+                        // This uses the raw volume and the date of Items[i] only to test validity.
+                        // Because i starts at iStartPosition, the index found is absolute.
+                        Point temp = SnapCurrentPoint(halfDistance, Items[i].Volumn, Items[i].Date);
                         if (IsPointValid(temp))
                         {
                             streamStartIndex = i;
@@ -167,6 +166,11 @@ namespace LANBENOR.ChartControls
                         }
                     }
                 }
+            }
+
+            if (streamStartIndex < 0)
+            {
+                return;
             }
 
             // From here i counts points, but streamStartIndex is an absolute item index, so the
