@@ -574,8 +574,8 @@ namespace LANBENOR.ChartControls
         /// <returns></returns>
         public static List<double> REFClose(int period, List<StockItem> chartItems)
         {
-            // Returns the closes from index period onward. The count check only rejects lists
-            // shorter than period-1.
+            // Returns, for each index from period onward, the close period items earlier. The count
+            // check only rejects lists shorter than period-1.
             int count = chartItems.Count - period + 1;
 
             if (count <= 0)
@@ -588,7 +588,7 @@ namespace LANBENOR.ChartControls
 
             for (int i = period; i < chartItems.Count; i++)
             {
-                result.Add(chartItems[i].Close);
+                result.Add(chartItems[i - period].Close);
             }
 
             return result;
