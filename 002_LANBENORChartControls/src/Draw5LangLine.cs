@@ -132,9 +132,8 @@ namespace LANBENOR.ChartControls
 
         public override bool IntersectsWith(Rect rectangle)
         {
-            // Only the first segment is tested, so a selection rectangle crossing only a later
-            // segment does not count.
-            LineGeometry lineGeometry = new LineGeometry(point1, point2);
+            // All five segments are tested, so a selection rectangle crossing any segment counts.
+            Geometry lineGeometry = new PathGeometry(new PathFigure[] { new PathFigure(point1, new PathSegment[] { new PolyLineSegment(new Point[] { point2, point3, point4, point5, point6 }, true) }, false) });
             Geometry area = lineGeometry.GetWidenedPathGeometry(new Pen(Brushes.Black, HitLineWidth));
 
             return !Geometry.Combine(new RectangleGeometry(rectangle), area, GeometryCombineMode.Intersect, (Transform)null).IsEmpty();
