@@ -59,20 +59,20 @@ namespace LANBENOR.ChartControls
             double j, a, h;
             //斐波那契测量线
             var p3x = pt2.X + x;
-            // With the same example the first leg is -50, so h = 200 + 30.9 = 230.9.
-            h = (pt1.Y - (pt2.Y - pt1.Y) * 0.618);
+            // With the same example the first leg is -50, so h = 150 + 30.9 = 180.9.
+            h = (pt2.Y - (pt2.Y - pt1.Y) * 0.618);
             this.point3 = new Point(p3x, h);
             var p4x = p3x + x;
-            // j = -50 * 1.618 + 150 = 69.1.
-            j = (pt2.Y - pt1.Y) * 1.618 + pt2.Y;
+            // j = -50 * 1.618 + 180.9 = 100.
+            j = (pt2.Y - pt1.Y) * 1.618 + h;
             this.point4 = new Point(p4x, j);
             var p5x = p4x + x;
-            // p5y = 230.9 - (69.1 - 230.9) * 0.236 = 269.08.
-            var p5y = h - (j - h) * 0.236;
+            // p5y = 100 - (100 - 180.9) * 0.236 = 119.09.
+            var p5y = j - (j - h) * 0.236;
             this.point5 = new Point(p5x, p5y);
             var p6x = p5x + x;
-            // p6y = -161.8 * 0.618 + 69.1 = -30.89.
-            var p6y = (j - h) * 0.618 + j;
+            // p6y = -80.9 * 0.618 + 119.09 = 69.09.
+            var p6y = (j - h) * 0.618 + p5y;
             this.point6 = new Point(p6x, p6y);
 
             var p7x = p6x + x;
@@ -81,12 +81,12 @@ namespace LANBENOR.ChartControls
             this.point7 = new Point(p7x, a);
 
             var p8x = p7x + x;
-            // p8y = (269.08 - 69.1) * 0.618 + 69.1 = 192.69.
-            var p8y = (p5y - a) * 0.618 + a;
+            // p8y = (69.09 - 100) * 0.618 + 100 = 80.90.
+            var p8y = (p6y - a) * 0.618 + a;
             this.point8 = new Point(p8x, p8y);
 
             var p9x = p8x + x;
-            // p9y = 69.1 - (192.69 - 69.1) * 0.382 = 21.89.
+            // p9y = 100 - (80.90 - 100) * 0.382 = 107.30.
             var p9y = a - (p8y - a) * 0.382;
             this.point9 = new Point(p9x, p9y);
             #endregion
@@ -280,9 +280,9 @@ namespace LANBENOR.ChartControls
         /// <param name="rectangle">区域</param>
         public override bool IntersectsWith(Rect rectangle)
         {
-            // Widens segment point1–point2 by HitLineWidth and intersects it with the rectangle.
+            // Widens the polyline point1–point9 by HitLineWidth and intersects it with the rectangle.
             // Any overlap counts as intersecting.
-            var b = new LineGeometry(this.point1, this.point2).GetWidenedPathGeometry(new Pen(Brushes.Black, this.HitLineWidth));
+            var b = new PathGeometry(new[] { new PathFigure(this.point1, new PathSegment[] { new PolyLineSegment(new[] { this.point2, this.point3, this.point4, this.point5, this.point6, this.point7, this.point8, this.point9 }, true) }, false) }).GetWidenedPathGeometry(new Pen(Brushes.Black, this.HitLineWidth));
             var c = new RectangleGeometry(rectangle);
             var result = Geometry.Combine(c, b, GeometryCombineMode.Intersect, null);
 
