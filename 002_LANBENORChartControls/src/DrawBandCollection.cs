@@ -61,7 +61,8 @@ namespace LANBENOR.ChartControls
                     fillDown = down as SolidColorBrush;
             }
             //数据集为多个时取第一个为最高的一条，第二为最低的一条
-            nItemsMAXY = drawExtraData[drawExtraData.Keys.FirstOrDefault()];
+            if (drawExtraData != null && drawExtraData.Count > 0)
+                nItemsMAXY = drawExtraData[drawExtraData.Keys.FirstOrDefault()];
             // Frozen brushes stop change tracking and can be shared across threads.
             fillUp?.Freeze();
             fillDown?.Freeze();
@@ -82,8 +83,12 @@ namespace LANBENOR.ChartControls
 
             for (var i = this.iStartPosition; i < this.iStartPosition + this.polyPoints.Length; i++)
             {
-                // Stops at the first index outside Items, and the positions found so far stay.
-                if (i > this.Items.Count - 1 || i < 0)
+                // Skips indices before Items and stops at the first index past its end; the positions found so far stay.
+                if (i < 0)
+                {
+                    continue;
+                }
+                if (i > this.Items.Count - 1)
                 {
                     return;
                 }
@@ -235,6 +240,7 @@ namespace LANBENOR.ChartControls
             List<Point> upPoints = new List<Point>();
             List<Point> downPoints = new List<Point>();
             bool isFirst = true; //是否为第一个有效成分
+            GeometryGroup openGroup = null;
             for (; startPosition < polyPoints.Length; startPosition++)
             {
                 if (IsPointValid(polyPoints[startPosition]) && startPosition + iStartPosition >= 0)
@@ -290,6 +296,7 @@ namespace LANBENOR.ChartControls
                         }
                         upPoints.Add(pCur);
                         downPoints.Add(pCurD);
+                        openGroup = coloreGroup;
                         // The last bar flushes the polygon that is still open.
                         if (startPosition == polyPoints.Length - 1)
                         {
@@ -298,6 +305,7 @@ namespace LANBENOR.ChartControls
                             {
                                 EdgeDrawGeometryGroup(dc, upPoints.FirstOrDefault(), upPoints, downPoints, coloreGroup);
                             }
+                            openGroup = null;
                         }
                         // Remembered for the next bar's crossing test.
                         beforeU = pCur;
@@ -306,6 +314,13 @@ namespace LANBENOR.ChartControls
 
                     }
                 }
+            }
+
+            // A band still open when the loop ends is closed here.
+            if (openGroup != null && upPoints.Count > 0 && downPoints.Count > 0)
+            {
+                downPoints.Reverse();
+                EdgeDrawGeometryGroup(dc, upPoints.FirstOrDefault(), upPoints, downPoints, openGroup);
             }
 
             // Frozen before drawing so the groups can no longer change.
