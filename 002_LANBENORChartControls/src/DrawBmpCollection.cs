@@ -38,10 +38,13 @@ namespace LANBENOR.ChartControls
                 if (drawParameters.TryGetValue(EnumFDrawParameter.BMP, out bmpPath))
                     baseName = bmpPath.ToString().Trim('\'').Trim('\"');
             }
-            // new Uri needs an absolute URI, and a relative path throws UriFormatException.
+            // new Uri needs an absolute URI, so a relative path is resolved to a full path first.
             if (!string.IsNullOrWhiteSpace(baseName))
             {
-                bmpSource = new BitmapImage(new Uri(baseName));
+                Uri bmpUri;
+                if (!Uri.TryCreate(baseName, UriKind.Absolute, out bmpUri))
+                    bmpUri = new Uri(System.IO.Path.GetFullPath(baseName));
+                bmpSource = new BitmapImage(bmpUri);
                 bmpSource?.Freeze();
             }
         }
