@@ -37,9 +37,9 @@ namespace LANBENOR.ChartControls
 
         private double _zeroPrice;
         static Brush upFill = ResourceHelper.GetResource<SolidColorBrush>("CenterHistogramOpenBrush");
-        static Brush downFill = ResourceHelper.GetResource<SolidColorBrush>("CenterHistogramCloseBrush");
-        static IPen upPen;
-        static IPen downPen;
+        Brush downFill = ResourceHelper.GetResource<SolidColorBrush>("CenterHistogramCloseBrush");
+        IPen upPen;
+        IPen downPen;
         public override void UpdateFormulaData(Dictionary<string, List<StockItem>> drawExtraData, Dictionary<EnumFDrawParameter, object> drawParameters)
         {
             base.UpdateFormulaData(drawExtraData, drawParameters);
@@ -128,19 +128,20 @@ namespace LANBENOR.ChartControls
             _zeroY = ItemYDistance * (maxPrice - _zeroPrice) + collectRect.Top;
         }
         /// <summary>
-        /// Returns the absolute value, so an all-negative series still yields a positive top. For
-        /// example, a maximum of -1 returns 1.
+        /// Returns the larger absolute value of the maximum and minimum, so an all-negative series
+        /// still yields a positive top. For example, a maximum of 1 and a minimum of -5 return 5.
         /// </summary>
         public override double GetMaxValue()
         {
             if (IsEmpty)
                 return 0.0;
-            return Math.Abs(((Items[iStartPosition + iMaxPosition] as StockItem)).Value);
+            return Math.Max(Math.Abs(((Items[iStartPosition + iMaxPosition] as StockItem)).Value),
+                Math.Abs(((Items[iStartPosition + iMinPosition] as StockItem)).Value));
         
         }
 
         /// <summary>
-        /// A negative minimum is replaced by the negated absolute maximum. For example, a maximum
+        /// A negative minimum is replaced by the negated larger absolute value. For example, a maximum
         /// of 4 and a minimum of -1 give -4, which puts the zero line in the middle.
         /// </summary>
         public override double GetMinValue()
@@ -149,7 +150,7 @@ namespace LANBENOR.ChartControls
                 return 0.0;
             double value=((Items[iStartPosition + iMinPosition] as StockItem)).Value;
             if (value < 0.0)
-                return -Math.Abs(((Items[iStartPosition + iMaxPosition] as StockItem)).Value);
+                return -GetMaxValue();
             return value;
 
         }
