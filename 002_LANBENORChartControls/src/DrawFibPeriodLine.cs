@@ -81,6 +81,8 @@ namespace LANBENOR.ChartControls
 
                 double xDistance = 0;
                 xDistance = _chart.CTGGetItemXDistance();
+                if (xDistance < 5)
+                    xDistance = 5;
                 double steps = lineEnd.X - lineStart.X;
                 // A negative end coordinate means the direction comes from lastE. Contains only
                 // reads lastE; it never updates it.
