@@ -77,9 +77,13 @@ namespace LANBENOR.ChartControls
             // Positions are stored relative to iStartPosition.
             for (int i = iStartPosition; i < iStartPosition + aCollectedPoints.Length; ++i)
             {
-                // A negative index, or one past the end of Items, ends the scan. The positions
-                // found so far are kept.
-                if(i > Items.Count - 1 || i < 0)
+                // A negative index is skipped. One past the end of Items ends the scan, and the
+                // positions found so far are kept.
+                if(i < 0)
+                {
+                    continue;
+                }
+                if(i > Items.Count - 1)
                 {
                     return;
                 }
@@ -244,6 +248,7 @@ namespace LANBENOR.ChartControls
             double offsetX = ItemXDistance / 2;
 
             GeometryGroup transparentGeometryGroup = new GeometryGroup();
+            GeometryGroup lastGroup = null;
 
             for (; i < aCollectedPoints.Length; i++)
             {
@@ -280,7 +285,7 @@ namespace LANBENOR.ChartControls
                             // the outline runs forward along Y1 and back along Y2.
                             triCollection1.Add(p3);
                             triCollection2.Add(p3);
-                            triCollection2.Reverse();
+                            triCollection2 = triCollection2.Reverse().ToList();
 
                             //绘制第一根Item就直接绘制不需要分割. 
                             if (isFirstTri)
@@ -310,12 +315,14 @@ namespace LANBENOR.ChartControls
                         // The last slot closes whatever polygon is still open.
                         if (i == (aCollectedPoints.Length - 1))
                         {
-                            triCollection2.Reverse();
+                            triCollection2 = triCollection2.Reverse().ToList();
 
                             if (triCollection1.Count > 0 && triCollection2.Count > 0)
                             {
                                 ConvertToGradient(dc, triCollection1.FirstOrDefault(), triCollection1, triCollection2, gGroup);
                             }
+                            triCollection1.Clear();
+                            triCollection2.Clear();
                         }
 
                         // Kept for the next bar. They give the segment for the crossing test, and
@@ -323,8 +330,15 @@ namespace LANBENOR.ChartControls
                         firstPointInTri1 = p1;
                         firstPointInTri2 = p2;
                         item2 = y2;
+                        lastGroup = gGroup;
                     }
                 }
+            }
+
+            if (lastGroup != null && triCollection1.Count > 0 && triCollection2.Count > 0)
+            {
+                triCollection2 = triCollection2.Reverse().ToList();
+                ConvertToGradient(dc, triCollection1.FirstOrDefault(), triCollection1, triCollection2, lastGroup);
             }
 
             // Groups are drawn in index order, so a higher index paints over a lower one where
