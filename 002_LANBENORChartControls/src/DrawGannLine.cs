@@ -227,11 +227,11 @@ namespace LANBENOR.ChartControls
                 newEnd.X = WorkZone.Right;
             }else if(newStart.Y < newEnd.Y)
             {
-                // rate * newStart.X is the rise over the run from x = 0. If that fits below Top,
+                // deltaX is the rise over the run from Left. If that fits below Top,
                 // the point goes to the left edge; otherwise it stops on Top. Example: zone
                 // (0,0)-(200,100), points (40,30) and (80,50), rate 0.5: deltaX 20 ≤ 30 gives
                 // (0,10).
-                var deltaX = rate * newStart.X;
+                var deltaX = rate * (newStart.X - WorkZone.Left);
                 if (deltaX <= (newStart.Y - WorkZone.Top))
                 {
                     newStart.X = WorkZone.Left;
@@ -266,7 +266,7 @@ namespace LANBENOR.ChartControls
             {
                 // Mirror of the branch above for a rising line: the left point heads for Bottom,
                 // the right point for Top.
-                var deltaX = rate * newStart.X;
+                var deltaX = rate * (newStart.X - WorkZone.Left);
                 if (deltaX <= (WorkZone.Bottom - newStart.Y))
                 {
                     newStart.X = WorkZone.Left;
