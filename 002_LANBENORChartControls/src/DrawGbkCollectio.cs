@@ -124,12 +124,12 @@ namespace LANBENOR.ChartControls
                         // width 16 gives a left edge of 97.
                         var p0 = new Point(aCollectedPoints[i].X + delta - m_ImageSource.Width / 2, 0);
 
-                        // The target box has the size of the whole chart region, starting at the
+                        // The target box has the size of the image, starting at the
                         // centred x with the top at 0.
                         dc.DrawImage(
                         m_ImageSource,
                         new Rect(p0,
-                            new Size(ChartRegion.Width, ChartRegion.Height)
+                            new Size(m_ImageSource.Width, m_ImageSource.Height)
                         ));
                     }
                 }
