@@ -79,7 +79,10 @@ namespace LANBENOR.ChartControls
             FormattedText formattedText = Singleton<DrawLineManager>.Instance.TargetChart?.CTGGetYValue(lineStart, new SolidColorBrush(LineColor));
             // The price label sits 2 pixels right of the left edge and 17 pixels above the line.
             Point tempPoint = new Point(tempStart.X + 2, lineStart.Y - 17);
-            drawingContext.DrawText(formattedText, tempPoint);
+            if (formattedText != null)
+            {
+                drawingContext.DrawText(formattedText, tempPoint);
+            }
             drawingContext.DrawLine(new Pen(new SolidColorBrush(LineColor), LineWidth), tempStart, tempEnd);
             base.Draw(drawingContext);
         }
