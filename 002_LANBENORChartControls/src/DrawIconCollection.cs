@@ -44,12 +44,12 @@ namespace LANBENOR.ChartControls
                 {
                     // ARROW and CAREERUP load a .png and are drawn at a fixed 14x17 size; other
                     // types load a .ico at their own size.
-                    icon = new BitmapImage(new System.Uri("Symbols\\" + type + ".png", System.UriKind.Absolute));
+                    icon = new BitmapImage(new System.Uri("Symbols\\" + type + ".png", System.UriKind.Relative));
                     isArrow = true;
                 }
                 else
                 {
-                    icon = new BitmapImage(new System.Uri("Symbols\\" + type + ".ico", System.UriKind.Absolute));
+                    icon = new BitmapImage(new System.Uri("Symbols\\" + type + ".ico", System.UriKind.Relative));
                 }
                 icon?.Freeze();
             }
