@@ -151,10 +151,21 @@ namespace LANBENOR.ChartControls
 				return 0.0;
 			}
 
-			// The max may come from either series, so the larger of the two at the stored index is
-			// taken.
-			return Math.Max((Items[iStartPosition + iMaxPosition] as StockItem).Value,
-				_firstDraw[iStartPosition + iMaxPosition].Value);
+			// The max may come from either series, so the larger of the valid values at the stored
+			// index is taken.
+			var maxItem = Items[iStartPosition + iMaxPosition] as StockItem;
+			var maxItem2 = _firstDraw[iStartPosition + iMaxPosition];
+			if (!ChartItemCollection.IsItemValid(maxItem2) || maxItem2.IsEmptyItem)
+			{
+				return maxItem.Value;
+			}
+
+			if (!ChartItemCollection.IsItemValid(maxItem) || maxItem.IsEmptyItem)
+			{
+				return maxItem2.Value;
+			}
+
+			return Math.Max(maxItem.Value, maxItem2.Value);
 		}
 
 		public override double GetMinValue()
@@ -164,8 +175,19 @@ namespace LANBENOR.ChartControls
 				return 0.0;
 			}
 
-			return Math.Min((Items[iStartPosition + iMinPosition] as StockItem).Value,
-				_firstDraw[iStartPosition + iMinPosition].Value);
+			var minItem = Items[iStartPosition + iMinPosition] as StockItem;
+			var minItem2 = _firstDraw[iStartPosition + iMinPosition];
+			if (!ChartItemCollection.IsItemValid(minItem2) || minItem2.IsEmptyItem)
+			{
+				return minItem.Value;
+			}
+
+			if (!ChartItemCollection.IsItemValid(minItem) || minItem.IsEmptyItem)
+			{
+				return minItem2.Value;
+			}
+
+			return Math.Min(minItem.Value, minItem2.Value);
 		}
 
 		public override void Draw(IDrawingContext dc)
@@ -234,7 +256,7 @@ namespace LANBENOR.ChartControls
 				// Stops when no further paired value exists or when its index lies past the
 				// visible points.
 				if (stockItem2 == null
-				    || num2 > _firstDraw.Count - 1
+				    || num2 - 1 > _firstDraw.Count - 1
 				    || num2 - 1 - iStartPosition >= _mPoints.Length)
 				{
 					break;
@@ -265,10 +287,10 @@ namespace LANBENOR.ChartControls
 
 				if (_drawLineToMax)
 				{
-					// Example: start X 100, end X 120, end Y 50 and a Height of 300 give a ratio
-					// of 0.4, so the end X becomes 220.
-					var num3 = (point2.X - point.X) / point2.Y;
-					point2.X = num3 * ChartRegion.Height + point.X;
+					// Example: start (100, 100), end (120, 150) and a Height of 300 give a ratio
+					// of 0.4, so the end X becomes 180.
+					var num3 = (point2.X - point.X) / (point2.Y - point.Y);
+					point2.X = num3 * ((point.Y > point2.Y ? 0.0 : ChartRegion.Height) - point.Y) + point.X;
 					if (point.Y > point2.Y)
 					{
 						point2.Y = 0.0;
