@@ -19,10 +19,9 @@ namespace LANBENOR.ChartControls
 		private double _bline;
 
 		/// <summary>
-		/// This is static, so every instance draws with the pen created by the most recently
-		/// constructed one.
+		/// Each instance draws with the pen created by its own constructor.
 		/// </summary>
-		private static IPen _pen;
+		private IPen _pen;
 
 		public DrawLineStickCollection(CollectionId id, IEnumerable<StockItem> items, IPen pen, Brush fill, Dictionary<string, List<StockItem>> drawExtraData, Dictionary<EnumFDrawParameter, object> drawParameters, SymmetricSettingBase settings, E_MULTI_DAY_TIME multiType, bool isItemDynamic = true, string priceFormat = "F2")
 			: base(id, items, pen, fill, drawExtraData, drawParameters, settings, multiType, isItemDynamic, priceFormat)
@@ -157,7 +156,7 @@ namespace LANBENOR.ChartControls
 				{
 					if (i + iStartPosition > Items.Count - 1)
 					{
-						return;
+						break;
 					}
 
 					var stockItem = Items[i + iStartPosition] as StockItem;
@@ -198,9 +197,10 @@ namespace LANBENOR.ChartControls
 			var value = (Items[iStartPosition + iMinPosition] as StockItem).Value;
 			if (value < 0.0)
 			{
-				// A negative minimum makes the range symmetric. Example: max 8 and min -3 give
-				// 8..-8, which puts zero in the middle.
-				return -Math.Abs((Items[iStartPosition + iMaxPosition] as StockItem).Value);
+				// A negative minimum mirrors the max below zero unless it lies further from zero.
+				// Example: max 8 and min -3 give 8..-8, which puts zero in the middle; max 1 and
+				// min -5 give 1..-5.
+				return -Math.Max(Math.Abs(value), Math.Abs((Items[iStartPosition + iMaxPosition] as StockItem).Value));
 			}
 
 			return value;
