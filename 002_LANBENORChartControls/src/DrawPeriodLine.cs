@@ -142,7 +142,7 @@ namespace LANBENOR.ChartControls
                     drawingContext.DrawLine(new Pen(new SolidColorBrush(this.LineColor), LineWidth), pos1, pos2);
                     i = i + num;
                     text = _chart.CTGGetFormattedText(Math.Abs(i).ToString(), new SolidColorBrush(LineColor));
-                    point = new Point(xpos + 2, 10);
+                    point = new Point(xpos + 2, rect.Top + 10);
                     drawingContext.DrawText(text, point);
                 }
                 else
