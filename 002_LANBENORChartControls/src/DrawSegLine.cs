@@ -275,11 +275,6 @@ namespace LANBENOR.ChartControls
             var ptsStart = PointSnapper.SnapPoint(startKeyPoint);//线段起始
             var ptsEnd = PointSnapper.SnapPoint(endKeyPoint);//线段结束
 
-            if (ptsStart.X == ptsEnd.X)
-            {
-                ptsStart.X = 0;
-            }
-
             //线段与区域边界左侧的交点
             var pt_Left = GetCrossPoint(ptsLeftTop, ptsLeftBottom, ptsStart, ptsEnd);
 
