@@ -35,7 +35,7 @@ namespace LANBENOR.ChartControls
             IPen penFall,
             E_K_LINE_TYPE lineType,
             bool isItemDynamic = false)
-            : base(id, items, penRaise, penFall, lineType	, false)
+            : base(id, items, penRaise, penFall, lineType	, isItemDynamic)
         {
             // The base already received both pens, but only this constructor rejects a null fall
             // pen, and the check runs after the base constructor.
@@ -67,7 +67,7 @@ namespace LANBENOR.ChartControls
             E_K_LINE_TYPE lineType,
             DrawLineMode mode,
             bool isItemDynamic = false)
-            : base(id, items, penRaise, penFall, lineType, false)
+            : base(id, items, penRaise, penFall, lineType, isItemDynamic)
         {
             if (penFall == null)
             {
