@@ -182,7 +182,7 @@ internal sealed partial class IndexChartBuilder
 				{
 					List<CapitalAllDDZDesc> previous = descs.Take(n).ToList<CapitalAllDDZDesc>();
 					double inSum = previous.Sum((CapitalAllDDZDesc a) => a.fSuperInZDAmt) + previous.Sum((CapitalAllDDZDesc a) => a.fBigInZDAmt);
-					double outSum = previous.Sum((CapitalAllDDZDesc a) => a.fSuperInBDAmt) + previous.Sum((CapitalAllDDZDesc a) => a.fBigInBDAmt);
+					double outSum = previous.Sum((CapitalAllDDZDesc a) => a.fSuperOutZDAmt) + previous.Sum((CapitalAllDDZDesc a) => a.fBigOutZDAmt);
 					StockItem current = new StockItem
 					{
 						Date = IndexChartBuilder.DateAtMinuteOfDay(day, (int)descs[n].lTime)
@@ -194,8 +194,8 @@ internal sealed partial class IndexChartBuilder
 					{
 						Date = IndexChartBuilder.DateAtMinuteOfDay(day, (int)descs[n].lTime)
 					};
-					double totalInSum = previous.Sum((CapitalAllDDZDesc a) => a.fMidInZDAmt) + previous.Sum((CapitalAllDDZDesc a) => a.fMidOutZDAmt) + previous.Sum((CapitalAllDDZDesc a) => a.fSmallInZDAmt) + previous.Sum((CapitalAllDDZDesc a) => a.fSmallOutZDAmt);
-					double totalOutSum = previous.Sum((CapitalAllDDZDesc a) => a.fMidInBDAmt) + previous.Sum((CapitalAllDDZDesc a) => a.fMidOutBDAmt) + previous.Sum((CapitalAllDDZDesc a) => a.fSmallInBDAmt) + previous.Sum((CapitalAllDDZDesc a) => a.fSmallOutBDAmt);
+					double totalInSum = previous.Sum((CapitalAllDDZDesc a) => a.fSuperInZDAmt) + previous.Sum((CapitalAllDDZDesc a) => a.fBigInZDAmt) + previous.Sum((CapitalAllDDZDesc a) => a.fSuperInBDAmt) + previous.Sum((CapitalAllDDZDesc a) => a.fBigInBDAmt);
+					double totalOutSum = previous.Sum((CapitalAllDDZDesc a) => a.fSuperOutZDAmt) + previous.Sum((CapitalAllDDZDesc a) => a.fBigOutZDAmt) + previous.Sum((CapitalAllDDZDesc a) => a.fSuperOutBDAmt) + previous.Sum((CapitalAllDDZDesc a) => a.fBigOutBDAmt);
 					currentTotal.Value = (double)(descs[n].fSuperInZDAmt + descs[n].fBigInZDAmt + descs[n].fSuperInBDAmt + descs[n].fBigInBDAmt + totalInSum - descs[n].fSuperOutZDAmt - descs[n].fBigOutZDAmt - descs[n].fSuperOutBDAmt - descs[n].fBigOutBDAmt - totalOutSum) / 1E+08;
 					currentTotal.ValueChange = currentTotal.Value - secondList[n - 1].Value;
 					secondList.Add(currentTotal);
@@ -329,8 +329,8 @@ internal sealed partial class IndexChartBuilder
 				{
 					List<CapitalAllDDZDesc> previous = descs.Take(row).ToList<CapitalAllDDZDesc>();
 					DateTime date = IndexChartBuilder.DateAtMinuteOfDay(day, (int)descs[row].lTime);
-					double previousIn = previous.Sum((CapitalAllDDZDesc a) => a.fMidInZDAmt) + previous.Sum((CapitalAllDDZDesc a) => a.fSmallInZDAmt);
-					double previousOut = previous.Sum((CapitalAllDDZDesc a) => a.fMidOutZDAmt) + previous.Sum((CapitalAllDDZDesc a) => a.fSmallOutZDAmt);
+					double previousIn = previous.Sum((CapitalAllDDZDesc a) => a.fSuperInZDAmt) + previous.Sum((CapitalAllDDZDesc a) => a.fBigInZDAmt);
+					double previousOut = previous.Sum((CapitalAllDDZDesc a) => a.fSuperOutZDAmt) + previous.Sum((CapitalAllDDZDesc a) => a.fBigOutZDAmt);
 					StockItem inItem = new StockItem
 					{
 						Date = date,
@@ -345,8 +345,8 @@ internal sealed partial class IndexChartBuilder
 					};
 					outItem.ValueChange = outItem.Value - secondList[row - 1].Value;
 					secondList.Add(outItem);
-					double previousRestIn = previous.Sum((CapitalAllDDZDesc a) => a.fMidInZDAmt) + previous.Sum((CapitalAllDDZDesc a) => a.fSmallInZDAmt) + previous.Sum((CapitalAllDDZDesc a) => a.fMidInBDAmt) + previous.Sum((CapitalAllDDZDesc a) => a.fSmallInBDAmt);
-					double previousRestOut = previous.Sum((CapitalAllDDZDesc a) => a.fMidOutZDAmt) + previous.Sum((CapitalAllDDZDesc a) => a.fSmallOutZDAmt) + previous.Sum((CapitalAllDDZDesc a) => a.fMidOutBDAmt) + previous.Sum((CapitalAllDDZDesc a) => a.fSmallOutBDAmt);
+					double previousRestIn = previous.Sum((CapitalAllDDZDesc a) => a.fSuperInZDAmt) + previous.Sum((CapitalAllDDZDesc a) => a.fBigInZDAmt) + previous.Sum((CapitalAllDDZDesc a) => a.fSuperInBDAmt) + previous.Sum((CapitalAllDDZDesc a) => a.fBigInBDAmt);
+					double previousRestOut = previous.Sum((CapitalAllDDZDesc a) => a.fSuperOutZDAmt) + previous.Sum((CapitalAllDDZDesc a) => a.fBigOutZDAmt) + previous.Sum((CapitalAllDDZDesc a) => a.fSuperOutBDAmt) + previous.Sum((CapitalAllDDZDesc a) => a.fBigOutBDAmt);
 					double previousNet = previousRestIn - previousRestOut;
 					StockItem netItem = new StockItem
 					{
