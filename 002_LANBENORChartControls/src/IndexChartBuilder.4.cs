@@ -111,7 +111,7 @@ internal sealed partial class IndexChartBuilder
             L25DTrendRsp dayTrendRsp = null;
             // Older days come from FS_Day_Data when it is present. Otherwise the else branch fills
             // the earlier days with empty placeholders.
-            if (datas.ContainsKey(IndexDataType.FS_Day_Data) && ((dayTrendRsp = datas[IndexDataType.FS_Day_Data] as L25DTrendRsp) == null || dayTrendRsp.vTrend?.Count > 0))
+            if (datas.ContainsKey(IndexDataType.FS_Day_Data) && ((dayTrendRsp = datas[IndexDataType.FS_Day_Data] as L25DTrendRsp) != null && dayTrendRsp.vTrend?.Count > 0))
             {
                 string formatStr = "yyyyMMdd";
                 List<OneDayTrend> list = dayTrendRsp.vTrend.ToList();
