@@ -616,25 +616,25 @@ internal sealed partial class IndexChartBuilder
                 {
                     Date = pre,
                     Value = value1 + sum11,
-                    ValueChange = value1 - targetItemList1[i - 1].Value
+                    ValueChange = value1 + sum11 - targetItemList1[i - 1].Value
                 });
                 targetItemList2.Add(new StockItem()
                 {
                     Date = pre,
                     Value = value2 + sum12,
-                    ValueChange = value2 - targetItemList2[i - 1].Value
+                    ValueChange = value2 + sum12 - targetItemList2[i - 1].Value
                 });
                 targetItemList3.Add(new StockItem()
                 {
                     Date = pre,
                     Value = value3 + sum13,
-                    ValueChange = value3 - targetItemList3[i - 1].Value
+                    ValueChange = value3 + sum13 - targetItemList3[i - 1].Value
                 });
                 targetItemList4.Add(new StockItem()
                 {
                     Date = pre,
                     Value = value4 + sum14,
-                    ValueChange = value4 - targetItemList4[i - 1].Value
+                    ValueChange = value4 + sum14 - targetItemList4[i - 1].Value
                 });
             }
         }
