@@ -43,10 +43,10 @@ internal sealed partial class IndexChartBuilder
                 double initRedValue = temp.Sum(p => p.fBigInAmt) - temp.Sum(p => p.fBigOutAmt);
                 double initBlueValue = temp.Sum(p => p.fMidInAmt) - temp.Sum(p => p.fMidOutAmt);
                 double initGreenValue = temp.Sum(p => p.fSmallInAmt) - temp.Sum(p => p.fSmallOutAmt);
-                yellowItems.Add(new StockItem { Date = time, Value = yellowValue + initYellowValue, ValueChange = yellowValue - yellowItems[i - 1].Value });
-                redItems.Add(new StockItem { Date = time, Value = redValue + initRedValue, ValueChange = redValue - redItems[i - 1].Value });
-                blueItems.Add(new StockItem { Date = time, Value = blueValue + initBlueValue, ValueChange = blueValue - blueItems[i - 1].Value });
-                greenItems.Add(new StockItem { Date = time, Value = greenValue + initGreenValue, ValueChange = greenValue - greenItems[i - 1].Value });
+                yellowItems.Add(new StockItem { Date = time, Value = yellowValue + initYellowValue, ValueChange = yellowValue + initYellowValue - yellowItems[i - 1].Value });
+                redItems.Add(new StockItem { Date = time, Value = redValue + initRedValue, ValueChange = redValue + initRedValue - redItems[i - 1].Value });
+                blueItems.Add(new StockItem { Date = time, Value = blueValue + initBlueValue, ValueChange = blueValue + initBlueValue - blueItems[i - 1].Value });
+                greenItems.Add(new StockItem { Date = time, Value = greenValue + initGreenValue, ValueChange = greenValue + initGreenValue - greenItems[i - 1].Value });
             }
         }
     }
