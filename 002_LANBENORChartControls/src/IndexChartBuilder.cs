@@ -14,7 +14,7 @@ internal sealed partial class IndexChartBuilder
       System.Collections.Generic.List<LANBENOR.Model.StockItem> mainItems;
       System.Collections.Generic.List<LANBENOR.Model.StockItem> minuteItems;
       LANBENOR.Model.ChartLineGroup group = new LANBENOR.Model.ChartLineGroup();
-      if (!data.ContainsKey(LANBENOR.Model.IndexDataType.MinuteData) || !data.ContainsKey(LANBENOR.Model.IndexDataType.CapitalDdzDesc))
+      if (!data.ContainsKey(LANBENOR.Model.IndexDataType.MinuteData) || !data.ContainsKey(LANBENOR.Model.IndexDataType.CapitalDdzDesc) || !data.ContainsKey(LANBENOR.Model.IndexDataType.Quote))
         return group;
       minuteItems = data[LANBENOR.Model.IndexDataType.MinuteData] as System.Collections.Generic.List<LANBENOR.Model.StockItem>;
       System.Collections.Generic.List<LANBENOR.Model.CapitalAllDDZDesc> capitalDescs = data[LANBENOR.Model.IndexDataType.CapitalDdzDesc] as System.Collections.Generic.List<LANBENOR.Model.CapitalAllDDZDesc>;
@@ -58,7 +58,7 @@ internal sealed partial class IndexChartBuilder
         FillItems(indexInfo, capitalDescs, dateTime, floatShares, mainItems, secondItems, thirdItems, minuteItems);
       if (historyDays != 0)
       {
-        // Only MinuteData and CapitalDdzDesc are checked with ContainsKey. This key must also be
+        // Only MinuteData, CapitalDdzDesc and Quote are checked with ContainsKey. This key must also be
         // present whenever historyDays is nonzero.
         System.Collections.Generic.List<System.Collections.Generic.List<LANBENOR.Model.CapitalAllDDZDesc>> historyDescs = data[LANBENOR.Model.IndexDataType.HistoryCapitalDdzDesc] as System.Collections.Generic.List<System.Collections.Generic.List<LANBENOR.Model.CapitalAllDDZDesc>>;
         int missingDays = historyDays;
@@ -86,7 +86,7 @@ internal sealed partial class IndexChartBuilder
                 BuildCapitalFlowSeries(indexInfo, descs, dayFilter.ve, floatShares, mainItems, secondItems, thirdItems, minuteItems);
             }
             else
-                AppendDailyFlowItems(System.Linq.Enumerable.ToList<LANBENOR.Model.StockItem>(System.Linq.Enumerable.Where<LANBENOR.Model.StockItem>((System.Collections.Generic.IEnumerable<LANBENOR.Model.StockItem>) minuteItems, new System.Func<LANBENOR.Model.StockItem, bool>(dayFilter.vf))), mainItems, secondItems, (System.Collections.Generic.List<LANBENOR.Model.StockItem>) null, (System.Collections.Generic.List<LANBENOR.Model.StockItem>) null);
+                AppendDailyFlowItems(System.Linq.Enumerable.ToList<LANBENOR.Model.StockItem>(System.Linq.Enumerable.Where<LANBENOR.Model.StockItem>((System.Collections.Generic.IEnumerable<LANBENOR.Model.StockItem>) minuteItems, new System.Func<LANBENOR.Model.StockItem, bool>(dayFilter.vf))), mainItems, secondItems, thirdItems, (System.Collections.Generic.List<LANBENOR.Model.StockItem>) null);
             // Extra history lists beyond the configured day count are ignored.
             if (day == historyDays)
               break;
