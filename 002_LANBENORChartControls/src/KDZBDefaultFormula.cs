@@ -111,6 +111,10 @@ namespace LANBENOR.ChartControls
                 if (count == volumes.Count)
                 {
                     count++;
+                    if (volumes2.Count == i)
+                    {
+                        volumes2.Add(new StockItem { Date = nowItem.Date, Value = 0, ValueChange = 0, IsEmptyItem = true });
+                    }
                 }
                 else if (count > volumes.Count)
                 {
