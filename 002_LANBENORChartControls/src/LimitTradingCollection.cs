@@ -275,12 +275,12 @@ namespace LANBENOR.ChartControls
 
 
             // Start and end hold the previous limit day's line; each is emitted one step late,
-            // once a later limit day is reached.
+            // once a later limit day is reached or the loop ends.
             Point startPoint = new Point(double.PositiveInfinity, double.PositiveInfinity);
             Point endPoint = new Point(double.PositiveInfinity, double.PositiveInfinity);
 
             double dlength = ItemXDistance / 2;
-            int startCounter = counter;
+            bool lastUpTrading = false;
 
             StockItem prev;
 
@@ -295,6 +295,8 @@ namespace LANBENOR.ChartControls
                     double yHigh = verticalLines[counter].YHigh;
                     double yLow = verticalLines[counter].YLow;
                     double yOpen = verticalLines[counter].YOpen;
+                    if (counter + iStartPosition > this.Items.Count - 1)
+                        break;
                     prev = this.Items[counter + iStartPosition] as StockItem;
                     if (prev != null && !prev.IsEmptyItem)
                     {
@@ -304,33 +306,18 @@ namespace LANBENOR.ChartControls
 
                             double worker = PointSnapper.SnapValue(x + dlength);
 
-                            // The first valid point has no earlier line yet, so nothing is emitted
-                            // for it.
-                            if (counter != startCounter)
+                            // Until a first limit day is stored there is no earlier line, so
+                            // nothing is emitted.
+                            if (!double.IsPositiveInfinity(startPoint.X))
                             {
                                 // Stretches a zero-length previous line by one pixel so it stays
                                 // visible.
                                 if (startPoint.Y == endPoint.Y)
                                     endPoint.Y += 1;
 
-                                // Colour is taken from the current item while the line drawn is
-                                // the previous one's, and the last limit day's line is never
-                                // emitted after the loop.
-                                bool uptrading = false; ;
-                                if ((Math.Abs(prev.Value - prev.MaxLimit) < 0.0000001))
-                                {
-                                    uptrading = true;
-                                }
-                                else if ((Math.Abs(prev.Value - prev.MinLimit) < 0.0000001))
-                                {
-                                    uptrading = false;
-                                }
-                                else
-                                {
-                                    continue;
-                                }
-
-                                if (uptrading == true)
+                                // Colour is taken from the stored limit day whose line is drawn
+                                // here.
+                                if (lastUpTrading == true)
                                 {
                                     geoWin = lineRaisedGeoWin;
                                 }
@@ -352,9 +339,24 @@ namespace LANBENOR.ChartControls
 
                             startPoint.Y = PointSnapper.SnapValue(yHigh);
                             endPoint.Y = PointSnapper.SnapValue(yLow);
+                            lastUpTrading = Math.Abs(prev.Value - prev.MaxLimit) < 0.0000001;
                         }
                     }
                 }
+            }
+
+            if (!double.IsPositiveInfinity(startPoint.X))
+            {
+                if (startPoint.Y == endPoint.Y)
+                    endPoint.Y += 1;
+
+                LineGeometry lastGeo = new LineGeometry
+                {
+                    StartPoint = startPoint,
+                    EndPoint = endPoint,
+                };
+                lastGeo.Freeze();
+                (lastUpTrading ? lineRaisedGeoWin : lineFallGeoWin).Children.Add(lastGeo);
             }
 
             lineRaisedGeoWin.Freeze();
