@@ -272,10 +272,15 @@ namespace LANBENOR.ChartControls
                 maxValue = ChartMaxMinValue.MaxValue;
                 minValue = ChartMaxMinValue.MinValue;
             }
-            else
+            else if (masterCollection == null)
             {
                 maxValue = GetMaxValue();
                 minValue = GetMinValue();
+            }
+            else
+            {
+                maxValue = masterCollection.GetMaxValue();
+                minValue = masterCollection.GetMinValue();
             }
 
             if (Math.Abs(maxValue) > Math.Abs(minValue))
@@ -310,10 +315,15 @@ namespace LANBENOR.ChartControls
                 maxValue = ChartMaxMinValue.MaxValue;
                 minValue = ChartMaxMinValue.MinValue;
             }
-            else
+            else if (masterCollection == null)
             {
                 maxValue = GetMaxValue();
                 minValue = GetMinValue();
+            }
+            else
+            {
+                maxValue = masterCollection.GetMaxValue();
+                minValue = masterCollection.GetMinValue();
             }
 
             // Opens a gap around a flat series. Example: 10 and 10 become max 11 and min 2*11 -
