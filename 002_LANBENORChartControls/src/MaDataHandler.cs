@@ -86,11 +86,11 @@ namespace LANBENOR.ChartControls
 
             #region [3.开始计算]
 
-            //第一层：循环原始数据集合（克隆的股票数据）
+            //第一层：循环原始数据集合（股票数据）
             int index = 0;
             while (index < itemCount)
             {
-                var currentRecord = sources[index].CloneBase(true);//克隆一份股票数据信息
+                var currentRecord = sources[index];//当前股票数据信息
 
                 #region 1.分别计算（大均线）《《注：这里为一次性计算多个均线》》
 
@@ -109,24 +109,21 @@ namespace LANBENOR.ChartControls
                         //累积计算处理
                         var peekValue = model.UsedItems.Peek();//返回第一个数据，但是未出队列
 
-                        // Only reached once the queue already holds `item` earlier closes. For
-                        // period 3 the first SetMa happens at index 3, the fourth record.
-                        if (index + 1 >= item)
-                        {
-                            currentRecord.SetMa(item, model.MaSumData / item);//如果后续数据已经超过指标日期上限，则进行超过标识处理  Ma(period):当前数据项（数据信息类中增加移动平均线的扩展属性）
-                        }
-                        else
-                        {
-
-                            //移动MaSumData移动均线的累积和属性：从第一个数据开始，一直到最后一个数据（并且累加）
-                            model.MaSumData = model.MaSumData - peekValue;//上一个记录的均线累积和-上一个均线累积和的第一个计算数据
-                        }
+                        //移动MaSumData移动均线的累积和属性：从第一个数据开始，一直到最后一个数据（并且累加）
+                        model.MaSumData = model.MaSumData - peekValue;//上一个记录的均线累积和-上一个均线累积和的第一个计算数据
                         // Dequeue before the Enqueue below, so the count stays at most equal to
                         // the period.
                         model.UsedItems.Dequeue();//弹出第一个数据
                     };
 
                     model.UsedItems.Enqueue(copyValue);
+
+                    // Reached once the queue holds `item` closes. For
+                    // period 3 the first SetMa happens at index 2, the third record.
+                    if (index + 1 >= item)
+                    {
+                        currentRecord.SetMa(item, model.MaSumData / item);//如果后续数据已经超过指标日期上限，则进行超过标识处理  Ma(period):当前数据项（数据信息类中增加移动平均线的扩展属性）
+                    }
                 });
                 //范例：MA5=（1+2+3+4+5)/5 ； MA10=(1+2+3+4+5+6+7+8+9+10)/10 //提示：所谓均线为几天的均值
                 #endregion
