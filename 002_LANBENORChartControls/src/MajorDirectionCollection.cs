@@ -195,8 +195,8 @@ namespace LANBENOR.ChartControls
 
         /// <summary>
         /// Makes the range symmetric around zero so the axis sits mid-height. For example, max 30
-        /// and min −10 become 30 and −30. masterCollection's range is used only when
-        /// ChartMaxMinValue is not set.
+        /// and min −10 become 30 and −30, and equal bounds 10 and 10 become 10 and −10.
+        /// masterCollection's range is used only when ChartMaxMinValue is not set.
         /// </summary>
         public override void CalculateCollectionPoints()
         {
@@ -228,7 +228,8 @@ namespace LANBENOR.ChartControls
             }
             else
             {
-                maxValue = -minValue;
+                maxValue = Math.Abs(minValue);
+                minValue = -maxValue;
             }
 
             for (int i = 0; i < this.itemPoints.Length; i++)
@@ -288,11 +289,15 @@ namespace LANBENOR.ChartControls
             }
             else
             {
-                maxValue = -minValue;
+                maxValue = Math.Abs(minValue);
+                minValue = -maxValue;
             }
 
             this.ItemYDistance = 0d;
-            this.ItemYDistance = height / (maxValue - minValue);
+            if (maxValue != minValue)
+            {
+                this.ItemYDistance = height / (maxValue - minValue);
+            }
         }
 
 
@@ -321,13 +326,8 @@ namespace LANBENOR.ChartControls
                     minValue = this.GetMinValue();
                 }
 
-                // Equal bounds are spread apart. For example, 10 becomes max 11 and min 2×11 −
-                // 12.1 = 9.9, and the symmetry step then turns min into −11.
-                if (maxValue == minValue)
-                {
-                    maxValue = maxValue * 1.1;
-                    minValue = 2 * maxValue - maxValue * 1.1;
-                }
+                // Equal bounds are not spread apart, so the ticks use the same range as the data
+                // mapping in CalculateYDistance and CalculateCollectionPoints.
 
                 // With no range, this returns a tick at Top plus a 0 tick and skips the stepping
                 // loop.
@@ -349,7 +349,8 @@ namespace LANBENOR.ChartControls
                 }
                 else
                 {
-                    maxValue = -minValue;
+                    maxValue = Math.Abs(minValue);
+                    minValue = -maxValue;
                 }
 
                 max = (maxValue - minValue) / day;
