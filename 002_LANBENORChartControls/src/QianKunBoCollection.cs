@@ -133,7 +133,7 @@ namespace LANBENOR.ChartControls
                 // the range.
                 bool IsTheLastItem(ChartItem t)
                 {
-                    return t.Date == LastItem.Date;
+                    return t != null && t.Date == LastItem.Date;
                 }
             }
         }
