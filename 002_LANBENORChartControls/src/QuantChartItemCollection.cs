@@ -66,6 +66,10 @@ namespace LANBENOR.ChartControls
 
                 }
             }
+            if (list.Count == 0)
+            {
+                return;
+            }
             StreamGeometry mainGeometry = new StreamGeometry();
             using (StreamGeometryContext c = mainGeometry.Open())
             {
