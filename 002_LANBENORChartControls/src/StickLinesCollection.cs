@@ -44,7 +44,12 @@ namespace LANBENOR.ChartControls
             {
                 // The first index past the end of Items stops the scan, so any visible points
                 // beyond the data do not count.
-                if (i > Items.Count - 1 || i < 0)
+                if (i < 0)
+                {
+                    continue;
+                }
+
+                if (i > Items.Count - 1)
                 {
                     return;
                 }
