@@ -40,7 +40,7 @@ namespace LANBENOR.ChartControls
             var NewItems = new List<StockItem>();
             var strategy = data[IndexDataType.Strategy] as StockStrategyInfo;
             //取出合并后的量价数据
-            var priceKV = data[IndexDataType.CycleTime] as List<StockPriceKV>;
+            var priceKV = data.ContainsKey(IndexDataType.CycleTime) ? data[IndexDataType.CycleTime] as List<StockPriceKV> : null;
             //取出成交分时集合
             Items = data[IndexDataType.StockItem] as List<StockItem>;
             var PriceItems = new List<StockItem>();
