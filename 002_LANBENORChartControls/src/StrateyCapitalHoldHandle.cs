@@ -33,6 +33,7 @@ namespace LANBENOR.ChartControls
             for (int i = 0; i < allStockItems.Count; i++)
             {
                 StockItem stockItem = allStockItems[i];
+                int itemCountBefore = targetStockItems.Count;
                 // The inner loop advances the ratio cursor past dates earlier than the current
                 // bar. It stops on a match or on a later date, which is then kept for the next
                 // bar.
@@ -92,6 +93,15 @@ namespace LANBENOR.ChartControls
                 // later bar then gets a zero column instead of no item.
                 if (index == stratetyHoldValue.Count)
                 {
+                    if (targetStockItems.Count == itemCountBefore)
+                    {
+                        targetStockItems.Add(new StockItem
+                        {
+                            Date = stockItem.Date,
+                            Value = 0d,
+                            IsRaise = false
+                        });
+                    }
                     index++;
                 }
                 else if (index > stratetyHoldValue.Count)
