@@ -474,6 +474,8 @@ namespace LANBENOR.Core.CustomSockets
             _defaultSubscribePort = 0;
             _msgCenterSocketIpaddress = null;
             _msgCenterSocketPort = 0;
+            _rdpQuestIPAddress = null;
+            _rdpQuestPort = 0;
             setl2Address();
         }
 
