@@ -47,7 +47,7 @@ namespace LANBENOR.Core
             {
                 foreach (var key in paramDic.Keys)
                 {
-                    builder.Append(key + "=" + paramDic[key]);
+                    builder.Append(Uri.EscapeDataString(key) + "=" + Uri.EscapeDataString(paramDic[key] ?? string.Empty));
                     builder.Append('&');
                 }
             }
