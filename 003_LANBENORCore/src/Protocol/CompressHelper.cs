@@ -34,6 +34,7 @@ namespace LANBENOR.Core.Protocol
             catch (Exception e)
             {
                LoggerHelper.SocketLogger.Error(e);
+               return null;
             }
             finally
             {
