@@ -27,9 +27,9 @@ namespace LANBENOR.Core.Protocol
 		public void connect(string ip, int port)
 		{
 			// IPAddress.Parse takes a literal address only, not a host name; failures are logged
-			// and swallowed, so callers can't tell whether it connected.
+			// and rethrown to the caller.
 			try { UserSocket.Connect(IPAddress.Parse(ip), port); }
-			catch (Exception e) { Console.WriteLine("Attention! " + e.ToString()); }
+			catch (Exception e) { Console.WriteLine("Attention! " + e.ToString()); throw; }
 		}
 
 		/// <summary>
