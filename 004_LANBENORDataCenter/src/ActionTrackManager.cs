@@ -34,13 +34,14 @@ namespace LANBENOR.DataCenter
             var action = new MActionTrack(module);
             action.Tag= tag;
             action.Index = _index;
-            var key = $"{module}{tag}";
+            var key = action.Key;
             var node = new LinkedListNode<MActionTrack>(action);
-            // The very first action is added without setting the cursor or advancing the index, so
-            // CurrentAction stays null until a second, different action arrives.
+            // The very first action starts the list and becomes the current one.
             if (_actionList.Count == 0)
 			{
                 _actionList.AddFirst(node);
+                _currentNode = node;
+                _index++;
                 return;
 			}
 
