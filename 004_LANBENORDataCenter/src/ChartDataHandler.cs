@@ -152,7 +152,7 @@ namespace LANBENOR.DataCenter
 					// Eviction runs before the new entry is added, so the new loader cannot be
 					// evicted by its own insertion.
 					UpdateHistoryTrendCollection();
-					if (value == null)
+					if (!historyTrendChartDatas.TryGetValue(stockCode, out value))
 					{
 						value = new ConcurrentDictionary<DateTime, IChartDataLoader>();
 						historyTrendChartDatas.TryAdd(stockCode, value);
