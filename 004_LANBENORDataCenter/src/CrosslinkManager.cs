@@ -39,11 +39,15 @@ namespace LANBENOR.DataCenter
                 IMessage msg;
                 if (messageCache.TryDequeue(out msg))
                 {
-                    // Messages addressed to other modules are dequeued and not put back, so only
-                    // those matching the module that just completed are kept and delivered.
+                    // Messages addressed to other modules are put back in the queue, so only
+                    // those matching the module that just completed are delivered now.
                     if (msg.Receiver != null && msg.Receiver.ModuleId == e.ModuleId)
                     {
                         Send(msg);
+                    }
+                    else
+                    {
+                        messageCache.Enqueue(msg);
                     }
                 }
             }
