@@ -29,9 +29,9 @@ namespace LANBENOR.DataCenter
                 GetCustomIndexPath();
                 if (File.Exists(CustomIndexConfigPath))
                 {
-                    CustomIndexInfoList = DeserializeCustomIndexInfoList();
+                    CustomIndexInfoList = DeserializeCustomIndexInfoList() ?? new IndexInfoList() { IndexInfos = new List<IndexInfo>() };
                     // The file can deserialize to null, and then nothing is added;
-                    // CustomIndexInfoList then holds null.
+                    // CustomIndexInfoList then holds an empty list.
                     CustomIndexInfoList?.IndexInfos?.ForEach(AddToDic);
                 }
                 else
