@@ -31,7 +31,21 @@ namespace LANBENOR.DataCenter
         /// </summary>
         public void Init()
         {
-            var task = Task.Run(() => LoadTrendDays());
+            var task = Task.Run(() =>
+            {
+                try
+                {
+                    LoadTrendDays();
+                }
+                catch (Exception e)
+                {
+                    LoggerHelper.Logger.Error(e);
+                }
+                finally
+                {
+                    bkh.Set();
+                }
+            });
         }
 
         /// <summary>
