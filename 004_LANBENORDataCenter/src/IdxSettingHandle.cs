@@ -17,6 +17,8 @@ namespace LANBENOR.DataCenter
 
         private static List<TIndexSettingParam> indexSettings;
 
+        private static readonly object settingsLock = new object();
+
 
         public static void OnSettingChanged(object send, string GroupType, string IndexType)
         {
@@ -32,6 +34,7 @@ namespace LANBENOR.DataCenter
         {
             List<TIndexSettingParam> needUpdateSettings = new List<TIndexSettingParam>();
             List<TIndexSettingParam> needAddSettings = new List<TIndexSettingParam>();
+            lock (settingsLock)
             groupModels?.ForEach(e =>
             {
                 e.SettingList?.ForEach(s =>
@@ -124,6 +127,7 @@ namespace LANBENOR.DataCenter
                 // has not loaded the cache yet this pass finds nothing and reconciles no period.
                 var setting = indexSettings; 
 
+                lock (settingsLock)
                 foreach (var period in eK_LINE_TYPEs)
                 {
                     // GroupType holds the period name here (period.ToString()), while
@@ -198,7 +202,9 @@ namespace LANBENOR.DataCenter
                             newSetting.Add(new IndexSettingModel()
                             {
                                 KeyName = e.KeyName,
-                                KeyValue = e.KeyValue
+                                KeyValue = e.KeyValue,
+                                Color = e.Color,
+                                IsEnable = e.IsEnable
                             });
                         });
 
@@ -209,8 +215,8 @@ namespace LANBENOR.DataCenter
                         DeleteSetting(needDelete);
 
                         // Every remaining key goes through SaveSetting as an update.
-                        // IndexSettingModel is built with only KeyName and KeyValue, so Color and
-                        // IsEnable come from that model's own defaults.
+                        // IndexSettingModel carries the stored Color and IsEnable along with
+                        // KeyName and KeyValue, so they are kept.
                         SaveSetting(groupModels, period.ToString());
                     }
                 }
@@ -220,8 +226,7 @@ namespace LANBENOR.DataCenter
 
         /// <summary>
         /// Deletes every stored row for the indicator in each affected period, on a pool thread.
-        /// Only storage is changed; cached entries in IndexSettings stay until the cache is
-        /// reloaded.
+        /// Matching cached entries in IndexSettings are removed as well.
         /// </summary>
         public static void DeleteSetting(IndexInfo indexInfo)
         {
@@ -260,8 +265,10 @@ namespace LANBENOR.DataCenter
             {
                 var setting = IndexSettings;
 
+                lock (settingsLock)
                 foreach (var period in eK_LINE_TYPEs)
                 {
+                    setting.RemoveAll(s => s.IndexLineType == indexInfo.IndexName && s.GroupType == period.ToString());
 
                     DataCenterContext.Get<IAppUserLocalDataService>().DeleteTable<TIndexSettingParam>(s => s.IndexLineType == indexInfo.IndexName &&
                         s.GroupType == period.ToString()
@@ -280,6 +287,7 @@ namespace LANBENOR.DataCenter
         public static void AddSetting(List<IndexSettingGroupModel> groupModels, string groupType)
         {
             List<TIndexSettingParam> needAddSettings = new List<TIndexSettingParam>();
+            lock (settingsLock)
             groupModels?.ForEach(e =>
             {
                 e.SettingList?.ForEach(s =>
@@ -328,6 +336,7 @@ namespace LANBENOR.DataCenter
 
             // Loads the cache on first use. After that, storage changes made outside this class
             // are not seen.
+            lock (settingsLock)
             if (indexSettings == null)
             {
                 indexSettings = DataCenterContext.Get<IAppUserLocalDataService>().QueryTable<TIndexSettingParam>();
@@ -336,6 +345,7 @@ namespace LANBENOR.DataCenter
             var settings = indexSettings?.Where(e => e.GroupType == groupType && e.IndexLineType == indexType);
 
 
+            lock (settingsLock)
             try
             {
                 // Stored values take priority; defaults are built only when nothing is stored for
@@ -412,6 +422,7 @@ namespace LANBENOR.DataCenter
 
             IndexSettingGroupModel indexSettingGroupModel = new IndexSettingGroupModel(indexType, groupType);
 
+            lock (settingsLock)
             if (indexSettings == null)
             {
                 indexSettings = DataCenterContext.Get<IAppUserLocalDataService>().QueryTable<TIndexSettingParam>();
@@ -421,6 +432,7 @@ namespace LANBENOR.DataCenter
 
 
 
+            lock (settingsLock)
             if (settings != null && settings.Any())
             {
                 List<IndexSettingModel> settingModels = new List<IndexSettingModel>();
@@ -444,12 +456,13 @@ namespace LANBENOR.DataCenter
 
         /// <summary>
         /// Loads the cache on first read. Every method here that changes settings works on this one
-        /// shared, unsynchronised list, including the pool-thread work.
+        /// shared list under settingsLock, including the pool-thread work.
         /// </summary>
         public static List<TIndexSettingParam> IndexSettings
         {
             get
             {
+                lock (settingsLock)
                 if (indexSettings == null)
                 {
                     indexSettings = DataCenterContext.Get<IAppUserLocalDataService>().QueryTable<TIndexSettingParam>();
