@@ -123,8 +123,9 @@ namespace LANBENOR.DataCenter
                 }
             }
             // Only reached for a new entry, so each key is added once. If the factory instance is
-            // not of type T, null is added.
-            this.KLPropertiesCache.Add(updateProperty);
+            // not of type T, nothing is added.
+            if (updateProperty != null)
+                this.KLPropertiesCache.Add(updateProperty);
         }
 
         public void ResetData(E_K_LINE_TYPE klType = E_K_LINE_TYPE.Day, SignalGroupEnum zhanfaName = SignalGroupEnum.TaiFei)
