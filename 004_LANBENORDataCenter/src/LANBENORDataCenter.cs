@@ -216,8 +216,8 @@ namespace LANBENOR.DataCenter
 
         /// <summary>
         /// Fetches one series, stores it and raises the notifications. When bGetLastPrice is set
-        /// and the stored list for the current K-line type is non-empty, ZuiXinHuiTiaoDiD and
-        /// NotifyUpDown are raised before iSet.
+        /// and the list just received is non-empty, ZuiXinHuiTiaoDiD and NotifyUpDown are raised
+        /// before iSet.
         /// </summary>
         private void InitSingleData(string secCode, int iPValue, ConcurrentDictionary<string, Dictionary<E_K_LINE_TYPE, List<WidthIndicatorVlaue>>> widthValues, WidthIndicatorAction iSet, bool bGetLastPrice)
         {
@@ -244,7 +244,7 @@ namespace LANBENOR.DataCenter
 
                     if (NotifyWidthIndiator != null)
                     {
-                        if (bGetLastPrice && null != widthValues[secCode][iKlineType] && widthValues[secCode][iKlineType].Count > 0)
+                        if (bGetLastPrice && rsp.Data.vWidthIndicatorVlaue.Count > 0)
                         {
                             NotifyWidthIndiator(WidthIndicatorAction.ZuiXinHuiTiaoDiD);
                             NotifyWidthIndiator(WidthIndicatorAction.NotifyUpDown);
