@@ -126,7 +126,7 @@ namespace LANBENOR.DataCenter
 
         /// <summary>
         /// An existing key is updated in place; otherwise the entry is added. When the group or
-        /// section is missing, it is created empty and loginInfo is not stored on that call.
+        /// section is missing, it is created and loginInfo is stored in it.
         /// </summary>
         public static bool AddOrModify(LoginInfo loginInfo=null)
         {
@@ -143,6 +143,7 @@ namespace LANBENOR.DataCenter
                 {
                     var parameterInfos = new ParameterInfoSection();
                     sectionGroup.Sections.Add("ParameterInfos", parameterInfos);
+                    parameterInfos.ParameterInfos.Add(ParameterInfoElement.Convert(loginInfo));
                 }
                 else
                 {
@@ -172,6 +173,7 @@ namespace LANBENOR.DataCenter
                 sectionGroup = config.SectionGroups["userSettings"];
                 var parameterInfos = new ParameterInfoSection();
                 sectionGroup?.Sections.Add("ParameterInfos", parameterInfos);
+                parameterInfos.ParameterInfos.Add(ParameterInfoElement.Convert(loginInfo));
              }
 
             config.Save(ConfigurationSaveMode.Minimal);
