@@ -253,7 +253,7 @@ namespace LANBENOR.DataCenter
                     if (myMessageList[i].State == 1)
                     {
                         // The comma is left off only when the row has the last index in the list.
-                        // If that last row is skipped, the list ends with a trailing comma.
+                        // If that last row is skipped, the trailing comma is trimmed after the loop.
                         if (i == myMessageList.Count - 1)
                         {
                             // Example entry: {"classId":2,"lastPushTime":"1700000000000"}.
@@ -266,6 +266,7 @@ namespace LANBENOR.DataCenter
                     }
 
                 }
+                data = data.TrimEnd(',');
                 data += "]";
                 DataCenterContext.Get<IHttpMessageCenter>().GetMsgClassList(data, e =>
                 {
