@@ -266,7 +266,7 @@ namespace LANBENOR.DataCenter
         private void UnSubStockCode(string stockCode, Dictionary<int, string> dicSubinfo)
         {           
             var scList = new List<string>();
-            scList.Add(stockCode);
+            if (stockCode != null) scList.Add(stockCode);
             UnSubStockCode(scList, dicSubinfo);          
         }
 
@@ -329,6 +329,10 @@ namespace LANBENOR.DataCenter
         /// </summary>
         public bool ReSubscribeToServer()
         {
+            if (isAllMarketSubcribe && ObjectSubscribedCache.IsEmpty)
+            {
+                return true;
+            }
             LoggerHelper.Logger.Info($"{topicName} ReSubscribeToServer codeListFailed:{String.Join(",", this.dicServerSubFailed.Keys?.ToList())}");
             //先订阅失败的
             if (ReSubscribeToServer(this.dicServerSubFailed.Keys.ToList(), lastMSubinfo))
