@@ -44,7 +44,7 @@ namespace LANBENOR.DataCenter.Service
         /// </summary>
         public void GetInformationList(Action<HttpResponseSingleData<NewsInfoData>> callback, string chnid = "0105000001", string pcode = null, int page_num = 1, int page_size = 30)
         {
-            var servletUrl = "Servlets/json?funcNo=1062";
+            var servletUrl = "Servlets/json?funcNo=1062{0}";
             var paramStr = new StringBuilder();
             paramStr.Append("&chnids=" + chnid + "");
 
@@ -109,7 +109,7 @@ namespace LANBENOR.DataCenter.Service
         public void GetOptionalNews(Action<HttpResponseSingleData<NewsInfoData>> callback, string chnid = "0105000001", string pcode = null, int page_num = 1)
         {
             var page_size = 30;
-            var servletUrl = "Servlets/json?funcNo=1062";
+            var servletUrl = "Servlets/json?funcNo=1062{0}";
             var paramStr = new StringBuilder();
             paramStr.Append("&chnids=" + chnid + "");
 
