@@ -331,8 +331,15 @@ namespace LANBENOR.DataCenter
             IntradaySetttingConfig.FilterSTStock = filterSt;
             StoreSettingConfig();
 
-            // Re-queries with the new filter through the stock overload, without a block type.
-            QueryMonitorData(FilterSTCallback, q_iTime, q_iRows);
+            // Re-queries with the new filter, using the block overload for block subscriptions.
+            if (wizardSubscribeType == SubscribeType.BLOCK)
+            {
+                QueryMonitorData(FilterSTCallback, BlockType, q_iTime, q_iRows);
+            }
+            else
+            {
+                QueryMonitorData(FilterSTCallback, q_iTime, q_iRows);
+            }
         }
 
         /// <summary>
@@ -343,7 +350,14 @@ namespace LANBENOR.DataCenter
         {
             IntradaySetttingConfig.FilterNewStock = filterNew;
             StoreSettingConfig();
-            QueryMonitorData(FilterNewCallback, q_iTime, q_iRows);
+            if (wizardSubscribeType == SubscribeType.BLOCK)
+            {
+                QueryMonitorData(FilterNewCallback, BlockType, q_iTime, q_iRows);
+            }
+            else
+            {
+                QueryMonitorData(FilterNewCallback, q_iTime, q_iRows);
+            }
         }
 
 
