@@ -1167,7 +1167,7 @@ namespace LANBENOR.DataCenter
             List<StockItem> multiDayData = new List<StockItem>();
             for (int i = 0; i < (int)eMultiDay; i++)
             {
-                if (_multipleDaySource.Count < i + 1)
+                if (_multipleDaySource.Count == 0 || _multipleDaySource.Keys.Max() < i + 1)
                 {
                     break;
                 }
@@ -1192,11 +1192,11 @@ namespace LANBENOR.DataCenter
 
             var result = new List<string>();
 
-            // Trading dates are sorted ascending, so this takes the last multiDay+1 dates. The
-            // first of them is the oldest day to request. Example: with 10 dates and multiDay 5,
-            // indexes 4 through 9.
+            // Trading dates are sorted ascending, so this takes the last multiDay+1 dates, or all
+            // of them when fewer are held. The first of them is the oldest day to request.
+            // Example: with 10 dates and multiDay 5, indexes 4 through 9; with multiDay 10, 0 through 9.
             var start = Multi10Days.Count - 1;
-            var end = start - multiDay;
+            var end = Math.Max(0, start - multiDay);
             if (end < 0 || start < 0 || end >= Multi10Days.Count || start >= Multi10Days.Count)
             {
                 return null;
