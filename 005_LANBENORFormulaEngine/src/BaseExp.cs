@@ -348,8 +348,8 @@ namespace LANBENOR.FormulaEngine
 
         public virtual void ResetCache()
         {
-            // This clears the caller's source list itself, not just this node's reference to it.
-            _sourceBackup?.Clear();
+            // This drops only this node's reference to the caller's source list.
+            _sourceBackup = null;
             _sourceCount = 0;
             IsHandled = false;
             TResults = default(T);
