@@ -22,8 +22,9 @@ namespace LANBENOR.FormulaEngine
                 if (TResults != null && TResults.Count > 0)
                 {
                     // Returns the value of the first non-empty bar. If every bar is empty,
-                    // FirstOrDefault yields null and reading .Value throws.
-                    return TResults.FirstOrDefault(t => t.IsEmptyItem == false).Value;
+                    // FirstOrDefault yields null and 0 is returned.
+                    var first = TResults.FirstOrDefault(t => t.IsEmptyItem == false);
+                    return first != null ? first.Value : 0;
                 }
 
                 return 0;
