@@ -20,9 +20,9 @@ namespace LANBENOR.FormulaEngine
             {
                 if (TResults != null && TResults.Count > 0)
                 {
-                    // Uses the first non-empty bar. If every bar is empty, reading .Value of the
-                    // null result throws.
-                    return TResults.FirstOrDefault(t => t.IsEmptyItem == false).Value;
+                    // Uses the first non-empty bar. If every bar is empty, the value is 0.
+                    var first = TResults.FirstOrDefault(t => t.IsEmptyItem == false);
+                    return first != null ? first.Value : 0;
                 }
 
                 return 0;
