@@ -107,11 +107,11 @@ namespace LANBENOR.FormulaEngine
                 {
                     t1 = IsBetween(Left.Results[i].Value, Center.Results[i].Value, Right.Results[i].Value);
                 }
-                else if (!double.IsNaN(result1))
+                else if (!double.IsNaN(result1) && double.IsNaN(result2))
                 {
                     t1 = IsBetween(Left.Results[i].Value, result1, Right.Results[i].Value);
                 }
-                else if (!double.IsNaN(result2))
+                else if (double.IsNaN(result1) && !double.IsNaN(result2))
                 {
                     t1 = IsBetween(Left.Results[i].Value, Center.Results[i].Value, result2);
                 }
