@@ -55,6 +55,7 @@ namespace LANBENOR.FormulaEngine
         /// </summary>
         public static List<StockItem> DMA(List<StockItem> chartItems, List<StockItem> argList)
         {
+            bool seeded = false;
             if (chartItems == null || chartItems.Count == 0)
             {
                 return null;
@@ -95,12 +96,14 @@ namespace LANBENOR.FormulaEngine
                     argA = 1;
                 }
 
-                // Bar 0 keeps its input value as the seed.
-                if (index > 0)
+                // The first non-empty bar keeps its input value as the seed.
+                if (seeded)
                 {
                     // For example, with A=0.2, X=10 and Y'=5, Y = 2 + 4 = 6.
                     temp.Value = (argA * chartItems[index].Value) + ((1 - argA) * argBefore);
                 }
+
+                seeded = true;
 
                 list.Add(temp);
             }
