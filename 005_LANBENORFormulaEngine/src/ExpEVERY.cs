@@ -107,11 +107,11 @@ namespace LANBENOR.FormulaEngine
             for (int i = 0; i < _sourceCount; i++)
             {
                 validCalculateResult = null;
-                // The window spans nDay+1 bars (j from 0 to nDay), so the first nDay bars have no
-                // full window and stay null.
-                if (i >= nDay)
+                // The window spans nDay bars (at least the current bar), so the first nDay-1 bars
+                // have no full window and stay null.
+                if (i >= nDay - 1)
                 {
-                    for (int j = 0; j <= nDay; j++)
+                    for (int j = 0; j < nDay || j == 0; j++)
                     {
                         calculateResult = left[i - j];
                         // Any null bar in the window makes the whole result null, not false.
