@@ -61,9 +61,8 @@ namespace LANBENOR.FormulaEngine
         {
             switch (this.Keyword)
             {
-                // All of these keywords map to money-flow fields. Note that FINMGLY through FINSJL
-                // are handled inside PostHandleFinanceData but are not listed here, so they fall
-                // to the live-quote branch.
+                // All of these keywords map to money-flow fields handled inside
+                // PostHandleFinanceData.
                 case EnumExtraDataKeyword.FINBZL:
                 case EnumExtraDataKeyword.FINBZRN:
                 case EnumExtraDataKeyword.FINCJML:
@@ -104,6 +103,22 @@ namespace LANBENOR.FormulaEngine
                 case EnumExtraDataKeyword.FINMGJYXJ:
                 case EnumExtraDataKeyword.FINYWXJYL:
                 case EnumExtraDataKeyword.FINZL:
+                case EnumExtraDataKeyword.FINMGLY:
+                case EnumExtraDataKeyword.FINMGXJJE:
+                case EnumExtraDataKeyword.FINMGXSSY:
+                case EnumExtraDataKeyword.FINMGYY:
+                case EnumExtraDataKeyword.FINMGYYLY:
+                case EnumExtraDataKeyword.FINMGYZ:
+                case EnumExtraDataKeyword.FINMGZB:
+                case EnumExtraDataKeyword.FINMGZYLY:
+                case EnumExtraDataKeyword.FINMQSR:
+                case EnumExtraDataKeyword.FINMY:
+                case EnumExtraDataKeyword.FINNBZL:
+                case EnumExtraDataKeyword.FINPG:
+                case EnumExtraDataKeyword.FINPXPG:
+                case EnumExtraDataKeyword.FINQTSY:
+                case EnumExtraDataKeyword.FINQTYS:
+                case EnumExtraDataKeyword.FINSJL:
                     this.Results = PostHandleFinanceData(sources);
                     return;
                 case EnumExtraDataKeyword.HISCJL:
