@@ -170,8 +170,8 @@ namespace LANBENOR.FormulaEngine
             if (NeedCheckData)
             {
                 // Valid when at least one tag bar is not empty; with no data rows this is false.
-                // This relies on HandleData having already stored the tag series.
-                return _indexTag.Any(u => u.IsEmptyItem != true);
+                // If HandleData has not stored the tag series, this is false.
+                return _indexTag != null && _indexTag.Any(u => u.IsEmptyItem != true);
             }
             return true;
         }
