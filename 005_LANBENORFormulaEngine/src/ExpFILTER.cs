@@ -121,7 +121,7 @@ namespace LANBENOR.FormulaEngine
                 if (!leftSource[i].HasValue)
                     continue;
                 // A hit is kept only when an earlier hit has not already cleared it, because the
-                // inner loop overwrites later entries with false.
+                // index then skips past the bars the inner loop set to false.
                 if (leftSource[i].Value)
                 {
                     resultFilter[i] = true;
@@ -134,6 +134,7 @@ namespace LANBENOR.FormulaEngine
                         else
                             resultFilter[i + j + 1] = false;
                     }
+                    i += j;
                 }
             }
             return resultFilter;
