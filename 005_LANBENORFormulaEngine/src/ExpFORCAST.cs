@@ -117,13 +117,18 @@ namespace LANBENOR.FormulaEngine
             else
             {
                 // A zero or negative period uses an expanding window from bar 0, refitting each
-                // bar. The one-point fit at bar 0 is a degenerate case.
+                // bar. Bar 0 alone gives no line, so it is copied through via Clone(true).
                 postDay = 0;
 
                 for(j = 0; j< cnt; j++)
                 {
                     xList.Add(resLine[j].Value);
                     yList.Add(j);
+                    if (j == 0)
+                    {
+                        res.Add(sourceList[j].Clone(true));
+                        continue;
+                    }
                     Tuple<double, double> tSingle = Fit.Line(yList.ToArray(), xList.ToArray());
                     double yResultDim = tSingle.Item1 + tSingle.Item2 * j;
                     StockItem tModify = sourceList[j].Clone(yResultDim);
