@@ -37,7 +37,7 @@ namespace LANBENOR.FormulaEngine
 
         public override List<StockItem> HandleData(List<StockItem> sources)
         {
-            // Only null is rejected here; an empty list would fail at First().
+            // Only null is rejected here.
             if (sources.IsNull())
                 return null;
 
@@ -52,11 +52,6 @@ namespace LANBENOR.FormulaEngine
 
             if (Parser.KLineType == E_K_LINE_TYPE.MINUTE)
             {
-                DateTime todayTime = sources.First().Date;
-                // Midday session bounds for the first bar's day, 11:30 and 13:00, used to shift
-                // minute stamps.
-                DateTime zeroTime = DateTimeUtil.GetDayTime(todayTime, 11, 30, 0);
-                DateTime halfDayTime = DateTimeUtil.GetDayTime(todayTime, 13,0, 0);
               
                 if (type == 1)
                 {
@@ -66,14 +61,14 @@ namespace LANBENOR.FormulaEngine
                         // Morning bars move five minutes later and afternoon bars five minutes
                         // earlier, so 09:30 becomes 935 and 14:00 becomes 1355. Bars between the
                         // bounds are unchanged.
-                        if (singleTime <= zeroTime)
+                        if (singleTime <= DateTimeUtil.GetDayTime(singleTime, 11, 30, 0))
                         {
                             singleTime = singleTime.AddMinutes(5);
                             // Encodes the time as HHMM, so 9:35 becomes 935; t cloned with that
                             // value is the item for that bar.
                             results.Add(t.Clone((double)(singleTime.Hour * 100 + singleTime.Minute)));
                         }
-                        else if(singleTime > halfDayTime)
+                        else if(singleTime > DateTimeUtil.GetDayTime(singleTime, 13, 0, 0))
                         {
                             singleTime = singleTime.AddMinutes(-5);
                             results.Add(t.Clone((double)(singleTime.Hour * 100 + singleTime.Minute)));
