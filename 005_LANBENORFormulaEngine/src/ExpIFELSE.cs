@@ -202,7 +202,7 @@ namespace LANBENOR.FormulaEngine
                     var theValue = ifdataHandler.FirstOrDefault(x => x.Key == cache.Key);
                     if (theValue == null)
                     {
-                        IfDataHandler handler = new IfDataHandler(cache.Key, null, cache.Value, null);
+                        IfDataHandler handler = new IfDataHandler(cache.Key, null, null, cache.Value);
 
                         IExpBase originalSource = null;
                         if (Parser != null && Parser.GetMidResult(cache.Key, ref originalSource))
@@ -288,8 +288,16 @@ namespace LANBENOR.FormulaEngine
                         }
                         else
                         {
-                            item.Value = oneHandler.Right.Results[i].Value;
-                            item.IsEmptyItem = oneHandler.Right.Results[i].IsEmptyItem;
+                            if (oneHandler.Right.ExpType == EnumExpType.Binary && oneHandler.Right is ICalcValue rightCalc)
+                            {
+                                item.Value = rightCalc.CalcValue;
+                                item.IsEmptyItem = false;
+                            }
+                            else
+                            {
+                                item.Value = oneHandler.Right.Results[i].Value;
+                                item.IsEmptyItem = oneHandler.Right.Results[i].IsEmptyItem;
+                            }
                         }
                     }
                     tmp_result.Add(item);
