@@ -82,10 +82,8 @@ namespace LANBENOR.FormulaEngine
                         temp.Add(ss[i].Value);
                         StockItem item = new StockItem();
                         item.SetValue(ss[i]);
-                        // The position of the minimum is found by searching all of ss for the last
-                        // bar equal to it. If a later bar has the same value, i minus that index
-                        // can come out negative.
-                        item.Value =  i- ss.FindLastIndex(t => t.Value == temp.Min());
+                        // The position of the minimum is the last bar up to i equal to it.
+                        item.Value =  i- ss.FindLastIndex(i, t => t.Value == temp.Min());
                         result.Add(item);
                     }
                 }
@@ -101,7 +99,7 @@ namespace LANBENOR.FormulaEngine
                         temp.Add(ss[i].Value);
                         StockItem item = new StockItem();
                         item.SetValue(ss[i]);
-                        item.Value = i - ss.FindLastIndex(t => t.Value == temp.Min());
+                        item.Value = i - ss.FindLastIndex(i, t => t.Value == temp.Min());
                         result.Add(item);
                     }
                 }
@@ -115,7 +113,7 @@ namespace LANBENOR.FormulaEngine
                     temp.Add(ss[i].Value);
                     StockItem item = new StockItem();
                     item.SetValue(ss[i]);
-                    item.Value = i - ss.FindLastIndex(t => t.Value == temp.Min());
+                    item.Value = i - ss.FindLastIndex(i, t => t.Value == temp.Min());
                     result.Add(item);
                 }
             }
