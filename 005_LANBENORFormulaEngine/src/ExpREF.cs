@@ -46,8 +46,13 @@ namespace LANBENOR.FormulaEngine
                 int cycle = (int)rightValue + emptyCount;
                 if (i >= cycle)
                 {
-                    // The read index ignores emptyCount, so the value may come from an empty bar.
-                    stock.Value = results[i - (int)rightValue].Value;
+                    // The read index steps back over N non-empty bars, skipping empty ones.
+                    int src = i;
+                    for (int k = 0; k < (int)rightValue; k++)
+                    {
+                        do { src--; } while (results[src].IsEmptyItem);
+                    }
+                    stock.Value = results[src].Value;
                     BoolResults.Add(stock.Value == 1);
                 }
                 else
