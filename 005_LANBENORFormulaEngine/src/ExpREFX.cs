@@ -24,7 +24,7 @@ namespace LANBENOR.FormulaEngine
         }
         
         /// <summary>
-        /// 原有表达式下移一天
+        /// 原有表达式按第二参数下移若干天
         /// </summary>
         /// <param name="leftResults"></param>
         /// <param name="rightConstValue"></param>
@@ -37,17 +37,18 @@ namespace LANBENOR.FormulaEngine
             }
 
             List<StockItem> results = new List<StockItem>(_sourceCount);
+            int shift = (int)rightConstValue;
             for (int i = 0; i < leftResults.Count; i++)
             {
                 StockItem item = new StockItem();
                 item.SetValue(leftResults[i]);
-                if (i == leftResults.Count - 1)
+                if (i + shift >= leftResults.Count || i + shift < 0)
                 {
                     item.Value = 0;
                 }
                 else
                 {
-                    item.Value = leftResults[i + 1].Value;
+                    item.Value = leftResults[i + shift].Value;
                 }
                 results.Add(item);
             }
