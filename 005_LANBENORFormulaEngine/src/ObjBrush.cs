@@ -119,10 +119,10 @@ namespace LANBENOR.FormulaEngine
                     else
                     {
                         // Text that is not a colour name has its first five characters dropped and
-                        // "FF" prepended as the alpha byte, then goes to ColorConverter. Text of
+                        // "#FF" prepended as the alpha byte, then goes to ColorConverter. Text of
                         // five characters or fewer throws from Substring, and an unparsable result
                         // throws from the converter.
-                        var tempVal = "FF" + TextValue.Substring(5);
+                        var tempVal = "#FF" + TextValue.Substring(5);
                         this._brush = new System.Windows.Media.SolidColorBrush(
                                           (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(tempVal));
                     }
