@@ -256,6 +256,7 @@ namespace LANBENOR.App
             // The keyboard hook is a process-wide singleton. Without this removal it would keep
             // calling into a closed window.
             Singleton<KeyboardHook>.Instance.OnKeyDownEvent -= KeyboardHook_OnKeyDownEvent;
+            KeyboardWizardHandlerEx.QuoteKeyboardWizardSelected -= KeyboardWizardHandlerEx_QuoteKeyboardWizardSelected;
             // Each pass closes whichever document is first at that moment. Closing one can run
             // LayoutContent_Closing, which asks for confirmation once only one document is left.
             for (int i = 0; i < documentPane.ChildrenCount - 1; i++)
@@ -617,10 +618,10 @@ namespace LANBENOR.App
             }
             // Menu tabs store the numeric module id as text in ContentId, so a tab is found by
             // comparing against the id's string form.
-            var knowSelected = this.documentPane.Children.FirstOrDefault(x => x.ContentId.Equals(((int)ModuleIdEnum.MyCollectionMGrid).ToString()));
+            var knowSelected = this.documentPane.Children.FirstOrDefault(x => x.IsActive && x.IsSelected && (x.ContentId.Equals(((int)ModuleIdEnum.MyCollectionMGrid).ToString()) || x.ContentId.Equals(((int)ModuleIdEnum.QuatationSignal).ToString())));
 
-            // When the collection tab is missing or not the selected active one, the pick goes to
-            // MyCollectionStockGrid in the final else.
+            // When neither the collection tab nor the signal tab is the selected active one, the
+            // pick goes to MyCollectionStockGrid in the final else.
             if (knowSelected != null && knowSelected.IsActive && knowSelected.IsSelected)
             {
                 if (knowSelected.ContentId.Equals(((int)ModuleIdEnum.MyCollectionMGrid).ToString()))
