@@ -23,6 +23,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
@@ -2255,6 +2256,25 @@ namespace LANBENOR.App
 		/// </summary>
 		public IntPtr WpfWindowPreProc(IntPtr hwnd, int msg, IntPtr wParam, IntPtr lParam, ref bool handled)
 		{
+			bool isClipViewer = this._hWnd != IntPtr.Zero && hwnd == this._hWnd;
+			if (isClipViewer)
+			{
+				if (msg == 776 && this._nextClipType != IntPtr.Zero)
+				{
+					SendMessage(this._nextClipType, msg, wParam, lParam);
+				}
+				else if (msg == 781)
+				{
+					if (wParam == this._nextClipType)
+					{
+						this._nextClipType = lParam;
+					}
+					else if (this._nextClipType != IntPtr.Zero)
+					{
+						SendMessage(this._nextClipType, msg, wParam, lParam);
+					}
+				}
+			}
 			WindowProc customWindowProc = this.CustomWindowProc;
 			if (customWindowProc != null)
 			{
@@ -2282,6 +2302,9 @@ namespace LANBENOR.App
 			}
 			base.InvalidateVisual();
 		}
+
+		[DllImport("user32.dll", CharSet = CharSet.Auto)]
+		private static extern IntPtr SendMessage(IntPtr hWnd, int msg, IntPtr wParam, IntPtr lParam);
 
 		private void MainWindow_Closed(object sender, EventArgs e)
 		{
