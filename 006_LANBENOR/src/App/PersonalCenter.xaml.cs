@@ -447,13 +447,22 @@ namespace LANBENOR.App
             var uploadPicUrl = Singleton<ServerConfigHandler>.Instance.InvestUrl + WebAPIConstHelper.StrUploadPic;
             var client = new HttpClient();
             var requestContent = new MultipartFormDataContent();
-            var fileinfo=new FileInfo(path);
-            //直接获取文件名
-            var name = fileinfo.Name;
-            //添加File
-            requestContent.Add(new StreamContent(fileinfo.OpenRead()), WebAPIConstHelper.StrUploadPicName, name);
-            var result = await client.PostAsync(uploadPicUrl, requestContent);
-            var strValue = await result.Content.ReadAsStringAsync();
+            string strValue;
+            try
+            {
+                var fileinfo=new FileInfo(path);
+                //直接获取文件名
+                var name = fileinfo.Name;
+                //添加File
+                requestContent.Add(new StreamContent(fileinfo.OpenRead()), WebAPIConstHelper.StrUploadPicName, name);
+                var result = await client.PostAsync(uploadPicUrl, requestContent);
+                strValue = await result.Content.ReadAsStringAsync();
+            }
+            catch (Exception)
+            {
+                MessageLightDialog.ShowTip(R.C_Ttl_UploadPicfail, R.C_Tips, MessageBoxButton.OK);
+                return;
+            }
             if (!string.IsNullOrEmpty(strValue))
             {
                 var model = strValue.JsonDeserialize<UpLoadPicModel>();
