@@ -136,9 +136,9 @@ namespace LANBENOR.App
             // Submitting requires at least one stroke. An empty canvas only shows a prompt.
             if (this.SignatureCanvas.Strokes.Any())
             {
-                // At 72 DPI the canvas is drawn at 72/96 scale, so a 400×200 canvas fills only the
-                // top-left 300×150 pixels. Sizes are truncated to whole pixels.
-                RenderTargetBitmap target = new RenderTargetBitmap((int)this.SignatureCanvas.ActualWidth, (int)this.SignatureCanvas.ActualHeight, 72, 72, PixelFormats.Pbgra32);
+                // At 96 DPI the canvas is drawn at its own scale, so it fills the whole bitmap.
+                // Sizes are truncated to whole pixels.
+                RenderTargetBitmap target = new RenderTargetBitmap((int)this.SignatureCanvas.ActualWidth, (int)this.SignatureCanvas.ActualHeight, 96, 96, PixelFormats.Pbgra32);
                 target.Render(this.SignatureCanvas);
 
                 PngBitmapEncoder png = new PngBitmapEncoder();
