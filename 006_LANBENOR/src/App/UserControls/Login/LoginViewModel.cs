@@ -747,6 +747,7 @@ namespace LANBENOR.App.UserControls.Login
 					if (result.Succeeded)
 					{
 						LoggerHelper.DefaultLogger.CalcTimeLogger(new Action(result.Context.SaveLoginState), "保存登录信息", false);
+						loginRetryTimes = 0;
 						return true;
 					}
 					throw new Exception(loginUnKnowError);
@@ -766,7 +767,7 @@ namespace LANBENOR.App.UserControls.Login
 					if (loginRetryTimes < 3)
 					{
 						loginRetryTimes++;
-						LoginByPassword();
+						return LoginByPassword();
 					}
 					else
 					{
