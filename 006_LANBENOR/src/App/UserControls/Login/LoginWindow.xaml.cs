@@ -566,7 +566,7 @@ namespace LANBENOR.App.UserControls.Login
                     {
                         msgCodeHide = false;
                         Binding bindingMsg = new Binding("MsgEdit");
-                        bindingMsg.ElementName = "loginViewModel";
+                        bindingMsg.Source = this.loginViewModel;
                         bindingMsg.Mode = BindingMode.OneWay;
                         bindingMsg.UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged;
                         this.SendMsgCodeButton.SetBinding(MsgCodeButton.IsEnabledProperty, bindingMsg);
@@ -631,7 +631,7 @@ namespace LANBENOR.App.UserControls.Login
                     this.VerifyCodeButton.SetValidCode();
                     msgCodeHide = false;
                     Binding bindingMsg = new Binding("MsgEdit");
-                    bindingMsg.ElementName = "loginViewModel";
+                    bindingMsg.Source = this.loginViewModel;
                     bindingMsg.Mode = BindingMode.OneWay;
                     bindingMsg.UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged;
                     this.SendMsgCodeButton.SetBinding(MsgCodeButton.IsEnabledProperty, bindingMsg);
