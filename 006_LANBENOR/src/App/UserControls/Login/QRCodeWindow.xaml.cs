@@ -201,14 +201,14 @@ namespace LANBENOR.App.UserControls.Login
                         case 0://登录成功
                             if (scanAccountRsp.success)
                             {
-                                if (timer != null)
+                                Timer successTimer = Interlocked.Exchange(ref timer, null);
+                                if (successTimer != null)
                                 {
-                                    timer.Change(-1, -1);
-                                    timer.Dispose();
-                                    timer = null;
+                                    successTimer.Change(-1, -1);
+                                    successTimer.Dispose();
+                                    this.Dispatcher.Invoke(() => SetLoginSeccess(scanAccountRsp));
+                                    LoggerHelper.DefaultLogger.Info("扫码登陆 成功");
                                 }
-                                this.Dispatcher.Invoke(() => SetLoginSeccess(scanAccountRsp));
-                                LoggerHelper.DefaultLogger.Info("扫码登陆 成功");
                             }
                             break;
                         case 18006://token 失效
@@ -216,11 +216,11 @@ namespace LANBENOR.App.UserControls.Login
                             break;
                         case 18302://没有绑定扫码账号
                             this.Dispatcher.Invoke(SetBind);
-                            if (timer != null)
+                            Timer bindTimer = Interlocked.Exchange(ref timer, null);
+                            if (bindTimer != null)
                             {
-                                timer.Change(-1, -1);
-                                timer.Dispose();
-                                timer = null;
+                                bindTimer.Change(-1, -1);
+                                bindTimer.Dispose();
                             }
                             LoggerHelper.DefaultLogger.Error("没有绑定扫码账号 requestToken ：" + _token);
                             break;
@@ -231,11 +231,11 @@ namespace LANBENOR.App.UserControls.Login
                 else
                 {
                     this.Dispatcher.Invoke(SetFail);
-                    if (timer != null)
+                    Timer failTimer = Interlocked.Exchange(ref timer, null);
+                    if (failTimer != null)
                     {
-                        timer.Change(-1, -1);
-                        timer.Dispose();
-                        timer = null;
+                        failTimer.Change(-1, -1);
+                        failTimer.Dispose();
                     }
                 }
             }
