@@ -32,7 +32,8 @@ namespace LANBENOR.Launcher
         /// 接口请求服务器地址
         /// </summary>
         public UpdateHandler UpdateHandler;
-        ManualResetEvent _andle = new ManualResetEvent(false);
+        // Signalled while no download is running, so CheckCefReady waits only for a started download.
+        ManualResetEvent _andle = new ManualResetEvent(true);
         /// <summary>
         /// 构造，先获取浏览器进程地址
         /// </summary>
@@ -50,7 +51,7 @@ namespace LANBENOR.Launcher
             {
                 UpdateHandler = Singleton<UpdateHandler>.Instance;
             }
-            if (UpdateHandler != null && !string.IsNullOrWhiteSpace(UpdateHandler.Updater.ServerAddress.CefUrl))
+            if (UpdateHandler != null && UpdateHandler.Updater != null && !string.IsNullOrWhiteSpace(UpdateHandler.Updater.ServerAddress.CefUrl))
             {
                 var webClient = new WebClient()
                 {
@@ -61,8 +62,13 @@ namespace LANBENOR.Launcher
                 {
                     LoadCefFromZip();
                 };
+                _andle.Reset();
                 webClient.DownloadFileAsync(new Uri(UpdateHandler.Updater.ServerAddress.CefUrl), "cef.zip");
                 LoggerHelper.DefaultLogger.Info("V2 exist!cef file is downloading！");
+            }
+            else
+            {
+                _andle.Set();
             }
         }
 
@@ -191,9 +197,10 @@ namespace LANBENOR.Launcher
             {
                 CopyCefToDirectory();
                 LoggerHelper.DefaultLogger.Warn("V2 updater is null!");
+                _andle.Set();
                 return;
             }           
-            if (updater.VersionList.IsNull())
+            if (updater.VersionList.IsNull() || updater.VersionList.Count == 0)
             {
                 LoadCefAsync();
                 LoggerHelper.DefaultLogger.Warn("V2 updater is null!");
@@ -202,6 +209,7 @@ namespace LANBENOR.Launcher
             var lastVersion = updater.VersionList.Count == 1 ? updater.VersionList[0] : updater.VersionList[updater.VersionList.Count - 2];
             if (lastVersion.IsNull())
             {
+                _andle.Set();
                 return;
             }
             var lastCefPath = Path.Combine(@"Updates", lastVersion + @"\" + CEF_FOLDER_NAME);
@@ -217,6 +225,7 @@ namespace LANBENOR.Launcher
 
             FileHelper.CopyDirectory(lastCefPath, CefFolder);
             CopyCefToDirectory();
+            _andle.Set();
         }
 
         /// <summary>
