@@ -227,10 +227,10 @@ namespace LANBENOR.Model
         Int32 _iWantNum;
         Int32 _iOffset;
         /// <summary>
-        /// iOrderType defaults to 2 here, not the 0 that its comment calls the default, and a
-        /// request sent without setting it carries 2.
+        /// iOrderType defaults to 0, operation-point ordering, and a
+        /// request sent without setting it carries 0.
         /// </summary>
-        Int32 _iOrderType = 2;
+        Int32 _iOrderType = 0;
 
         public DuoKongBSPointReq()
         {
