@@ -265,6 +265,7 @@ namespace LANBENOR.Model
                 IsHardCoded = IsHardCoded,
                 IsNeedDown = IsNeedDown,
                 IsNeedUp = IsNeedUp,
+                KlineStockItemStyle = KlineStockItemStyle,
                 LineColor = LineColor,
                 LineDrawType = LineDrawType,
                 LineName = LineName,
@@ -284,7 +285,7 @@ namespace LANBENOR.Model
             if (FDrawParameters != null)
                 lineNew.FDrawParameters = new Dictionary<EnumFDrawParameter, object>(FDrawParameters);
 
-            // KlineStockItemStyle is not copied and stays at its default value on the clone.
+            // KlineStockItemStyle is copied to the clone along with the other settings above.
             if (StockItems != null)
                 lineNew.StockItems = new List<StockItem>(StockItems);
 
