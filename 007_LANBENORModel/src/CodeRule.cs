@@ -54,9 +54,9 @@ namespace LANBENOR.Model
 
             var compareStr = stockCode.Substring(0,this.CompareBit);
 
-            // This is a substring test on the whole list, not a per-entry comparison. With
-            // "600,688", the code "600519" takes "600", which is found, so it matches.
-            if (StartStrings.Contains(compareStr))
+            // Each entry of the list is compared on its own as a prefix of the code. With
+            // "600,688", the code "600519" starts with "600", so it matches.
+            if (StartStrings.Split(',').Select(s => s.Trim()).Any(s => s.Length > 0 && stockCode.StartsWith(s, StringComparison.Ordinal)))
                 return true;
 
             return false;
