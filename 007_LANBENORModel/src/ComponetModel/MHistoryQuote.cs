@@ -124,10 +124,10 @@ namespace LANBENOR.Model.ComponetModel
             Change = quote.fNow == 0 || (quote.eSecStatus != (int)en_SecStatus.TradeStatus_Normal && quote.fNow - quote.fPreClose == 0) ? "--" : (Math.Round(quote.fNow, tpFlag, MidpointRounding.AwayFromZero) - Math.Round(quote.fPreClose, tpFlag, MidpointRounding.AwayFromZero)).ToString(stockCodeFormat);
             ChangeSort = quote.fNow == 0 || (quote.eSecStatus != (int)en_SecStatus.TradeStatus_Normal && quote.fNow - quote.fPreClose == 0) ? 0.0 : Math.Round(quote.fNow, tpFlag, MidpointRounding.AwayFromZero) - Math.Round(quote.fPreClose, tpFlag, MidpointRounding.AwayFromZero);
             // Percent change is (now - preClose) / preClose * 100, rounded to tpFlag decimals and
-            // then printed with F2. For example, 11.00 against 10.00 gives "10.00%". The guard
-            // does not test preClose for zero.
-            ChangePct = quote.fNow == 0 || (quote.eSecStatus != (int)en_SecStatus.TradeStatus_Normal && quote.fNow - quote.fPreClose == 0) ? "--" : Math.Round((quote.fNow - quote.fPreClose) / quote.fPreClose * 100, tpFlag).ToString("F2") + "%";
-            ChangePctSort = quote.fNow == 0 || (quote.eSecStatus != (int)en_SecStatus.TradeStatus_Normal && quote.fNow - quote.fPreClose == 0) ? 0.0 : Math.Round((quote.fNow - quote.fPreClose) / quote.fPreClose * 100, tpFlag);
+            // then printed with F2. For example, 11.00 against 10.00 gives "10.00%". A zero
+            // preClose gives "--".
+            ChangePct = quote.fNow == 0 || quote.fPreClose == 0 || (quote.eSecStatus != (int)en_SecStatus.TradeStatus_Normal && quote.fNow - quote.fPreClose == 0) ? "--" : Math.Round((quote.fNow - quote.fPreClose) / quote.fPreClose * 100, tpFlag).ToString("F2") + "%";
+            ChangePctSort = quote.fNow == 0 || quote.fPreClose == 0 || (quote.eSecStatus != (int)en_SecStatus.TradeStatus_Normal && quote.fNow - quote.fPreClose == 0) ? 0.0 : Math.Round((quote.fNow - quote.fPreClose) / quote.fPreClose * 100, tpFlag);
 
             // fFhsl is a fraction and is scaled to a percent here, so 0.0345 shows "3.45%". The
             // sort value keeps the percent (3.45), not the fraction.
@@ -305,8 +305,8 @@ namespace LANBENOR.Model.ComponetModel
             // when the price is zero, or when the status is not normal and there is no move.
             Change = quote.fNow == 0 ? "--" : (quote.eSecStatus == (int)en_SecStatus.TradeStatus_Normal || quote.fNow - quote.fClose != 0) ? (Math.Round(quote.fNow, tpFlag, MidpointRounding.AwayFromZero) - Math.Round(quote.fClose, tpFlag, MidpointRounding.AwayFromZero)).ToString(stockCodeFormat) : "--";
             ChangeSort = quote.fNow == 0 || (quote.eSecStatus != (int)en_SecStatus.TradeStatus_Normal && quote.fNow - quote.fClose == 0) ? 0.0 : Math.Round(quote.fNow, tpFlag, MidpointRounding.AwayFromZero) - Math.Round(quote.fClose, tpFlag, MidpointRounding.AwayFromZero);
-            ChangePct = quote.fNow == 0 ? "--" : (quote.eSecStatus == (int)en_SecStatus.TradeStatus_Normal || quote.fNow - quote.fClose != 0) ? Math.Round((quote.fNow - quote.fClose) / quote.fClose * 100, tpFlag).ToString("F2") + "%" : "--";
-            ChangePctSort = quote.fNow == 0 || (quote.eSecStatus != (int)en_SecStatus.TradeStatus_Normal && quote.fNow - quote.fClose == 0) ? 0.0 : Math.Round((quote.fNow - quote.fClose) / quote.fClose * 100, tpFlag);
+            ChangePct = quote.fNow == 0 || quote.fClose == 0 ? "--" : (quote.eSecStatus == (int)en_SecStatus.TradeStatus_Normal || quote.fNow - quote.fClose != 0) ? Math.Round((quote.fNow - quote.fClose) / quote.fClose * 100, tpFlag).ToString("F2") + "%" : "--";
+            ChangePctSort = quote.fNow == 0 || quote.fClose == 0 || (quote.eSecStatus != (int)en_SecStatus.TradeStatus_Normal && quote.fNow - quote.fClose == 0) ? 0.0 : Math.Round((quote.fNow - quote.fClose) / quote.fClose * 100, tpFlag);
 
             // Shown when trading normally or when the value is non-zero. This is the exact
             // complement of the "--" test used for the sort value.
