@@ -276,6 +276,7 @@ namespace LANBENOR.Model
                     sGroupName = groupInfo.sGroupName,
                     iCreateTime=groupInfo.iCreateTime,
                     iUpdateTime=groupInfo.iUpdateTime,
+                    lUptTimeExt=groupInfo.lUptTimeExt,
                     sGroupId=groupInfo.sGroupId,
                     vGroupSecInfo = groupInfo.vGroupSecInfo == null ? null : new List<GroupSecInfo>(),
                 };
