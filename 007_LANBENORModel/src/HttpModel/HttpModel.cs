@@ -185,12 +185,12 @@ namespace LANBENOR.Model.HttpModel
             if (!string.IsNullOrEmpty(username))
             {
                 builder.Append(@""",""username"":""");
-                builder.Append(username);
+                builder.Append(EscapeJson(username));
             }
             if (!string.IsNullOrEmpty(password))
             {
                 builder.Append(@""",""password"":""");
-                builder.Append(password);
+                builder.Append(EscapeJson(password));
             }
             if (!string.IsNullOrEmpty(refresh_token))
             {
@@ -255,6 +255,18 @@ namespace LANBENOR.Model.HttpModel
                 builder.Append(DUA);
             }
             return builder.ToString();
+        }
+
+        private static string EscapeJson(string value)
+        {
+            var sb = new StringBuilder(value.Length);
+            foreach (var c in value)
+            {
+                if (c == '"' || c == '\\') sb.Append('\\').Append(c);
+                else if (c < ' ') sb.Append("\\u").Append(((int)c).ToString("x4"));
+                else sb.Append(c);
+            }
+            return sb.ToString();
         }
     }
 
