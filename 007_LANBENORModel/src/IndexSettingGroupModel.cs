@@ -24,8 +24,7 @@ namespace LANBENOR.Model
         public string GroupType { get; set; }
 
         /// <summary>
-        /// Set only by the parameterless constructor; after the two-argument constructor it stays
-        /// null until assigned.
+        /// Set by both constructors; it is null only if a caller assigns null.
         /// </summary>
         public List<IndexSettingModel> SettingList { get; set; }
 
@@ -34,8 +33,8 @@ namespace LANBENOR.Model
         /// </summary>
         public IndexSettingGroupModel(string indexLineType, string lineType = "E_KLT_DEFULAT")
         {
-            // This constructor skips Init, so SettingList stays null here and CopyValue cannot add
-            // into it.
+            // Init runs here too so that SettingList exists before CopyValue adds into it.
+            Init();
             GroupType = indexLineType;
             LineType = lineType;
         }
