@@ -295,6 +295,8 @@ namespace LANBENOR.Model
             this.IsGlobal = model.IsGlobal;
             this.SecType = model.SecType;
             this.MarketType = model.MarketType;
+            this.Field1 = model.Field1;
+            this.IndexName = model.IndexName;
             // Status and ID are copied after the other setters, so the source's status replaces
             // whatever those setters' ResetStatus calls produced.
             this.Status = model.Status;
