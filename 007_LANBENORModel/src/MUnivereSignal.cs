@@ -563,6 +563,7 @@ namespace LANBENOR.Model
             // The leading "0" keeps an empty list parsing to 0. Only values 0 and 1 are valid
             // binary digits, and a string longer than 31 digits overflows Int32.
             string reasonFlag = "0";
+            this.Reason = null;
             data.vReason?.ForEach(reason =>
             {
                 OpType op;
