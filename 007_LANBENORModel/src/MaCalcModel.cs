@@ -125,9 +125,17 @@ namespace LANBENOR.Model
         /// <param name="lastItem"></param>
         public void UpdateLastItem(StockItem lastItem)
         {
+            double rawValue = lastItem.Value;
             this._valueSum -= this._curMaxValue;
-            this._valueSum += lastItem.Value;
+            this._valueSum += rawValue;
             lastItem.Value = this._valueSum/MaPeriod;
+            this._curMaxValue = rawValue;
+            double[] queuedValues = this._valueQueue.ToArray();
+            if (queuedValues.Length > 0)
+            {
+                queuedValues[queuedValues.Length - 1] = rawValue;
+                this._valueQueue = new Queue<double>(queuedValues);
+            }
 
             if (_curMaxItem == null)
             {
@@ -135,9 +143,8 @@ namespace LANBENOR.Model
             }
             else if (this.Count - 2 >= 0)
             {
-                // Recomputes the change of the last stored item against the item before it, using
-                // its stored value before that value is updated.
-                _curMaxItem.ValueChange = _curMaxItem.Value - this.Results[Count - 2].Value;
+                // Computes the change of the updated last value against the item before it.
+                lastItem.ValueChange = lastItem.Value - this.Results[Count - 2].Value;
             }
 
             if (this.Count - 1 >= 0)
