@@ -69,12 +69,12 @@ namespace LANBENOR.Model
             for (int i = 0; i < items.Count; i++)
             {
                 StockItem stockItem = null;
-                // Each row is stamped with this day's date before its timestamp is built. The call
-                // throws if sDate is not numeric.
-                items[i].iTradeDate = Convert.ToInt32(rtMinDesc.sDate);
                 item = items[i];
                 if (item != null)
                 {
+                    // Each row is stamped with this day's date before its timestamp is built. The call
+                    // throws if sDate is not numeric.
+                    item.iTradeDate = Convert.ToInt32(rtMinDesc.sDate);
                     var data = DateTimeUtil.GetDateTime(item.iTradeDate, item.iMinute);
                     // Each change is a ratio from the previous minute, and the first minute
                     // compares against the previous close. For example, a close of 10.00 and a now
