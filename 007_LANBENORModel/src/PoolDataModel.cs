@@ -190,10 +190,9 @@ namespace LANBENOR.Model
             {
                 HighProfitTime = item.highProfitTime;
                 // This source sends the high-profit time as month-day text with no year, unlike
-                // the other sources, which send Unix time; ParseExact fills in the current year
-                // and throws a FormatException if the text does not match the pattern exactly.
-                DateTime hpTime = DateTime.ParseExact(HighProfitTime, "MM-dd HH:mm:ss", System.Globalization.CultureInfo.CurrentCulture);
-                HighProfitTimeDate = hpTime;
+                // the other sources, which send Unix time; the most recent year that gives a valid,
+                // non-future date is used, and text that does not match leaves the date null.
+                HighProfitTimeDate = ParseMonthDayTime(HighProfitTime);
             }
             BuyPrice = item.fBuyPrice.ToString("f2") ?? string.Empty;
             HighProfitRate = item.highProfitRate ?? string.Empty;
@@ -202,6 +201,19 @@ namespace LANBENOR.Model
             TransferId = item.sTransferId;
             pooType = 1;
             IsHistory = true;
+        }
+        private static DateTime? ParseMonthDayTime(string text)
+        {
+            DateTime now = DateTime.Now;
+            for (int year = now.Year; year > now.Year - 8; year--)
+            {
+                DateTime t;
+                if (DateTime.TryParseExact(year.ToString("D4", CultureInfo.InvariantCulture) + "-" + text, "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture, DateTimeStyles.None, out t) && t <= now)
+                {
+                    return t;
+                }
+            }
+            return null;
         }
         /// <summary>
         /// Builds a pool-two history row. DealTime is left null here, not set to empty as in the
