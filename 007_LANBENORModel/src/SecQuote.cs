@@ -641,12 +641,12 @@ namespace LANBENOR.Model
             _fVolumeRatio = quote.fVolumeRatio;
 
             // Always replaces OtherData, which drops any other fields it held. The fifteen-minute
-            // speed is filled from the ten-minute source value.
+            // speed is filled from the fifteen-minute source value.
             stOtherData = new OtherData()
             {
                 fFiveMinChangeSpeed = quote.fFiveMinChangeSpeed,
                 fTenMinChangeSpeed = quote.fTenMinChangeSpeed,
-                fFifteenMinChangeSpeed = quote.fTenMinChangeSpeed,
+                fFifteenMinChangeSpeed = quote.fFifteenMinChangeSpeed,
                 fDay5Preclose = quote.fDay5Preclose,
                 fDay10Preclose = quote.fDay10Preclose,
                 fDay20Preclose = quote.fDay20Preclose,
