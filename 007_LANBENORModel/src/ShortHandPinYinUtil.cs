@@ -110,9 +110,9 @@ namespace LANBENOR.Model
                         }
                         else
                         {
-                            // The count is taken before adding, so copies made in this pass are
-                            // not copied again.
-                            tmpProcessCount = tmpRecords.Count;
+                            // Only the records that existed before this character's copies are
+                            // copied, so no copy is copied again.
+                            tmpProcessCount = tmpRecords.Count / i;
 
                             for (int j = 0; j < tmpProcessCount; j++)
                             {
