@@ -57,6 +57,10 @@ namespace LANBENOR.Model
 				}
 				if (newIndex == newItems.Count)
 				{
+					if (list.Count == i)
+					{
+						list.Add(null);
+					}
 					newIndex++;
 				}
 				else if (newIndex > newItems.Count)
