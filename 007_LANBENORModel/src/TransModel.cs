@@ -7,7 +7,7 @@ namespace LANBENOR.Model
 {
     /// <summary>
     /// One tick-by-tick trade row bound to the trade view. Only some setters raise change
-    /// notification, so TradeChannel, TradeBuyNo, TradeSellNo, DateTime, TradeMoney, IsSelect and
+    /// notification, so TradeChannel, TradeBuyNo, TradeSellNo, DateTime, TradeMoney and
     /// the border and big-trade fields do not refresh bound controls when they change.
     /// </summary>
     public class TransModel : ViewModelBase
@@ -208,6 +208,7 @@ namespace LANBENOR.Model
             set
             {
                 isSelect = value;
+                OnPropertyChanged(() => IsSelect);
             }
         }
 
