@@ -159,8 +159,8 @@ namespace LANBENOR.Modules.Advisor
             // the latest key decides the handler.
             this.Dispatcher.BeginInvoke(new Action(() =>
             {
-                if (key == (int)System.Windows.Input.Key.LeftCtrl || key == (int)System.Windows.Input.Key.RightCtrl ||
-                    key == (int)System.Windows.Input.Key.LeftAlt || key == (int)System.Windows.Input.Key.RightAlt ||
+                if (key == (int)System.Windows.Forms.Keys.ControlKey || key == (int)System.Windows.Forms.Keys.LControlKey || key == (int)System.Windows.Forms.Keys.RControlKey ||
+                    key == (int)System.Windows.Forms.Keys.Menu || key == (int)System.Windows.Forms.Keys.LMenu || key == (int)System.Windows.Forms.Keys.RMenu ||
                     key == 91 || key == 92 || key == (int)System.Windows.Forms.Keys.Right)
                 {
                     if ((cefEvent & CefEventFlags.ControlDown) == CefEventFlags.ControlDown ||
