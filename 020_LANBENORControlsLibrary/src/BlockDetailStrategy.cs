@@ -347,7 +347,7 @@ namespace LANBENOR.ControlsLibrary
 					IStock tempItem;
 					// The selection is restored by SecCode, using the instance held in _stockDic.
 					// A code that is no longer listed falls back to the first row.
-					if (_stockDic.TryGetValue(selected.SecCode, out tempItem))
+					if (selected.SecCode != null && _stockDic.TryGetValue(selected.SecCode, out tempItem))
 					{
 						SetSelectedItemNotify(tempItem);
 					}
