@@ -150,7 +150,7 @@ namespace LANBENOR.Modules.Discovery
                   rData.SecCode = vRelateInfos[0].SecCode;
                   rData.StockName = vRelateInfos[0].StockName;
                   rData.PushTime = vRelateInfos[0].PushTime;
-                  rData.AdditionalTag = vRelateInfos[0].ConceptInfo?.First()?.ConName;
+                  rData.AdditionalTag = vRelateInfos[0].ConceptInfo?.FirstOrDefault()?.ConName;
                   rData.vTagInfos = vRelateInfos[1].vRelateInfos;
                   rData.RecordType = (LimitDeduceEnum)vRelateInfos[0].TagInfo;
                   rData.TopLimit = vRelateInfos[0];
@@ -345,7 +345,11 @@ namespace LANBENOR.Modules.Discovery
             {
                 // Cards and charts are reset first, so an error or empty response leaves them in
                 // their empty state.
+                var headerCode = run_QHSecCode.Text;
+                var headerName = run_StockName.Text;
                 ClearChartValue();
+                run_QHSecCode.Text = headerCode;
+                run_StockName.Text = headerName;
                 if (obj != null && obj.ErrorCode == 0 && obj.Data != null)
                 {
                     List<LimitRelateInfo> vRelateInfos = CalFollowLimitStrategy.ConvertLimitRelateInfo(obj.Data.vRelateInfos);
