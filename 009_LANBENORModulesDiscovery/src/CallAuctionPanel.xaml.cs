@@ -64,6 +64,7 @@ namespace LANBENOR.Modules.Discovery
             superPoolStrategy = new SuperPoolStrategy();
             superPoolStrategy.OnResponseChart += SuperPoolStrategy_OnResponseChart;
             quoteGrid.Strategy = superPoolStrategy;
+            Singleton<PermissionManager>.Instance.PermissionUpdated += MemberPermission_PermissionUpdated;
         }
 
         /// <summary>
