@@ -92,10 +92,11 @@ namespace LANBENOR.Modules.Discovery
         {
             SEC_HSHK_SORT_SET type;
             // The Tag holds the numeric value of SEC_HSHK_SORT_SET, which Enum.TryParse accepts. A
-            // tag that does not parse does nothing.
+            // tag that does not parse does nothing. With no sorted column the default field is asked
+            // for in descending order, as on the first load.
             if (Enum.TryParse((sender as RadioButton).Tag.ToString(), out type))
             {
-                this.ViewModel?.SetHSState(QuoteQrgGrid, type, QuoteQrgGrid.SortedColumn.SortMemberPath, QuoteQrgGrid.SortedColumn.SortDirection == ListSortDirection.Descending);
+                this.ViewModel?.SetHSState(QuoteQrgGrid, type, QuoteQrgGrid.SortedColumn?.SortMemberPath, QuoteQrgGrid.SortedColumn?.SortDirection != ListSortDirection.Ascending);
             }
         }
 
