@@ -176,7 +176,7 @@ namespace LANBENOR.Modules.Discovery
         public int PushTag
         {
             get { return _PushTag; }
-            set { _PushTag = value; this.OnPropertyChanged(nameof(_PushTag)); }
+            set { _PushTag = value; this.OnPropertyChanged(nameof(PushTag)); }
         }
 
         /// <summary>
