@@ -115,7 +115,7 @@ namespace LANBENOR.Modules.Discovery
 
         private void TopOnback(HttpResponse<TrademarketTopItem> result)
         {
-            string key = result.sign;
+            string key = result?.sign;
             if (result?.data != null && !string.IsNullOrEmpty(key))
             {
                 // Top lists are cached by response sign; a repeated sign replaces the earlier
