@@ -14,13 +14,13 @@ namespace LANBENOR.Modules.Discovery
         public int PickUpGroupID1 { get; set; }
         public string ReasonEvent { get; set; }
 
-        public DateTime ApplyDate { get; set; }
+        public DateTime? ApplyDate { get; set; }
 
-        public DateTime BidOpenDate { get; set; }
+        public DateTime? BidOpenDate { get; set; }
 
-        public DateTime CarryDate { get; set; }
+        public DateTime? CarryDate { get; set; }
 
-        public DateTime RptDate { get; set; }
+        public DateTime? RptDate { get; set; }
 
         public string ApplyCode { get; set; }
 

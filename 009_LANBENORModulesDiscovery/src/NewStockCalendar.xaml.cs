@@ -62,6 +62,7 @@ namespace LANBENOR.Modules.Discovery
         private int category;
         private int pageCount = 1;
         private int curpageNumber = 1;
+        private bool isLoadingNextPage;
         private string sortCol = "ApplyCode";
         /// <summary>
         /// Server sort order: 2 is descending, 1 is ascending. It starts as descending by
@@ -105,8 +106,9 @@ namespace LANBENOR.Modules.Discovery
         /// </summary>
         private void ScrollToBottom(object sender, GenericRoutedEventArgs<object> e)
         {
-            if (curpageNumber < pageCount)
+            if (curpageNumber < pageCount && !isLoadingNextPage)
             {
+                isLoadingNextPage = true;
                 ScrollToBottomPage();
             }
         }
@@ -349,13 +351,13 @@ namespace LANBENOR.Modules.Discovery
                         var o = new MNewStock
                         {
                             ApplyCode = e.applyCode,
-                            ApplyDate = e.applyDate.Value,
+                            ApplyDate = e.applyDate,
                             ApplyPriceHigh = e.applyPriceHigh,
                             ApplyPriceLow = e.applyPriceLow,
                             AssetType = e.assetType,
-                            BidOpenDate = e.bidOpenDate.Value,
+                            BidOpenDate = e.bidOpenDate,
                             Capital = e.capital,
-                            CarryDate = e.carryDate.Value,
+                            CarryDate = e.carryDate,
                             CorporateName = e.corporateName,
                             FEeffectNum = e.FEeffectNum,
                             FopenPriceCur = e.FopenPriceCur,
@@ -372,7 +374,7 @@ namespace LANBENOR.Modules.Discovery
                             PrincipalName = e.principalName,
                             PtypeSecCode = e.ptypeSecCode,
                             Referer = e.referer,
-                            RptDate = e.rptDate.Value,
+                            RptDate = e.rptDate,
                             SecCode = e.secCode,
                             SecTag = e.secTag,
                             StockCode = e.stockCode,
@@ -470,16 +472,17 @@ namespace LANBENOR.Modules.Discovery
                         var o = new MNewStock
                         {
                             ApplyCode = e.applyCode,
-                            ApplyDate = e.applyDate.Value,
+                            ApplyDate = e.applyDate,
                             ApplyPriceHigh = e.applyPriceHigh,
                             ApplyPriceLow = e.applyPriceLow,
                             AssetType = e.assetType,
-                            BidOpenDate = e.bidOpenDate.Value,
+                            BidOpenDate = e.bidOpenDate,
                             Capital = e.capital,
-                            CarryDate = e.carryDate.Value,
+                            CarryDate = e.carryDate,
                             CorporateName = e.corporateName,
                             FEeffectNum = e.FEeffectNum,
                             FopenPriceCur = e.FopenPriceCur,
+                            LicoFpLotnums = e.licoFpLotnums,
                             IndusName = e.indusName,
                             LatestDrawPeriod = e.latestDrawPeriod,
                             MaxBidAmount = e.maxBidAmount,
@@ -492,7 +495,7 @@ namespace LANBENOR.Modules.Discovery
                             PrincipalName = e.principalName,
                             PtypeSecCode = e.ptypeSecCode,
                             Referer = e.referer,
-                            RptDate = e.rptDate.Value,
+                            RptDate = e.rptDate,
                             SecCode = e.secCode,
                             SecTag = e.secTag,
                             StockCode = e.stockCode,
@@ -550,6 +553,7 @@ namespace LANBENOR.Modules.Discovery
             {
                 // On failure nothing is appended and the page number stays where it was.
                 DataSource.AddRange(data);
+                isLoadingNextPage = false;
             }));
         }
         #endregion
