@@ -458,10 +458,10 @@ namespace LANBENOR.Modules.Discovery
         private void Stock_OverLay_Click(object sender, RoutedEventArgs e)
         {
             // The same handler serves Checked and Unchecked. Going over 5 ticked sectors unticks
-            // the selected row and shows the tip.
+            // the row whose box was just ticked and shows the tip.
             if (_viewModel.Stock_PlateDataSource.Count(x => x.IsChecked == true) > 5)
             {
-                var entity = Stock_NumberPercentDataGrid.SelectedItem as MHistoryQuote;
+                var entity = (sender as FrameworkElement)?.DataContext as MHistoryQuote;
                 if (entity is not null) { entity.IsChecked = false; }
                 MessageLightDialog.ShowTip("最多选中5个板块", "提示");
             }
