@@ -385,6 +385,7 @@ namespace LANBENOR.Modules.Discovery
                                 });
 
                                 this.TopBlockGroupSource = new ObservableCollection<TopBlockGroupModel>(tops_all);
+                                dataTime.ItemsSource = this.TopBlockGroupSource;
                             }
                             else {
                                 // If the selected group fell out of the new ranking, its old
@@ -398,6 +399,7 @@ namespace LANBENOR.Modules.Discovery
                                 }
                                 this.TopBlockGroupSource = new ObservableCollection<TopBlockGroupModel>(tops_all);
                                 this.TopBlockGroupSource.ToList().ForEach(InitLightTops);
+                                dataTime.ItemsSource = this.TopBlockGroupSource;
                             }
                         }
                     }
