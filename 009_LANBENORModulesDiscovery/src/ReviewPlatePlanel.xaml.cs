@@ -361,6 +361,7 @@ namespace LANBENOR.Modules.Discovery
             lsvTiers.ItemsSource = PlateTypeList;
             btnPlateType.Title = "精细分类";
             btnPlateType.Tag = BLOCK_TYPE.ALL_TIERS;
+            _blockType = BLOCK_TYPE.ALL_TIERS;
         }
 
         private void InitLetterCbx()
