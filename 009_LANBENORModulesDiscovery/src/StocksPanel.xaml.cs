@@ -74,7 +74,7 @@ namespace LANBENOR.Modules.Discovery
         public void SetStock(bool showMore = false)
         {
             var txtList = m_Panel.Children.Cast<TextBlock>().ToList();
-            var count = DataSource.MQuotes.Count;
+            var count = DataSource?.MQuotes.Count ?? 0;
             if (!showMore)
             {
                 // Collapsed mode shows at most one row and shows the button only when stocks
@@ -101,8 +101,9 @@ namespace LANBENOR.Modules.Discovery
             {
                 // The number of rows beyond the first, each adding 26 px. For example, 25 stocks
                 // at 10 per row give 2 extra rows (+52 px), and 20 stocks give 1 (+26 px).
-                var line = count / MaxStockCount;
-                if (count % MaxStockCount == 0)
+                var perRow = Math.Max(MaxStockCount, 1);
+                var line = count / perRow;
+                if (count % perRow == 0)
                 {
                     line--;
                 }
@@ -213,7 +214,7 @@ namespace LANBENOR.Modules.Discovery
         {
             //计算单排股票个数,体侧面排序标题+单个板块
             var measureWidth = this.ActualWidth - Panel2Width.ActualWidth - m_Btn.ActualWidth - 120 - 5;
-            MaxStockCount = (int)(measureWidth / 80);
+            MaxStockCount = Math.Max(0, (int)(measureWidth / 80));
             // Any width change returns the panel to collapsed and resets the button.
             this.SetStock();
         }
