@@ -358,14 +358,12 @@ namespace LANBENOR.Modules.Discovery
                     if (IsNewStockOn)
                     {
 
-                        item.iUpLimit = (item.iUpLimitSort - item.iNewLimit).ToString();
-                        item.iUpLimitSort = item.iUpLimitSort - item.iNewLimit;
+                        item.iUpLimit = item.iUpLimitSort.ToString();
 
                     }
                     if (IsSTStockOn)
                     {
-                        item.iUpLimit = (item.iUpLimitSort - item.iST).ToString();
-                        item.iUpLimitSort = item.iUpLimitSort - item.iST;
+                        item.iUpLimit = item.iUpLimitSort.ToString();
                     }
 
 
