@@ -82,6 +82,8 @@ namespace LANBENOR.Modules.Information
 
         protected override void OnModuleClosed(RoutedEventArgs e)
         {
+            Singleton<ServerConfigHandler>.Instance.OnServerUpdated -= ServerConfigHandler;
+            SocketFactory.DefaultSocket.UnRegisterOnConnectChanged(InstanceId);
             // GetBrowser is only used once the browser is initialized.
             if (_browser != null && _browser.IsBrowserInitialized)
             {
