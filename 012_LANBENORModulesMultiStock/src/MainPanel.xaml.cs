@@ -617,6 +617,7 @@ namespace LANBENOR.Modules.MultiStock
                         itemControl.kLineChart.DisposeQuoteUpdated();
                     }
                 }
+                this.PageGrid.Children.RemoveRange(this._upDownCount, itemCount - this._upDownCount);
             }
             //显示个股
             int upDownIndex = 0;
