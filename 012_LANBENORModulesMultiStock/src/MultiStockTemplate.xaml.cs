@@ -47,7 +47,7 @@ namespace LANBENOR.Modules.MultiStock
         {
             if (model != null && lists != null)
             {
-                if (kLineChart.Visibility == Visibility.Collapsed)
+                if (kLineChart.Visibility != Visibility.Visible)
                 {
                     kLineChart.Visibility = Visibility.Visible;
                 }
