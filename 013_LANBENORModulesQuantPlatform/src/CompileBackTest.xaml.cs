@@ -295,15 +295,14 @@ namespace LANBENOR.Modules.QuantPlatform
         /// </summary>
         public bool isNumberic(string _string)
         {
-            // Null or empty counts as not numeric. Char.IsDigit also accepts Unicode decimal
-            // digits beyond 0-9.
+            // Null or empty counts as not numeric. Only ASCII digits 0-9 are accepted.
             if (string.IsNullOrEmpty(_string))
             {
                 return false;
             }
             foreach (char c in _string)
             {
-                if (!Char.IsDigit(c))
+                if (c < '0' || c > '9')
                 {
                     return false;
                 }
