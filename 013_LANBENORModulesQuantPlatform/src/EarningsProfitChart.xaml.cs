@@ -324,11 +324,11 @@ namespace LANBENOR.Modules.QuantPlatform
             profitLine = DrawingObjectFactory.CreatePen(backgroundBrush, 1);
 
             var collName = new CollectionId(chartName);
-            col1 = new QuantChartItemCollection(collName, _accumilatedProfit, profitLine, true, false) { IsShowDot = true, IsMainChartCol = true };
+            col1 = new QuantChartItemCollection(collName, _accumilatedProfit, priceLine, true, false) { IsShowDot = true, IsMainChartCol = true };
             // col2 is the main collection, so its settings (zero line on the Y scale, every point
             // drawn) set the axes. The two assist collections are the dot-marked series.
-            col2 = new QuantChartItemCollection(collName, chartToolTip2, plateLine, true, false) { IsAddZeroYScale = true, IsDrawAllPoints = true, MaxItemXDistance = double.MaxValue };
-            col3 = new QuantChartItemCollection(collName, chartToolTip1.DeepCopyList(), priceLine, true, false) { IsShowDot = true };
+            col2 = new QuantChartItemCollection(collName, chartToolTip2, profitLine, true, false) { IsAddZeroYScale = true, IsDrawAllPoints = true, MaxItemXDistance = double.MaxValue };
+            col3 = new QuantChartItemCollection(collName, chartToolTip1.DeepCopyList(), plateLine, true, false) { IsShowDot = true };
 
             _accPriceChart.SetMainCollection(col2, false);
             _accPriceChart.ClearAssistCollections();
@@ -380,10 +380,10 @@ namespace LANBENOR.Modules.QuantPlatform
             {
                 var temp = dt.NewRow();
                 temp[0] = currentData[i].Date.ToString("yyyy-MM-dd");
-                // "f2" writes the raw fraction, for example 0.0523 becomes "0.05", although the
-                // column header says percent.
-                temp[1] = currentData[i].Value.ToString("f2");
-                temp[2] = currentData[i].Volumn.ToString("f2");
+                // Values are scaled to percent to match the column headers, for example 0.0523
+                // becomes "5.23".
+                temp[1] = (currentData[i].Value * 100).ToString("f2");
+                temp[2] = (currentData[i].Volumn * 100).ToString("f2");
                 dt.Rows.Add(temp);
             }
 
