@@ -114,10 +114,10 @@ namespace LANBENOR.Modules.QuantPlatform
                         string str;
                         foreach (var item in logInfos)
                         {
-                            // Write adds no line break, so all entries land on one line in the
-                            // file.
+                            // WriteLine ends each entry with a line break, so every entry gets its
+                            // own line in the file.
                             str = item.sTime + "  " + getLevelStr(item.iLevel) + "  " + item.sMsg;
-                            stream.Write(str);
+                            stream.WriteLine(str);
                         }
                         // Closing the writer flushes the BufferedStream; if an exception is thrown
                         // before this, the streams are left open and buffered text may never reach
