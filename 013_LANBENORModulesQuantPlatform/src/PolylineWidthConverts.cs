@@ -20,18 +20,18 @@ namespace LANBENOR.Modules.QuantPlatform
             double val;
             // A null or non-numeric value, or a missing parameter, falls back to the default width
             // of 4.
-            if (value == null || !double.TryParse(value.ToString(), out val) || parameter == null) return 4;
+            if (value == null || !double.TryParse(value.ToString(), out val) || parameter == null) return 4.0;
             // The parameter is compared as a string, so only the exact texts "DOT" and "LNE" are
             // matched.
             if ("DOT".Equals(parameter) && 100 == val)
             {
-                return 0;
+                return 0.0;
             }
             else if ("LNE".Equals(parameter) && 0 == val)
             {
-                return 0;
+                return 0.0;
             }
-            return 4;
+            return 4.0;
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
