@@ -19,6 +19,7 @@ namespace LANBENOR.Modules.QuantPlatform
     public partial class QuantInstallWindow : AIWindow
     {
         private bool _isBusy = false;
+        private WebClient _webClient;
         public QuantInstallWindow()
         {
             this.InitializeComponent();
@@ -31,6 +32,10 @@ namespace LANBENOR.Modules.QuantPlatform
             if(_isBusy && MessageLightDialog.ShowConfirm("确定取消下载?","",MessageBoxButton.OKCancel,false,this) != MessageBoxResult.OK)
             {
                 e.Cancel = true;
+            }
+            else if (_webClient != null)
+            {
+                _webClient.CancelAsync();
             }
         }
 
@@ -91,6 +96,7 @@ namespace LANBENOR.Modules.QuantPlatform
                 return;
             }
             WebClient wc = new WebClient();
+            _webClient = wc;
             wc.UseDefaultCredentials = false;
             wc.CachePolicy = new RequestCachePolicy(RequestCacheLevel.NoCacheNoStore);
             var sw = new Stopwatch();
@@ -101,6 +107,18 @@ namespace LANBENOR.Modules.QuantPlatform
                 {
                     Console.WriteLine("下载完毕！HistTimeTick");
                     sw.Stop();
+                    _webClient = null;
+                    if (args.Cancelled || args.Error != null)
+                    {
+                        if (File.Exists(fullPath))
+                        {
+                            File.Delete(fullPath);
+                        }
+                        progressPanel.Visibility = Visibility.Collapsed;
+                        notInstalledPanel.Visibility = Visibility.Visible;
+                        _isBusy = false;
+                        return;
+                    }
                     progressBar.Value = 100;
                     progressStatusText.Text = "组件下载完成";
                     progressTitleText.Text = "开始安装组件";
