@@ -89,6 +89,7 @@ namespace LANBENOR.Modules.QuantPlatform
                 }
                 catch (Exception ex)
                 {
+                    bitmapImageSource = new BitmapImage();
                     bitmapImageSource.DecodePixelHeight = 250;
                     bitmapImageSource.BeginInit();
                     bitmapImageSource.UriSource = new Uri(@"pack://application:,,,/LANBENOR.Ressources;component/Images/QuantPlatform/default_icon.png", UriKind.RelativeOrAbsolute);
