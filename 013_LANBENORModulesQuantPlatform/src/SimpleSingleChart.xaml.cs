@@ -193,7 +193,7 @@ namespace LANBENOR.Modules.QuantPlatform
 
             chart.RemoveExtraDataGraphic(TradingLayer);
             TradingLayer.StopAnimation();
-            TradingLayer.ExtraData = allTradingInfos.Where(o => o.sSecCode == currentStock).ToList();
+            TradingLayer.ExtraData = allTradingInfos == null ? new List<TradingInfo>() : allTradingInfos.Where(o => o.sSecCode == currentStock).ToList();
             TradingLayer.AnimationDate = _currentTradingInfo.TradingDateTime;
             TradingLayer.SecCode = currentStock;
             chart.AddExtraDataGraphic(TradingLayer);
