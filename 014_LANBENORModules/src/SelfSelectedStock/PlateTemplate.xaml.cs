@@ -369,6 +369,7 @@ namespace LANBENOR.Modules.SelfSelectedStock
             var name = titleBlock.Text;
 
             var selectStockList = GetChartStockLists();
+            if (selectStockList.Item1.Count == 0) return;
 
             MMultiStock multiStock = new MMultiStock()
             {
