@@ -198,7 +198,7 @@ namespace LANBENOR.Modules.Stare
             lsMarkParamSelf = DataCenterContext.Get<IGlobalUserLocalDataService>().QueryTable<TMarkParamSelf>();
             // These are the defaults for 自选 mode. Unlike the global table, 均量萎缩股 and 均量萎缩倍数
             // default to 0 here, and the group rows start checked.
-            if (lsMarkParamSelf?.Count == 0)
+            if (lsMarkParamSelf == null || lsMarkParamSelf.Count == 0)
             {
                 lsMarkParamSelf = new List<TMarkParamSelf>()
                 {
