@@ -339,9 +339,8 @@ namespace LANBENOR.Modules.Stare
             // A zero ratio shows "--". Otherwise the fraction is scaled to a percent, so 0.1234
             // gives "12.34%".
             this.SealListRadio = result == 0 ? "--" : (result * 100).ToString("f2") + "%";
-            // Here the seal-to-transaction ratio is shown as is, with no ×100 and no "%", unlike
-            // in Copy.
-            this.SealTransactionRadio = quote.fSealTransactionRadio == 0 ? "--" : quote.fSealTransactionRadio.ToString("f2");
+            // The seal-to-transaction ratio is scaled to a percent with "%", as in Copy.
+            this.SealTransactionRadio = quote.fSealTransactionRadio == 0 ? "--" : ((float)Math.Round(quote.fSealTransactionRadio * 100, 2)).ToString("f2") + "%";
             this.SealOrderAmount = quote.fSealOrderAmount == 0 ? "--" : quote.fSealOrderAmount.ConvertToChineseUnitNumber();
             this.Amount = quote.fAmout == 0 ? "--" : quote.fAmout.ConvertToChineseUnitNumber();
             this.QuoteChange = quote.fNow != 0 && (quote.eSecStatus == (int)E_SEC_STATUS.E_SS_INIT || quote.fNow - quote.fPreClose != 0) ?
