@@ -1270,6 +1270,7 @@ namespace LANBENOR.Modules.Stare
             // Clearing drops every bubble series from the chart along with the anchors. Only the
             // three anchors are added back here.
             SeriesCollection.Clear();
+            _scatterSeriesMapping.Clear();
             #region Initilize Series Collection Sub
 
             // Two invisible zero-size points at X = -0.01 fix the Y range at ±10.5 and sit left of
@@ -1629,7 +1630,7 @@ namespace LANBENOR.Modules.Stare
                     }
                 }
 
-                return;
+                if (unusualInfo.IsFiltered) return;
             }
             #endregion
 
