@@ -227,7 +227,10 @@ namespace LANBENOR.Modules.Stare
                         {
                             //清空自选股
                             case QuickSortType.Empty:
-                                Singleton<QuoteGridQueryDataViewModel>.Instance.GetPlateStockList(_quoteCategory.sDtSecCode, this.aiQuoteGridDefault);
+                                if (_quoteCategory != null)
+                                {
+                                    Singleton<QuoteGridQueryDataViewModel>.Instance.GetPlateStockList(_quoteCategory.sDtSecCode, this.aiQuoteGridDefault);
+                                }
                                 break;
                             //删除自选股
                             case QuickSortType.Remove:
