@@ -56,6 +56,7 @@ namespace LANBENOR.Modules.Stare
         void ChildModuleClosed(object data, RoutedEventArgs e)
         {
             DailyLimitStarePanelCtrl.MoudleClose();
+            DataCenterContext.QuoteLevelChanged -= ChangeAllTemplate;
         }
 
         #region 上订阅 更改行情等级，重置行情菜单
