@@ -582,17 +582,17 @@ namespace LANBENOR.Modules.Stare
             // index 0.
             switch (raw)
             {
-                case "BS_UpCloseNumber":
+                case "1":
                     return 0;
-                case "BriefDiff_BS_UpCloseNumber":
+                case "3":
                     return 1;
-                case "TM_UpCloseNumber":
+                case "5":
                     return 2;
                 case "":
                     return 2;
-                case "BriefDiffCount":
+                case "10":
                     return 3;
-                case "BriefDiff_BriefDiffCount":
+                case "15":
                     return 4;
                 default:
                     return 0;
@@ -1109,6 +1109,7 @@ namespace LANBENOR.Modules.Stare
                         }
                     }
 
+                    mMarkDataList.FindAll(_ => _.Group == E_Mark_Group.ExpressTransactionRaw || _.Group == E_Mark_Group.BlockTransactionRaw).ForEach(_ => _.Value = 5);
                     DataCenterContext.Get<IGlobalUserLocalDataService>().UpdateTable<TMarkParam>(mMarkDataList);
                 }
                 else
@@ -1123,7 +1124,7 @@ namespace LANBENOR.Modules.Stare
                         }
                         else
                         {
-                            var next = new TMarkParamSelf { Name = item.Content.ToString(), Guid = item.Tag.ToString(), IsChecked = false, Group = E_Mark_Group.SelfSelected };
+                            var next = new TMarkParamSelf { Name = item.Content.ToString(), Guid = item.Tag.ToString(), IsChecked = true, Group = E_Mark_Group.SelfSelected };
                             add.Add(next);
                         }
                     }
@@ -1142,6 +1143,7 @@ namespace LANBENOR.Modules.Stare
                         DataCenterContext.Get<IGlobalUserLocalDataService>().InsertTable<TMarkParamSelf>(add);
                     }
 
+                    mMarkDataListSelf.FindAll(_ => _.Group == E_Mark_Group.ExpressTransactionRaw || _.Group == E_Mark_Group.BlockTransactionRaw).ForEach(_ => _.Value = 5);
                     DataCenterContext.Get<IGlobalUserLocalDataService>().UpdateTable<TMarkParamSelf>(mMarkDataListSelf);
                 }
                 MarkSettingSavedCallBack?.Invoke();
