@@ -200,7 +200,7 @@ namespace LANBENOR.Modules.Stare
                     // into five steps. Example: a top change of 7.3% gives num 8, rate 1.6 and
                     // labels 1.6, 3.2, 4.8, 6.4, 8.0. If num is exactly 10, the labels and series
                     // are left as they were.
-                    int num = Convert.ToInt32(Math.Ceiling(datas.Max()));
+                    int num = datas.Count > 0 ? Convert.ToInt32(Math.Ceiling(datas.Max())) : 20;
                     if (num == 10)
                         return;
                     if (num < 5)
@@ -294,10 +294,13 @@ namespace LANBENOR.Modules.Stare
                 }
                 else
                 {
-                    dataLoader.LoadDataAsync((List<StockItem> items) =>
+                    var loader = dataLoader;
+                    // The callback may run on a pool thread, so the chart is drawn on the UI thread.
+                    dataLoader.LoadDataAsync((List<StockItem> items) => this.Dispatcher.BeginInvoke(new Action(() =>
                     {
+                        this.secQuote = loader.CurrentQuote;
                         UpdateLineChart(items);
-                    });
+                    })));
                 }
                 dataLoader.QuoteUpdated += QuoteLoader_QuoteUpdated;
             }
