@@ -283,10 +283,17 @@ namespace LANBENOR.Modules.Stare
             }
             else
             {
-                loader.LoadDataAsync(t =>
+                secQuote = null;
+                IChartDataLoader currentLoader = loader;
+                // The callback may run on a pool thread, so the quote and chart are set on the UI
+                // thread; a load that finishes after another stock was set is dropped.
+                loader.LoadDataAsync(t => this.Dispatcher.BeginInvoke(new Action(() =>
                 {
+                    if (currentLoader != loader)
+                        return;
+                    HandleSecQuote(currentLoader.CurrentQuote);
                     HandleDataLoaded(t);
-                }, null); //异步
+                })), null); //异步
             }
             // Subscribes after the initial load is handled, and only once per loader because the
             // old handler was removed above.
