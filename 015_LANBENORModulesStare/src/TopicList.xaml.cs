@@ -129,9 +129,9 @@ namespace LANBENOR.Modules.Stare
             int skip = (int)vScrollBar?.VerticalOffset;
             int take = skip + 8;
 
-            if (take > list.Items.Count - 1)
+            if (take > list.Items.Count)
             {
-                take = list.Items.Count - 1;
+                take = list.Items.Count;
             }
 
             for (int i = skip; i < take; i++)
