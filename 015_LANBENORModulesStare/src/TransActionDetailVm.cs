@@ -146,6 +146,7 @@ namespace LANBENOR.Modules.Stare
         public void Dispose()
         {
             //--反注册--
+            Singleton<GlobalSettingsManager>.Instance.ParamUpdated -= OnParamUpdated;
             _shortWizardDataHandler.UnsubscribeShortWizard(OnSubScribePush, this);
         }
 
