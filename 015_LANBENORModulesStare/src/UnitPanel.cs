@@ -201,8 +201,8 @@ namespace LANBENOR.Modules.Stare
             string timeStr = paraRollTime.ToString();
 
             DateTime curTime;
-            // Any text that does not parse as yyyyMMddHHmmss is shown as "--".
-            if(timeStr != null && DateTime.TryParseExact(timeStr.Length < 9 ? timeStr.PadLeft(9, '0') : timeStr, "yyyyMMddHHmmss", CultureInfo.CurrentCulture, DateTimeStyles.None, out curTime))
+            // Any text that does not parse as HHmmssfff is shown as "--".
+            if(timeStr != null && DateTime.TryParseExact(timeStr.Length < 9 ? timeStr.PadLeft(9, '0') : timeStr, "HHmmssfff", CultureInfo.CurrentCulture, DateTimeStyles.None, out curTime))
             {
                 timeStrRes = curTime.ToString("HH:mm:ss");
             }
@@ -230,11 +230,11 @@ namespace LANBENOR.Modules.Stare
             switch (myRollType)
             {
                 case E_MONITOR_TYPE.MONITOR_TYPE_XG_PRICE_UP:
-                    resBrush = _greenColor; break;
+                    resBrush = _redColor; break;
                 case E_MONITOR_TYPE.MONITOR_TYPE_XG_PRICE_NEW_HIGH:      /**< 新高 */
                     resBrush = _redColor; break;
                 case E_MONITOR_TYPE.MONITOR_TYPE_XG_PRICE_DOWN:
-                    resBrush = _redColor; break;
+                    resBrush = _greenColor; break;
                 case E_MONITOR_TYPE.MONITOR_TYPE_XG_PRICE_NEW_LOW:       /**< 新低 */
                     resBrush = _greenColor; break;
                 case E_MONITOR_TYPE.MONITOR_TYPE_XG_PRICE_SIKOBARI:      /**< 价格杀跌 */
