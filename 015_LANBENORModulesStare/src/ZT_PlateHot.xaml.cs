@@ -38,6 +38,15 @@ namespace LANBENOR.Modules.Stare
             // static event.
             DataCenterContext.QuoteLevelChanged -= DataCenterContext_QuoteLevelChanged;
             DataCenterContext.QuoteLevelChanged += DataCenterContext_QuoteLevelChanged;
+            // The handler is held only while the control is in the visual tree; on reload the
+            // styles are refreshed in case the level changed meanwhile.
+            this.Loaded += (s, e) =>
+            {
+                DataCenterContext.QuoteLevelChanged -= DataCenterContext_QuoteLevelChanged;
+                DataCenterContext.QuoteLevelChanged += DataCenterContext_QuoteLevelChanged;
+                SetTemplate();
+            };
+            this.Unloaded += (s, e) => DataCenterContext.QuoteLevelChanged -= DataCenterContext_QuoteLevelChanged;
 
             // The style change is queued, so it runs after this constructor returns, by which time
             // the AppliedTemplate handlers below are attached.
