@@ -302,7 +302,7 @@ namespace LANBENOR.Modules.Stare
         {
             List<GroupInfo> groupInfos = DataCenterContext.Get<LANBENOR.DataCenter.Service.IBaseData>().SelfSelectedStock?.vGroupInfo?.Where(e => !e.isDel)?
                 .OrderByDescending(e => e.iGroupSort)?.ToList();
-            var result = groupInfos.FindAll(m => m.vGroupSecInfo.Find(e => String.Equals(secCode, e.sDtSecCode)) != null);
+            var result = groupInfos?.FindAll(m => m.vGroupSecInfo.Find(e => String.Equals(secCode, e.sDtSecCode)) != null) ?? new List<GroupInfo>();
             return CreateGroupInfos(result);
         }
         /// <summary>
