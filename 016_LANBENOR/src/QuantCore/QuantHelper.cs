@@ -38,12 +38,22 @@ namespace LANBENOR.QuantCore
                 process.Start();
 
                 process.StandardInput.AutoFlush = true;
+                process.BeginErrorReadLine();
+                var outputTask = process.StandardOutput.ReadToEndAsync();
 
                 //等待程序执行完退出进程 
-                process.WaitForExit(5000);
-                // ReadToEnd blocks until the child closes its standard output, even after the 5000
-                // ms wait above has elapsed.
-                string output = process.StandardOutput.ReadToEnd();
+                if (!process.WaitForExit(5000))
+                {
+                    try
+                    {
+                        process.Kill();
+                    }
+                    catch (InvalidOperationException)
+                    {
+                    }
+                }
+                // The child is killed if it has not exited within 5000 ms, so its standard output closes.
+                string output = outputTask.Result;
                 process.Dispose();
 
                 //解析结果
