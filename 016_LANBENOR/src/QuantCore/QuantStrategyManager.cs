@@ -273,8 +273,8 @@ namespace LANBENOR.QuantCore
             processObj.StartInfo.RedirectStandardError = true;
             processObj.StartInfo.CreateNoWindow = true;
             // /c makes cmd exit once pip finishes, so WaitForExit returns when pip does. The paths
-            // are not quoted.
-            processObj.StartInfo.Arguments = $@"/c {PythonRuntimePath}\scripts\pip.exe install -r {Path.Combine(PathConstants.LibsPath, "requirements.txt")} -i https://pypi.mirrors.ustc.edu.cn/simple/ --trusted-host pypi.mirrors.ustc.edu.cn";
+            // are quoted.
+            processObj.StartInfo.Arguments = $@"/c """"{PythonRuntimePath}\scripts\pip.exe"" install -r ""{Path.Combine(PathConstants.LibsPath, "requirements.txt")}"" -i https://pypi.mirrors.ustc.edu.cn/simple/ --trusted-host pypi.mirrors.ustc.edu.cn""";
             processObj.OutputDataReceived += outputDataReceived;
             processObj.ErrorDataReceived += errorDataReceived;
 
@@ -304,7 +304,7 @@ namespace LANBENOR.QuantCore
             processObj.StartInfo.FileName = $@"cmd.exe";
             processObj.StartInfo.UseShellExecute = false;
             processObj.StartInfo.CreateNoWindow = true;
-            processObj.StartInfo.Arguments = $@"/c {PythonRuntimePath}\scripts\pip.exe install -r {Path.Combine(PathConstants.LibsPath, "requirements.txt")} -i https://pypi.mirrors.ustc.edu.cn/simple/ --trusted-host pypi.mirrors.ustc.edu.cn";
+            processObj.StartInfo.Arguments = $@"/c """"{PythonRuntimePath}\scripts\pip.exe"" install -r ""{Path.Combine(PathConstants.LibsPath, "requirements.txt")}"" -i https://pypi.mirrors.ustc.edu.cn/simple/ --trusted-host pypi.mirrors.ustc.edu.cn""";
             processObj.Start();
         }
 
@@ -322,20 +322,22 @@ namespace LANBENOR.QuantCore
             // Each value is read from LocalMachine first and from CurrentUser only when that read
             // gives nothing. The check passes only on an exact match of both strings and a
             // non-empty Path.
-            var result = RegeditCheck(@"PythonCore\3.6-32", "Version");
-            result = ObjectExtensions.IsNull(result) ? CurrentRegeditCheck(@"PythonCore\3.6-32", "Version") : result;
-            var installPath = RegeditCheck(@"PythonCore\3.6-32\PythonPath", null);
-            installPath = ObjectExtensions.IsNull(installPath) ? CurrentRegeditCheck(@"PythonCore\3.6-32\PythonPath", null) : installPath;
+            var result = RegeditCheck(@"SOFTWARE\Python\PythonCore\3.6-32", "Version");
+            result = ObjectExtensions.IsNull(result) ? CurrentRegeditCheck(@"SOFTWARE\Python\PythonCore\3.6-32", "Version") : result;
+            var installPath = RegeditCheck(@"SOFTWARE\Python\PythonCore\3.6-32\PythonPath", null);
+            installPath = ObjectExtensions.IsNull(installPath) ? CurrentRegeditCheck(@"SOFTWARE\Python\PythonCore\3.6-32\PythonPath", null) : installPath;
             var envPath = RegeditCheck(@"Environment", "Path");
             envPath = ObjectExtensions.IsNull(envPath) ? CurrentRegeditCheck(@"Environment", "Path") : envPath;
             if (result == "3.6.0" &&
                 installPath == @"E:\Python|E:\Python\Lib|E:\Python\DLLs|E:\Python\site-packages" &&
                 !ObjectExtensions.IsNull(envPath))
             {
-                // PythonRuntimePath is set to the whole Environment Path value.
-                PythonRuntimePath = envPath;
-                PythonVersion = RegeditCheck(@"PythonCore\3.6-32", "Version");
-                PythonVersion = ObjectExtensions.IsNull(PythonVersion) ? CurrentRegeditCheck(@"PythonCore\3.6-32", "Version") : PythonVersion;
+                // PythonRuntimePath is set to the registered InstallPath directory.
+                var runtimePath = RegeditCheck(@"SOFTWARE\Python\PythonCore\3.6-32\InstallPath", null);
+                runtimePath = ObjectExtensions.IsNull(runtimePath) ? CurrentRegeditCheck(@"SOFTWARE\Python\PythonCore\3.6-32\InstallPath", null) : runtimePath;
+                PythonRuntimePath = runtimePath?.TrimEnd('\\');
+                PythonVersion = RegeditCheck(@"SOFTWARE\Python\PythonCore\3.6-32", "Version");
+                PythonVersion = ObjectExtensions.IsNull(PythonVersion) ? CurrentRegeditCheck(@"SOFTWARE\Python\PythonCore\3.6-32", "Version") : PythonVersion;
                 return true;
             }
 
