@@ -54,13 +54,13 @@ namespace LANBENOR.QuantCore
                 list.Add("--start-time");
                 // The formatted date contains a space, so once it is joined into the command line
                 // it becomes two tokens.
-                list.Add(this.StartTime.Value.ToString("yyyy-MM-dd hh:mm:ss") ?? string.Empty);
+                list.Add(this.StartTime.Value.ToString("yyyy-MM-dd HH:mm:ss") ?? string.Empty);
             }
 
             if (this.EndTime.HasValue)
             {
                 list.Add("--end-time");
-                list.Add(this.EndTime.Value.ToString("yyyy-MM-dd hh:mm:ss") ?? string.Empty);
+                list.Add(this.EndTime.Value.ToString("yyyy-MM-dd HH:mm:ss") ?? string.Empty);
             }
 
             if (this.InitialCash.HasValue)
