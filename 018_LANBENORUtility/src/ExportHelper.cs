@@ -54,7 +54,10 @@ namespace LANBENOR.Utility
 
                     for (int colCount = 0; colCount < table.Columns.Count; colCount++)
                     {
-                        strLine += row[colCount].ToString().Trim() + ",";
+                        string cell = row[colCount].ToString().Trim();
+                        if (cell.IndexOfAny(new[] { ',', '"', '\r', '\n' }) >= 0)
+                            cell = "\"" + cell.Replace("\"", "\"\"") + "\"";
+                        strLine += cell + ",";
                     }
 
                     strLine = strLine.Substring(0, strLine.Length - 1) + "\r\n";
