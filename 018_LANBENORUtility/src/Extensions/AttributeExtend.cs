@@ -57,7 +57,7 @@ namespace LANBENOR.Utility.Extensions
             var attr  = (BuryPointAttribute)Attribute.GetCustomAttribute(type, typeof(BuryPointAttribute));
             if(attr != null)
             {
-                key = attr.Key.ToLower();
+                key = attr.Key?.ToLower() ?? string.Empty;
             }
             return key;
         }
@@ -68,7 +68,7 @@ namespace LANBENOR.Utility.Extensions
             var attr = (BuryPointAttribute)Attribute.GetCustomAttribute(type, typeof(BuryPointAttribute));
             if (attr != null)
             {
-                key = attr.Key.ToLower();
+                key = attr.Key?.ToLower() ?? string.Empty;
             }
             return key;
         }
@@ -94,7 +94,7 @@ namespace LANBENOR.Utility.Extensions
             if (fieldInfo.IsDefined(typeof(BuryPointAttribute), true))
             {
                 BuryPointAttribute attribute = (BuryPointAttribute)fieldInfo.GetCustomAttribute(typeof(BuryPointAttribute), true);
-                return attribute.Key.ToLower();
+                return (attribute.Key ?? value.ToString()).ToLower();
             }
             else
             {
@@ -114,7 +114,7 @@ namespace LANBENOR.Utility.Extensions
                 if (fieldInfo.IsDefined(typeof(BuryPointAttribute), true))
                 {
                     BuryPointAttribute attribute = (BuryPointAttribute)fieldInfo.GetCustomAttribute(typeof(BuryPointAttribute), true);
-                    return attribute.Event_Head.ToLower();
+                    return (attribute.Event_Head ?? value.ToString()).ToLower();
                 }
                 else
                 {
