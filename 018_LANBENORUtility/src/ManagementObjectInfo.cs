@@ -56,19 +56,19 @@ namespace LANBENOR.Utility
         /// </summary>
         public bool IsUUIDVaild
         {
-            // Returns false for a null or empty UUID, or when the upper-cased UUID contains any
-            // listed fragment.
+            // Returns false for a null or empty UUID, when the upper-cased UUID contains any
+            // listed fragment, or when it consists only of zeros.
             get 
             {
                 if (string.IsNullOrEmpty(UUID))
                 {
                     return false;
                 }
-                // Matching is by substring anywhere in the value. For example, "4C4C4544-0042-…"
-                // contains "0" and is reported invalid.
+                // Matching is by substring anywhere in the value, except for "0", which matches
+                // only a value made up entirely of zeros and hyphens.
                 List<string> noUUIDList = new List<string>() { "0", "12345678", "A1A1A1", "D4AF5E34-B69", "87654321", "A11CD40A-07C" };
 
-                if (noUUIDList.Any(o => UUID.ToUpper().Contains(o))) 
+                if (noUUIDList.Any(o => o == "0" ? UUID.Trim('0', '-').Length == 0 : UUID.ToUpper().Contains(o))) 
                 {
                     return false;      
                 }
