@@ -41,7 +41,8 @@ namespace LANBENOR.ChartControls
 
 		/// <summary>
 		/// Max and min cover both series so both ends of every segment fall inside the vertical
-		/// range. The scan stops at the first index outside Items.
+		/// range. Indices before Items are skipped, and the scan stops at the first index past
+		/// its end.
 		/// </summary>
 		protected override void FindMaxAndMinIndex()
 		{
@@ -56,7 +57,12 @@ namespace LANBENOR.ChartControls
 				i < iStartPosition + _mPoints.Length;
 				i++)
 			{
-				if (i > Items.Count - 1 || i < 0)
+				if (i < 0)
+				{
+					continue;
+				}
+
+				if (i > Items.Count - 1)
 				{
 					return;
 				}
