@@ -58,7 +58,12 @@ namespace LANBENOR.ChartControls
 				i < iStartPosition + _mPoints.Length;
 				i++)
 			{
-				if (i > Items.Count - 1 || i < 0)
+				if (i < 0)
+				{
+					continue;
+				}
+
+				if (i > Items.Count - 1)
 				{
 					return;
 				}
