@@ -58,8 +58,11 @@ namespace LANBENOR.ChartControls
             double minValue = Double.MaxValue;
             for (int i = iStartPosition; i < (iStartPosition + _points.Length); ++i)
             {
-                // Stops at the first index outside Items, leaving the positions found so far.
-                if (i > Items.Count - 1 || i < 0)
+                // Skips indices before Items and stops at the first index past its end, leaving
+                // the positions found so far.
+                if (i < 0)
+                    continue;
+                if (i > Items.Count - 1)
                     return;
                 StockItem item = Items[i] as StockItem;
                 if (ChartItemCollection.IsItemValid(item))
@@ -111,7 +114,7 @@ namespace LANBENOR.ChartControls
                 if (i + iStartPosition >= 0)
                 {
                     if (i + iStartPosition > Items.Count - 1)
-                        return;
+                        break;
                     StockItem item = Items[i + iStartPosition] as StockItem;
                     if (ChartItemCollection.IsItemValid(item))
                     {
