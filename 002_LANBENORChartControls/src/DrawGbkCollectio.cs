@@ -61,9 +61,12 @@ namespace LANBENOR.ChartControls
                 // before.
                 if(!string.IsNullOrWhiteSpace(m_ResourcePath))
                 {
-                    // Uri(string) needs an absolute URI; a relative path throws
-                    // UriFormatException.
-                    m_ImageSource = new BitmapImage(new Uri(m_ResourcePath));
+                    // Uri(string) needs an absolute URI, so a relative path is resolved to a
+                    // full path first.
+                    Uri imageUri;
+                    if (!Uri.TryCreate(m_ResourcePath, UriKind.Absolute, out imageUri))
+                        imageUri = new Uri(System.IO.Path.GetFullPath(m_ResourcePath));
+                    m_ImageSource = new BitmapImage(imageUri);
                     m_ImageSource.Freeze(); //提高性能
                 }
             }
