@@ -187,9 +187,14 @@ namespace LANBENOR.ChartControls
                 return 0;
             }
             // FindMaxAndMinIndex may have found the extreme in either series, so the larger of the
-            // two at that position is taken.
-            return Math.Max(((Items[iStartPosition + iMaxPosition] as StockItem)).Value,
-                nItemsMAXY[iStartPosition + iMaxPosition].Value);
+            // valid values at that position is taken.
+            var item1 = Items[iStartPosition + iMaxPosition] as StockItem;
+            var item2 = nItemsMAXY[iStartPosition + iMaxPosition];
+            if (!ChartItemCollection.IsItemValid(item2))
+                return item1.Value;
+            if (!ChartItemCollection.IsItemValid(item1))
+                return item2.Value;
+            return Math.Max(item1.Value, item2.Value);
         }
 
         public override double GetMinValue()
@@ -198,8 +203,13 @@ namespace LANBENOR.ChartControls
             {
                 return 0;
             }
-            return Math.Min(((Items[iStartPosition + iMinPosition] as StockItem)).Value,
-                nItemsMAXY[iStartPosition + iMinPosition].Value);
+            var item1 = Items[iStartPosition + iMinPosition] as StockItem;
+            var item2 = nItemsMAXY[iStartPosition + iMinPosition];
+            if (!ChartItemCollection.IsItemValid(item2))
+                return item1.Value;
+            if (!ChartItemCollection.IsItemValid(item1))
+                return item2.Value;
+            return Math.Min(item1.Value, item2.Value);
         }
         /// <summary>
         /// 绘制集合图形数据信息
