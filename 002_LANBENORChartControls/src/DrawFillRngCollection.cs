@@ -181,9 +181,15 @@ namespace LANBENOR.ChartControls
                 return 0.0;
             }
 
-            // The max position may belong to either series, so the larger of the two values at
+            // The max position may belong to either series, so the larger of the valid values at
             // that bar is returned.
-            return Math.Max((Items[iStartPosition + iMaxPosition] as StockItem).Value, m_Y1Data[iStartPosition + iMaxPosition].Value);
+            var item = Items[iStartPosition + iMaxPosition] as StockItem;
+            var item1 = m_Y1Data[iStartPosition + iMaxPosition];
+            if (!ChartItemCollection.IsItemValid(item1))
+                return item.Value;
+            if (!ChartItemCollection.IsItemValid(item))
+                return item1.Value;
+            return Math.Max(item.Value, item1.Value);
         }
 
         public override double GetMinValue()
@@ -193,7 +199,13 @@ namespace LANBENOR.ChartControls
                 return 0.0;
             }
 
-            return Math.Min((Items[iStartPosition + iMinPosition] as StockItem).Value, m_Y1Data[iStartPosition + iMinPosition].Value);
+            var item = Items[iStartPosition + iMinPosition] as StockItem;
+            var item1 = m_Y1Data[iStartPosition + iMinPosition];
+            if (!ChartItemCollection.IsItemValid(item1))
+                return item.Value;
+            if (!ChartItemCollection.IsItemValid(item))
+                return item1.Value;
+            return Math.Min(item.Value, item1.Value);
         }      
 
         public override void Draw(IDrawingContext dc)
