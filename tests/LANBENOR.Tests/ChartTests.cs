@@ -107,6 +107,23 @@ namespace LANBENOR.Tests
         }
 
         [Fact]
+        public void Bpe_cci_uses_the_high_and_a_flat_window_gives_no_infinity()
+        {
+            // CCI(50) on bar 49: typical prices 10 for bars 0-48 and (13.5 + 9.5 + 10) / 3 = 11 on bar 49,
+            // so SMA 10.02, mean deviation 1.96 / 50 = 0.0392 and CCI 0.98 / (0.015 * 0.0392).
+            DateTime day = new DateTime(2024, 3, 1);
+            List<StockItem> bars = Enumerable.Range(0, 50)
+                .Select(i => new StockItem { Date = day.AddDays(i), Close = 10, High = i == 49 ? 13.5 : 10.5, Low = 9.5 }).ToList();
+            ChartLineGroup cci = BPEDefaultFormula.Calc(null, null, new Dictionary<IndexDataType, object> { { IndexDataType.AllKData, bars } });
+            Assert.Equal(0.98 / (0.015 * 0.0392), Line(cci, UniqueCode.IDS_CCI).StockItems[49].Value, 6);
+
+            // A first bar closing at its high leaves the window's high equal to its low.
+            List<StockItem> first = new List<StockItem> { new StockItem { Date = day, Close = 10, High = 10, Low = 9 } };
+            ChartLineGroup dts = BPEDefaultFormula.CalcDragonThrougthSea(null, null, new Dictionary<IndexDataType, object> { { IndexDataType.AllKData, first } });
+            Assert.Equal(0, Line(dts, UniqueCode.IDS_DTS_RSV).StockItems[0].Value);
+        }
+
+        [Fact]
         public void Default_algorithm_averages_and_compares()
         {
             List<double> ma3 = DefaultAlgorithm.MA(3, Bars());
