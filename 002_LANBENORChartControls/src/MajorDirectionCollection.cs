@@ -277,10 +277,15 @@ namespace LANBENOR.ChartControls
                 maxValue = ChartMaxMinValue.MaxValue;
                 minValue = ChartMaxMinValue.MinValue;
             }
-            else
+            else if (masterCollection == null)
             {
                 maxValue = this.GetMaxValue();
                 minValue = this.GetMinValue();
+            }
+            else
+            {
+                maxValue = masterCollection.GetMaxValue();
+                minValue = masterCollection.GetMinValue();
             }
 
             if (Math.Abs(maxValue) > Math.Abs(minValue))
@@ -320,10 +325,15 @@ namespace LANBENOR.ChartControls
                     maxValue = ChartMaxMinValue.MaxValue;
                     minValue = ChartMaxMinValue.MinValue;
                 }
-                else
+                else if (masterCollection == null)
                 {
                     maxValue = this.GetMaxValue();
                     minValue = this.GetMinValue();
+                }
+                else
+                {
+                    maxValue = masterCollection.GetMaxValue();
+                    minValue = masterCollection.GetMinValue();
                 }
 
                 // Equal bounds are not spread apart, so the ticks use the same range as the data
