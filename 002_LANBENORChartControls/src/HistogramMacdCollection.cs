@@ -402,10 +402,15 @@ namespace LANBENOR.ChartControls
                 maxValue = ChartMaxMinValue.MaxValue;
                 minValue = ChartMaxMinValue.MinValue;
             }
-            else
+            else if (masterCollection == null)
             {
                 maxValue = GetMaxValue();
                 minValue = GetMinValue();
+            }
+            else
+            {
+                maxValue = masterCollection.GetMaxValue();
+                minValue = masterCollection.GetMinValue();
             }
 
             if (Math.Abs(maxValue) > Math.Abs(minValue))
@@ -446,10 +451,15 @@ namespace LANBENOR.ChartControls
                 maxValue = ChartMaxMinValue.MaxValue;
                 minValue = ChartMaxMinValue.MinValue;
             }
-            else
+            else if (masterCollection == null)
             {
                 maxValue = GetMaxValue();
                 minValue = GetMinValue();
+            }
+            else
+            {
+                maxValue = masterCollection.GetMaxValue();
+                minValue = masterCollection.GetMinValue();
             }
 
             // A flat range is widened around its value; e.g. 10 and 10 become 11 and 9.9, then -11
