@@ -224,7 +224,8 @@ namespace LANBENOR.ChartControls
             }
             else
             {
-                maxValue = -minValue;
+                maxValue = Math.Abs(minValue);
+                minValue = -maxValue;
             }
 
             for (int i = 0; i < points.Length; i++)
@@ -289,7 +290,8 @@ namespace LANBENOR.ChartControls
             }
             else
             {
-                maxValue = -minValue;
+                maxValue = Math.Abs(minValue);
+                minValue = -maxValue;
             }
 
             ItemYDistance = 0d;
@@ -326,13 +328,8 @@ namespace LANBENOR.ChartControls
                 minValue = masterCollection.GetMinValue();
             }
 
-            // Opens a gap around a flat series. Example: 10 and 10 become max 11 and min 2*11 -
-            // 12.1 = 9.9. A value of 0 stays 0 and falls through to the next check.
-            if (maxValue == minValue)
-            {
-                maxValue *= 1.1;
-                minValue = 2d * maxValue - maxValue * 1.1;
-            }
+            // A flat range is not widened, so the ticks use the same range as the bars (10 and 10
+            // become 10 and -10 after the symmetry step).
 
             // All-zero data: returns two fixed entries and puts the zero line at y 0.
             if (maxValue == 0d && minValue == 0d)
@@ -349,7 +346,8 @@ namespace LANBENOR.ChartControls
             }
             else
             {
-                maxValue = -minValue;
+                maxValue = Math.Abs(minValue);
+                minValue = -maxValue;
             }
 
             // Example: max 4, scaleCount 4 gives -4..4 with step 2, so the labels are 4, 2, 0, -2,
