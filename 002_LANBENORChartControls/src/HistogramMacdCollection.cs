@@ -347,7 +347,8 @@ namespace LANBENOR.ChartControls
             }
             else
             {
-                maxValue = -minValue;
+                maxValue = Math.Abs(minValue);
+                minValue = -maxValue;
             }
 
             int length = accPoints.Length;
@@ -419,7 +420,8 @@ namespace LANBENOR.ChartControls
             }
             else
             {
-                maxValue = -minValue;
+                maxValue = Math.Abs(minValue);
+                minValue = -maxValue;
             }
 
             ItemYDistance = 0;
@@ -462,13 +464,8 @@ namespace LANBENOR.ChartControls
                 minValue = masterCollection.GetMinValue();
             }
 
-            // A flat range is widened around its value; e.g. 10 and 10 become 11 and 9.9, then -11
-            // and 11 after the symmetry step.
-            if (maxValue == minValue)
-            {
-                maxValue *= (1 + 0.1);
-                minValue = 2 * maxValue - maxValue * (1 + 0.1);
-            }
+            // A flat range is not widened, so the ticks use the same range as the bars (10 and 10
+            // become 10 and -10 after the symmetry step).
 
             if (maxValue == 0 && minValue == 0)
             {
@@ -489,7 +486,8 @@ namespace LANBENOR.ChartControls
             }
             else
             {
-                maxValue = -minValue;
+                maxValue = Math.Abs(minValue);
+                minValue = -maxValue;
             }
 
             // precision is the number of steps; e.g. -5 to 5 with precision 4 gives labels 5, 2.5,
