@@ -339,13 +339,8 @@ namespace LANBENOR.ChartControls
                 minValue = GetMinValue();
             }
 
-            // Same scale rules as HistogramMacdCollection: a flat range is widened, the range is
-            // made symmetric about zero, and zeroValue only updates when a step lands on zero.
-            if (maxValue == minValue)
-            {
-                maxValue *= (1 + 0.1);
-                minValue = 2 * maxValue - maxValue * (1 + 0.1);
-            }
+            // Same scale rules as HistogramMacdCollection: a flat range is not widened, the range
+            // is made symmetric about zero, and zeroValue only updates when a step lands on zero.
 
             if (maxValue == 0 && minValue == 0)
             {
@@ -364,7 +359,8 @@ namespace LANBENOR.ChartControls
             }
             else
             {
-                maxValue = -minValue;
+                maxValue = Math.Abs(minValue);
+                minValue = -maxValue;
             }
 
             double valueDelta = (maxValue - minValue) / precision;
