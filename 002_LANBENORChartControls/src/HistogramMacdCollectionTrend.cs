@@ -333,10 +333,15 @@ namespace LANBENOR.ChartControls
                 maxValue = ChartMaxMinValue.MaxValue;
                 minValue = ChartMaxMinValue.MinValue;
             }
-            else
+            else if (masterCollection == null)
             {
                 maxValue = GetMaxValue();
                 minValue = GetMinValue();
+            }
+            else
+            {
+                maxValue = masterCollection.GetMaxValue();
+                minValue = masterCollection.GetMinValue();
             }
 
             // Same scale rules as HistogramMacdCollection: a flat range is not widened, the range
