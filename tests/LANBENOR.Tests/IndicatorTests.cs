@@ -91,6 +91,25 @@ namespace LANBENOR.Tests
         }
 
         [Fact]
+        public void Cloud_strategy_pane_draws_the_bars_it_is_given()
+        {
+            // As ChartPanel fills a strategy pane: the bars, the strategy under StockStrategy and the prices under
+            // DataSource, no CycleTime entry.
+            var bars = Bars();
+            var info = new IndexInfo { IndexName = ChartFormulas.StockCloudStrategy, ImplementIndexType = IndexType.DefaultFormula, Params = new List<IndexParam>() };
+            var data = new Dictionary<IndexDataType, object>
+            {
+                { IndexDataType.StockItems, bars },
+                { IndexDataType.StockStrategy, new StockStrategyInfo { sStrategyId = "S1" } },
+                { IndexDataType.DataSource, new List<StockPriceKV>() }
+            };
+            var group = ChartFormulas.CalcIndexFormula(SecCode, E_K_LINE_TYPE.Day, info, info.Params, data, bars.Count);
+
+            Assert.Equal("S1", group.Cycle);
+            Assert.Equal(Closes, Values(Assert.Single(group.Lines)));
+        }
+
+        [Fact]
         public void Standard_MACD_text_parses_and_computes()
         {
             var group = RunCustom("MACDT1", "DIF:EMA(CLOSE,2)-EMA(CLOSE,4);DEA:EMA(DIF,3);MACD:(DIF-DEA)*2,COLORSTICK;");
