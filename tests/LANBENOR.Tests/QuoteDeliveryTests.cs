@@ -70,6 +70,34 @@ namespace LANBENOR.Tests
             }
         }
 
+        /// <summary>
+        /// Past days' intraday lines of more than twenty stocks are held, none of them shown: a further day of a
+        /// held stock, asked for when the held lines are cleared, is held itself, so asking again gives that loader.
+        /// </summary>
+        [Fact]
+        public void HistoryTrendLoaders_ANewDayOfAHeldStockPastTwentyStocks_IsHeld()
+        {
+            var day = DateTime.Today.AddDays(-30);
+            var others = Enumerable.Range(0, 22).Select(i => "0101" + (601100 + i)).ToList();
+            try
+            {
+                ChartDataHandler.GetDataLoader(Moutai, E_K_LINE_TYPE.E_K_LINE_TYPE_TREND_DAY, E_RESTORATION_TYPE.BACKWARD, day);
+                // Each other stock adds one held stock; past twenty, the next new loader first clears those not shown.
+                for (int i = 0; i < others.Count; i++)
+                {
+                    ChartDataHandler.GetDataLoader(others[i], E_K_LINE_TYPE.E_K_LINE_TYPE_TREND_DAY, E_RESTORATION_TYPE.BACKWARD, day);
+                    var earlier = day.AddDays(-1 - i);
+                    var loader = ChartDataHandler.GetDataLoader(Moutai, E_K_LINE_TYPE.E_K_LINE_TYPE_TREND_DAY, E_RESTORATION_TYPE.BACKWARD, earlier);
+                    Assert.Same(loader, ChartDataHandler.GetDataLoader(Moutai, E_K_LINE_TYPE.E_K_LINE_TYPE_TREND_DAY, E_RESTORATION_TYPE.BACKWARD, earlier));
+                }
+            }
+            finally
+            {
+                ChartDataHandler.DeleteHistoryTrendDataLoader(Moutai);
+                others.ForEach(c => ChartDataHandler.DeleteHistoryTrendDataLoader(c));
+            }
+        }
+
         /// <summary>The rows of a stock and a plate sort answer, as the grids build them (MarketAssistantSortStrategy.DefaultUpdate).</summary>
         [Fact]
         public void SortAnswers_BuildGridRows()
