@@ -83,6 +83,26 @@ namespace LANBENOR.Tests
         }
 
         [Fact]
+        public void Execute_AgainOnSameBars_KeepsTheBars()
+        {
+            // A run must leave the loader's bars in place, so a second run on them gives the same line.
+            var bars = Bars();
+            ContainerContext.RegisterInstance<IDataCache>(new FakeDataCache(bars));
+            var info = new IndexInfo { IndexName = "T8", Content = "MA2:MA(CLOSE,2);", IndexPeriod = E_K_LINE_TYPE.Day, Params = new List<IndexParam>() };
+            var parser = Singleton<FormulaFactory>.Instance.GetFormulaParser(SecCode, info);
+
+            var first = parser.Execute(info, E_K_LINE_TYPE.Day);
+            Assert.True(first.ErrorCode == 0, first.ErrorMsg);
+            Assert.Equal(Closes.Length, bars.Count);
+
+            var second = parser.Execute(info, E_K_LINE_TYPE.Day);
+            Assert.True(second.ErrorCode == 0, second.ErrorMsg);
+            var ma = Values(Assert.Single(second.Data.Lines));
+            Assert.Equal(Closes.Length, ma.Length);
+            Assert.Equal((Closes[6] + Closes[7]) / 2, ma[7], 6);
+        }
+
+        [Fact]
         public void IfElse_TakesEachBranchPerBar()
         {
             var response = Run("T2", "IF(CLOSE>OPEN){X:1;}ELSE{X:2;}");
@@ -91,6 +111,23 @@ namespace LANBENOR.Tests
             // one line, carrying the merged per-bar branch values
             var expected = Closes.Select((c, i) => c > Opens[i] ? 1.0 : 2.0).ToArray();
             Assert.Equal(expected, Values(Assert.Single(response.Data.Lines)));
+        }
+
+        [Fact]
+        public void IfElse_ElseOnlyVariable_TakesTheFalseBars()
+        {
+            var response = Run("T9", "IF(CLOSE>OPEN){X:1;}ELSE{Y:2;}");
+
+            Assert.True(response.ErrorCode == 0, response.ErrorMsg);
+            // Y is assigned only in the else block: 2 on the bars where CLOSE>OPEN fails, empty on the others
+            var y = response.Data.Lines[1].StockItems;
+            for (int i = 0; i < Closes.Length; i++)
+            {
+                bool up = Closes[i] > Opens[i];
+                Assert.Equal(up, y[i].IsEmptyItem);
+                if (!up)
+                    Assert.Equal(2.0, y[i].Value);
+            }
         }
 
         [Fact]
@@ -108,6 +145,38 @@ namespace LANBENOR.Tests
             var hhv = Values(lines[2]);
             for (int i = 2; i < Highs.Length; i++)
                 Assert.Equal(Highs.Skip(i - 2).Take(3).Max(), hhv[i]);
+        }
+
+        [Fact]
+        public void EveryFilterRefxForcast_OnKnownBars()
+        {
+            var response = Run("T10", "EV:IF(EVERY(CLOSE>OPEN,2),1,0);FL:IF(FILTER(CLOSE>OPEN,2),1,0);RX:REFX(CLOSE,2);");
+
+            Assert.True(response.ErrorCode == 0, response.ErrorMsg);
+            var lines = response.Data.Lines;
+            // CLOSE>OPEN on bars 0, 2, 3, 5 and 6: it holds on both of the last 2 bars at bars 3 and 6
+            Assert.Equal(new double[] { 0, 0, 1, 0, 0, 1, 0 }, Values(lines[0]).Skip(1).ToArray());
+            // each kept signal hides the next 2 bars, so bars 2 and 5 are dropped
+            Assert.Equal(new double[] { 1, 0, 0, 1, 0, 0, 1, 0 }, Values(lines[1]));
+            // the close 2 bars later; the last 2 bars have none
+            Assert.Equal(Closes.Skip(2).Concat(new double[] { 0, 0 }).ToArray(), Values(lines[2]));
+
+            // period 0: the line fitted through bars 0..i, read at bar i; bar 0 alone has no line
+            var forcast = Run("T11", "FC:FORCAST(CLOSE,0);");
+            Assert.True(forcast.ErrorCode == 0, forcast.ErrorMsg);
+            var fc = Assert.Single(forcast.Data.Lines).StockItems;
+            Assert.True(fc[0].IsEmptyItem);
+            for (int i = 1; i < Closes.Length; i++)
+            {
+                double meanX = i / 2.0, meanY = Closes.Take(i + 1).Average();
+                double sxy = 0, sxx = 0;
+                for (int k = 0; k <= i; k++)
+                {
+                    sxy += (k - meanX) * (Closes[k] - meanY);
+                    sxx += (k - meanX) * (k - meanX);
+                }
+                Assert.Equal(meanY + sxy / sxx * (i - meanX), fc[i].Value, 6);
+            }
         }
 
         [Fact]
