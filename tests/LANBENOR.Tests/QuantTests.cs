@@ -65,5 +65,12 @@ namespace LANBENOR.Tests
             Assert.Equal(1000.5, got.stOneDay[0].stCash.balance);
             Assert.Equal("done", got.vcLogInfo[0].sMsg);
         }
+
+        [Fact]
+        public void Run_params_give_an_afternoon_start_and_end_in_24_hour_time()
+        {
+            var runParams = new StrategyRunParams { StartTime = new DateTime(2026, 12, 1, 14, 30, 0), EndTime = new DateTime(2026, 12, 11, 15, 0, 0) };
+            Assert.Equal(new[] { "--start-time", "2026-12-01 14:30:00", "--end-time", "2026-12-11 15:00:00" }, runParams.FormatParams());
+        }
     }
 }
