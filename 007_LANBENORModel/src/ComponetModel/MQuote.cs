@@ -1684,10 +1684,9 @@ namespace LANBENOR.Model.ComponetModel
             // "0.13".
             this.Change = quote.fNow != 0f && ((!isQuoteInitTime && quote.eSecStatus == (int)SecStatusEnum.E_STATUS_NORMAL) || (quote.fNow - quote.fClose != 0f)) ? (Math.Round(quote.fNow, quote.iTpFlag, MidpointRounding.AwayFromZero) - Math.Round(quote.fClose, quote.iTpFlag, MidpointRounding.AwayFromZero)).ToString(floatFormat) : NullDisplayString; // 格式化显示：涨跌值
 
-            // Uses the same show/hide rule as Change. The percentage is always printed with two
-            // decimals whatever iTpFlag is; a zero close with a nonzero price gives an infinite or
-            // NaN result instead of "--".
-            this.ChangePct = quote.fNow != 0f && ((!isQuoteInitTime && quote.eSecStatus == (int)SecStatusEnum.E_STATUS_NORMAL) || (quote.fNow - quote.fClose != 0f)) ? Math.Round((quote.fNow - quote.fClose) / quote.fClose * 100, quote.iTpFlag).ToString("#0.00") + "%" : NullDisplayString; // 格式化显示：涨幅
+            // Uses the same show/hide rule as Change, and a zero close also shows "--". The
+            // percentage is always printed with two decimals whatever iTpFlag is.
+            this.ChangePct = quote.fNow != 0f && quote.fClose != 0f && ((!isQuoteInitTime && quote.eSecStatus == (int)SecStatusEnum.E_STATUS_NORMAL) || (quote.fNow - quote.fClose != 0f)) ? Math.Round((quote.fNow - quote.fClose) / quote.fClose * 100, quote.iTpFlag).ToString("#0.00") + "%" : NullDisplayString; // 格式化显示：涨幅
 
             this.LastPrice = Math.Round(quote.fNow, quote.iTpFlag).ToString(floatFormat); // 格式化现价
             // In the initial period or when not trading, a zero value is shown as "--"; otherwise
