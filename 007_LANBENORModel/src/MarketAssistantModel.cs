@@ -856,9 +856,9 @@ namespace LANBENOR.Model
                 var formatString = "F" + digit.ToString();
 
                 // The ratio is a fraction of the previous close. For example, fNow 11 and fClose
-                // 10 give 0.1, which the property shows as 10. A zero price falls back to the
-                // placeholder. A zero fClose with a nonzero move divides by zero.
-                this.changePercentRatio = (quote.fNow != 0 && ((!isQuoteInitTime && quote.eSecStatus == 0) || quote.fNow - quote.fClose != 0))
+                // 10 give 0.1, which the property shows as 10. A zero price or a zero fClose falls
+                // back to the placeholder.
+                this.changePercentRatio = (quote.fNow != 0 && quote.fClose != 0 && ((!isQuoteInitTime && quote.eSecStatus == 0) || quote.fNow - quote.fClose != 0))
                     ? ((quote.fNow - quote.fClose) / quote.fClose).ToString()
                     : AnalysisTableItemConst.Default;
 
