@@ -510,12 +510,12 @@ namespace LANBENOR.Model
             eBlockType = System.Enum.TryParse<BLOCK_TYPE>(blockDetail.eBlockType.ToString(), out BLOCK_TYPE result)? result: BLOCK_TYPE.UNKNOW;
             SecCode = quote.sDtSecCode;
             StockName = quote.sSecName;
-            // Shows "--" when there is no current price, or when the status is not NORMAL and the
-            // price has not moved. Otherwise the change is rounded to iTpFlag places and then
-            // always formatted to two, so fNow 10.5 against fClose 10 shows "5.00".
-            fRise = quote.fNow == 0 || (quote.eSecStatus != 0 && quote.fNow - quote.fClose == 0) ? "--" : Math.Round((double)((quote.fNow - quote.fClose) / quote.fClose * 100), decimalSite).ToString("0.00");
+            // Shows "--" when there is no current price or previous close, or when the status is
+            // not NORMAL and the price has not moved. Otherwise the change is rounded to iTpFlag
+            // places and then always formatted to two, so fNow 10.5 against fClose 10 shows "5.00".
+            fRise = quote.fNow == 0 || quote.fClose == 0 || (quote.eSecStatus != 0 && quote.fNow - quote.fClose == 0) ? "--" : Math.Round((double)((quote.fNow - quote.fClose) / quote.fClose * 100), decimalSite).ToString("0.00");
             // Must use the same conditions as fRise so that rows showing "--" always sort as 0.
-            fRiseSort = quote.fNow == 0 || (quote.eSecStatus != (int)EStockStatus.NORMAL && quote.fNow - quote.fClose == 0) ? 0 : Math.Round((double)((quote.fNow - quote.fClose) / quote.fClose * 100), decimalSite);
+            fRiseSort = quote.fNow == 0 || quote.fClose == 0 || (quote.eSecStatus != (int)EStockStatus.NORMAL && quote.fNow - quote.fClose == 0) ? 0 : Math.Round((double)((quote.fNow - quote.fClose) / quote.fClose * 100), decimalSite);
             // When the status is not NORMAL, both 0 and -1 count as missing and show "--". The
             // value is a fraction scaled by 100, so 0.0123 shows "1.23%".
             fRiseSpeed = quote.stOtherData == null || (quote.eSecStatus != (int)EStockStatus.NORMAL && quote.stOtherData.fFiveMinChangeSpeed == 0) || (quote.eSecStatus != (int)EStockStatus.NORMAL && quote.stOtherData.fFiveMinChangeSpeed == -1) ? "--" : $"{Math.Round(quote.stOtherData.fFiveMinChangeSpeed * 100, 2):0.00}%";
@@ -739,8 +739,8 @@ namespace LANBENOR.Model
             // The price shows "--" only when it is zero and the status is not NORMAL.
             this.fNow = (quote.eSecStatus != (int)EStockStatus.NORMAL && quote.fNow == 0) ? "--" : Math.Round(quote.fNow, 2).ToString("0.00");
             this.fNowSort = (quote.eSecStatus != (int)EStockStatus.NORMAL && quote.fNow == 0) ? 0 : Math.Round(quote.fNow, 2);
-            this.fRise = (quote.fNow == 0 || (quote.eSecStatus != (int)EStockStatus.NORMAL&&quote.fNow - quote.fClose == 0)) ? "--" : Math.Round((double)((quote.fNow - quote.fClose) / quote.fClose * 100), decimalSite).ToString("0.00");
-            this.fRiseSort = (quote.fNow == 0 || (quote.eSecStatus != (int)EStockStatus.NORMAL && quote.fNow - quote.fClose == 0)) ? 0 : Math.Round((double)((quote.fNow - quote.fClose) / quote.fClose * 100), decimalSite);
+            this.fRise = (quote.fNow == 0 || quote.fClose == 0 || (quote.eSecStatus != (int)EStockStatus.NORMAL&&quote.fNow - quote.fClose == 0)) ? "--" : Math.Round((double)((quote.fNow - quote.fClose) / quote.fClose * 100), decimalSite).ToString("0.00");
+            this.fRiseSort = (quote.fNow == 0 || quote.fClose == 0 || (quote.eSecStatus != (int)EStockStatus.NORMAL && quote.fNow - quote.fClose == 0)) ? 0 : Math.Round((double)((quote.fNow - quote.fClose) / quote.fClose * 100), decimalSite);
             this.fRiseSpeed = (quote.stOtherData == null || (quote.eSecStatus != (int)EStockStatus.NORMAL && quote.stOtherData.fFiveMinChangeSpeed == 0) || (quote.eSecStatus != (int)EStockStatus.NORMAL && quote.stOtherData.fFiveMinChangeSpeed == -1)) ? "--" : $"{Math.Round(quote.stOtherData.fFiveMinChangeSpeed * 100, 2):0.00}%";
             this.fRiseSpeedSort = (quote.stOtherData == null || (quote.eSecStatus != (int)EStockStatus.NORMAL && quote.stOtherData.fFiveMinChangeSpeed == 0) || (quote.eSecStatus != (int)EStockStatus.NORMAL && quote.stOtherData.fFiveMinChangeSpeed == -1)) ? 0 : Math.Round(quote.stOtherData.fFiveMinChangeSpeed * 100, 2);
             this.fHsl = (quote.eSecStatus != (int)EStockStatus.NORMAL && quote.fFhsl == 0) ? "--" : $"{Math.Round(quote.fFhsl * 100, 2):0.00}%";
