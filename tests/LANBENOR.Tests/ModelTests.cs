@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using LANBENOR.Core.Protocol;
 using LANBENOR.Model;
+using LANBENOR.Model.ComponetModel;
 using Newtonsoft.Json;
 using Xunit;
 
@@ -117,6 +118,18 @@ namespace LANBENOR.Tests
             Assert.Equal("$HKIndex$", "$h$".ShortToLongCode());
             Assert.Equal("", "60".ShortToLongCode()); // malformed: too short
             Assert.Equal("", "600000".ShortToLongCode()); // no rule for it
+        }
+
+        [Fact]
+        public void Change_percent_of_a_quote_with_no_previous_close_shows_no_data()
+        {
+            // A newly listed security: a price, but no previous close to measure the change from.
+            MHistoryQuote ranked = new MHistoryQuote(new NFQuoteSortDesc { sSecCode = "0101603999", sSecName = "新股", fNow = 12.5f, fPreClose = 0f, iTpFlag = 2 });
+            Assert.Equal(("--", 0.0), (ranked.ChangePct, ranked.ChangePctSort));
+
+            MQuote quote = new MQuote("0101603999");
+            quote.SetData(new SecQuote { sDtSecCode = "0101603999", sSecName = "新股", fNow = 12.5f, fClose = 0f, iTpFlag = 2 });
+            Assert.Equal("--", quote.ChangePct);
         }
 
         [Fact]
