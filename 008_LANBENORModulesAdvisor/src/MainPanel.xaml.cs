@@ -97,6 +97,7 @@ namespace LANBENOR.Modules.Advisor
         protected override void OnModuleClosing(PluginOperEventArgs e)
         {
             ServerConfigHandler.Instance.OnServerUpdated -= Instance_OnServerUpdated;
+            SocketFactory.DefaultSocket.UnRegisterOnConnectChanged(this.InstanceId);
             base.OnModuleClosing(e);
         }
         private void Instance_OnServerUpdated(object o, string ret)
