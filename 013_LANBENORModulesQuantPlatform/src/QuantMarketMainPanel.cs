@@ -54,6 +54,12 @@ namespace LANBENOR.Modules.QuantPlatform
         {
         }
 
+        protected override void OnModuleClosed(RoutedEventArgs e)
+        {
+            SocketFactory.DefaultSocket.UnRegisterOnConnectChanged(this.InstanceId);
+            base.OnModuleClosed(e);
+        }
+
         protected override void OnModuleActived(RoutedEventArgs e)
         {
             base.OnModuleActived(e);
