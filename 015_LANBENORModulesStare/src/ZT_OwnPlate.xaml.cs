@@ -47,6 +47,15 @@ namespace LANBENOR.Modules.Stare
             this.SetTemplate(gridZtStock, true);
 
             DataCenterContext.QuoteLevelChanged += DataCenterContext_QuoteLevelChanged;
+            // The handler is held only while the control is in the visual tree; on reload the
+            // style is refreshed in case the level changed meanwhile.
+            this.Loaded += (s, e) =>
+            {
+                DataCenterContext.QuoteLevelChanged -= DataCenterContext_QuoteLevelChanged;
+                DataCenterContext.QuoteLevelChanged += DataCenterContext_QuoteLevelChanged;
+                SetTemplate(gridZtStock);
+            };
+            this.Unloaded += (s, e) => DataCenterContext.QuoteLevelChanged -= DataCenterContext_QuoteLevelChanged;
 
         }
 
