@@ -40,6 +40,15 @@ namespace LANBENOR.Modules.Stare
             // QuoteLevelChanged is static, so this handler keeps a reference to the control until
             // it is removed.
             DataCenterContext.QuoteLevelChanged += PlateGrid_AppliedTemplate;
+            // The handler is held only while the control is in the visual tree; on reload the
+            // style is refreshed in case the level changed meanwhile.
+            this.Loaded += (s, e) =>
+            {
+                DataCenterContext.QuoteLevelChanged -= PlateGrid_AppliedTemplate;
+                DataCenterContext.QuoteLevelChanged += PlateGrid_AppliedTemplate;
+                PlateGrid_AppliedTemplate();
+            };
+            this.Unloaded += (s, e) => DataCenterContext.QuoteLevelChanged -= PlateGrid_AppliedTemplate;
             var item = DataCenterContext.Get<LANBENOR.DataCenter.Service.IBaseData>();
             // Removing before adding leaves this handler subscribed once, even if this line runs
             // again.
