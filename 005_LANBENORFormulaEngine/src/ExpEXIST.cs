@@ -106,12 +106,13 @@ namespace LANBENOR.FormulaEngine
             for (int i = 0; i < _sourceCount; i++)
             {
                 validCalculateResult = null;
-                // The window spans nDay+1 bars, so the first nDay bars stay null.
-                if (i >= nDay)
+                // The window spans nDay bars (at least the current bar), so the first nDay-1 bars
+                // stay null.
+                if (i >= nDay - 1)
                 {
                     // The scan runs from the newest bar back. The first true bar ends it with
                     // true; null and false bars are treated alike and leave false.
-                    for (int j = 0; j <= nDay; j++)
+                    for (int j = 0; j < nDay || j == 0; j++)
                     {
                         calculateResult = left[i - j];
                         if (calculateResult == null)

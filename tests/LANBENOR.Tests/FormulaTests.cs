@@ -148,9 +148,9 @@ namespace LANBENOR.Tests
         }
 
         [Fact]
-        public void EveryFilterRefxForcast_OnKnownBars()
+        public void EveryExistFilterRefxForcast_OnKnownBars()
         {
-            var response = Run("T10", "EV:IF(EVERY(CLOSE>OPEN,2),1,0);FL:IF(FILTER(CLOSE>OPEN,2),1,0);RX:REFX(CLOSE,2);");
+            var response = Run("T10", "EV:IF(EVERY(CLOSE>OPEN,2),1,0);FL:IF(FILTER(CLOSE>OPEN,2),1,0);RX:REFX(CLOSE,2);EX:IF(EXIST(CLOSE>OPEN,1),1,0);");
 
             Assert.True(response.ErrorCode == 0, response.ErrorMsg);
             var lines = response.Data.Lines;
@@ -160,6 +160,8 @@ namespace LANBENOR.Tests
             Assert.Equal(new double[] { 1, 0, 0, 1, 0, 0, 1, 0 }, Values(lines[1]));
             // the close 2 bars later; the last 2 bars have none
             Assert.Equal(Closes.Skip(2).Concat(new double[] { 0, 0 }).ToArray(), Values(lines[2]));
+            // EXIST over 1 bar is the bar's own condition
+            Assert.Equal(new double[] { 1, 0, 1, 1, 0, 1, 1, 0 }, Values(lines[3]));
 
             // period 0: the line fitted through bars 0..i, read at bar i; bar 0 alone has no line
             var forcast = Run("T11", "FC:FORCAST(CLOSE,0);");
