@@ -103,7 +103,7 @@ namespace LANBENOR.Utility
             // value, which may be null.
             try
             {
-                using (RegistryKey key = Registry.CurrentUser.OpenSubKey(SerialRegeditCU, true))
+                using (RegistryKey key = Registry.CurrentUser.CreateSubKey(SerialRegeditCU))
                 {
                     if (key != null && key.GetValue(@"SerialNumber") != null)
                     {
