@@ -183,7 +183,7 @@ namespace LANBENOR.Modules.StockSelection
                         this.InitData();
                         AdvertisingHandle.SetAdvisor(ad, this.ModuleId, PortfolioTypeEnum.BlockMarket);
                     }
-                    else
+                    else if (!EndDate.IsNull())
                     {
                         // Later messages only refresh the calendar end date instead of running a
                         // full init.
