@@ -34,7 +34,7 @@ namespace LANBENOR.Modules.StockSelection
                 var owner = d as BuyProductPage;
                 // ProductID may hold several parts joined by '|'; only the first part is used to
                 // look up the display name.
-                var val = e.NewValue.ToString();
+                var val = (e.NewValue ?? string.Empty).ToString();
                 // With an empty ProductID, Split yields one empty part, so the lookup always
                 // receives a string and never null.
                 owner.TbProductName.Text = AuthorityConst.GetAuthorityDisplayName(val.Split('|').FirstOrDefault());
