@@ -59,7 +59,13 @@ namespace LANBENOR.Modules.StockSelection
             SetViewModel(viewModel);
             StockChart.SetPeriodRange();
             PlateChart.SetPeriodRange();
-            DataCenterContext.Overnight += DataCenterContext_Overnight;
+            this.Unloaded -= FundsResonancePanel_Unloaded;
+            this.Unloaded += FundsResonancePanel_Unloaded;
+        }
+
+        private void FundsResonancePanel_Unloaded(object sender, RoutedEventArgs e)
+        {
+            DataCenterContext.Overnight -= DataCenterContext_Overnight;
         }
 
         private void DataCenterContext_Overnight(object sender, System.EventArgs e)
@@ -69,6 +75,8 @@ namespace LANBENOR.Modules.StockSelection
 
         void ReviewPlatePlanel_Loaded(object sender, RoutedEventArgs e)
         {
+            DataCenterContext.Overnight -= DataCenterContext_Overnight;
+            DataCenterContext.Overnight += DataCenterContext_Overnight;
             // Loaded can fire again each time the control re-enters the visual tree, so one-time
             // setup runs only on the first load.
             if (_isFirstLoad)
@@ -102,6 +110,11 @@ namespace LANBENOR.Modules.StockSelection
                 StockChart.SetChartPanelIndexLineType("趋势线");
                 StockChart_OnLineTypeChangedNotify(E_K_LINE_TYPE.TREND);
                 PlateChart_OnLineTypeChangedNotify(E_K_LINE_TYPE.TREND);
+                this.InitWzDay();
+            }
+            else
+            {
+                // Overnight is not heard while unloaded, so the date is read again on return.
                 this.InitWzDay();
             }
         }
