@@ -144,6 +144,7 @@ namespace LANBENOR.ControlsLibrary
         public MarketAssistantType _currentGridType = MarketAssistantType.ActiveTop;
 
         private Dictionary<MarketAssistantType, Dictionary<string, MHistoryQuote>> _stockPlateOverlayCache = new Dictionary<MarketAssistantType, Dictionary<string, MHistoryQuote>>();
+        private readonly object _stockPlateOverlayCacheLock = new object();
         private Dictionary<MarketAssistantType, List<MHistoryQuote>> _stockPlateOverlayUICache = new Dictionary<MarketAssistantType, List<MHistoryQuote>>();
         private Dictionary<MarketAssistantType, List<MHistoryQuote>> _stockConstituentOverlayUICache = new Dictionary<MarketAssistantType, List<MHistoryQuote>>();
 
@@ -239,7 +240,7 @@ namespace LANBENOR.ControlsLibrary
         /// </summary>
         public void ClearStockOverlayData()
         {
-            _stockPlateOverlayCache.Clear();
+            lock (_stockPlateOverlayCacheLock) _stockPlateOverlayCache.Clear();
             _stockPlateOverlayUICache.Clear();
             _stockConstituentOverlayUICache.Clear();
             Stock_OverlayDataSource.Clear();
@@ -286,6 +287,7 @@ namespace LANBENOR.ControlsLibrary
                     }
                 }
 
+                lock (_stockPlateOverlayCacheLock)
                 if (_stockPlateOverlayCache.TryGetValue(type, out Dictionary<string, MHistoryQuote> cache))
                 {
                     Stock_OverlayDataSource.UpdateEx(cache.Values.ToList());
@@ -320,7 +322,9 @@ namespace LANBENOR.ControlsLibrary
             // below are blocking calls.
             ThreadPoolManager.GetThreadPoolWorkItemsGroup("LimitUpViewModel").QueueWorkItem(() =>
             {
-                if (!_stockPlateOverlayCache.TryGetValue(type, out var cache))
+                Dictionary<string, MHistoryQuote> cache;
+                lock (_stockPlateOverlayCacheLock)
+                if (!_stockPlateOverlayCache.TryGetValue(type, out cache))
                 {
                     cache = new Dictionary<string, MHistoryQuote>();
                     _stockPlateOverlayCache.Add(type, cache);
@@ -352,6 +356,7 @@ namespace LANBENOR.ControlsLibrary
                     itemPlates?.AddRange(customPlates);
                 }
 
+                lock (_stockPlateOverlayCacheLock)
                 if (cache.TryGetValue(stock.SecCode, out var quote))
                 {
                     quote.ConstituentStock = itemPlates;
@@ -367,6 +372,7 @@ namespace LANBENOR.ControlsLibrary
                 // The bound collection is changed only on the dispatcher thread.
                 Application.Current?.Dispatcher.BeginInvoke(new Action(() =>
                 {
+                    lock (_stockPlateOverlayCacheLock)
                     if (_stockPlateOverlayCache.TryGetValue(type, out var cache2))
                     {
                         Stock_OverlayDataSource.UpdateEx(cache2.Values.ToList());
@@ -379,6 +385,7 @@ namespace LANBENOR.ControlsLibrary
         private void RemoveSotckOverlayData(string secCode, MarketAssistantType type, bool filterSt, bool filterNew)
         {
             // Removing a code that is not cached does nothing, and the UI is left as it is.
+            lock (_stockPlateOverlayCacheLock)
             if (_stockPlateOverlayCache.TryGetValue(type, out var cache) && cache.TryGetValue(secCode, out var quote))
             {
                 cache.Remove(secCode);
@@ -386,6 +393,7 @@ namespace LANBENOR.ControlsLibrary
 
                 Application.Current?.Dispatcher.BeginInvoke(new Action(() =>
                 {
+                    lock (_stockPlateOverlayCacheLock)
                     if (_stockPlateOverlayCache.TryGetValue(type, out var cache2))
                     {
                         Stock_OverlayDataSource.UpdateEx(cache2.Values.ToList());
@@ -403,6 +411,7 @@ namespace LANBENOR.ControlsLibrary
         /// <param name="filterNew"></param>
         public void UpdateSotckPlateOverlayData(MarketAssistantType type, bool filterSt, bool filterNew, bool defaultSelected = true)
         {
+            lock (_stockPlateOverlayCacheLock)
             if (_stockPlateOverlayCache.TryGetValue(type, out var cache))
             {
                 List<MHistoryQuote> codes = cache.Values.ToList();
@@ -1060,9 +1069,13 @@ namespace LANBENOR.ControlsLibrary
         {
             ThreadPoolManager.GetThreadPoolWorkItemsGroup("LimitUpViewModel").QueueWorkItem(() =>
             {
+                List<MHistoryQuote> stocks = null;
+                lock (_stockPlateOverlayCacheLock)
                 if (_stockPlateOverlayCache.TryGetValue(_currentGridType, out var cache))
+                    stocks = cache.Values.ToList();
+                if (stocks != null)
                 {
-                    cache.Values?.ToList()?.ForEach(stock =>
+                    stocks.ForEach(stock =>
                     {
                         // Custom sectors are rebuilt from the current self-selected lists, while
                         // market sectors are kept. The checked state is carried over by id, so the
