@@ -408,7 +408,10 @@ namespace LANBENOR.Modules.StockSelection
                     // SetYzData reads all three series from _dicTrendAdaptCapital and returns the
                     // latest totals for Shanghai, Shenzhen and ChiNext. The sz value goes to
                     // SZRaidButton and the cy value to CZRaidButton.
-                    HcChart.SetYzData(_dicTrendAdaptCapital, date, out yzsh, out yzsz, out yzcy);
+                    lock (_capitalLock)
+                    {
+                        HcChart.SetYzData(_dicTrendAdaptCapital, date, out yzsh, out yzsz, out yzcy);
+                    }
 
                     SZRaidButton.SetYzCapitalValue((float)yzsz);
                     SHRadioButton.SetYzCapitalValue((float)yzsh);
@@ -418,6 +421,7 @@ namespace LANBENOR.Modules.StockSelection
         }
 
         private Dictionary<string, List<HotCapitalModel>> _dicTrendAdaptCapital = new Dictionary<string, List<HotCapitalModel>>();
+        private readonly object _capitalLock = new object();
 
         private void GetQuoteAdaptCapitalDDZ(string secCode)
         {
@@ -457,7 +461,10 @@ namespace LANBENOR.Modules.StockSelection
                         // The entry is replaced only on success with a non-null list. On error or
                         // null data the previous series for this code stays in the dictionary and
                         // is drawn again.
-                        _dicTrendAdaptCapital[secCode] = shMBtns;
+                        lock (_capitalLock)
+                        {
+                            _dicTrendAdaptCapital[secCode] = shMBtns;
+                        }
                     }
                 }
                 if (quoteApaptCapitalRsp.iCapitalSrc == 1)
@@ -475,7 +482,10 @@ namespace LANBENOR.Modules.StockSelection
                             };
                             shMBtns.Add(mbmodel);
                         }
-                        _dicTrendAdaptCapital[secCode] = shMBtns;
+                        lock (_capitalLock)
+                        {
+                            _dicTrendAdaptCapital[secCode] = shMBtns;
+                        }
                     }
                 }
             }
