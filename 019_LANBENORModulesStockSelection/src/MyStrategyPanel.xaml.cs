@@ -95,11 +95,11 @@ namespace LANBENOR.Modules.StockSelection
         /// <param name="e"></param>
         private void ModifyButton_Click(object sender, System.Windows.RoutedEventArgs e)
         {
-            // The edit and delete buttons sit inside each list item, so this acts on the selected
-            // item, which is not necessarily the row whose button was clicked.
-            if (PART_List.SelectedItem == null)
+            // The edit button sits inside each list item, so this acts on that item's strategy.
+            var mstrategy = ((sender as System.Windows.FrameworkElement)?.DataContext as TSelectionStockStrategy) ?? (PART_List.SelectedItem as TSelectionStockStrategy);
+            if (mstrategy == null)
                 return;
-            StrategyInfoWindow win = new StrategyInfoWindow(PART_List.SelectedItem as TSelectionStockStrategy, CommandEnum.Modify);
+            StrategyInfoWindow win = new StrategyInfoWindow(mstrategy, CommandEnum.Modify);
             win.ShowDialog();
         }
 
@@ -110,16 +110,16 @@ namespace LANBENOR.Modules.StockSelection
         /// <param name="e"></param>
         private void DelButton_Click(object sender, System.Windows.RoutedEventArgs e)
         {
-            if (PART_List.SelectedItem == null)
+            var mstrategy = ((sender as System.Windows.FrameworkElement)?.DataContext as TSelectionStockStrategy) ?? (PART_List.SelectedItem as TSelectionStockStrategy);
+            if (mstrategy == null)
                 return;
             if (MessageLightDialog.ShowConfirm("你是否确定删除该策略?", "提示") == System.Windows.MessageBoxResult.OK)
             {
                 // The index is taken before deleting, because removing the item clears the
                 // selection.
-                int index = PART_List.SelectedIndex;
-                var mstrategy = PART_List.SelectedItem as TSelectionStockStrategy;
+                int index = _viewModel.MyStrategys.IndexOf(mstrategy);
                 if (_viewModel.DelMyStrategy(mstrategy))
-                    if (_viewModel.MyStrategys.Count != 0)
+                    if (_viewModel.MyStrategys.Count != 0 && PART_List.SelectedItem == null)
                         PART_List.SelectedIndex = index - 1 < 0 ? 0 : index - 1;
             }
         }
