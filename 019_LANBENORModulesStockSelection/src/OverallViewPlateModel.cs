@@ -372,7 +372,7 @@ namespace LANBENOR.Modules.StockSelection
             {
                     // Fraction of the previous close, e.g. fNow 10.5 and fClose 10 give 0.05. An
                     // unchanged price gives 0.
-                    ChangePct = quote.fNow - quote.fClose == 0? 0:(quote.fNow - quote.fClose) / quote.fClose;
+                    ChangePct = quote.fNow == 0 || quote.fClose == 0 || quote.fNow - quote.fClose == 0? 0:(quote.fNow - quote.fClose) / quote.fClose;
 
                 // 0 when the quote has no stOtherData.
                 fChgRatio = quote.stOtherData == null ? 0 : quote.stOtherData.fFiveMinChangeSpeed;
