@@ -454,7 +454,7 @@ namespace LANBENOR.Modules.StockSelection
                 Application.Current.Dispatcher.BeginInvoke(new Action(() =>
                 {
                     datasource.UpdateEx(tempList);
-                    OnDataSourceUpdated.Invoke(type, tempList);
+                    OnDataSourceUpdated?.Invoke(type, tempList);
                 }), DispatcherPriority.Background);
             });
         }
