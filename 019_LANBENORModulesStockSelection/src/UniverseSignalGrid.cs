@@ -344,7 +344,7 @@ namespace LANBENOR.Modules.StockSelection
             // Existing subscriptions are dropped and both indexes emptied before the new load, so
             // quotes for stocks of the previous day or signal no longer reach the index.
             UnSubscribeStock(_subscribeDic?.Keys?.ToList());
-            ig.Clear();
+            ig = new Dictionary<string, MUnivereSignal>();
             _subscribeDic.Clear();
 
             if (int.TryParse(date.ToString("yyyyMMdd"), out int idate))
@@ -354,8 +354,10 @@ namespace LANBENOR.Modules.StockSelection
                 // same time.
                 ThreadPoolManager.GetThreadPoolWorkItemsGroup(this.GetHashCode().ToString(), 1).QueueWorkItem(() =>
                 {
+                    try
+                    {
                     //获取数据
-
+                    var map = new Dictionary<string, MUnivereSignal>();
                     OnQueryData(idate, type)?.ForEach(item =>
                     {
                         if (item.ShortSpell.IsNull())
@@ -364,9 +366,9 @@ namespace LANBENOR.Modules.StockSelection
                         }
                         // A code that appears twice in the result keeps only its first entry; the
                         // index must stay one item per code.
-                        if (!ig.ContainsKey(item.SecCode))
+                        if (!map.ContainsKey(item.SecCode))
                         {
-                            ig.Add(item.SecCode, item);
+                            map.Add(item.SecCode, item);
                         }
                     });
 
@@ -375,11 +377,11 @@ namespace LANBENOR.Modules.StockSelection
                     if (isToday)
                     {
                         NFQuoteportfiliReq requestData = new NFQuoteportfiliReq();
-                        requestData.vSecCode = ig.Keys.ToList();
+                        requestData.vSecCode = map.Keys.ToList();
                         requestData.eSortField = 14;
                         DataCenterContext.Get<IQuoteService>().GetPCQuotePortfiliSort(requestData, DataCenterContext.QuoteLevel).Data?.vNFQuoteSortDesc?.ForEach(x =>
                         {
-                            if (ig.TryGetValue(x.sSecCode, out MUnivereSignal item))
+                            if (map.TryGetValue(x.sSecCode, out MUnivereSignal item))
                             {
                                 item.SetData(x);
                             }
@@ -390,6 +392,7 @@ namespace LANBENOR.Modules.StockSelection
                     // update is marshalled back through the dispatcher.
                     this.Dispatcher.BeginInvoke(new Action(() =>
                     {
+                        ig = map;
                         DataSource.UpdateEx(ig.Values.ToList());
                         // On a timer refresh the current selection is restored without raising
                         // selection events, so a periodic re-sort does not look like the user
@@ -421,6 +424,12 @@ namespace LANBENOR.Modules.StockSelection
                             InitializeSortingTimer(false);
                         }
                     }));
+                    }
+                    catch (Exception ex)
+                    {
+                        LoggerHelper.Logger.Error(ex);
+                        Interlocked.Exchange(ref _scanRunning, 0);
+                    }
                 });
             }
             else
