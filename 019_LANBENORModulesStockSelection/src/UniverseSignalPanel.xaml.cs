@@ -317,7 +317,7 @@ namespace LANBENOR.Modules.StockSelection
                     // day survives the periodic check until new data arrives; then the selection
                     // jumps to the new day. StartDate and the blackout dates are not recomputed
                     // here.
-                    if (Convert.ToDateTime(EndDate).Date != lastDate.Date)
+                    if (EndDate.IsNull() || Convert.ToDateTime(EndDate).Date != lastDate.Date)
                     {
                         EndDate = lastDate.ToString("yyyy-MM-dd");
                         SelectedDate = EndDate;
