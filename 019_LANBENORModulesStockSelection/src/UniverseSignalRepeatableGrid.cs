@@ -50,6 +50,7 @@ namespace LANBENOR.Modules.StockSelection
                 {  
                     var list = OnQueryData.Invoke(idate, type);
                     List<string> codes = new List<string>();
+                    var stockDic = new Dictionary<string, List<MUnivereSignal>>();
                     list?.ForEach(item =>
                     {
                         // Fills in a missing short spell from the stock name.
@@ -62,13 +63,13 @@ namespace LANBENOR.Modules.StockSelection
 
                         // A repeated code appends to its existing list, and only a code's first
                         // signal adds it to the quote request, so each security is requested once.
-                        if(_stockDic.TryGetValue(item.SecCode,out value))
+                        if(stockDic.TryGetValue(item.SecCode,out value))
                         {
                             value.Add(item);
                         }
                         else
                         {
-                            _stockDic.Add(item.SecCode, new List<MUnivereSignal>() { item });
+                            stockDic.Add(item.SecCode, new List<MUnivereSignal>() { item });
                             codes.Add(item.SecCode);
                         }
                     });
@@ -89,7 +90,7 @@ namespace LANBENOR.Modules.StockSelection
                             {
                                 List<MUnivereSignal> value;
                                 // A quote is copied onto every signal row of its security.
-                                if (_stockDic.TryGetValue(x.sSecCode, out value))
+                                if (stockDic.TryGetValue(x.sSecCode, out value))
                                 {
                                     value?.ForEach(p =>
                                     {
@@ -102,13 +103,14 @@ namespace LANBENOR.Modules.StockSelection
 
                     List<MUnivereSignal> data = new List<MUnivereSignal>();
                     // Rows come out grouped by security, in the order each code first appeared.
-                    foreach(var items in _stockDic)
+                    foreach(var items in stockDic)
                     {
-                        data.AddRange(_stockDic[items.Key]);
+                        data.AddRange(stockDic[items.Key]);
                     }
 
                     Dispatcher.BeginInvoke(new System.Action(() =>
                     {
+                        _stockDic = stockDic;
                         DataSource.UpdateEx(data, false);
 
                         // The selection is restored only on timer refreshes, matched by code and
