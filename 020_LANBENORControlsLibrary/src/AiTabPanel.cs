@@ -117,7 +117,7 @@ namespace LANBENOR.ControlsLibrary
             double startPointX = 0;
             bool overRender = false;
             IsOverride = false;
-            var allAiTabItem = Children.Cast<UIElement>();
+            var allAiTabItem = Children.Cast<UIElement>().Where(u => u.Visibility != System.Windows.Visibility.Collapsed);
             // Room for the last visible tab is reserved so it stays in view. Width 500 with a
             // 100-wide last tab leaves 400 for the others.
             var lastTabItem = allAiTabItem.Where(u => u.IsVisible).LastOrDefault();
