@@ -126,6 +126,8 @@ namespace LANBENOR.Modules.Stock
         private Border gridFristBorder;
         private Border gridSecondBorder;
         private Border gridThridBorder;
+        private BaseRequestModel<string> subCompanyRequest;
+        private BaseRequestModel<ExecutiveProfileReq> executiveProfileRequest;
         #endregion
 
         public string SecCode { get; set; }
@@ -210,6 +212,7 @@ namespace LANBENOR.Modules.Stock
         private void LoadSubCompanies(string secCode)
         {
             var req = new BaseRequestModel<string>(secCode);
+            subCompanyRequest = req;
             DataCenterContext.Get<IHttpF10Service>().GetSubCompany(req, result =>
             {
                 // Responses whose RequestId differs from this call's request are ignored, so only
@@ -220,6 +223,8 @@ namespace LANBENOR.Modules.Stock
                 // elements must be touched on the dispatcher.
                 Dispatcher.BeginInvoke(new Action(() =>
                 {
+                    if (req != subCompanyRequest)
+                        return;
                     // A null payload shows the no-data text and hides both the header and the
                     // list.
                     if (result.Content == null || result.Content.data == null)
@@ -261,14 +266,17 @@ namespace LANBENOR.Modules.Stock
                 type=type
             };
             var req = new BaseRequestModel<ExecutiveProfileReq>(model);
-            // Same RequestId guard as for subsidiaries. Switching category quickly leaves each
-            // reply compared only against its own request.
+            executiveProfileRequest = req;
+            // Same RequestId guard as for subsidiaries. Only the reply to the latest request is
+            // applied when switching stock or category quickly.
             DataCenterContext.Get<IHttpF10Service>().GetExecutiveProfile(req, result =>
             {
                 if (result == null || result.RequestId != req.RequestId)
                     return;
                 Dispatcher.BeginInvoke(new Action(() =>
                 {
+                    if (req != executiveProfileRequest)
+                        return;
                     if (result.Content == null || result.Content.data == null)
                     {
                         HighExecutiveProfileNoData();
