@@ -68,7 +68,7 @@ namespace LANBENOR.Modules.Stock
             {
                 return;
             }
-            // With no rows, the list keeps whatever it showed before. It is not cleared here.
+            // With no rows, the list is cleared so nothing from an earlier code stays shown.
             if (info?.data?.rows?.Count>0)
             {
                 List<BigReminderInfo> infoDatas = new List<BigReminderInfo>();
@@ -80,6 +80,13 @@ namespace LANBENOR.Modules.Stock
                 this.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.Render, new Action(() => {
 
                     this.Lb_BigReminderPanel.ItemsSource = infoDatas;
+                }));
+            }
+            else
+            {
+                this.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.Render, new Action(() => {
+
+                    this.Lb_BigReminderPanel.ItemsSource = null;
                 }));
             }
         }
