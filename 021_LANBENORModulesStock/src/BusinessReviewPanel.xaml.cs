@@ -24,6 +24,7 @@ namespace LANBENOR.Modules.Stock
     {
         private Brush BackgroundBrush = new SolidColorBrush(((Color)ColorConverter.ConvertFromString("#F5A623")));
         private Brush BorderBrushBrush = new SolidColorBrush(((Color)ColorConverter.ConvertFromString("#F5A623")));
+        private volatile BaseRequestModel<string> _lastBusinessReviewReq;
 
         public BusinessReviewPanel()
         {
@@ -36,13 +37,14 @@ namespace LANBENOR.Modules.Stock
             // the request is pending.
             this.Tb_MainTab.Items?.Clear();
             var req = new BaseRequestModel<string>(stockCode);
+            this._lastBusinessReviewReq = req;
 
             DataCenterContext.Get<IHttpF10Service>().GetBusinessReview(req, result =>
             {
                 // A null result passes this check and falls through, which clears the tabs and
                 // shows nothing. A result with a different RequestId is from an older request and
                 // is ignored.
-                if (result != null && req.RequestId != result.RequestId)
+                if (result != null && this._lastBusinessReviewReq.RequestId != result.RequestId)
                 {
                     return;
                 }
