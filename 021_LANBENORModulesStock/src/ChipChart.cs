@@ -74,7 +74,7 @@ namespace LANBENOR.Modules.Stock
 
         private void Draw()
         {
-            if (ChartCollection.IsNull())
+            if (ChartCollection.IsNull() || ChartCollection.Count == 0)
             {
                 Clear();
                 return;
