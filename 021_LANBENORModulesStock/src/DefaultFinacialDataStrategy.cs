@@ -196,7 +196,7 @@ namespace LANBENOR.Modules.Stock
 
         internal string Converts(string file, StringConvertType type, string format)
         {
-            // Normal and any unlisted type return an empty string, not the raw value.
+            // Normal returns the raw value; any unlisted type returns an empty string.
             string result = string.Empty;
             switch (type)
             {
@@ -210,6 +210,7 @@ namespace LANBENOR.Modules.Stock
                     result = StrategyExtension.TryConverts(file, format);
                     break;
                 case StringConvertType.Normal:
+                    result = file;
                     break;
             }
             return result;
