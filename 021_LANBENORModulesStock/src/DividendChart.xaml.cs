@@ -50,7 +50,7 @@ namespace LANBENOR.Modules.Stock
         /// </summary>
         protected void Init(FinancialChartModel chartModel)
         {
-            // Clear empties whatever label list the X axis still holds from the previous model.
+            // Clear detaches whatever label list the X axis still holds from the previous model.
             Clear();
             Tb_Title.Text = chartModel.Title;
             // The Y axis always uses Chinese unit formatting; only the column labels follow
@@ -100,7 +100,7 @@ namespace LANBENOR.Modules.Stock
         private void Clear()
         {
             Cs_FinancialData.Values?.Clear();
-            ax_FinancialDataX.Labels?.Clear();
+            ax_FinancialDataX.Labels = null;
         }
     }
 }
