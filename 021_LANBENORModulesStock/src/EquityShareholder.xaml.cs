@@ -348,10 +348,9 @@ namespace LANBENOR.Modules.Stock
             {
                 RadioButton rb = new RadioButton();
                 rb.GroupName = "Shareholder";
-                // A button is only made when enddate or reportdate is empty, and then only if
-                // enddate parses; rows where both dates are filled add no button, yet the first
-                // row is still requested by the caller.
-                if (string.IsNullOrEmpty(rpd.enddate) || string.IsNullOrEmpty(rpd.reportdate))
+                // A button is only made when enddate or reportdate is filled, and then only if
+                // enddate parses.
+                if (!string.IsNullOrEmpty(rpd.enddate) || !string.IsNullOrEmpty(rpd.reportdate))
                 {
                     if (!DateTime.TryParse(rpd.enddate, out var date))
                     {
