@@ -11,9 +11,10 @@ namespace LANBENOR.Modules.Stock
         public F10Title()
         {
             InitializeComponent();
-            // Lets the inner TextBlock bind to Title, but bindings set on this control from
-            // outside also resolve against the control itself.
-            DataContext = this;
+            // Lets the inner TextBlock bind to Title, while bindings set on this control from
+            // outside still resolve against the inherited context.
+            var root = Content as FrameworkElement;
+            if (root != null) root.DataContext = this;
 
         }
 
