@@ -45,7 +45,7 @@ namespace LANBENOR.Modules.Stock
         /// </summary>
         protected void Init(FinancialChartModel chartModel)
         {
-            // Clear also empties the list the X axis still holds from the last model.
+            // Clear also detaches the list the X axis still holds from the last model.
             Clear();
             Tb_Title.Text = chartModel.Title;
             // Y-axis ticks are always in Chinese units, whatever the model's Type.
@@ -91,7 +91,7 @@ namespace LANBENOR.Modules.Stock
         private void Clear()
         {
             Cs_FinancialData.Values?.Clear();
-            ax_FinancialDataX.Labels?.Clear();
+            ax_FinancialDataX.Labels = null;
         }
     }
 }
