@@ -181,8 +181,8 @@ namespace LANBENOR.Modules.Stock
                                     GetDataSource(type);
                                     return;
                                 }
-                                // Loading starts from the first date the service returns.
-                                var firstMdl = data?.rows?.FirstOrDefault();
+                                // Loading starts from the first non-empty date the service returns.
+                                var firstMdl = data?.rows?.FirstOrDefault(r => !string.IsNullOrEmpty(r.reportdate));
                                 if (firstMdl != null)
                                 {
                                     switch (type)
@@ -290,6 +290,7 @@ namespace LANBENOR.Modules.Stock
         private void InitMainIndicator(string reportdate, bool CanExecute = true)
         {
             reportdate = this.CheckReportdate(reportdate);
+            int period = ReportDateType;
             // The income statements for this period are fetched and cached first so that each
             // main-indicator row below can copy its net profit and revenue from the income row
             // with the same date.
@@ -297,8 +298,8 @@ namespace LANBENOR.Modules.Stock
             {
                 // Replies are tagged with the RequestGuid they were sent with. After Init switches
                 // to another security, late replies for the old one are dropped here instead of
-                // being merged into the new caches.
-                if (!RequestGuid.Equals(singleData?.sign))
+                // being merged into the new caches; so are replies for a period no longer chosen.
+                if (!RequestGuid.Equals(singleData?.sign) || period != ReportDateType)
                     return;
                 var list = this.GetSource<List<IncomeStatement>>(FinancialType.IncomeStatement);
                 singleData?.data?.rows?.ForEach(x =>
@@ -312,7 +313,7 @@ namespace LANBENOR.Modules.Stock
                 // is already filled when the indicator rows are matched against it.
                 DataCenterContext.Get<IHttpF10Service>().GetMainIndicator(SecCode, reportdate, RequestGuid, ReportDateType, (singleDataM) =>
                 {
-                    if (!RequestGuid.Equals(singleDataM?.sign))
+                    if (!RequestGuid.Equals(singleDataM?.sign) || period != ReportDateType)
                         return;
                     var Mlist = this.GetSource<List<MainIndicatorRowsItem>>(FinancialType.MainIndicator);
                     singleDataM?.data?.rows?.ForEach(x =>
@@ -422,10 +423,11 @@ namespace LANBENOR.Modules.Stock
         private void InitAssetsAndLiabilities(string reportdate, bool CanExecute = true)
         {
             reportdate = this.CheckReportdate(reportdate);
+            int period = ReportDateType;
 
             DataCenterContext.Get<IHttpF10Service>().GetAssetsAndLiabilities(SecCode, reportdate, ReportDateType, RequestGuid, (singleData) =>
             {
-                if (!RequestGuid.Equals(singleData?.sign))
+                if (!RequestGuid.Equals(singleData?.sign) || period != ReportDateType)
                     return;
                 var list = this.GetSource<List<AssetsAndLiabilitiesRowsItem>>(FinancialType.AssetsAndLiabilities);
                 singleData?.data?.rows?.ForEach(x =>
@@ -459,10 +461,11 @@ namespace LANBENOR.Modules.Stock
         private void InitCashFlow(string reportdate, bool CanExecute = true)
         {
             reportdate = this.CheckReportdate(reportdate);
+            int period = ReportDateType;
 
             DataCenterContext.Get<IHttpF10Service>().GetCashFlow(SecCode, reportdate, ReportDateType, RequestGuid, (singleData) =>
             {
-                if (!RequestGuid.Equals(singleData?.sign))
+                if (!RequestGuid.Equals(singleData?.sign) || period != ReportDateType)
                     return;
                 var list = this.GetSource<List<CashFlow>>(FinancialType.CashFlow);
                 singleData?.data?.rows?.ForEach(x =>
@@ -483,9 +486,10 @@ namespace LANBENOR.Modules.Stock
         private void InitIncomeStatement(string reportdate, bool CanExecute = true)
         {
             reportdate = this.CheckReportdate(reportdate);
+            int period = ReportDateType;
             DataCenterContext.Get<IHttpF10Service>().GetIncomeStatement(SecCode, reportdate, ReportDateType, RequestGuid, (singleData) =>
             {
-                if (!RequestGuid.Equals(singleData?.sign))
+                if (!RequestGuid.Equals(singleData?.sign) || period != ReportDateType)
                     return;
                 var list = this.GetSource<List<IncomeStatement>>(FinancialType.IncomeStatement);
                 singleData?.data?.rows?.ForEach(x =>
