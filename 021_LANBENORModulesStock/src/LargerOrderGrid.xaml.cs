@@ -56,6 +56,7 @@ namespace LANBENOR.Modules.Stock
             {
                 _viewModel = SingletonManager<MainMonitorViewModel>.Instance(SingletonID);
                 this.DataContext = _viewModel;
+                _isFirstLoad = false;
 
                 // Detach before attaching so a repeated Loaded never leaves duplicate handlers
                 // firing the filter twice.
@@ -135,7 +136,7 @@ namespace LANBENOR.Modules.Stock
 
             foreach (char c in _string)
             {
-                if (!char.IsDigit(c))
+                if (c < '0' || c > '9')
                 {
                     return false;
                 }
