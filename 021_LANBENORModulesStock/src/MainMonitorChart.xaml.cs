@@ -132,9 +132,12 @@ namespace LANBENOR.Modules.Stock
 
             this.PART_MainChart.Dispose();
 
-            // Assumes the control was loaded, because _viewModel is only set in the Loaded
-            // handler.
-            _viewModel.OnDataUpdate -= RefreshChart;
+            // _viewModel is only set in the Loaded handler, so it is null if the control never
+            // loaded.
+            if (_viewModel != null)
+            {
+                _viewModel.OnDataUpdate -= RefreshChart;
+            }
         }
 
         #region Private Method
