@@ -621,9 +621,9 @@ namespace LANBENOR.Modules.Stock
                     tempQ = new MQuote(subTypes.LastOrDefault());
                 }
 
-                // With no context quote, the default stock replaces tempQ, including a code parsed
-                // from the message.
-                if (LANBENOR.DataCenter.DataCenterContext.Quote == null)
+                // With no context quote and no code parsed from the message, the default stock is
+                // used for tempQ.
+                if (tempQ == null)
                 {
                     tempQ = new MQuote("0101600000");
                 }
