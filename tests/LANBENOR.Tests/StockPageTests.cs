@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using LANBENOR.Core;
 using LANBENOR.Core.CustomSockets;
@@ -60,6 +61,24 @@ namespace LANBENOR.Tests
             Assert.True(answered.Wait(System.TimeSpan.FromSeconds(20)), "no answer for the large orders");
             Assert.Equal(new long[] { 0, 800, 0, 0, 1200 }, units.vLargeUnitDesc.Select(u => u.lSuperBuy).ToArray());
             Assert.Equal(new long[] { 200, 0, 500, 0, 0 }, units.vLargeUnitDesc.Select(u => u.lLargeSell).ToArray());
+        }
+
+        [Fact]
+        public void PriceTick_AfterHoursSnapshots_AddOnlyTheNewAfterHoursVolume()
+        {
+            // After-hours volume is cumulative: 200, then 500 means 300 more, 500 in all at 1505.
+            SecQuote Snapshot(long afterVolume) => new SecQuote
+            {
+                sDtSecCode = Moutai, fClose = 1500f, fNow = 1505f, lVolume = 3000, lNowVolume = 100, iTime = 1765438200,
+                vBuyp = new List<float> { 1504f }, vSellp = new List<float> { 1505f }, vBuyv = new List<long> { 0 },
+                stOtherData = new OtherData { lAfterVolume = afterVolume }
+            };
+            var priceTick = new LANBENOR.Modules.Stock.Model.QuotePriceTickData();
+            priceTick.InitData(null, Snapshot(0));
+            priceTick.HandleL1Quote(Snapshot(200));
+
+            var row = priceTick.HandleL1Quote(Snapshot(500)).Single(r => r.Price == 1505f);
+            Assert.Equal((500L, 0L, 2L), (row.BuyVolume, row.SellVolume, row.DealCount));
         }
 
         [Fact]

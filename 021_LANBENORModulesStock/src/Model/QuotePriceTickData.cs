@@ -146,11 +146,11 @@ namespace LANBENOR.Modules.Stock.Model
                     var direction = GetBuySellDirection(quote);
                     //修正成交量
                     var volume = quote.lNowVolume;
-                    // In after-hours trading the after-hours volume replaces the last-trade
-                    // volume.
+                    // In after-hours trading the growth in after-hours volume since the previous
+                    // snapshot replaces the last-trade volume.
                     if (quote.stOtherData.lAfterVolume != 0)
                     {
-                        volume = quote.stOtherData.lAfterVolume;
+                        volume = quote.stOtherData.lAfterVolume - _preQuote.stOtherData.lAfterVolume;
                     }
                     // The total is taken from the snapshot, not summed, so after-hours volume is
                     // not included in the percentages.
