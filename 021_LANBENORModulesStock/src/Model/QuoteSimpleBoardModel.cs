@@ -41,7 +41,7 @@ namespace LANBENOR.Modules.Stock.Model
         private SecQuote _snapshot { get; set; }
         /// <summary>
         /// Loaded lazily on first read only when SecCode is set; with no SecCode it stays null and
-        /// the Increasement and IncreasePercent setters would dereference null.
+        /// the Increasement and IncreasePercent setters then treat it as not in continuous auction.
         /// </summary>
         public SecQuote Snapshot
         {
@@ -116,7 +116,7 @@ namespace LANBENOR.Modules.Stock.Model
 
                 // Shows "--" for a zero change outside continuous auction; otherwise adds "+" for
                 // gains, so 0.35 with "F2" shows "+0.35".
-                IncreasementString = Snapshot.eSecStatus != SecStatus.CONTINUOUS_AUCTION && Increasement == 0 ?
+                IncreasementString = Snapshot?.eSecStatus != SecStatus.CONTINUOUS_AUCTION && Increasement == 0 ?
                     "--" : string.Format(Increasement > 0 ? "+{0}" : "{0}", Increasement.ToString(PricePrecisionFormat));
             }
         }
@@ -142,7 +142,7 @@ namespace LANBENOR.Modules.Stock.Model
                 OnPropertyChanged(() => IncreasePercent);
                 // Same rule as Increasement, always two decimals with a percent sign: 1.5 shows
                 // "+1.50%".
-                IncreasePercentString = Snapshot.eSecStatus != SecStatus.CONTINUOUS_AUCTION && IncreasePercent == 0 ?
+                IncreasePercentString = Snapshot?.eSecStatus != SecStatus.CONTINUOUS_AUCTION && IncreasePercent == 0 ?
                     "--" : string.Format(IncreasePercent > 0 ? "+{0}%" : "{0}%", IncreasePercent.ToString("f2"));
             }
         }
