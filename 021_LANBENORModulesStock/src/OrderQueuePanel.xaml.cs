@@ -309,6 +309,7 @@ namespace LANBENOR.Modules.Stock
                         }
 
                         _quote = quote;
+                        InitViewModel();
                         viewModel.SetData(quote);
 
                         viewModel?.StopTimer();
