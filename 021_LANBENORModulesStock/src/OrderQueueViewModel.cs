@@ -741,10 +741,9 @@ namespace LANBENOR.Modules.Stock
                 Amount = (int)amount;
             }
             TransType = type;
-            // If either side's backup is empty, neither side is rebuilt, so a one-sided feed
-            // leaves both shown lists on the old filter.
-            if (!(BidTransBackUpSource?.Count > 0)) return;
-            if (!(AskTransBackUpSource?.Count > 0)) return;
+            // If both sides' backups are empty, there is nothing to rebuild; otherwise both
+            // sides are rebuilt, an empty side simply yielding an empty list.
+            if (!(BidTransBackUpSource?.Count > 0) && !(AskTransBackUpSource?.Count > 0)) return;
             var tempBidSource = new List<L2TransOrderModel>();
             var tempAskSource = new List<L2TransOrderModel>();
             BidTransBackUpSource?.ForEach(x =>
