@@ -24,9 +24,16 @@ namespace LANBENOR.Modules.Stock
             FontColor = (SolidColorBrush)ConvertConst.normalColor;
             IsShowUpDwon = Singleton<GlobalSettingsManager>.Instance.GetShowUpDown();
 
-            // Unsubscribing before subscribing keeps one handler per grid instance.
-            Singleton<GlobalSettingsManager>.Instance.ParamUpdated -= OnParamUpdated;
-            Singleton<GlobalSettingsManager>.Instance.ParamUpdated += OnParamUpdated;
+            // The handler is held only while the grid is in the visual tree; unsubscribing before
+            // subscribing keeps one handler per grid instance.
+            Loaded += (s, args) =>
+            {
+                Singleton<GlobalSettingsManager>.Instance.ParamUpdated -= OnParamUpdated;
+                Singleton<GlobalSettingsManager>.Instance.ParamUpdated += OnParamUpdated;
+                IsShowUpDwon = Singleton<GlobalSettingsManager>.Instance.GetShowUpDown();
+                SetData(_model, _quote);
+            };
+            Unloaded += (s, args) => Singleton<GlobalSettingsManager>.Instance.ParamUpdated -= OnParamUpdated;
         }
 
         /// <summary>
