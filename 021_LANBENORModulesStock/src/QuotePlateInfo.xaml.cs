@@ -124,7 +124,7 @@ namespace LANBENOR.Modules.Stock
             {
                 EventId = eventid,
                 EventType = BuryPoint_EventType.view,
-                Other = (dgQuote.SelectedItems[0] as MQuote)?.StockName
+                Other = dgQuote.SelectedItems.Count > 0 ? (dgQuote.SelectedItems[0] as MQuote)?.StockName : null
             };
            
             OnQuoteDoubleClicked(obj);
