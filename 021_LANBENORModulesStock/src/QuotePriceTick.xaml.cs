@@ -47,10 +47,9 @@ namespace LANBENOR.Modules.Stock
         /// </summary>
         private void QuotePriceTick_SizeChanged(object sender, SizeChangedEventArgs e)
         {
-            // This runs before Loaded sets _viewModel, so an early size change would dereference a
-            // null view model.
+            // This can run before Loaded sets _viewModel; Loaded then applies the count itself.
             int count = (int)((this.ActualHeight - 32) / 27.5);
-            _viewModel.UpdatePriceTickDisplayCount(count);
+            _viewModel?.UpdatePriceTickDisplayCount(count);
         }
 
         /// <summary>
@@ -99,6 +98,7 @@ namespace LANBENOR.Modules.Stock
             {
                 _viewModel = SingletonManager<QuoteViewModel>.Instance(SingletonID);
                 this.DataContext = _viewModel;
+                _viewModel?.UpdatePriceTickDisplayCount((int)((this.ActualHeight - 32) / 27.5));
                 _isFirstLoad = false;
             }
         }
