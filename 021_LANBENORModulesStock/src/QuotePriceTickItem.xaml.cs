@@ -33,7 +33,7 @@ namespace LANBENOR.Modules.Stock
         /// <summary>
         /// BuyWidth is a fraction of the bar area, which is 45% of the control's width. For
         /// example, ActualWidth 200 and BuyWidth 0.5 give a width of 45. The width is computed from
-        /// ActualWidth at the moment the value changes.
+        /// ActualWidth when the value changes and again when the control's size changes.
         /// </summary>
         private void UpdateBuyWidth()
         {
@@ -73,6 +73,19 @@ namespace LANBENOR.Modules.Stock
         public QuotePriceTickItem()
         {
             InitializeComponent();
+            SizeChanged += OnSizeChanged;
+        }
+
+        private void OnSizeChanged(object sender, SizeChangedEventArgs e)
+        {
+            if (BuyWidth != double.MinValue)
+            {
+                UpdateBuyWidth();
+            }
+            if (SellWidth != double.MinValue)
+            {
+                UpdateSellWidth();
+            }
         }
     }
 }
