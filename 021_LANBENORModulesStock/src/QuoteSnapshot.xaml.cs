@@ -64,6 +64,7 @@ namespace LANBENOR.Modules.Stock
 
         public void Dispose()
         {
+            Singleton<GlobalSettingsManager>.Instance.ParamUpdated -= OnParamUpdated;
             // If SetData was never given a quote, there is no subscription to remove.
             if (_quote == null)
                 return;
@@ -229,8 +230,8 @@ namespace LANBENOR.Modules.Stock
 
             if (QuoteCore.IsKCType(data.MarketNo, data.StockType, data.sDtSecCode))
             {
-                sncShotList.Add(new QuoteSnapshotItemModel { Lable = "盘后量", LableBrush = lableColor, Text = (data.eSecStatus != 0 && data.stOtherData?.lAfterVolume == 0) ? "--" : NumberExtensions.ConvertToChineseUnitNumber(data.stOtherData.lAfterVolume), ValueBrush = ConvertConst.normalNumberColor, Unit = (data.eSecStatus != 0 && data.stOtherData?.lAfterVolume == 0) ? string.Empty : "手" });
-                sncShotList.Add(new QuoteSnapshotItemModel { Lable = "盘后额", LableBrush = lableColor, Text = (data.eSecStatus != 0 && data.stOtherData?.fAfterAmout == 0) ? "--" : NumberExtensions.ConvertToChineseUnitNumber(data.stOtherData.fAfterAmout), ValueBrush = ConvertConst.normalNumberColor, Unit = "" });
+                sncShotList.Add(new QuoteSnapshotItemModel { Lable = "盘后量", LableBrush = lableColor, Text = ((data.eSecStatus != 0 && data.stOtherData?.lAfterVolume == 0) || data.stOtherData == null) ? "--" : NumberExtensions.ConvertToChineseUnitNumber(data.stOtherData.lAfterVolume), ValueBrush = ConvertConst.normalNumberColor, Unit = ((data.eSecStatus != 0 && data.stOtherData?.lAfterVolume == 0) || data.stOtherData == null) ? string.Empty : "手" });
+                sncShotList.Add(new QuoteSnapshotItemModel { Lable = "盘后额", LableBrush = lableColor, Text = ((data.eSecStatus != 0 && data.stOtherData?.fAfterAmout == 0) || data.stOtherData == null) ? "--" : NumberExtensions.ConvertToChineseUnitNumber(data.stOtherData.fAfterAmout), ValueBrush = ConvertConst.normalNumberColor, Unit = "" });
                 // This is the smallest price step, 10^-iTpFlag, in the same precision. For
                 // example, iTpFlag 2 gives "0.01".
                 sncShotList.Add(new QuoteSnapshotItemModel { Lable = "最小价格 ", LableBrush = lableColor, Text = Math.Pow(10, -1 * data.iTpFlag).ToString(Unit), ValueBrush = ConvertConst.normalNumberColor, Unit = "" });
@@ -249,8 +250,8 @@ namespace LANBENOR.Modules.Stock
             // can appear twice.
             if (DataCenterContext.IsEnableCYB && QuoteCore.IsCYB(data.sDtSecCode))
             {
-                sncShotList.Add(new QuoteSnapshotItemModel { Lable = "盘后量", LableBrush = lableColor, Text = (data.eSecStatus != 0 && data.stOtherData?.lAfterVolume == 0) ? "--" : NumberExtensions.ConvertToChineseUnitNumber(data.stOtherData.lAfterVolume), ValueBrush = ConvertConst.normalNumberColor, Unit = (data.eSecStatus != 0 && data.stOtherData?.lAfterVolume == 0) ? string.Empty : "手" });
-                sncShotList.Add(new QuoteSnapshotItemModel { Lable = "盘后额", LableBrush = lableColor, Text = (data.eSecStatus != 0 && data.stOtherData?.fAfterAmout == 0) ? "--" : NumberExtensions.ConvertToChineseUnitNumber(data.stOtherData.fAfterAmout), ValueBrush = ConvertConst.normalNumberColor, Unit = "" });
+                sncShotList.Add(new QuoteSnapshotItemModel { Lable = "盘后量", LableBrush = lableColor, Text = ((data.eSecStatus != 0 && data.stOtherData?.lAfterVolume == 0) || data.stOtherData == null) ? "--" : NumberExtensions.ConvertToChineseUnitNumber(data.stOtherData.lAfterVolume), ValueBrush = ConvertConst.normalNumberColor, Unit = ((data.eSecStatus != 0 && data.stOtherData?.lAfterVolume == 0) || data.stOtherData == null) ? string.Empty : "手" });
+                sncShotList.Add(new QuoteSnapshotItemModel { Lable = "盘后额", LableBrush = lableColor, Text = ((data.eSecStatus != 0 && data.stOtherData?.fAfterAmout == 0) || data.stOtherData == null) ? "--" : NumberExtensions.ConvertToChineseUnitNumber(data.stOtherData.fAfterAmout), ValueBrush = ConvertConst.normalNumberColor, Unit = "" });
                 sncShotList.Add(new QuoteSnapshotItemModel { Lable = "最小价格 ", LableBrush = lableColor, Text = Math.Pow(10, -1 * data.iTpFlag).ToString(Unit), ValueBrush = ConvertConst.normalNumberColor, Unit = "" });
 
                 var octome = new QuoteSnapshotItemModel { Lable = "同股同权 ", LableBrush = lableColor, Text = "是", ValueBrush = ConvertConst.normalNumberColor, Unit = "" };
