@@ -107,6 +107,7 @@ namespace LANBENOR.Modules.Stock
                             continue;
 
                         var data = new DataModel();
+                        data.RawTime = item.iTime;
                         data.Time = DateTimeUtil.GetDateTime(item.iTime).ToString("HH:mm");
                         data.Msg = "板块急速";
                         data.PlateStock = item.stChangeMsg.stSec.sDtSecCode;
@@ -182,7 +183,7 @@ namespace LANBENOR.Modules.Stock
             if (last == null)
                 return;
 
-            var time = last.Time;
+            var time = last.RawTime;
             GetLiveExReq req = new GetLiveExReq()
             {
                 iType = 1,
@@ -205,6 +206,7 @@ namespace LANBENOR.Modules.Stock
                             continue;
 
                         var data = new DataModel();
+                        data.RawTime = item.iTime;
                         data.Time = DateTimeUtil.GetDateTime(item.iTime).ToString("HH:mm");
                         data.Msg = "板块急速";
                         data.PlateStock = item.stChangeMsg.stSec.sDtSecCode;
@@ -273,6 +275,7 @@ namespace LANBENOR.Modules.Stock
         public string MsgTemp { get; set; }
         public string Msg { get; set; }
         public string Time { get; set; }
+        public long RawTime { get; set; }
         public string PlateStock { get; set; }
         public string PlateStockName { get; set; }
         public System.Windows.Media.Brush PlateStockColor { get; set; }
