@@ -102,10 +102,10 @@ namespace LANBENOR.Modules.Stock
                         this.tb_Amount.Foreground = ConvertConst.downColor;
                         break;
                     case 2:
-                        this.tb_Amount.Foreground = Brushes.Transparent;
+                        this.tb_Amount.Foreground = ConvertConst.normalColor;
                         break;
                     default:
-                        this.tb_Amount.Foreground = Brushes.Transparent;
+                        this.tb_Amount.Foreground = ConvertConst.normalColor;
                         break;
                 }
             }
