@@ -640,10 +640,9 @@ namespace LANBENOR.Modules.Stock
                 }
                 if (bakList?.Count > 0)
                 {
-                    // The rows are copied in order, starting at index showCountNum through to the
-                    // end of the snapshot. For example, 500 rows with a showCountNum of 60 yields
-                    // 440 rows.
-                    for (int i = bakList.Count - 1; i >= showCountNum; i--)
+                    // The newest showCountNum rows are copied in order. For example, 500 rows
+                    // with a showCountNum of 60 yields the last 60 rows.
+                    for (int i = bakList.Count - 1; i >= Math.Max(0, bakList.Count - showCountNum); i--)
                     {
                         tempList.Insert(0, bakList[i]);
                     }
@@ -668,7 +667,7 @@ namespace LANBENOR.Modules.Stock
                 {
                     bakList = new List<TransModel>(this.TransBackUpSource).ToList();
                 }
-                for (int i = bakList.Count - 1; i >= showCountNum; i--)
+                for (int i = bakList.Count - 1; i >= Math.Max(0, bakList.Count - showCountNum); i--)
                 {
                     tempList.Insert(0, bakList[i]);
                 }
@@ -978,6 +977,8 @@ namespace LANBENOR.Modules.Stock
                 {
                     // The backlog is cleared inside the callback, so the old rows stay visible
                     // until the filtered result arrives.
+                    lock (this._Sync)
+                    {
                     TradeBackUpSource.Clear();
                     result?.Data?.vL2TickDesc?.ForEach(td =>
                     {
@@ -996,6 +997,7 @@ namespace LANBENOR.Modules.Stock
                         model.DirectionImageKey = model.Direction == 0 ? "appbar_arrow_up" : "appbar_arrow_down";
                         this.TradeBackUpSource.Insert(0, model);
                     });
+                    }
 
                     Application.Current.Dispatcher.BeginInvoke(new Action(() =>
                     {
@@ -1028,6 +1030,8 @@ namespace LANBENOR.Modules.Stock
 
                    
                        
+                        lock (this._Sync)
+                        {
                         res?.Data?.vTransDesc?.ForEach(td =>
                         {
                             TransModel sm = TransModel.Convert(td);
@@ -1039,6 +1043,7 @@ namespace LANBENOR.Modules.Stock
                             // received.
                             this.TransBackUpSource.Add(sm);
                         });
+                        }
 
                         // The shortfall is requested in the other direction. For example, asking
                         // for 300 and getting 220 asks for 80 more.
@@ -1067,6 +1072,7 @@ namespace LANBENOR.Modules.Stock
                                         // The top-up rows are inserted at the front in reverse
                                         // order, so they end up ahead of the existing rows in
                                         // their received order.
+                                        lock (this._Sync)
                                         for (int i = tdsList.Count-1; i>=0; i--)
                                         {
                                             TransModel sm = TransModel.Convert(tdsList[i]);
