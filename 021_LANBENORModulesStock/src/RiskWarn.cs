@@ -25,6 +25,7 @@ namespace LANBENOR.Modules.Stock
         public event PropertyChangedEventHandler PropertyChanged;
         protected void OnPropertyChanged(string propertyName) { PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName)); }
         public string RequestGuid { get; private set; }
+        private volatile BaseRequestModel<string> _latestRequest;
         public string SecCode { get; set; }
         private Visibility _NoDataVisibility = Visibility.Collapsed;
         public Visibility NoDataVisibility
@@ -62,12 +63,13 @@ namespace LANBENOR.Modules.Stock
         public void Init(string secCode)
         {
             var req = new BaseRequestModel<string>(secCode);
+            _latestRequest = req;
             DataCenterContext.Get<IHttpF10Service>().GeRiskAsync(req, (result) =>
             {
-                // Drops a reply whose RequestId differs from this request, so a late answer for a
-                // stock switched away from cannot overwrite newer rows. A null result falls
-                // through, ends with an empty list and shows the no-data text.
-                if (result != null && req.RequestId != result.RequestId)
+                // Drops a reply whose request is no longer the latest one, so a late answer for a
+                // stock switched away from cannot overwrite newer rows. A null result for the latest
+                // request falls through, ends with an empty list and shows the no-data text.
+                if (!ReferenceEquals(req, _latestRequest) || (result != null && req.RequestId != result.RequestId))
                     return;
                 List<RiskData> datasource = new List<RiskData>();
                 if (result?.Content?.data?.Count > 0)
@@ -193,9 +195,14 @@ namespace LANBENOR.Modules.Stock
         /// <summary>
         /// Static brushes are shared by every RiskWarn instance and row.
         /// </summary>
-        private static readonly SolidColorBrush redColor = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#B3FA2933"));
-        private static readonly SolidColorBrush blueColor = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#B31998FC"));
-        private static readonly SolidColorBrush yellowColor = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#B3F5A623"));
+        private static readonly SolidColorBrush redColor = FrozenBrush(new SolidColorBrush((Color)ColorConverter.ConvertFromString("#B3FA2933")));
+        private static readonly SolidColorBrush blueColor = FrozenBrush(new SolidColorBrush((Color)ColorConverter.ConvertFromString("#B31998FC")));
+        private static readonly SolidColorBrush yellowColor = FrozenBrush(new SolidColorBrush((Color)ColorConverter.ConvertFromString("#B3F5A623")));
+        private static SolidColorBrush FrozenBrush(SolidColorBrush brush)
+        {
+            brush.Freeze();
+            return brush;
+        }
         /// <summary>
         /// The wheel over the list is re-raised as MouseWheelEvent from this control through
         /// RaiseScrollview, using new args with this control as Source. The original event is not
