@@ -141,7 +141,7 @@ namespace LANBENOR.Modules.Stock
             {
                 if (e.AddedItems[0] is TabItem tabItem)
                 {
-                    if (tabItem.Content is IStockInfo ucf10)
+                    if (tabItem.Content is IStockInfo ucf10 && this.ViewModel != null)
                     {
                         ucf10.Init(this.ViewModel.SecStockCode);
                         if (tabItem.Content is AIF10Content ucaif10)
