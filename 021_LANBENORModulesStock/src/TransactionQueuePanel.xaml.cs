@@ -68,9 +68,9 @@ namespace LANBENOR.Modules.Stock
             if (!_isLoaded)
             {
                 var paramSetting = LANBENOR.Utility.Singleton<GlobalSettingsManager>.Instance.GetTransQueueSetting();
-                int num;
-                // A missing setting or a non-integer value falls back to amount 0 and lot mode.
-                if (paramSetting != null && int.TryParse(paramSetting.ParamValue, out num))
+                decimal num;
+                // A missing setting or a non-numeric value falls back to amount 0 and lot mode.
+                if (paramSetting != null && decimal.TryParse(paramSetting.ParamValue, out num))
                 {
                     TransType type = TransType.Null;
                     switch (paramSetting.Remark)
@@ -87,7 +87,7 @@ namespace LANBENOR.Modules.Stock
                             type = TransType.Hand;
                             break;
                     }
-                    viewModel.Amount = num;
+                    viewModel.Amount = (int)num;
                     viewModel.TransType = type;
                 }
                 else
@@ -138,8 +138,7 @@ namespace LANBENOR.Modules.Stock
 
             var paramData = e.Param;
             decimal paramValue = decimal.MinValue;
-            // Unlike the initial load, this accepts decimals, so "1.5" works here but is rejected
-            // by int.TryParse at load time.
+            // Like the initial load, this accepts decimals, so "1.5" works here as well.
             if (paramData != null && decimal.TryParse(paramData.ParamValue, out paramValue))
             {
                 if ("TransQueue".Equals(paramData.ParamName))
