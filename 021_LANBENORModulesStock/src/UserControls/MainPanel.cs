@@ -660,31 +660,38 @@ namespace LANBENOR.Modules.Stock.UserControls
 				return;
 			}
 
-			// The flag is released in finally right after the request is queued; the request
-			// itself runs later on the UI thread at Loaded priority.
+			// The flag is released once the queued request has run on the UI thread at Loaded
+			// priority, so only one request is pending at a time.
 			if (Interlocked.CompareExchange(ref _scanRunning, 1, 0) == 0)
 			{
 				try
 				{
 					this.Dispatcher.BeginInvoke(new Action(() =>
 					{
-						QueryThousandQuoteReq req = new QueryThousandQuoteReq()
+						try
 						{
-							sDtSecCode = _secQuote.sDtSecCode,
-							iBsflag = 2,
-							bRetDetailQueue = false,
-							iLevelStart = 1,
-							iLevelEnd = 1000,
-							iBuyDetailLevel = 0,
-							iSellDetailLevel = 0
-						};
-						if (_firstLoad)
-						{
-							DoRequest(_secQuote, req, true);
-							_firstLoad = false;
+							QueryThousandQuoteReq req = new QueryThousandQuoteReq()
+							{
+								sDtSecCode = _secQuote.sDtSecCode,
+								iBsflag = 2,
+								bRetDetailQueue = false,
+								iLevelStart = 1,
+								iLevelEnd = 1000,
+								iBuyDetailLevel = 0,
+								iSellDetailLevel = 0
+							};
+							if (_firstLoad)
+							{
+								DoRequest(_secQuote, req, true);
+								_firstLoad = false;
+							}
+							else
+								DoRequest(_secQuote, req);
 						}
-						else
-							DoRequest(_secQuote, req);
+						finally
+						{
+							Interlocked.Exchange(ref _scanRunning, 0);
+						}
 					}), DispatcherPriority.Loaded);
 
 
@@ -693,9 +700,6 @@ namespace LANBENOR.Modules.Stock.UserControls
 				catch (Exception ex)
 				{
 					LoggerHelper.Logger.Error(ex);
-				}
-				finally
-				{
 					Interlocked.Exchange(ref _scanRunning, 0);
 				}
 			}
