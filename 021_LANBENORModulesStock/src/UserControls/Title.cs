@@ -69,9 +69,9 @@ namespace LANBENOR.Modules.Stock.UserControls
                  {
                      IndexLab.Width = 40;
                      DetailLab.Width = 40;
-                     // Below 80 in width this goes negative, and assigning a negative Width throws
-                     // in WPF.
-                     double aaa = (this.ActualWidth - 80) / 2;
+                     // Below 80 in width the split is held at zero, since assigning a negative
+                     // Width throws in WPF.
+                     double aaa = System.Math.Max(0, (this.ActualWidth - 80) / 2);
                      PriceLab.Width = aaa;
                      CountLab.Width = aaa;
                  };
