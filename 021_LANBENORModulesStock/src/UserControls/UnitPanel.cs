@@ -116,7 +116,7 @@ namespace LANBENOR.Modules.Stock.UserControls
                 IndexLab.Width = 40;
                 DetailLab.Width = 40;
                 IconImage.Width = 15;
-                double aaa = (this.ActualWidth - 80-15) / 2;
+                double aaa = Math.Max(0, (this.ActualWidth - 80-15) / 2);
                 PriceLab.Width = aaa;
                 CountLab.Width = aaa;
             };
