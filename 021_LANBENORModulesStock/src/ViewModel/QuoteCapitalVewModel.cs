@@ -258,23 +258,26 @@ namespace LANBENOR.Modules.Stock.ViewModel
         private void TimerLoop()
         {
             // This check only skips work cheaply. The CompareExchange below is what ensures only
-            // one fetch runs at a time. A call that arrives during a run is dropped, not queued.
+            // one fetch runs at a time. A call that arrives during a run is dropped, not queued;
+            // the run repeats itself if the security changed while it was fetching.
             if (_scanRunning > 0)
                 return;
             // The thread that flips 0 to 1 owns the run. The one-minute tick and the immediate run
             // queued by SetData can race here.
             if (Interlocked.CompareExchange(ref _scanRunning, 1, 0) == 0)
             {
+                SecQuote fetched = null;
                 try
                 {
-                    if (_quote == null)
+                    fetched = _quote;
+                    if (fetched == null)
                     {
                         return;
                     }
                     // The daily breakdown is fetched first. If it throws, the five-day query is
                     // skipped for this run and the error is only logged.
-                    QueryCapitalDDZ(_quote.sDtSecCode);
-                    QueryCapitalFlow(_quote.sDtSecCode);
+                    QueryCapitalDDZ(fetched.sDtSecCode);
+                    QueryCapitalFlow(fetched.sDtSecCode);
                 }
                 catch (Exception ex)
                 {
@@ -286,6 +289,10 @@ namespace LANBENOR.Modules.Stock.ViewModel
                     // quote is set, never leaves it at 1. A stuck flag would make every later call
                     // return at once.
                     Interlocked.Exchange(ref _scanRunning, 0);
+                }
+                if (fetched != null && !ReferenceEquals(fetched, _quote))
+                {
+                    TimerLoop();
                 }
             }
         }
