@@ -189,6 +189,10 @@ namespace LANBENOR.Modules.Stock
                     if (ReportDateType != ViewModel?.ReportDateType)
                     {//重新加载
                         ClearData();
+                        // The period counts as shown only once it has rows, so a later load
+                        // that brings them still redraws.
+                        if (Strategy?.GetListCount() > 0)
+                            ReportDateType = (int)ViewModel.ReportDateType;
                         this.Amount = ViewModel.GetAmount(type:type);
                         Strategy?.InitData();
 
@@ -328,9 +332,10 @@ namespace LANBENOR.Modules.Stock
             Lb_left.Visibility = Visibility.Collapsed;
             Lb_right.Visibility = Visibility.Collapsed;
             // Amount and Index are reset together with the arrows, so paging starts again from the
-            // emptied grid.
+            // emptied grid, and the next load redraws it.
             Amount = 0;
             Index = 0;
+            ReportDateType = -1;
         }
 
         private void OnRightMove_Click(object sender, RoutedEventArgs e)
