@@ -281,8 +281,8 @@ namespace LANBENOR.Modules.StockSelection
                 lstStock?.ForEach(item =>
                 {
                     // Change ratio against the previous close, e.g. close 10.00 and now 10.50
-                    // gives 0.05. A zero close yields 0 instead of dividing by zero.
-                    item.fChg = quote.fClose == 0 ? 0 : (quote.fNow - quote.fClose) / (quote.fClose);
+                    // gives 0.05. A zero price or close yields 0 instead of -100% or dividing by zero.
+                    item.fChg = quote.fNow == 0 || quote.fClose == 0 ? 0 : (quote.fNow - quote.fClose) / (quote.fClose);
                 });
             }
         }
