@@ -315,8 +315,8 @@ namespace LANBENOR.Modules.StockSelection
                 codeItem?.ForEach(item =>
                 {
                     // Change is a fraction, not a percent: close 10 and now 10.5 gives 0.05. A
-                    // zero close gives 0 to avoid dividing by zero.
-                    item.fChg = quote.fClose == 0 ? 0 : (quote.fNow - quote.fClose) / quote.fClose;
+                    // zero price or close gives 0, not -100% or a division by zero.
+                    item.fChg = quote.fNow == 0 || quote.fClose == 0 ? 0 : (quote.fNow - quote.fClose) / quote.fClose;
                 });
             }
         }
