@@ -400,27 +400,28 @@ namespace LANBENOR.Modules.StockSelection
 
         private void ModifyButton_Click(object sender, RoutedEventArgs e)
         {
-            if(PART_List.SelectedItem == null)
+            var item = ((sender as FrameworkElement)?.DataContext as TSelectionStockStrategy) ?? (PART_List.SelectedItem as TSelectionStockStrategy);
+            if(item == null)
             {
                 return;
             }
-            StrategyInfoWindow w = new StrategyInfoWindow( PART_List.SelectedItem as TSelectionStockStrategy, CommandEnum.MyCondition);
+            StrategyInfoWindow w = new StrategyInfoWindow(item, CommandEnum.MyCondition);
             w.ShowDialog();
         }
 
         private void DelButton_Click(object sender, RoutedEventArgs e)
         {
-            if (PART_List.SelectedItem == null)
+            var item = ((sender as FrameworkElement)?.DataContext as TSelectionStockStrategy) ?? (PART_List.SelectedItem as TSelectionStockStrategy);
+            if (item == null)
             {
                 return;
             }
             if(MessageLightDialog.ShowConfirm("你是否确定删除该策略?")== MessageBoxResult.OK)
             {
-                int index = PART_List.SelectedIndex;
-                var item = PART_List.SelectedItem as TSelectionStockStrategy;
-                if (_viewModel.DelMyStrategy(item) && _viewModel.MyStrategys.Count > 0)
+                int index = _viewModel.MyStrategys.IndexOf(item);
+                if (_viewModel.DelMyStrategy(item) && _viewModel.MyStrategys.Count > 0 && PART_List.SelectedItem == null)
                 {
-                    // After a delete, the item above is selected; if the first one was deleted,
+                    // After the selected item is deleted, the item above is selected; if it was the first,
                     // the new first item is selected.
                     PART_List.SelectedIndex = index - 1 < 0 ? 0 : (index - 1);
                 }
