@@ -48,6 +48,8 @@ namespace LANBENOR.Modules.StockSelection
                 // share one queue.
                 ThreadPoolManager.GetThreadPoolWorkItemsGroup(GetHashCode().ToString()).QueueWorkItem(()=> 
                 {  
+                    try
+                    {
                     var list = OnQueryData.Invoke(idate, type);
                     List<string> codes = new List<string>();
                     var stockDic = new Dictionary<string, List<MUnivereSignal>>();
@@ -139,6 +141,12 @@ namespace LANBENOR.Modules.StockSelection
                             InitializeSortingTimer(false);
                         }
                     }));
+                    }
+                    catch (Exception ex)
+                    {
+                        LoggerHelper.Logger.Error(ex);
+                        System.Threading.Interlocked.Exchange(ref _scanRunning, 0);
+                    }
                 },WorkItemPriority.Normal);
             }
             else
