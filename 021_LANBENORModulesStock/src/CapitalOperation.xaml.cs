@@ -62,7 +62,7 @@ namespace LANBENOR.Modules.Stock
             {
                 // A null reply or a stale reply is dropped silently. The fundraising section keeps
                 // its current content.
-                if (result == null || result.RequestId != req.RequestId) return;
+                if (result == null || result.RequestId != req.RequestId || secCode != SecCode) return;
                 this.Dispatcher.BeginInvoke(new Action(() =>
                 {
                     // A missing payload shows the no-data text. If success is false but data is
@@ -165,9 +165,9 @@ namespace LANBENOR.Modules.Stock
             var req = new BaseRequestModel<string>(secCode);
             DataCenterContext.Get<IHttpF10Service>().GetShareTransfer(req, (result) =>
             {
-                // Here a stale reply or an empty reply shows the no-data notice, which differs
-                // from the fundraising load. A late stale reply can therefore replace current
-                // acquisition data with the notice.
+                // A reply for a code no longer shown is dropped. Here a null or empty reply shows
+                // the no-data notice, which differs from the fundraising load.
+                if (secCode != SecCode) return;
                 if (result == null || result.RequestId != req.RequestId || result.Content == null)
                 {
                     this.AcquisitionNoData();
