@@ -213,7 +213,7 @@ namespace LANBENOR.Modules.Stock
             BaseRequestModel<string> req = new BaseRequestModel<string>(secCode, -1);
             DataCenterContext.Get<IHttpF10Service>((string)null).GetAdditionalFinacing(req, (Action<BaseRequestModel<HttpResponseSingleData<SingleData<AdditionalFinaceRsp>>>>)(result =>
             {
-                if (result == null || result.RequestId != req.RequestId)
+                if (result == null || result.RequestId != req.RequestId || secCode != this.SecCode)
                     return;
                 this.Dispatcher.BeginInvoke((Delegate)new Action(() =>
                 {
