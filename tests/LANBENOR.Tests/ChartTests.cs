@@ -190,7 +190,7 @@ namespace LANBENOR.Tests
         [Fact]
         public void Drawing_store_saves_updates_and_finds_lines_by_id()
         {
-            db store = new db { DbPath = Path.Combine(Path.GetTempPath(), "chart-" + Guid.NewGuid().ToString("N") + ".db") };
+            DrawLineDatabase store = new DrawLineDatabase { DbPath = Path.Combine(Path.GetTempPath(), "chart-" + Guid.NewGuid().ToString("N") + ".db") };
             try
             {
                 DateTime date = new DateTime(2024, 3, 1);

@@ -156,7 +156,7 @@ namespace LANBENOR.ChartControls.ToolsBar
         {
             LineColor = color;
             LineColorUpdate?.Invoke(LineColor);
-            List<Model.TGraphicInfo> graphicInfoData = Utility.Singleton<ChartControls.ToolsBar.db>.Instance.QueryDrawLine<Model.TGraphicInfo>(c => c.Id.Equals(LineColorId));
+            List<Model.TGraphicInfo> graphicInfoData = Utility.Singleton<ChartControls.ToolsBar.DrawLineDatabase>.Instance.QueryDrawLine<Model.TGraphicInfo>(c => c.Id.Equals(LineColorId));
             // No stored row yet: insert one; KLineType and ToolType of -1 and StockCode "Global"
             // mark it as not tied to any chart.
             if (graphicInfoData.Count == 0)
@@ -171,14 +171,14 @@ namespace LANBENOR.ChartControls.ToolsBar
                     PointString = string.Empty,
                     StockCode = "Global"
                 };
-                Utility.Singleton<ChartControls.ToolsBar.db>.Instance.Insert<Model.TGraphicInfo>(drawLine);
+                Utility.Singleton<ChartControls.ToolsBar.DrawLineDatabase>.Instance.Insert<Model.TGraphicInfo>(drawLine);
             }
             else
             {
                 // Only the first matching row is updated; its other fields stay as stored.
                 Model.TGraphicInfo drawLine = graphicInfoData[0];
                 drawLine.Color = color.ToString();
-                Utility.Singleton<ChartControls.ToolsBar.db>.Instance.Update<Model.TGraphicInfo>(drawLine);
+                Utility.Singleton<ChartControls.ToolsBar.DrawLineDatabase>.Instance.Update<Model.TGraphicInfo>(drawLine);
             }
         }
 
@@ -187,7 +187,7 @@ namespace LANBENOR.ChartControls.ToolsBar
         /// </summary>
         public void GetLineColor()
         {
-            List<Model.TGraphicInfo> graphicInfoData = Utility.Singleton<ChartControls.ToolsBar.db>.Instance.QueryDrawLine<Model.TGraphicInfo>(c => c.Id.Equals(LineColorId));
+            List<Model.TGraphicInfo> graphicInfoData = Utility.Singleton<ChartControls.ToolsBar.DrawLineDatabase>.Instance.QueryDrawLine<Model.TGraphicInfo>(c => c.Id.Equals(LineColorId));
             if (graphicInfoData != null && graphicInfoData.Count > 0)
             {
                 // Parses the string written by Color.ToString in SetLineColor; a malformed value
@@ -198,7 +198,7 @@ namespace LANBENOR.ChartControls.ToolsBar
 
         public void IniteDrawLineDB()
         {
-            Utility.Singleton<ChartControls.ToolsBar.db>.Instance.CheckInitialization();
+            Utility.Singleton<ChartControls.ToolsBar.DrawLineDatabase>.Instance.CheckInitialization();
         }
     }
 }

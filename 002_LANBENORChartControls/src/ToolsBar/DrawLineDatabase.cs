@@ -12,13 +12,13 @@ namespace LANBENOR.ChartControls.ToolsBar
     /// <summary>
     /// 画线库：用户画的图形和画线颜色保存在本地 SQLite（表 TGraphicInfo）
     /// </summary>
-    public class db
+    public class DrawLineDatabase
     {
         private readonly object _lock = new object();
 
         private bool _initialized;
 
-        public db()
+        public DrawLineDatabase()
         {
             DbPath = Path.Combine(PathConstants.BullWealth, "DrawLine.db");
         }
