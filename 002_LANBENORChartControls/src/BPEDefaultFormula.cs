@@ -830,8 +830,8 @@ namespace LANBENOR.ChartControls
             get_mav_data(close, high, low, ref MavsData);
             // The local fallback runs as follows. A weighted price is built, then EMA13 minus
             // EMA34 of it, then the distance of that difference from its own EMA5.
-            var emavsData1 = DefaultAlgorithm.CalcEMA(MavsData, (double)13);
-            var emavsData2 = DefaultAlgorithm.CalcEMA(MavsData, (double)34);
+            var emavsData1 = DefaultAlgorithm.CalcEMA(MavsData, 13);
+            var emavsData2 = DefaultAlgorithm.CalcEMA(MavsData, 34);
             double[] differ = new double[MavsData.Length];
             get_differ(emavsData1, emavsData2, ref differ);
             var emavsData3 = DefaultAlgorithm.CalcEMA(differ, 5d);
@@ -1103,7 +1103,7 @@ namespace LANBENOR.ChartControls
 
                 // Volumn keeps the last non-zero signal. This lets a neutral bar still show the
                 // previous direction.
-                if (dataFill.Value != (double)0)
+                if (dataFill.Value != 0)
                 {
                     lastValue = dataFill.Value;
                 }

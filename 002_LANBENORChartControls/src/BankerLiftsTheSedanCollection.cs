@@ -35,7 +35,7 @@ namespace LANBENOR.ChartControls
             }
             // Keeps a copy with round caps instead of the caller's pen; the argument is checked
             // for null first.
-            this.pen = (IPen)CopyPen(pen, PenLineCap.Round);
+            this.pen = CopyPen(pen, PenLineCap.Round);
 
             upFill = DefaultColor.GetBrush(de.ze(-1454833199));
             downFill = DefaultColor.GetBrush(de.ze(-1454833388));
@@ -53,7 +53,7 @@ namespace LANBENOR.ChartControls
         public override void Draw(IDrawingContext dc)
         {
             if (ptsArray == null || !ptsArray.IsNotEmpty()) return;
-            var localPen=(IPen)pen;
+            var localPen=pen;
             var localFill =fill;
             DrawPlunge(dc, localPen, localFill);
         }

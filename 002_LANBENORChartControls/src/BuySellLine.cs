@@ -101,16 +101,16 @@ namespace LANBENOR.ChartControls
                     GeometryGroup groupLine = null;
                     // Empty or invalid items get no segment, which leaves a gap in the line rather
                     // than joining across it.
-                    if (this.IsPointValid(pos) && Items[i + iStartPosition] != null && !((BaseChartItem)Items[i + iStartPosition]).IsEmptyItem)
+                    if (this.IsPointValid(pos) && Items[i + iStartPosition] != null && !Items[i + iStartPosition].IsEmptyItem)
                     {
                         ChartItem temp = Items[i + iStartPosition];
                         //判断买卖并得到颜色框
-                        ChartItem result = this.LinkedItems?.FirstOrDefault(t => ((BaseChartItem)t).Date == ((BaseChartItem)temp).Date);
+                        ChartItem result = this.LinkedItems?.FirstOrDefault(t => t.Date == temp.Date);
                         if (null != result)
                         {
                             if (this.LinkedItems.IndexOf(result) > 0)
                             {
-                                if (((BaseChartItem)result).Value > 0)
+                                if (result.Value > 0)
                                 {
                                     groupLine = linesBuy;
                                 }
@@ -132,7 +132,7 @@ namespace LANBENOR.ChartControls
                             result = this.LinkedItems?.LastOrDefault();
                             if (null != result)
                             {
-                                if (((BaseChartItem)result).Value <= 0)
+                                if (result.Value <= 0)
                                 {
                                     groupLine = linesBuy;
                                 }
@@ -160,7 +160,7 @@ namespace LANBENOR.ChartControls
                                 // If the next point is invalid or empty, continue skips this
                                 // segment and isPointFirstInfoShow stays true, so the next valid
                                 // point again starts unshifted.
-                                if (!this.IsPointValid(points[i + 1]) || Items[i + 1 + iStartPosition] == null || ((BaseChartItem)Items[i + 1 + iStartPosition]).IsEmptyItem)
+                                if (!this.IsPointValid(points[i + 1]) || Items[i + 1 + iStartPosition] == null || Items[i + 1 + iStartPosition].IsEmptyItem)
                                     continue;
                                 x = PointSnapper.SnapValue(points[i + 1].X + dis);
                                 y = PointSnapper.SnapValue(points[i + 1].Y);
@@ -188,7 +188,7 @@ namespace LANBENOR.ChartControls
                             LineGeometry lineBorder;
                             if (i + 1 < points.Length)
                             {
-                                if (!this.IsPointValid(points[i + 1]) || Items[i + 1 + iStartPosition] == null || ((BaseChartItem)Items[i + 1 + iStartPosition]).IsEmptyItem)
+                                if (!this.IsPointValid(points[i + 1]) || Items[i + 1 + iStartPosition] == null || Items[i + 1 + iStartPosition].IsEmptyItem)
                                     continue;
 
                                 x = PointSnapper.SnapValue(points[i + 1].X + dis);

@@ -27,7 +27,7 @@ namespace LANBENOR.ChartControls
             {
                 return;
             }
-            var col=this.points as Point[];
+            var col=this.points;
             //现在只有没大于1个点宽的时候才有必用到
             if (ItemXDistance+ItemXSpan >= 1)
             {

@@ -136,7 +136,7 @@ namespace LANBENOR.ChartControls
             Geometry lineGeometry = new PathGeometry(new PathFigure[] { new PathFigure(point1, new PathSegment[] { new PolyLineSegment(new Point[] { point2, point3, point4, point5, point6 }, true) }, false) });
             Geometry area = lineGeometry.GetWidenedPathGeometry(new Pen(Brushes.Black, HitLineWidth));
 
-            return !Geometry.Combine(new RectangleGeometry(rectangle), area, GeometryCombineMode.Intersect, (Transform)null).IsEmpty();
+            return !Geometry.Combine(new RectangleGeometry(rectangle), area, GeometryCombineMode.Intersect, null).IsEmpty();
         }
 
         /// <summary>

@@ -134,10 +134,10 @@ namespace LANBENOR.ChartControls
             }
             // A hit is anything within HitLineWidth of one of the eight segments. The black brush
             // only gives the pen its width and is never drawn.
-            return new LineGeometry(this.point1, this.point2).StrokeContains(new Pen((Brush)Brushes.Black, this.HitLineWidth), point) || new LineGeometry(this.point2, this.point3).StrokeContains(new Pen((Brush)Brushes.Black, this.HitLineWidth), point) ||
-                   new LineGeometry(this.point3, this.point4).StrokeContains(new Pen((Brush)Brushes.Black, this.HitLineWidth), point) || new LineGeometry(this.point4, this.point5).StrokeContains(new Pen((Brush)Brushes.Black, this.HitLineWidth), point) ||
-                   new LineGeometry(this.point5, this.point6).StrokeContains(new Pen((Brush)Brushes.Black, this.HitLineWidth), point) || new LineGeometry(this.point6, this.point7).StrokeContains(new Pen((Brush)Brushes.Black, this.HitLineWidth), point) ||
-                   new LineGeometry(this.point7, this.point8).StrokeContains(new Pen((Brush)Brushes.Black, this.HitLineWidth), point) || new LineGeometry(this.point8, this.point9).StrokeContains(new Pen((Brush)Brushes.Black, this.HitLineWidth), point);
+            return new LineGeometry(this.point1, this.point2).StrokeContains(new Pen(Brushes.Black, this.HitLineWidth), point) || new LineGeometry(this.point2, this.point3).StrokeContains(new Pen(Brushes.Black, this.HitLineWidth), point) ||
+                   new LineGeometry(this.point3, this.point4).StrokeContains(new Pen(Brushes.Black, this.HitLineWidth), point) || new LineGeometry(this.point4, this.point5).StrokeContains(new Pen(Brushes.Black, this.HitLineWidth), point) ||
+                   new LineGeometry(this.point5, this.point6).StrokeContains(new Pen(Brushes.Black, this.HitLineWidth), point) || new LineGeometry(this.point6, this.point7).StrokeContains(new Pen(Brushes.Black, this.HitLineWidth), point) ||
+                   new LineGeometry(this.point7, this.point8).StrokeContains(new Pen(Brushes.Black, this.HitLineWidth), point) || new LineGeometry(this.point8, this.point9).StrokeContains(new Pen(Brushes.Black, this.HitLineWidth), point);
         }
 
         //刷新坐标点的值

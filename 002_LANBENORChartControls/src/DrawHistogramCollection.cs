@@ -73,7 +73,7 @@ namespace LANBENOR.ChartControls
                 }
                 var item = this.Items[i + this.iStartPosition] as StockItem;
 
-                if (item == null || (item as BaseChartItem).IsEmptyItem)
+                if (item == null || item.IsEmptyItem)
                 {
                     continue;
                 }

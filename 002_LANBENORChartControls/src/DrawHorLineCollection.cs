@@ -75,7 +75,7 @@ namespace LANBENOR.ChartControls
                 }
                 var item = this.Items[i + this.iStartPosition] as StockItem;
 
-                if (item == null || (item as BaseChartItem).IsEmptyItem) continue;
+                if (item == null || item.IsEmptyItem) continue;
 
                 var snapValue = PointSnapper.SnapValue(x + dx);
                 var start = new Point();

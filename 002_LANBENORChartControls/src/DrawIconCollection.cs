@@ -122,7 +122,7 @@ namespace LANBENOR.ChartControls
                 var item = this.Items[i + this.iStartPosition] as StockItem;
                 if (item != null)
                 {
-                    if (!(item as BaseChartItem).IsEmptyItem)
+                    if (!item.IsEmptyItem)
                     {
                         if (isArrow)
                         {

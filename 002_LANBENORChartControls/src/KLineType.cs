@@ -7,6 +7,6 @@ namespace LANBENOR.ChartControls
     /// </summary>
     public enum KLineType
     {
-        TrendLine = (int)E_K_LINE_TYPE.E_TREND,
+        TrendLine = E_K_LINE_TYPE.E_TREND,
     }
 }

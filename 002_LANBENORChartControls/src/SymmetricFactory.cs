@@ -28,7 +28,7 @@ namespace LANBENOR.ChartControls
             {
                 case E_MARKET_TYPE.E_MT_HK:
                 case E_MARKET_TYPE.E_MT_HIS:
-                    return isSingleDay ? (SymmetricSettingBase)new HKSymmetricSetting() : new HKSymmetricSettingMultiDay();
+                    return isSingleDay ? new HKSymmetricSetting() : new HKSymmetricSettingMultiDay();
                 case E_MARKET_TYPE.E_MT_NASDAQ:
                 case E_MARKET_TYPE.E_MT_NYSE:
                 case E_MARKET_TYPE.E_MT_AMEX:
@@ -42,13 +42,13 @@ namespace LANBENOR.ChartControls
                 {
                     return new CNKCSymmetricSettingMultiDay();
                 }
-                return hasCallAuction ? (SymmetricSettingBase)new CNKCSymmetricSettingCallauction() : new CNKCSymmetricSetting();
+                return hasCallAuction ? new CNKCSymmetricSettingCallauction() : new CNKCSymmetricSetting();
             }
             if (!isSingleDay)
             {
                 return new CNSymmetricSettingMultiDay();
             }
-            return hasCallAuction ? (SymmetricSettingBase)new CNSymmetricSettingCallauction() : new CNSymmetricSetting();
+            return hasCallAuction ? new CNSymmetricSettingCallauction() : new CNSymmetricSetting();
         }
     }
 }
