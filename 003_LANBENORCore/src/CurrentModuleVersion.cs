@@ -55,7 +55,7 @@ namespace LANBENOR.Core
             // Both tags are optional. When a tag is absent, the current value is passed back as
             // the default, so the field keeps what it held.
             iSeq = _is.Read(iSeq, 0, false);
-            vModuleVersion = (System.Collections.Generic.List<ModuleVersion>)_is.Read<ModuleVersion>(vModuleVersion, 1, false);
+            vModuleVersion = _is.Read<ModuleVersion>(vModuleVersion, 1, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

@@ -36,7 +36,7 @@ namespace LANBENOR.Core
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            _iSeq = (int)_is.Read(_iSeq, (int)ProtocolElementID._iSeq, false);
+            _iSeq = _is.Read(_iSeq, (int)ProtocolElementID._iSeq, false);
         }
 
         public override void Display(StringBuilder _os, int _level)
@@ -96,8 +96,8 @@ namespace LANBENOR.Core
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            _iRetCode = (int)_is.Read(_iRetCode, (int)ProtocolElementID._iRetCode, false);
-            _sRetMsg = (string)_is.Read(_sRetMsg, (int)ProtocolElementID._sRetMsg, false);
+            _iRetCode = _is.Read(_iRetCode, (int)ProtocolElementID._iRetCode, false);
+            _sRetMsg = _is.Read(_sRetMsg, (int)ProtocolElementID._sRetMsg, false);
             _stModuleVersion = _is.Read<CurrentModuleVersion>((int)ProtocolElementID._stModuleVersion, false);
         }
 
@@ -142,7 +142,7 @@ namespace LANBENOR.Core
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            _iRet = (int)_is.Read(_iRet, (int)ProtocolElementID._iRet, false);
+            _iRet = _is.Read(_iRet, (int)ProtocolElementID._iRet, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

@@ -37,7 +37,7 @@ namespace LANBENOR.Core
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
 			// The current value is passed as the default, so it stays as is if tag 0 is absent.
-			iType = (int)_is.Read(iType, 0, false);
+			iType = _is.Read(iType, 0, false);
 		
 		}
 		public override void Display(StringBuilder _os, int _level)
