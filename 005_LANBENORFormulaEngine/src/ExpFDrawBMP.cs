@@ -56,7 +56,7 @@ namespace LANBENOR.FormulaEngine
                 if (boolResultList[i].HasValue && boolResultList[i].Value)
                 {
                     if (this.Center.Results != null)
-                        stockitem.Value = (this.Center.Results[i] as StockItem).Value;
+                        stockitem.Value = this.Center.Results[i].Value;
                     else
                     {
                         // When the value operand has no series, its single scalar value is used on

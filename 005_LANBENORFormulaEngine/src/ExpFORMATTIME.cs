@@ -66,15 +66,15 @@ namespace LANBENOR.FormulaEngine
                             singleTime = singleTime.AddMinutes(5);
                             // Encodes the time as HHMM, so 9:35 becomes 935; t cloned with that
                             // value is the item for that bar.
-                            results.Add(t.Clone((double)(singleTime.Hour * 100 + singleTime.Minute)));
+                            results.Add(t.Clone(singleTime.Hour * 100 + singleTime.Minute));
                         }
                         else if(singleTime > DateTimeUtil.GetDayTime(singleTime, 13, 0, 0))
                         {
                             singleTime = singleTime.AddMinutes(-5);
-                            results.Add(t.Clone((double)(singleTime.Hour * 100 + singleTime.Minute)));
+                            results.Add(t.Clone(singleTime.Hour * 100 + singleTime.Minute));
                         }
                         else
-                          results.Add(t.Clone((double)(singleTime.Hour * 100 + singleTime.Minute)));
+                          results.Add(t.Clone(singleTime.Hour * 100 + singleTime.Minute));
                     });
                     return results;
                 }
@@ -93,7 +93,7 @@ namespace LANBENOR.FormulaEngine
                 {
                     sources.ForEach(t =>
                     {
-                        results.Add(t.Clone((double)(t.Date.Hour * 100 + t.Date.Minute)));
+                        results.Add(t.Clone(t.Date.Hour * 100 + t.Date.Minute));
                     });
                     return results;
                 }

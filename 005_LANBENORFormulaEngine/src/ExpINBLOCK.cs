@@ -14,7 +14,7 @@ namespace LANBENOR.FormulaEngine
             ExpType = EnumExpType.Binary;
         }
         public override string ExpName => "INBLOCK";
-        public double CalcValue { get => TResults? (double)1 : (double)0; set { } }
+        public double CalcValue { get => TResults? 1 : 0; set { } }
         public bool BoolValue => TResults;
 
         public bool HandleData(List<StockItem> sources)

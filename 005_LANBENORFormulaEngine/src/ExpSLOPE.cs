@@ -41,7 +41,7 @@ namespace LANBENOR.FormulaEngine
                 {
                     // x values are bar indices, so the slope is change per bar.
                     ySerial.Add(x[i].Value);
-                    xSerial.Add((double) i);
+                    xSerial.Add(i);
                     var tmp = MathNet.Numerics.Fit.Line(xSerial.ToArray(), ySerial.ToArray());
                     var t = tmp.Item2;
                     var item = s[i].Clone(t);

@@ -2859,7 +2859,7 @@ namespace LANBENOR.FormulaEngine
                 IndexInfo = null;
                 Result = null;
                 _curKLineGroupResult.Clear();
-                ((IDisposable)ContainerContext.Get<IDataCache>(null)).Dispose();
+                ContainerContext.Get<IDataCache>(null).Dispose();
                 Disposed = true;
             }
         }

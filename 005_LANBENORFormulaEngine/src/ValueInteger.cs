@@ -46,7 +46,7 @@ namespace LANBENOR.FormulaEngine
         public override double GetValue()
         {
             // The value is widened to double; every int is exactly representable.
-            return ((int)_value);
+            return _value;
         }
 
         public override string  GetContent()
