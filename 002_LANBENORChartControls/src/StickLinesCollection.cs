@@ -158,8 +158,7 @@ namespace LANBENOR.ChartControls
             }
             // Taking the larger of Value and High keeps the top of the scale at or above both the
             // close and the bar top.
-            var value = System.Math.Max(itemValue, high);
-            return value;
+            return System.Math.Max(itemValue, high);
         }
 
         /// <summary>
@@ -187,8 +186,7 @@ namespace LANBENOR.ChartControls
             }
             // Likewise, the smaller of Value and Low keeps the bottom of the scale at or below
             // both.
-            var value = System.Math.Min(itemValue, low);
-            return value;
+            return System.Math.Min(itemValue, low);
         }
 
         /// <summary>

@@ -108,8 +108,7 @@ namespace LANBENOR.ChartControls
         public static double ConvertToHandle(this double data)
         {
             // For example, 12345 becomes 123.45.
-            var num = Math.Round((data / 100), 2);
-            return num;
+            return Math.Round((data / 100), 2);
         }
 
         /// <summary>
