@@ -447,8 +447,7 @@ namespace LANBENOR.FormulaEngine
             }
             if (TempResultCache.ContainsKey(dataKey))
             {
-                Tuple<bool, IExpBase> result = TempResultCache[dataKey];
-                return result;
+                return TempResultCache[dataKey];
             }
             return null;
         }

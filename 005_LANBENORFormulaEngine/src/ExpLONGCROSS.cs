@@ -120,8 +120,7 @@ namespace LANBENOR.FormulaEngine
                 }
             }
             #endregion
-            var result = (countA && countB);
-            return result;
+            return (countA && countB);
         }
         #endregion
     }
