@@ -143,9 +143,9 @@ namespace LANBENOR.FormulaEngine
             int i = 0;
             List<StockItem> result = new List<StockItem>(count);
             #region 挂牌一周挂牌一月
-            // For minute bars with keyword 157 the value is the running volume total, not the
+            // For minute bars with keyword INDEXV the value is the running volume total, not the
             // keyword itself. With volumes 10, 20 and 5 the series is 10, 30, 35.
-            if (Parser.KLineType == E_K_LINE_TYPE.MINUTE && (int)this.Keyword == 157)
+            if (Parser.KLineType == E_K_LINE_TYPE.MINUTE && this.Keyword == EnumExtraDataKeyword.INDEXV)
             {
                 double sum = 0;
                 for (i = 0; i < count; ++i)
