@@ -51,8 +51,8 @@ namespace LANBENOR.ChartControls
 				return;
 			}
 
-			var flag = double.MinValue;
-			var flag2 = double.MaxValue;
+			var maxValue = double.MinValue;
+			var minValue = double.MaxValue;
 			for (var i = iStartPosition;
 				i < iStartPosition + _mPoints.Length;
 				i++)
@@ -71,33 +71,33 @@ namespace LANBENOR.ChartControls
 				var stockItem2 = _firstDraw[i];
 				if (ChartItemCollection.IsItemValid(stockItem) && !stockItem.IsEmptyItem)
 				{
-					if (stockItem.Value > flag)
+					if (stockItem.Value > maxValue)
 					{
 						// Positions are stored relative to iStartPosition, and GetMaxValue adds it
 						// back.
 						iMaxPosition = i - iStartPosition;
-						flag = stockItem.Value;
+						maxValue = stockItem.Value;
 					}
 
-					if (stockItem.Value < flag2)
+					if (stockItem.Value < minValue)
 					{
 						iMinPosition = i - iStartPosition;
-						flag2 = stockItem.Value;
+						minValue = stockItem.Value;
 					}
 				}
 
 				if (ChartItemCollection.IsItemValid(stockItem2) && !stockItem2.IsEmptyItem)
 				{
-					if (stockItem2.Value > flag)
+					if (stockItem2.Value > maxValue)
 					{
 						iMaxPosition = i - iStartPosition;
-						flag = stockItem2.Value;
+						maxValue = stockItem2.Value;
 					}
 
-					if (stockItem2.Value < flag2)
+					if (stockItem2.Value < minValue)
 					{
 						iMinPosition = i - iStartPosition;
-						flag2 = stockItem2.Value;
+						minValue = stockItem2.Value;
 					}
 				}
 			}

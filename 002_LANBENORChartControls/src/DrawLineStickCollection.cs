@@ -52,8 +52,8 @@ namespace LANBENOR.ChartControls
 				return;
 			}
 
-			var flag = double.MinValue;
-			var flag2 = double.MaxValue;
+			var maxValue = double.MinValue;
+			var minValue = double.MaxValue;
 			for (var i = iStartPosition;
 				i < iStartPosition + _mPoints.Length;
 				i++)
@@ -71,16 +71,16 @@ namespace LANBENOR.ChartControls
 				var stockItem = Items[i] as StockItem;
 				if (ChartItemCollection.IsItemValid(stockItem) && !stockItem.IsEmptyItem)
 				{
-					if (stockItem.Value > flag)
+					if (stockItem.Value > maxValue)
 					{
 						iMaxPosition = i - iStartPosition;
-						flag = Items[i].Value;
+						maxValue = Items[i].Value;
 					}
 
-					if (stockItem.Value < flag2)
+					if (stockItem.Value < minValue)
 					{
 						iMinPosition = i - iStartPosition;
-						flag2 = Items[i].Value;
+						minValue = Items[i].Value;
 					}
 				}
 			}
