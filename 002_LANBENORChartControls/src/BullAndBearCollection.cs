@@ -86,11 +86,11 @@ namespace LANBENOR.ChartControls
                 DrawBullOrBearLine(dc);
                 return;
             }
-            // Advances to the first valid point. If there is none, flag equals anqEx.Length and
+            // Advances to the first valid point. If there is none, pointIndex equals anqEx.Length and
             // the loop never runs.
-            int flag = -1;
-            do { flag++; }
-            while (flag < anqEx.Length && !IsPointValid(anqEx[flag]));
+            int pointIndex = -1;
+            do { pointIndex++; }
+            while (pointIndex < anqEx.Length && !IsPointValid(anqEx[pointIndex]));
 
             GeometryGroup bullGeometry = new GeometryGroup();
             GeometryGroup bearGeometry = new GeometryGroup();
@@ -118,21 +118,21 @@ namespace LANBENOR.ChartControls
                 upValue = upValue * 1.1;
                 downValue = 2 * upValue - (upValue * 1.1);
             }
-            while (flag < anqEx.Length)
+            while (pointIndex < anqEx.Length)
             {
-                if (IsPointValid(this.anqEx[flag]))
+                if (IsPointValid(this.anqEx[pointIndex]))
                 {
-                    double x = this.anqEx[flag].X;
+                    double x = this.anqEx[pointIndex].X;
 
                     X = PointSnapper.SnapValue(x + xOffset);
 
                     // Stops at the first point that lies past the item list.
-                    if (flag + iStartPosition > Items.Count - 1)
+                    if (pointIndex + iStartPosition > Items.Count - 1)
                     {
                         break;
                     }
 
-                    StockItem item = Items[flag + iStartPosition] as StockItem;
+                    StockItem item = Items[pointIndex + iStartPosition] as StockItem;
 
                     if (item != null && item.IsEmptyItem == false && item.IsUnPermission == false)
                     {
@@ -196,7 +196,7 @@ namespace LANBENOR.ChartControls
                     }
                 }
 
-                flag++;
+                pointIndex++;
             }
 
             // Frozen groups are read-only and cheaper to render, so nothing can be added after
@@ -297,9 +297,9 @@ namespace LANBENOR.ChartControls
         /// </summary>
         private void DrawBullOrBearLine(IDrawingContext dc)
         {
-            int flag = -1;
-            do { flag++; }
-            while (flag < anqEx.Length && !IsPointValid(anqEx[flag]));
+            int pointIndex = -1;
+            do { pointIndex++; }
+            while (pointIndex < anqEx.Length && !IsPointValid(anqEx[pointIndex]));
 
             GeometryGroup bullGeometry = new GeometryGroup();
             GeometryGroup bearGeometry = new GeometryGroup();
@@ -328,20 +328,20 @@ namespace LANBENOR.ChartControls
                 upValue = upValue * 1.1;
                 downValue = 2 * upValue - (upValue * 1.1);
             }
-            while (flag < anqEx.Length)
+            while (pointIndex < anqEx.Length)
             {
-                if (IsPointValid(this.anqEx[flag]))
+                if (IsPointValid(this.anqEx[pointIndex]))
                 {
-                    double x = this.anqEx[flag].X;
+                    double x = this.anqEx[pointIndex].X;
 
                     X = PointSnapper.SnapValue(x + xOffset);
 
-                    if (flag + iStartPosition > Items.Count - 1)
+                    if (pointIndex + iStartPosition > Items.Count - 1)
                     {
                         break;
                     }
 
-                    StockItem item = Items[flag + iStartPosition] as StockItem; ;
+                    StockItem item = Items[pointIndex + iStartPosition] as StockItem; ;
                     if (item != null && item.IsEmptyItem == false && item.IsUnPermission == false)
                     {
                         GeometryGroup lineGroup = null;
@@ -393,7 +393,7 @@ namespace LANBENOR.ChartControls
                     }
                 }
 
-                flag++;
+                pointIndex++;
             }
 
             bullGeometry.Freeze();
@@ -604,18 +604,18 @@ namespace LANBENOR.ChartControls
                 return;
             }
 
-            int flag;
+            int itemIndex;
             double maxValue = Double.MinValue;
             double minValue = Double.MaxValue;
             // Positions are stored relative to iStartPosition. The scan stops at the first index
             // outside the list and keeps what it found so far.
-            for (flag = iStartPosition; flag < iStartPosition + anqEx.Length; flag++)
+            for (itemIndex = iStartPosition; itemIndex < iStartPosition + anqEx.Length; itemIndex++)
             {
-                if (flag > Items.Count - 1 || flag < 0)
+                if (itemIndex > Items.Count - 1 || itemIndex < 0)
                 {
                     return;
                 }
-                StockItem scrItem = Items[flag] as StockItem;
+                StockItem scrItem = Items[itemIndex] as StockItem;
                 if (scrItem != null && scrItem.IsEmptyItem == false && ChartItemCollection.IsItemValid(scrItem))
                 {
                     BullBearExtraDataModel model = null;
@@ -631,7 +631,7 @@ namespace LANBENOR.ChartControls
                     // the larger of A and B tried. The minimum below works the same way.
                     if (scrItem.High > maxValue)
                     {
-                        iMaxPosition = flag - iStartPosition;
+                        iMaxPosition = itemIndex - iStartPosition;
                         maxValue = scrItem.High;
                     }
                     else if (model != null)
@@ -639,13 +639,13 @@ namespace LANBENOR.ChartControls
                         double tmpdouble = Math.Max(model.A, model.B);
                         if (tmpdouble > maxValue)
                         {
-                            iMaxPosition = flag - iStartPosition;
+                            iMaxPosition = itemIndex - iStartPosition;
                             maxValue = tmpdouble;
                         }
                     }
                     if (scrItem.Low < minValue)
                     {
-                        iMinPosition = flag - iStartPosition;
+                        iMinPosition = itemIndex - iStartPosition;
                         minValue = scrItem.Low;
                     }
                     else if (model != null)
@@ -653,7 +653,7 @@ namespace LANBENOR.ChartControls
                         double tmpdouble = Math.Min(model.A, model.B);
                         if (tmpdouble < minValue)
                         {
-                            iMinPosition = flag - iStartPosition;
+                            iMinPosition = itemIndex - iStartPosition;
                             minValue = tmpdouble;
                         }
                     }
@@ -821,7 +821,7 @@ namespace LANBENOR.ChartControls
             double[] BBValues = DefaultAlgorithm.CalcEMA(stockValues,
                 Core.CoreContext.BullBearFormulaValue[Constants.BullBearFormul_ArgsForB]);
 
-            int flag = 0;
+            int rowIndex = 0;
             StockItem lastItem = stockItems?.LastOrDefault();
             bool isLastWeek = false;
             bool isLastMonth = false;
@@ -859,7 +859,7 @@ namespace LANBENOR.ChartControls
 
                 // B starts at 0 and row 0 never sets it, so row 0 compares A against 0.
                 BullBearExtraDataModel model = new BullBearExtraDataModel() { B = 0 };
-                int value = flag;
+                int value = rowIndex;
 
                 // For every index other than the weekly and monthly ones both flags stay false, so
                 // the last row always reuses the previous row's EMA values. A weekly or monthly
@@ -917,7 +917,7 @@ namespace LANBENOR.ChartControls
 
                 item.ExtraData.Add(Constants.BullBearExtraDataModelKey, model);
                 StockData.Add(item);
-                flag++;
+                rowIndex++;
             }
 
             // Emits one line drawn as BullAndBear. It carries a copy of the built list.
