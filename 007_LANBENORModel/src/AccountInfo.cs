@@ -614,11 +614,11 @@ namespace LANBENOR.Model
 			// The dictionary reads return a value that has to be cast back to the declared map
 			// type. The key and value types must match what WriteTo encoded under tags 24, 26 and
 			// 28.
-			mPermission = (Dictionary<string, long>)_is.Read(mPermission, 24, false);
+			mPermission = _is.Read(mPermission, 24, false);
 			sUserNumber = _is.Read(sUserNumber, 25, false);
-			mReservedField = (Dictionary<string, string>)_is.Read(mReservedField, 26, false);
+			mReservedField = _is.Read(mReservedField, 26, false);
 			iRoleType = _is.Read(iRoleType, 27, false);
-			mBindTime = (Dictionary<string, int>)_is.Read(mBindTime, 28, false);
+			mBindTime = _is.Read(mBindTime, 28, false);
 		}
 
 		/// <summary>

@@ -479,7 +479,7 @@ namespace LANBENOR.Model
 			iUserType = _is.Read(iUserType, 17, false);
 			// The bool read comes back as a value that needs this cast. The cast fails at run time
 			// if a differently typed value is returned for tag 18.
-			bMerged = (bool)_is.Read(bMerged, 18, false);
+			bMerged = _is.Read(bMerged, 18, false);
 			// Replaces stMember outright rather than merging into an existing instance.
 			stMember = _is.Read<DtMemberInfo>(19, false);
 			sUserRealName = _is.Read(sUserRealName, 20, false);

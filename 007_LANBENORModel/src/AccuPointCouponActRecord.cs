@@ -33,7 +33,7 @@ namespace LANBENOR.Model
 		{
 			// Cast back to Dictionary<string, int>. The key and value types must match what
 			// WriteTo encoded.
-			mReceiveRecord = (Dictionary<string, int>)_is.Read(mReceiveRecord, 0, false);
+			mReceiveRecord = _is.Read(mReceiveRecord, 0, false);
 		}
 
 		public override void Display(StringBuilder _os, int _level)

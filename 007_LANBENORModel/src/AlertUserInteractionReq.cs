@@ -166,7 +166,7 @@ namespace LANBENOR.Model
 			sFeedId = _is.Read(sFeedId, 7, false);
 			// The result of Read is cast to bool, so the value read back is used directly as the
 			// flag.
-			bVerify = (bool)_is.Read(bVerify, 8, false);
+			bVerify = _is.Read(bVerify, 8, false);
 			eFeedType = _is.Read(eFeedType, 9, false);
 		}
  

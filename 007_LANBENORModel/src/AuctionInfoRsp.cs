@@ -92,7 +92,7 @@ namespace LANBENOR.Model
 			this.sRetMsg = _is.Read(this.sRetMsg, 1, false);
 			this.sDate = _is.Read(this.sDate, 2, false);
 			// The decoder returns a general map type, so the result is cast back to Dictionary.
-			this.mAution = (Dictionary<string, IndexAution>)_is.Read<string, IndexAution>(this.mAution, 3, false);
+			this.mAution = _is.Read<string, IndexAution>(this.mAution, 3, false);
 		}
 
 		public override void Display(StringBuilder _os, int _level)

@@ -299,7 +299,7 @@ namespace LANBENOR.Model
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
 			// The decoder returns a general list type, so the result is cast back to List.
-			this.vAuctionLimitDetailInfo = (List<AuctionLimitDetailInfo>)_is.Read<AuctionLimitDetailInfo>(this.vAuctionLimitDetailInfo, 0, false);
+			this.vAuctionLimitDetailInfo = _is.Read<AuctionLimitDetailInfo>(this.vAuctionLimitDetailInfo, 0, false);
 		}
 
 		public override void Display(StringBuilder _os, int _level)

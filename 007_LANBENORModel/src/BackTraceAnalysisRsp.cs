@@ -37,7 +37,7 @@ namespace LANBENOR.Model
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
 			// The decoder returns a general list type, so the result is cast back to List.
-			this.vtStockBackTraceRst = (List<StockBackTraceRst>)_is.Read<StockBackTraceRst>(this.vtStockBackTraceRst, 0, false);
+			this.vtStockBackTraceRst = _is.Read<StockBackTraceRst>(this.vtStockBackTraceRst, 0, false);
 		}
 
 		public override void Display(StringBuilder _os, int _level)

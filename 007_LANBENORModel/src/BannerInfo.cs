@@ -105,7 +105,7 @@ namespace LANBENOR.Model
 			this.sImgUrl = _is.Read(this.sImgUrl, 2, false);
 			this.sSkippUrl = _is.Read(this.sSkippUrl, 3, false);
 			// The decoder returns a general list type, so the result is cast back to List<int>.
-			this.vSceneType = (List<int>)_is.Read<int>(this.vSceneType, 4, false);
+			this.vSceneType = _is.Read<int>(this.vSceneType, 4, false);
 		}
 
 		public override void Display(StringBuilder _os, int _level)

@@ -56,7 +56,7 @@ namespace LANBENOR.Model
          #region Key
                   private UserInfo _stUserInfo;
          private List<BeaconStatData> _vBeaconStatData ;
-         private byte _cVersion  = (byte)1;
+         private byte _cVersion  = 1;
                  #endregion  
     }
 }

@@ -40,7 +40,7 @@ namespace LANBENOR.Model
         // Writes go through a fresh encoder wrapping the caller's stream, each value tagged so the
         // reader can match it by number rather than position.
         ProtocolEncodeStream _os = new ProtocolEncodeStream(es);
-        _os.Write((ProtocolStruct)stFormulaContent, (int)0);
+        _os.Write((ProtocolStruct)stFormulaContent, 0);
         _os.Write(iRetCode, 1);
         _os.Write(sRetMsg, 2);
     }
@@ -48,9 +48,9 @@ namespace LANBENOR.Model
     {
         // Each field is read back under the same tag it was written with; changing a tag on one
         // side alone breaks the pair.
-        stFormulaContent = _is.Read<BullBearFormulaContent>((int)0, (bool) false);
-        iRetCode = (Int32)_is.Read(iRetCode, 1, (bool) false);
-        sRetMsg = (String)_is.Read(sRetMsg, 2, (bool) false);
+        stFormulaContent = _is.Read<BullBearFormulaContent>(0, false);
+        iRetCode = _is.Read(iRetCode, 1, false);
+        sRetMsg = _is.Read(sRetMsg, 2, false);
     }
     public override void Display(StringBuilder _os, int _level)
     {

@@ -118,20 +118,20 @@ namespace LANBENOR.Model
     }
     public override void ReadFrom(ProtocolDecodeStream _is)
     {
-        sSecCode = (String)_is.Read(sSecCode, 0, (bool) false);
-        sSecName = (String)_is.Read(sSecName, 1, (bool) false);
+        sSecCode = _is.Read(sSecCode, 0, false);
+        sSecName = _is.Read(sSecName, 1, false);
         // Read back as unsigned 32-bit and widened to long, mirroring the write on tag 2.
-        iReasonFlag = (long)_is.ReadUInt32(iReasonFlag, 2, (bool) false);
-        sReason = (String)_is.Read(sReason, 3, (bool) false);
-        fNow = (float)_is.Read(fNow, 4, (bool) false);
-        fPrevClose = (float)_is.Read(fPrevClose, 5, (bool) false);
-        lTime = (long)_is.Read(lTime, 6, (bool) false);
-        dLargeNetVol = (double)_is.Read(dLargeNetVol, 8, (bool) false);
-        dLargeNetAmt = (double)_is.Read(dLargeNetAmt, 9, (bool) false);
-        lActualShares = (long)_is.Read(lActualShares, 10, (bool) false);
+        iReasonFlag = _is.ReadUInt32(iReasonFlag, 2, false);
+        sReason = _is.Read(sReason, 3, false);
+        fNow = (float)_is.Read(fNow, 4, false);
+        fPrevClose = (float)_is.Read(fPrevClose, 5, false);
+        lTime = _is.Read(lTime, 6, false);
+        dLargeNetVol = (double)_is.Read(dLargeNetVol, 8, false);
+        dLargeNetAmt = (double)_is.Read(dLargeNetAmt, 9, false);
+        lActualShares = _is.Read(lActualShares, 10, false);
         // The list has no default and stays null unless set or present in the stream.
-        vReason = (List<String>)_is.Read(vReason, 11, (bool) false);
-        sSecPinYin = (String)_is.Read(sSecPinYin, 12, (bool) false);
+        vReason = _is.Read(vReason, 11, false);
+        sSecPinYin = _is.Read(sSecPinYin, 12, false);
     }
     public override void Display(StringBuilder _os, int _level)
     {

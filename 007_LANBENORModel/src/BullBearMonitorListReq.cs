@@ -43,13 +43,13 @@ namespace LANBENOR.Model
         _os.Write(iWantNum, 1);
         // The sort attributes go out as a nested struct under tag 2 and come back via the generic
         // struct read.
-        _os.Write((ProtocolStruct)stSortAttr, (int)2);
+        _os.Write((ProtocolStruct)stSortAttr, 2);
     }
     public override void ReadFrom(ProtocolDecodeStream _is)
     {
-        iOffset = (Int32)_is.Read(iOffset, 0, (bool) false);
-        iWantNum = (Int32)_is.Read(iWantNum, 1, (bool) false);
-        stSortAttr = _is.Read<BullBearSortAttr>((int)2, (bool) false);
+        iOffset = _is.Read(iOffset, 0, false);
+        iWantNum = _is.Read(iWantNum, 1, false);
+        stSortAttr = _is.Read<BullBearSortAttr>(2, false);
     }
     public override void Display(StringBuilder _os, int _level)
     {

@@ -39,8 +39,8 @@ namespace LANBENOR.Model
     }
     public override void ReadFrom(ProtocolDecodeStream _is)
     {
-        vBullBearMonitor = (List<BullBearMonitor>)_is.Read(vBullBearMonitor, 0, (bool) false);
-        iTotal = (Int32)_is.Read(iTotal, 1, (bool) false);
+        vBullBearMonitor = _is.Read(vBullBearMonitor, 0, false);
+        iTotal = _is.Read(iTotal, 1, false);
     }
     public override void Display(StringBuilder _os, int _level)
     {

@@ -37,8 +37,8 @@ namespace LANBENOR.Model
     }
     public override void ReadFrom(ProtocolDecodeStream _is)
     {
-        iDate = (Int32)_is.Read(iDate, 0, (bool) false);
-        iType = (Int32)_is.Read(iType, 1, (bool) false);
+        iDate = _is.Read(iDate, 0, false);
+        iType = _is.Read(iType, 1, false);
     }
     public override void Display(StringBuilder _os, int _level)
     {

@@ -52,10 +52,10 @@ namespace LANBENOR.Model
     }
     public override void ReadFrom(ProtocolDecodeStream _is)
     {
-        sSecCode = (String)_is.Read(sSecCode, 0, (bool) false);
-        iKLineType = (Int32)_is.Read(iKLineType, 1, (bool) false);
-        iOffset = (Int32)_is.Read(iOffset, 2, (bool) false);
-        iWantNum = (Int32)_is.Read(iWantNum, 3, (bool) false);
+        sSecCode = _is.Read(sSecCode, 0, false);
+        iKLineType = _is.Read(iKLineType, 1, false);
+        iOffset = _is.Read(iOffset, 2, false);
+        iWantNum = _is.Read(iWantNum, 3, false);
     }
     public override void Display(StringBuilder _os, int _level)
     {

@@ -47,9 +47,9 @@ namespace LANBENOR.Model
     }
     public override void ReadFrom(ProtocolDecodeStream _is)
     {
-        sSecCode = (String)_is.Read(sSecCode, 0, (bool) false);
-        sSecName = (String)_is.Read(sSecName, 1, (bool) false);
-        mPeriodBS = (Dictionary<Int32, List<BullBearPeriodBS>>)_is.Read(mPeriodBS, 2, (bool) false);
+        sSecCode = _is.Read(sSecCode, 0, false);
+        sSecName = _is.Read(sSecName, 1, false);
+        mPeriodBS = _is.Read(mPeriodBS, 2, false);
     }
     public override void Display(StringBuilder _os, int _level)
     {

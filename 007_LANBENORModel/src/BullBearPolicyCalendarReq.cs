@@ -47,17 +47,17 @@ namespace LANBENOR.Model
     {
         ProtocolEncodeStream _os = new ProtocolEncodeStream(es);
         // User info goes out as a nested struct under tag 0 ahead of the plain fields.
-        _os.Write((ProtocolStruct)stUserInfo, (int)0);
+        _os.Write((ProtocolStruct)stUserInfo, 0);
         _os.Write(iType, 1);
         _os.Write(iBegYear, 2);
         _os.Write(iEndYear, 3);
     }
     public override void ReadFrom(ProtocolDecodeStream _is)
     {
-        stUserInfo = _is.Read<UserInfo>((int)0, (bool) false);
-        iType = (Int32)_is.Read(iType, 1, (bool) false);
-        iBegYear = (Int32)_is.Read(iBegYear, 2, (bool) false);
-        iEndYear = (Int32)_is.Read(iEndYear, 3, (bool) false);
+        stUserInfo = _is.Read<UserInfo>(0, false);
+        iType = _is.Read(iType, 1, false);
+        iBegYear = _is.Read(iBegYear, 2, false);
+        iEndYear = _is.Read(iEndYear, 3, false);
     }
     public override void Display(StringBuilder _os, int _level)
     {

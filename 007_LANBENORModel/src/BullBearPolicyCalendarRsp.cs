@@ -29,7 +29,7 @@ namespace LANBENOR.Model
     }
     public override void ReadFrom(ProtocolDecodeStream _is)
     {
-        vDate = (List<Int32>)_is.Read(vDate, 0, (bool) false);
+        vDate = _is.Read(vDate, 0, false);
     }
     public override void Display(StringBuilder _os, int _level)
     {

@@ -63,17 +63,17 @@ namespace LANBENOR.Model
         _os.Write(iWantNum, 3);
         // Sort attributes are a nested struct at tag 4, between the paging fields and the security
         // type.
-        _os.Write((ProtocolStruct)stSortAttr, (int)4);
+        _os.Write((ProtocolStruct)stSortAttr, 4);
         _os.Write(iSecType, 5);
     }
     public override void ReadFrom(ProtocolDecodeStream _is)
     {
-        iType = (Int32)_is.Read(iType, 0, (bool) false);
-        iDate = (Int32)_is.Read(iDate, 1, (bool) false);
-        iOffset = (Int32)_is.Read(iOffset, 2, (bool) false);
-        iWantNum = (Int32)_is.Read(iWantNum, 3, (bool) false);
-        stSortAttr = _is.Read<BullBearSortAttr>((int)4, (bool) false);
-        iSecType = (Int32)_is.Read(iSecType, 5, (bool) false);
+        iType = _is.Read(iType, 0, false);
+        iDate = _is.Read(iDate, 1, false);
+        iOffset = _is.Read(iOffset, 2, false);
+        iWantNum = _is.Read(iWantNum, 3, false);
+        stSortAttr = _is.Read<BullBearSortAttr>(4, false);
+        iSecType = _is.Read(iSecType, 5, false);
     }
     public override void Display(StringBuilder _os, int _level)
     {

@@ -43,9 +43,9 @@ namespace LANBENOR.Model
     }
     public override void ReadFrom(ProtocolDecodeStream _is)
     {
-        iDate = (Int32)_is.Read(iDate, 0, (bool) false);
-        vBullBearPolicySignal = (List<BullBearPolicySignal>)_is.Read(vBullBearPolicySignal, 1, (bool) false);
-        iTotal = (Int32)_is.Read(iTotal, 3, (bool) false);
+        iDate = _is.Read(iDate, 0, false);
+        vBullBearPolicySignal = _is.Read(vBullBearPolicySignal, 1, false);
+        iTotal = _is.Read(iTotal, 3, false);
     }
     public override void Display(StringBuilder _os, int _level)
     {

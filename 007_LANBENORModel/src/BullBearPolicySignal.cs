@@ -220,34 +220,34 @@ namespace LANBENOR.Model
     }
     public override void ReadFrom(ProtocolDecodeStream _is)
     {
-        sSecCode = (String)_is.Read(sSecCode, 0, (bool) false);
-        sSecName = (String)_is.Read(sSecName, 1, (bool) false);
-        fNow = (float)_is.Read(fNow, 2, (bool) false);
-        fPrevClose = (float)_is.Read(fPrevClose, 3, (bool) false);
-        iDate = (Int32)_is.Read(iDate, 4, (bool) false);
-        fOpPrice = (float)_is.Read(fOpPrice, 5, (bool) false);
-        iHoldDays = (Int32)_is.Read(iHoldDays, 6, (bool) false);
-        iStarPoint = (Int32)_is.Read(iStarPoint, 7, (bool) false);
-        sOpAdvice = (String)_is.Read(sOpAdvice, 8, (bool) false);
-        iType = (Int32)_is.Read(iType, 9, (bool) false);
-        iBullCount = (Int32)_is.Read(iBullCount, 10, (bool) false);
-        iBearCount = (Int32)_is.Read(iBearCount, 11, (bool) false);
-        fYearProfitRatio = (float)_is.Read(fYearProfitRatio, 12, (bool) false);
-        fChosenPrice = (float)_is.Read(fChosenPrice, 13, (bool) false);
-        fNextSignalPrice = (float)_is.Read(fNextSignalPrice, 14, (bool) false);
-        fAvgProfitRatio = (float)_is.Read(fAvgProfitRatio, 15, (bool) false);
-        fMaxRetrace = (float)_is.Read(fMaxRetrace, 16, (bool) false);
-        iTradeTimes = (Int32)_is.Read(iTradeTimes, 17, (bool) false);
-        fYearSuccRatio = (float)_is.Read(fYearSuccRatio, 18, (bool) false);
-        fProfitRatio = (float)_is.Read(fProfitRatio, 19, (bool) false);
-        sTag = (String)_is.Read(sTag, 20, (bool) false);
-        dLargeNetVol = (double)_is.Read(dLargeNetVol, 21, (bool) false);
-        dLargeNetAmt = (double)_is.Read(dLargeNetAmt, 22, (bool) false);
-        lActualShares = (long)_is.Read(lActualShares, 23, (bool) false);
-        iOpAdviceType = (Int32)_is.Read(iOpAdviceType, 24, (bool) false);
+        sSecCode = _is.Read(sSecCode, 0, false);
+        sSecName = _is.Read(sSecName, 1, false);
+        fNow = (float)_is.Read(fNow, 2, false);
+        fPrevClose = (float)_is.Read(fPrevClose, 3, false);
+        iDate = _is.Read(iDate, 4, false);
+        fOpPrice = (float)_is.Read(fOpPrice, 5, false);
+        iHoldDays = _is.Read(iHoldDays, 6, false);
+        iStarPoint = _is.Read(iStarPoint, 7, false);
+        sOpAdvice = _is.Read(sOpAdvice, 8, false);
+        iType = _is.Read(iType, 9, false);
+        iBullCount = _is.Read(iBullCount, 10, false);
+        iBearCount = _is.Read(iBearCount, 11, false);
+        fYearProfitRatio = (float)_is.Read(fYearProfitRatio, 12, false);
+        fChosenPrice = (float)_is.Read(fChosenPrice, 13, false);
+        fNextSignalPrice = (float)_is.Read(fNextSignalPrice, 14, false);
+        fAvgProfitRatio = (float)_is.Read(fAvgProfitRatio, 15, false);
+        fMaxRetrace = (float)_is.Read(fMaxRetrace, 16, false);
+        iTradeTimes = _is.Read(iTradeTimes, 17, false);
+        fYearSuccRatio = (float)_is.Read(fYearSuccRatio, 18, false);
+        fProfitRatio = (float)_is.Read(fProfitRatio, 19, false);
+        sTag = _is.Read(sTag, 20, false);
+        dLargeNetVol = (double)_is.Read(dLargeNetVol, 21, false);
+        dLargeNetAmt = (double)_is.Read(dLargeNetAmt, 22, false);
+        lActualShares = _is.Read(lActualShares, 23, false);
+        iOpAdviceType = _is.Read(iOpAdviceType, 24, false);
         // Matches the write on tag 28; moving either side alone would drop iTag on read.
-        iTag = (Int32)_is.Read(iTag, 28, (bool) false);
-        sSecPinYin = (String)_is.Read(sSecPinYin, 29, (bool) false);
+        iTag = _is.Read(iTag, 28, false);
+        sSecPinYin = _is.Read(sSecPinYin, 29, false);
     }
     public override void Display(StringBuilder _os, int _level)
     {

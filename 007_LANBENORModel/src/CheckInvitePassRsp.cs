@@ -51,8 +51,8 @@ namespace LANBENOR.Model
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
             // The cast to bool is kept as written; the tags here must match WriteTo.
-            bIsDtInvitePass = (bool)_is.Read(bIsDtInvitePass, 1, false);
-            bIsInvitedBefore = (bool)_is.Read(bIsInvitedBefore, 2, false);
+            bIsDtInvitePass = _is.Read(bIsDtInvitePass, 1, false);
+            bIsInvitedBefore = _is.Read(bIsInvitedBefore, 2, false);
             iCodeType = _is.Read(iCodeType, 3, false);
         }
 

@@ -82,11 +82,11 @@ namespace LANBENOR.Model
             // The current value of each property is passed into Read together with its tag, and
             // the result is cast back to the property type. The cast must agree with the type
             // written under the same tag.
-            vtId = (List<string>)_is.Read(vtId, 0, false);
+            vtId = _is.Read(vtId, 0, false);
             // Nested structs are read through the generic overload, which takes no current value.
             stPushType = _is.Read<PushType>(1, false);
-            eFreqControlType = (int)_is.Read(eFreqControlType, 2, false);
-            ePushCastType = (int)_is.Read(ePushCastType, 3, false);
+            eFreqControlType = _is.Read(eFreqControlType, 2, false);
+            ePushCastType = _is.Read(ePushCastType, 3, false);
         }
 
         /// <summary>
@@ -135,7 +135,7 @@ namespace LANBENOR.Model
         /// </summary>
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            mpCheckResult = (Dictionary<string, int>)_is.Read(mpCheckResult, 0, false);
+            mpCheckResult = _is.Read(mpCheckResult, 0, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

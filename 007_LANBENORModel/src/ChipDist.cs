@@ -49,7 +49,7 @@ namespace LANBENOR.Model
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
             stUserInfo = _is.Read<UserInfo>(0, false);
-            sDtSecCode = (string)_is.Read(sDtSecCode, 1, false);
+            sDtSecCode = _is.Read(sDtSecCode, 1, false);
         }
 
         public override void Display(StringBuilder _os, int _level)
@@ -308,23 +308,23 @@ namespace LANBENOR.Model
         /// </summary>
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            sDtSecCode = (string)_is.Read(sDtSecCode, 0, false);
+            sDtSecCode = _is.Read(sDtSecCode, 0, false);
             fAvgCost = (float)_is.Read(fAvgCost, 1, false);
             fEarningPer = (float)_is.Read(fEarningPer, 2, false);
             fClosePrice = (float)_is.Read(fClosePrice, 3, false);
-            sUpdateDate = (string)_is.Read(sUpdateDate, 4, false);
-            vStockChipDist = (List<StockChipDist>)_is.Read(vStockChipDist, 5, false);
+            sUpdateDate = _is.Read(sUpdateDate, 4, false);
+            vStockChipDist = _is.Read(vStockChipDist, 5, false);
             fSupportPrice = (float)_is.Read(fSupportPrice, 6, false);
             fPressPrice = (float)_is.Read(fPressPrice, 7, false);
-            sChipGroupInfo = (string)_is.Read(sChipGroupInfo, 8, false);
-            vtStockCostClose = (List<StockCostClose>)_is.Read(vtStockCostClose, 9, false);
+            sChipGroupInfo = _is.Read(sChipGroupInfo, 8, false);
+            vtStockCostClose = _is.Read(vtStockCostClose, 9, false);
             fConcentration = (float)_is.Read(fConcentration, 10, false);
-            sEarnConcenDesc = (string)_is.Read(sEarnConcenDesc, 11, false);
-            vtMainChipDist = (List<StockChipDist>)_is.Read(vtMainChipDist, 12, false);
+            sEarnConcenDesc = _is.Read(sEarnConcenDesc, 11, false);
+            vtMainChipDist = _is.Read(vtMainChipDist, 12, false);
             fMainAvgCost = (float)_is.Read(fMainAvgCost, 13, false);
             fMainEarnPer = (float)_is.Read(fMainEarnPer, 14, false);
             fMainIncRate = (float)_is.Read(fMainIncRate, 15, false);
-            iCommChipUpdTime = (int)_is.Read(iCommChipUpdTime, 16, false);
+            iCommChipUpdTime = _is.Read(iCommChipUpdTime, 16, false);
         }
 
         /// <summary>

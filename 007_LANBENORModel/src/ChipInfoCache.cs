@@ -36,7 +36,7 @@ namespace LANBENOR.Model
         {
             // The whole dictionary is replaced on read. The cast must match the type written under
             // tag 0 in WriteTo.
-            mpDtVtChipDistRsp = (Dictionary<string, List<ChipDistRsp>>)_is.Read(mpDtVtChipDistRsp, 0, false);
+            mpDtVtChipDistRsp = _is.Read(mpDtVtChipDistRsp, 0, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

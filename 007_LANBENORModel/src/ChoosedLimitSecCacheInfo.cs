@@ -35,7 +35,7 @@ namespace LANBENOR.Model
         {
             // The dictionary is replaced by the decoded one, so keys missing from the stream are
             // not kept.
-            mChoosedLimitSec = (Dictionary<string, int>)_is.Read(mChoosedLimitSec, 0, false);
+            mChoosedLimitSec = _is.Read(mChoosedLimitSec, 0, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

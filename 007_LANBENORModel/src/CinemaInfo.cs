@@ -194,22 +194,22 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            sID = (string)_is.Read(sID, 0, false);
-            sName = (string)_is.Read(sName, 1, false);
-            sCommPrice = (string)_is.Read(sCommPrice, 2, false);
-            sArea = (string)_is.Read(sArea, 3, false);
-            sLogoUrl = (string)_is.Read(sLogoUrl, 4, false);
-            sAddr = (string)_is.Read(sAddr, 5, false);
-            sAreaName = (string)_is.Read(sAreaName, 6, false);
-            sTelephone = (string)_is.Read(sTelephone, 7, false);
+            sID = _is.Read(sID, 0, false);
+            sName = _is.Read(sName, 1, false);
+            sCommPrice = _is.Read(sCommPrice, 2, false);
+            sArea = _is.Read(sArea, 3, false);
+            sLogoUrl = _is.Read(sLogoUrl, 4, false);
+            sAddr = _is.Read(sAddr, 5, false);
+            sAreaName = _is.Read(sAreaName, 6, false);
+            sTelephone = _is.Read(sTelephone, 7, false);
             // The cast to double must stay paired with the double written under tag 8. Any other
             // numeric cast here would fail at runtime.
             fLongitude = (double)_is.Read(fLongitude, 8, false);
             fLatitude = (double)_is.Read(fLatitude, 9, false);
-            fLowest = (string)_is.Read(fLowest, 10, false);
-            iDistance = (int)_is.Read(iDistance, 11, false);
+            fLowest = _is.Read(fLowest, 10, false);
+            iDistance = _is.Read(iDistance, 11, false);
             // The list is replaced by the decoded one and may be null if no list was set or read.
-            vcMovieIntro = (List<MovieIntro>)_is.Read(vcMovieIntro, 12, false);
+            vcMovieIntro = _is.Read(vcMovieIntro, 12, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

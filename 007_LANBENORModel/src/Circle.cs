@@ -232,23 +232,23 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            sCircleId = (string)_is.Read(sCircleId, 0, false);
-            sCircleName = (string)_is.Read(sCircleName, 1, false);
-            sCircleIntro = (string)_is.Read(sCircleIntro, 2, false);
-            sServiceIntro = (string)_is.Read(sServiceIntro, 3, false);
-            iPoolFirstId = (string)_is.Read(iPoolFirstId, 4, false);
-            sPoolFirstName = (string)_is.Read(sPoolFirstName, 5, false);
-            sPoolFirstIntro = (string)_is.Read(sPoolFirstIntro, 6, false);
-            iPoolSecondId = (string)_is.Read(iPoolSecondId, 7, false);
-            sPoolSecondName = (string)_is.Read(sPoolSecondName, 8, false);
-            sPoolSecondIntro = (string)_is.Read(sPoolSecondIntro, 9, false);
-            iModuleShow = (int)_is.Read(iModuleShow, 10, false);
-            sPrice = (string)_is.Read(sPrice, 11, false);
+            sCircleId = _is.Read(sCircleId, 0, false);
+            sCircleName = _is.Read(sCircleName, 1, false);
+            sCircleIntro = _is.Read(sCircleIntro, 2, false);
+            sServiceIntro = _is.Read(sServiceIntro, 3, false);
+            iPoolFirstId = _is.Read(iPoolFirstId, 4, false);
+            sPoolFirstName = _is.Read(sPoolFirstName, 5, false);
+            sPoolFirstIntro = _is.Read(sPoolFirstIntro, 6, false);
+            iPoolSecondId = _is.Read(iPoolSecondId, 7, false);
+            sPoolSecondName = _is.Read(sPoolSecondName, 8, false);
+            sPoolSecondIntro = _is.Read(sPoolSecondIntro, 9, false);
+            iModuleShow = _is.Read(iModuleShow, 10, false);
+            sPrice = _is.Read(sPrice, 11, false);
             // Casts to long under tags 12 to 15 mirror the long values written in WriteTo.
-            lPoolFirstTimeStamp = (long)_is.Read(lPoolFirstTimeStamp, 12, false);
-            lPoolSecondTimeStamp = (long)_is.Read(lPoolSecondTimeStamp, 13, false);
-            lReferenceTimeStamp = (long)_is.Read(lReferenceTimeStamp, 14, false);
-            lChatTimeStamp = (long)_is.Read(lChatTimeStamp, 15, false);
+            lPoolFirstTimeStamp = _is.Read(lPoolFirstTimeStamp, 12, false);
+            lPoolSecondTimeStamp = _is.Read(lPoolSecondTimeStamp, 13, false);
+            lReferenceTimeStamp = _is.Read(lReferenceTimeStamp, 14, false);
+            lChatTimeStamp = _is.Read(lChatTimeStamp, 15, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

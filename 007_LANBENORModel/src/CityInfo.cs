@@ -46,7 +46,7 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            sCityName = (string)_is.Read(sCityName, 0, false);
+            sCityName = _is.Read(sCityName, 0, false);
             // The nested struct is read through the generic overload and replaces the current
             // value.
             stCoords = _is.Read<SecCoordsInfo>(1, false);
@@ -91,7 +91,7 @@ namespace LANBENOR.Model
         {
             // The list is replaced by the decoded one. It stays null if the object was never set
             // or read.
-            vcCityInfo = (List<CityInfo>)_is.Read(vcCityInfo, 0, false);
+            vcCityInfo = _is.Read(vcCityInfo, 0, false);
         }
 
         public override void Display(StringBuilder _os, int _level)
@@ -145,8 +145,8 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            iRet = (int)_is.Read(iRet, 0, false);
-            vtCityInfo = (List<CityInfo>)_is.Read(vtCityInfo, 1, false);
+            iRet = _is.Read(iRet, 0, false);
+            vtCityInfo = _is.Read(vtCityInfo, 1, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

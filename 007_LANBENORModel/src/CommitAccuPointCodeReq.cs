@@ -72,8 +72,8 @@ namespace LANBENOR.Model
 		{
 			// The nested structs are built by the generic read; the cast only restates its result
 			// type.
-			this.stUserInfo = (UserInfo) _is.Read<UserInfo>(0,false);
-			this.stAccountTicket = (AccountTicket) _is.Read<AccountTicket>(1,false);
+			this.stUserInfo = _is.Read<UserInfo>(0,false);
+			this.stAccountTicket = _is.Read<AccountTicket>(1,false);
 			this.sCode = _is.Read(this.sCode,2,false);
 			this.iCodeType = _is.Read(this.iCodeType,3,false);
 		}

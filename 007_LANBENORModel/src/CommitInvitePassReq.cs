@@ -58,9 +58,9 @@ namespace LANBENOR.Model
 				
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			this.stUserInfo = (UserInfo) _is.Read<UserInfo>(0,false);
+			this.stUserInfo = _is.Read<UserInfo>(0,false);
 			this.sInvitePass = _is.Read(this.sInvitePass,1,false);
-			this.stAccountTicket = (AccountTicket) _is.Read<AccountTicket>(2,false);
+			this.stAccountTicket = _is.Read<AccountTicket>(2,false);
 		}
 				
 		public override void Display(StringBuilder _os, int _level)

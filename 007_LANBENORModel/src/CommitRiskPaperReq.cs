@@ -145,10 +145,10 @@ namespace LANBENOR.Model
 			this.iPaperType = _is.Read(this.iPaperType,3,false);
 			// The list read passes the current value as a type hint and casts the returned object
 			// back to the list type.
-			this.vAnsItem = (List<RiskAssessAnsItem>) _is.Read(this.vAnsItem, 4, false);
-			this.stUserSign = (RiskAssessSign) _is.Read<RiskAssessSign>(5,false);
-			this.stUserInfo = (UserInfo) _is.Read<UserInfo>(7,false);
-			this.stAccountTicket = (AccountTicket) _is.Read<AccountTicket>(8,false);
+			this.vAnsItem = _is.Read(this.vAnsItem, 4, false);
+			this.stUserSign = _is.Read<RiskAssessSign>(5,false);
+			this.stUserInfo = _is.Read<UserInfo>(7,false);
+			this.stAccountTicket = _is.Read<AccountTicket>(8,false);
 			this.sProdCode = _is.Read(this.sProdCode,9,false);
 			this.sOrderId = _is.Read(this.sOrderId,10,false);
 		}

@@ -72,7 +72,7 @@ namespace LANBENOR.Model
 		{
 			// The description is read as a nested struct under tag 0; a missing tag leaves it null
 			// only if the decoder returns null.
-			this.stRiskDesc = (RiskAssessDescription) _is.Read<RiskAssessDescription>(0,false);
+			this.stRiskDesc = _is.Read<RiskAssessDescription>(0,false);
 			this.iRetCode = _is.Read(this.iRetCode,1,false);
 			this.sRetMsg = _is.Read(this.sRetMsg,2,false);
 			// The signed flag goes through the object overload and is cast back to bool.

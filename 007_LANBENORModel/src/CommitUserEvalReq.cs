@@ -111,10 +111,10 @@ namespace LANBENOR.Model
 				
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			this.stUserInfo = (UserInfo) _is.Read<UserInfo>(0,false);
-			this.stAccountTicket = (AccountTicket) _is.Read<AccountTicket>(1,false);
+			this.stUserInfo = _is.Read<UserInfo>(0,false);
+			this.stAccountTicket = _is.Read<AccountTicket>(1,false);
 			this.iEvalType = _is.Read(this.iEvalType,2,false);
-			this.vItem = (List<UserEvalItem>) _is.Read(this.vItem, 3, false);
+			this.vItem = _is.Read(this.vItem, 3, false);
 			this.iSubjectType = _is.Read(this.iSubjectType,4,false);
 			this.sEvalVersion = _is.Read(this.sEvalVersion,5,false);
 			this.sUserSignStr = _is.Read(this.sUserSignStr,6,false);

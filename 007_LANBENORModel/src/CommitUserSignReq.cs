@@ -71,8 +71,8 @@ namespace LANBENOR.Model
 				
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			this.stUserInfo = (UserInfo) _is.Read<UserInfo>(0,false);
-			this.stAccountTicket = (AccountTicket) _is.Read<AccountTicket>(1,false);
+			this.stUserInfo = _is.Read<UserInfo>(0,false);
+			this.stAccountTicket = _is.Read<AccountTicket>(1,false);
 			this.sOrderId = _is.Read(this.sOrderId,2,false);
 			this.sUserSignStr = _is.Read(this.sUserSignStr,3,false);
 		}

@@ -132,21 +132,21 @@ namespace LANBENOR.Model
             this.stCompanyProfile = _is.Read<CompanyProfile>(0, false);
             // The cast must name the same element type as the property. A mismatch throws
             // InvalidCastException at decode time.
-            this.vPrimeOperatingRevenue = (List<PrimeOperatingRevenue>)_is.Read(vPrimeOperatingRevenue, 1, false);
-            this.vDividendPayingPlacing = (List<DividendPayingPlacing>)_is.Read(vDividendPayingPlacing, 2, false);
+            this.vPrimeOperatingRevenue = _is.Read(vPrimeOperatingRevenue, 1, false);
+            this.vDividendPayingPlacing = _is.Read(vDividendPayingPlacing, 2, false);
             this.stCapitalStructure = _is.Read<CapitalStructure>(3, false);
-            this.vTopShareholder = (List<TopShareholder>)_is.Read(vTopShareholder, 4, false);
-            this.vFundsholder = (List<Fundsholder>)_is.Read(vFundsholder, 5, false);
-            this.vConcInfo = (List<ConcInfo>)_is.Read(vConcInfo, 6, false);
+            this.vTopShareholder = _is.Read(vTopShareholder, 4, false);
+            this.vFundsholder = _is.Read(vFundsholder, 5, false);
+            this.vConcInfo = _is.Read(vConcInfo, 6, false);
             // Passing the current value makes it the fallback, so a missing tag 7 leaves the
             // empty-string default in place.
             this.sTopShareholderDate = _is.Read(sTopShareholderDate, 7, false);
             this.sFundsholderDate = _is.Read(sFundsholderDate, 8, false);
-            this.vPlateInfo = (List<PlateInfo>)_is.Read(vPlateInfo, 9, false);
-            this.vtSExecutive = (List<SeniorExecutive>)_is.Read(vtSExecutive, 10, false);
-            this.vtIndustryCompare = (List<IndustryCompare>)_is.Read(vtIndustryCompare, 11, false);
+            this.vPlateInfo = _is.Read(vPlateInfo, 9, false);
+            this.vtSExecutive = _is.Read(vtSExecutive, 10, false);
+            this.vtIndustryCompare = _is.Read(vtIndustryCompare, 11, false);
             this.stMainHolder = _is.Read<MainHolder>(12, false);
-            this.vTopHolder = (List<TopShareholder>)_is.Read(vTopHolder, 13, false);
+            this.vTopHolder = _is.Read(vTopHolder, 13, false);
             this.sTopHolderDate = _is.Read(sTopHolderDate, 14, false);
         }
         override public void Display(StringBuilder _os, int _level)

@@ -85,12 +85,12 @@ namespace LANBENOR.Model
         {
             // The cast must name the same element type as the property, or the decode throws
             // InvalidCastException.
-            this.vUpstreamProducts = (List<Product>)_is.Read(vUpstreamProducts, 0, false);
-            this.vDownstreamProducts = (List<Product>)_is.Read(vDownstreamProducts, 1, false);
-            this.vMainProducts = (List<Product>)_is.Read(vMainProducts, 2, false);
-            this.vUpstreamIndustries = (List<Industry>)_is.Read(vUpstreamIndustries, 3, false);
-            this.vDownstreamIndustries = (List<Industry>)_is.Read(vDownstreamIndustries, 4, false);
-            this.vBelongedIndustries = (List<Industry>)_is.Read(vBelongedIndustries, 5, false);
+            this.vUpstreamProducts = _is.Read(vUpstreamProducts, 0, false);
+            this.vDownstreamProducts = _is.Read(vDownstreamProducts, 1, false);
+            this.vMainProducts = _is.Read(vMainProducts, 2, false);
+            this.vUpstreamIndustries = _is.Read(vUpstreamIndustries, 3, false);
+            this.vDownstreamIndustries = _is.Read(vDownstreamIndustries, 4, false);
+            this.vBelongedIndustries = _is.Read(vBelongedIndustries, 5, false);
             this.sConsumerGroup = _is.Read(sConsumerGroup, 6, false);
             this.sSalesMarket = _is.Read(sSalesMarket, 7, false);
         }

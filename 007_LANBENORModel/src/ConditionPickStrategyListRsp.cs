@@ -67,8 +67,8 @@ namespace LANBENOR.Model
         {
             // Each Read passes the current value and false for the required flag, so a missing tag
             // keeps the existing field value.
-            this._iRet = (int)_is.Read(_iRet, 0, false);
-            this._vtConditionPickStrategy = (List<ConditionPickStrategy>)_is.Read(_vtConditionPickStrategy, 1, false);
+            this._iRet = _is.Read(_iRet, 0, false);
+            this._vtConditionPickStrategy = _is.Read(_vtConditionPickStrategy, 1, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

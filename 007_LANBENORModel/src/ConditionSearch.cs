@@ -119,11 +119,11 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            this._eField = (int)_is.Read(_eField, 0, false);
-            this._sFieldShowWord = (string)_is.Read(_sFieldShowWord, 1, false);
-            this._iIsHot = (int)_is.Read(_iIsHot, 2, false);
-            this._vtRange = (List<string>)_is.Read(_vtRange, 3, false);
-            this._iIsPrivilege = (int)_is.Read(_iIsPrivilege, 4, false);
+            this._eField = _is.Read(_eField, 0, false);
+            this._sFieldShowWord = _is.Read(_sFieldShowWord, 1, false);
+            this._iIsHot = _is.Read(_iIsHot, 2, false);
+            this._vtRange = _is.Read(_vtRange, 3, false);
+            this._iIsPrivilege = _is.Read(_iIsPrivilege, 4, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

@@ -81,9 +81,9 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            this._iType = (int)_is.Read(_iType, 0, false);
-            this._vData = (byte[])_is.Read(_vData, 1, false);
-            this._iVersion = (int)_is.Read(_iVersion, 2, false);
+            this._iType = _is.Read(_iType, 0, false);
+            this._vData = _is.Read(_vData, 1, false);
+            this._iVersion = _is.Read(_iVersion, 2, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

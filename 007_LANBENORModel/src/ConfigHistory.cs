@@ -100,10 +100,10 @@ namespace LANBENOR.Model
         {
             // The unsigned 32-bit value read here is widened to long, so values above int.MaxValue
             // keep their sign as positive.
-            this._iHistoryId = (long)_is.ReadUInt32(_iHistoryId, 0, false);
-            this._sReason = (string)_is.Read(_sReason, 1, false);
-            this._iLastModifyTime = (int)_is.Read(_iLastModifyTime, 2, false);
-            this._sLastModifyPerson = (string)_is.Read(_sLastModifyPerson, 3, false);
+            this._iHistoryId = _is.ReadUInt32(_iHistoryId, 0, false);
+            this._sReason = _is.Read(_sReason, 1, false);
+            this._iLastModifyTime = _is.Read(_iLastModifyTime, 2, false);
+            this._sLastModifyPerson = _is.Read(_sLastModifyPerson, 3, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

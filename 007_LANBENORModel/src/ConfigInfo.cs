@@ -39,7 +39,7 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            this._sConfigContent = (string)_is.Read(_sConfigContent, 0, false);
+            this._sConfigContent = _is.Read(_sConfigContent, 0, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

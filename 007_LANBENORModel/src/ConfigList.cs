@@ -103,10 +103,10 @@ namespace LANBENOR.Model
         /// </summary>
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            this._iConfigId = (int)_is.Read(_iConfigId, 0, false);
-            this._sConfigName = (string)_is.Read(_sConfigName, 1, false);
-            this._iLastModifyTime = (int)_is.Read(_iLastModifyTime, 2, false);
-            this._sLastModifyPerson = (string)_is.Read(_sLastModifyPerson, 3, false);
+            this._iConfigId = _is.Read(_iConfigId, 0, false);
+            this._sConfigName = _is.Read(_sConfigName, 1, false);
+            this._iLastModifyTime = _is.Read(_iLastModifyTime, 2, false);
+            this._sLastModifyPerson = _is.Read(_sLastModifyPerson, 3, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

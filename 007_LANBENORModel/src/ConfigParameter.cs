@@ -39,7 +39,7 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            this._iMatchResultLimitNum = (int)_is.Read(_iMatchResultLimitNum, 0, false);
+            this._iMatchResultLimitNum = _is.Read(_iMatchResultLimitNum, 0, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

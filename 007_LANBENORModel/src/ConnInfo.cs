@@ -143,12 +143,12 @@ namespace LANBENOR.Model
         /// </summary>
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            this._sGUID = (string)_is.Read(_sGUID, 0, false);
-            this._sObj = (string)_is.Read(_sObj, 1, false);
-            this._sClientIpPort = (string)_is.Read(_sClientIpPort, 2, false);
-            this._iConnTime = (int)_is.Read(_iConnTime, 3, false);
-            this._iHeartbeatTime = (int)_is.Read(_iHeartbeatTime, 4, false);
-            this._iAccountId = (int)_is.Read(_iAccountId, 5, false);
+            this._sGUID = _is.Read(_sGUID, 0, false);
+            this._sObj = _is.Read(_sObj, 1, false);
+            this._sClientIpPort = _is.Read(_sClientIpPort, 2, false);
+            this._iConnTime = _is.Read(_iConnTime, 3, false);
+            this._iHeartbeatTime = _is.Read(_iHeartbeatTime, 4, false);
+            this._iAccountId = _is.Read(_iAccountId, 5, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

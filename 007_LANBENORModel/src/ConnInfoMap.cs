@@ -44,7 +44,7 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            this._mConnInfo = (Dictionary<string, ConnInfo>)_is.Read(_mConnInfo, 0, false);
+            this._mConnInfo = _is.Read(_mConnInfo, 0, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

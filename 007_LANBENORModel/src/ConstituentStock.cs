@@ -103,9 +103,9 @@ namespace LANBENOR.Model
             // The nested quote is decoded through the generic Read, which does not take the
             // current value as the other reads do.
             this._stSecQuote = _is.Read<SecQuote>(0, false);
-            this._mSecAttr = (Dictionary<int, string>)_is.Read(_mSecAttr, 1, false);
-            this._lNetBigVolume = (long)_is.Read(_lNetBigVolume, 2, false);
-            this._fBigOrderVolumeRate = (float)_is.Read(_fBigOrderVolumeRate, 3, false);
+            this._mSecAttr = _is.Read(_mSecAttr, 1, false);
+            this._lNetBigVolume = _is.Read(_lNetBigVolume, 2, false);
+            this._fBigOrderVolumeRate = _is.Read(_fBigOrderVolumeRate, 3, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

@@ -80,9 +80,9 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            this._iDate = (int)_is.Read(_iDate, 0, false);
-            this._sBlockCode = (string)_is.Read(_sBlockCode, 1, false);
-            this._iLimitFlag = (int)_is.Read(_iLimitFlag, 2, false);
+            this._iDate = _is.Read(_iDate, 0, false);
+            this._sBlockCode = _is.Read(_sBlockCode, 1, false);
+            this._iLimitFlag = _is.Read(_iLimitFlag, 2, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

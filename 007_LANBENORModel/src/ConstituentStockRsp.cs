@@ -82,9 +82,9 @@ namespace LANBENOR.Model
         /// </summary>
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            this._iRetCode = (int)_is.Read(_iRetCode, 0, false);
-            this._sRetMsg = (string)_is.Read(_sRetMsg, 1, false);
-            this._vConstituentStock = (List<ConstituentStock>)_is.Read(_vConstituentStock, 2, false);
+            this._iRetCode = _is.Read(_iRetCode, 0, false);
+            this._sRetMsg = _is.Read(_sRetMsg, 1, false);
+            this._vConstituentStock = _is.Read(_vConstituentStock, 2, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

@@ -79,8 +79,8 @@ namespace LANBENOR.Model
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
             this._stUserInfo = _is.Read<UserInfo>(0, false);
-            this._iAppId = (int)_is.Read(_iAppId, 1, false);
-            this._vtDtSecCode = (List<string>)_is.Read(_vtDtSecCode, 2, false);
+            this._iAppId = _is.Read(_iAppId, 1, false);
+            this._vtDtSecCode = _is.Read(_vtDtSecCode, 2, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

@@ -81,9 +81,9 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            this._vtDtSecCode = (List<string>)_is.Read(_vtDtSecCode, 0, false);
-            this._vGuid = (byte[])_is.Read(_vGuid, 1, false);
-            this._sAppId = (string)_is.Read(_sAppId, 2, false);
+            this._vtDtSecCode = _is.Read(_vtDtSecCode, 0, false);
+            this._vGuid = _is.Read(_vGuid, 1, false);
+            this._sAppId = _is.Read(_sAppId, 2, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

@@ -41,7 +41,7 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            this._vtConsult = (List<STConsult>)_is.Read(_vtConsult, 0, false);
+            this._vtConsult = _is.Read(_vtConsult, 0, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

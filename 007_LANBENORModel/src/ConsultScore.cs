@@ -216,15 +216,15 @@ namespace LANBENOR.Model
         /// </summary>
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            this._sDtSecCode = (string)_is.Read(_sDtSecCode, 0, false);
+            this._sDtSecCode = _is.Read(_sDtSecCode, 0, false);
             this._stRiseScoreDesc = _is.Read<ScoreDesc>(1, false);
             this._stMktHotScoreDesc = _is.Read<ScoreDesc>(2, false);
             this._stMainScoreDesc = _is.Read<ScoreDesc>(3, false);
             this._stTrendScoreDesc = _is.Read<ScoreDesc>(4, false);
             this._stValueScoreDesc = _is.Read<ScoreDesc>(5, false);
             this._stConsultScoreDesc = _is.Read<ScoreDesc>(6, false);
-            this._fVal = (float)_is.Read(_fVal, 7, false);
-            this._sScoreDesc = (string)_is.Read(_sScoreDesc, 8, false);
+            this._fVal = _is.Read(_fVal, 7, false);
+            this._sScoreDesc = _is.Read(_sScoreDesc, 8, false);
             this._stRiseNewScoreDesc = _is.Read<ScoreDesc>(9, false);
         }
 

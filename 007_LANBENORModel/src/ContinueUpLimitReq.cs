@@ -56,8 +56,8 @@ namespace LANBENOR.Model
             _iDate = _is.Read(_iDate, 0, false);
             // The result is cast to bool, which keeps the assignment typed as bool for this
             // overload.
-            _bSt = (bool)_is.Read(_bSt, 1, false);
-            _bNew = (bool)_is.Read(_bNew, 2, false);
+            _bSt = _is.Read(_bSt, 1, false);
+            _bNew = _is.Read(_bNew, 2, false);
             // The read is optional, so iClose stays zero when a peer leaves out tag 3.
             _iClose = _is.Read(_iClose, 3, false);
         }

@@ -191,10 +191,10 @@ namespace LANBENOR.Model
 		/// </summary>
 		public override void ReadFrom(ProtocolDecodeStream _is) 
 		{
-			this.iMonthNum = (int)_is.Read(this.iMonthNum, 0, false);
-			this.iAvgMoney = (int)_is.Read(this.iAvgMoney, 1, false);
-			this.iTotalMoney = (int)_is.Read(this.iTotalMoney, 2, false);
-			this.iUnit = (int)_is.Read(this.iUnit, 3, false);
+			this.iMonthNum = _is.Read(this.iMonthNum, 0, false);
+			this.iAvgMoney = _is.Read(this.iAvgMoney, 1, false);
+			this.iTotalMoney = _is.Read(this.iTotalMoney, 2, false);
+			this.iUnit = _is.Read(this.iUnit, 3, false);
 			this.sDesc = _is.Read(this.sDesc, 4, false);
 			this.sTag = _is.Read(this.sTag, 5, false);
 			this.bLineCrossed = (bool)_is.Read((object)this.bLineCrossed, 6, false);

@@ -74,9 +74,9 @@ namespace LANBENOR.Model
 		/// </summary>
 		public override void ReadFrom(ProtocolDecodeStream _is) 
 		{
-			this.iMemberType = (int)_is.Read(this.iMemberType, 0, false);
-			this.lMemberStartTime = (long)_is.Read(this.lMemberStartTime, 1, false);
-			this.lMemberEndTime = (long)_is.Read(this.lMemberEndTime, 2, false);
+			this.iMemberType = _is.Read(this.iMemberType, 0, false);
+			this.lMemberStartTime = _is.Read(this.lMemberStartTime, 1, false);
+			this.lMemberEndTime = _is.Read(this.lMemberEndTime, 2, false);
 		}
 		public override void Display(StringBuilder _os, int _level) 
 		{

@@ -274,16 +274,16 @@ namespace LANBENOR.Model
 		public override void ReadFrom(ProtocolDecodeStream _is) 
 		{
 			this.sDtPayOrderId = _is.Read(this.sDtPayOrderId, 0, false);
-			this.iType = (int)_is.Read(this.iType, 1, false);
-			this.lTimeStamp = (long)_is.Read(this.lTimeStamp, 2, false);
+			this.iType = _is.Read(this.iType, 1, false);
+			this.lTimeStamp = _is.Read(this.lTimeStamp, 2, false);
 			this.sTitle = _is.Read(this.sTitle, 3, false);
-			this.iTotalAmount = (int)_is.Read(this.iTotalAmount, 4, false);
-			this.iNumber = (int)_is.Read(this.iNumber, 5, false);
+			this.iTotalAmount = _is.Read(this.iTotalAmount, 4, false);
+			this.iNumber = _is.Read(this.iNumber, 5, false);
 			this.sDesc = _is.Read(this.sDesc, 6, false);
-			this.iStatus = (int)_is.Read(this.iStatus, 7, false);
-			this.iNumberUnit = (int)_is.Read(this.iNumberUnit, 8, false);
-			this.iThirdPaySource = (int)_is.Read(this.iThirdPaySource, 9, false);
-			this.iH5OpenType = (int)_is.Read(this.iH5OpenType, 10, false);
+			this.iStatus = _is.Read(this.iStatus, 7, false);
+			this.iNumberUnit = _is.Read(this.iNumberUnit, 8, false);
+			this.iThirdPaySource = _is.Read(this.iThirdPaySource, 9, false);
+			this.iH5OpenType = _is.Read(this.iH5OpenType, 10, false);
 			this.sVideoId = _is.Read(this.sVideoId, 11, false);
 			this.sTime = _is.Read(this.sTime, 12, false);
 			this.sTGName = _is.Read(this.sTGName, 13, false);

@@ -394,31 +394,31 @@ namespace LANBENOR.Model
 		public override void ReadFrom(ProtocolDecodeStream _is) 
 		{
 			this.sInnerOrderId = _is.Read(this.sInnerOrderId, 0, false);
-			this.lTimeStamp = (long)_is.Read(this.lTimeStamp, 1, false);
-			this.iStatus = (int)_is.Read(this.iStatus, 2, false);
-			this.iSubjectType = (int)_is.Read(this.iSubjectType, 3, false);
-			this.iNumber = (int)_is.Read(this.iNumber, 4, false);
-			this.iTotalAmount = (int)_is.Read(this.iTotalAmount, 5, false);
+			this.lTimeStamp = _is.Read(this.lTimeStamp, 1, false);
+			this.iStatus = _is.Read(this.iStatus, 2, false);
+			this.iSubjectType = _is.Read(this.iSubjectType, 3, false);
+			this.iNumber = _is.Read(this.iNumber, 4, false);
+			this.iTotalAmount = _is.Read(this.iTotalAmount, 5, false);
 			this.sBody = _is.Read(this.sBody, 6, false);
 			this.sSubject = _is.Read(this.sSubject, 7, false);
-			this.lOrderExpireTime = (long)_is.Read(this.lOrderExpireTime, 8, false);
+			this.lOrderExpireTime = _is.Read(this.lOrderExpireTime, 8, false);
 			// Pairs with WriteUInt32 at tag 9. Switching only one side to the signed long
 			// overloads would change how the field is encoded.
-			this.iAccountId = (long)_is.ReadUInt32(this.iAccountId, 9, false);
+			this.iAccountId = _is.ReadUInt32(this.iAccountId, 9, false);
 			this.sDUA = _is.Read(this.sDUA, 10, false);
 			// The generic Read takes no current value, so the result does not depend on what
 			// stExtra held before the call.
 			this.stExtra = _is.Read<OrderExtraInfo>(11, false);
-			this.iNumberUnit = (int)_is.Read(this.iNumberUnit, 12, false);
-			this.iPayChannel = (int)_is.Read(this.iPayChannel, 13, false);
-			this.iDiscountAmount = (int)_is.Read(this.iDiscountAmount, 14, false);
+			this.iNumberUnit = _is.Read(this.iNumberUnit, 12, false);
+			this.iPayChannel = _is.Read(this.iPayChannel, 13, false);
+			this.iDiscountAmount = _is.Read(this.iDiscountAmount, 14, false);
 			this.vCouponId = _is.Read(this.vCouponId, 15, false);
 			this.sUserIp = _is.Read(this.sUserIp, 16, false);
 			this.sPayNo = _is.Read(this.sPayNo, 17, false);
 			this.sSubjectId = _is.Read(this.sSubjectId, 18, false);
-			this.iPayServer = (int)_is.Read(this.iPayServer, 19, false);
-			this.iPaySource = (int)_is.Read(this.iPaySource, 20, false);
-			this.iWxPayType = (int)_is.Read(this.iWxPayType, 21, false);
+			this.iPayServer = _is.Read(this.iPayServer, 19, false);
+			this.iPaySource = _is.Read(this.iPaySource, 20, false);
+			this.iWxPayType = _is.Read(this.iWxPayType, 21, false);
 		}
 		public override void Display(StringBuilder _os, int _level) 
 		{

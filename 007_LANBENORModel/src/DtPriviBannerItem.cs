@@ -125,12 +125,12 @@ namespace LANBENOR.Model
 		/// </summary>
 		public override void ReadFrom(ProtocolDecodeStream _is) 
 		{
-			this.iPriviType = (int)_is.Read(this.iPriviType, 0, false);
+			this.iPriviType = _is.Read(this.iPriviType, 0, false);
 			this.sBannerName = _is.Read(this.sBannerName, 1, false);
 			this.sBannerDesc = _is.Read(this.sBannerDesc, 2, false);
 			this.sBannerUrl = _is.Read(this.sBannerUrl, 3, false);
 			this.sSkipUrl = _is.Read(this.sSkipUrl, 4, false);
-			this.iStaySecond = (int)_is.Read(this.iStaySecond, 5, false);
+			this.iStaySecond = _is.Read(this.iStaySecond, 5, false);
 		}
 		public override void Display(StringBuilder _os, int _level) 
 		{

@@ -40,7 +40,7 @@ namespace LANBENOR.Model
 		/// </summary>
 		public override void ReadFrom(ProtocolDecodeStream _is) 
 		{
-			this.iTotalUser = (int)_is.Read(this.iTotalUser, 0, false);
+			this.iTotalUser = _is.Read(this.iTotalUser, 0, false);
 		}
 		public override void Display(StringBuilder _os, int _level) 
 		{

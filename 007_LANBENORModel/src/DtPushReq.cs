@@ -172,7 +172,7 @@ namespace LANBENOR.Model
             cNetType = (byte)_is.Read((short)cNetType, 1, false);
             // The cast is needed because this Read overload returns a general type for list
             // fields; a missing tag leaves the list null.
-            vMsgData = (List<DtPushData>)_is.Read(vMsgData, 2, false);
+            vMsgData = _is.Read(vMsgData, 2, false);
             iAccountId = _is.Read(iAccountId, 3, false);
         }
 

@@ -84,7 +84,7 @@ namespace LANBENOR.Model
             // zero.
             iNextInterval = _is.Read(iNextInterval, 1, false);
             // A reply with no items under tag 2 leaves vMsgData null, not empty.
-            vMsgData = (List<DtPushData>)_is.Read(vMsgData, 2, false);
+            vMsgData = _is.Read(vMsgData, 2, false);
         }
 
         /** display **/

@@ -423,12 +423,12 @@ namespace LANBENOR.Model
             sRiskDesc = _is.Read(sRiskDesc, 12, false);
             // The casts are needed because these Read overloads return a general type for list and
             // bool fields.
-            vTerm = (List<String>)_is.Read(vTerm, 13, false);
-            vVariety = (List<String>)_is.Read(vVariety, 14, false);
+            vTerm = _is.Read(vTerm, 13, false);
+            vVariety = _is.Read(vVariety, 14, false);
             iUserSign = _is.Read(iUserSign, 15, false);
             // Read as optional, bSyncOrder falls back to its current value, false on a new object,
             // when tag 16 is absent.
-            bSyncOrder = (Boolean)_is.Read(bSyncOrder, 16, false);
+            bSyncOrder = _is.Read(bSyncOrder, 16, false);
             iPaySource = _is.Read(iPaySource, 17, false);
             iH5PayOpenType = _is.Read(iH5PayOpenType, 18, false);
             iEvalType = _is.Read(iEvalType, 19, false);

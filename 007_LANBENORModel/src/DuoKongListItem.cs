@@ -298,7 +298,7 @@ namespace LANBENOR.Model
             fPrevClose = _is.Read(fPrevClose, 4, false);
             // The cast is needed for the list overload, and an absent tag 5 leaves vReason
             // unchanged.
-            vReason = (List<String>)_is.Read(vReason, 5, false);
+            vReason = _is.Read(vReason, 5, false);
             iReasonNo = _is.Read(iReasonNo, 6, false);
             fChosenPrice = _is.Read(fChosenPrice, 7, false);
             f3DaysMaxPrice = _is.Read(f3DaysMaxPrice, 8, false);

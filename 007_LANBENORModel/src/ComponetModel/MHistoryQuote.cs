@@ -145,7 +145,7 @@ namespace LANBENOR.Model.ComponetModel
             // The unit argument -1 is passed through to ConvertToChineseUnitNumber unchanged. The
             // sort value keeps the raw count, so sorting does not depend on the unit text.
             TotalVolumn = (quote.eSecStatus != (int)en_SecStatus.TradeStatus_Normal && quote.lVolume == 0) ? "--" : NumberExtensions.ConvertToChineseUnitNumber(quote.lVolume, -1);
-            TotalVolumnSort = (quote.eSecStatus != (int)en_SecStatus.TradeStatus_Normal && quote.lVolume == 0) ? 0.0 : (double)quote.lVolume;
+            TotalVolumnSort = (quote.eSecStatus != (int)en_SecStatus.TradeStatus_Normal && quote.lVolume == 0) ? 0.0 : quote.lVolume;
 
             TotalAmount = (quote.eSecStatus != (int)en_SecStatus.TradeStatus_Normal && quote.fAmout == 0) ? "--" : NumberExtensions.ConvertToChineseUnitNumber(quote.fAmout, -1);
             TotalAmountSort = (quote.eSecStatus != (int)en_SecStatus.TradeStatus_Normal && quote.fAmout == 0) ? 0.0 : quote.fAmout;
@@ -320,7 +320,7 @@ namespace LANBENOR.Model.ComponetModel
             AmplitudeSort = quote.fClose == 0 || (quote.eSecStatus != (int)en_SecStatus.TradeStatus_Normal && quote.fMax - quote.fMin == 0) ? 0.0 : (quote.fMax - quote.fMin) / quote.fClose * 100;
 
             TotalVolumn = (quote.eSecStatus != (int)en_SecStatus.TradeStatus_Normal && quote.lVolume == 0) ? "--" : NumberExtensions.ConvertToChineseUnitNumber(quote.lVolume, -1);
-            TotalVolumnSort = (quote.eSecStatus != (int)en_SecStatus.TradeStatus_Normal && quote.lVolume == 0) ? 0.0 : (double)quote.lVolume;
+            TotalVolumnSort = (quote.eSecStatus != (int)en_SecStatus.TradeStatus_Normal && quote.lVolume == 0) ? 0.0 : quote.lVolume;
 
             TotalAmount = (quote.eSecStatus != (int)en_SecStatus.TradeStatus_Normal && quote.fAmout == 0) ? "--" : NumberExtensions.ConvertToChineseUnitNumber(quote.fAmout, -1);
             TotalAmountSort = (quote.eSecStatus != (int)en_SecStatus.TradeStatus_Normal && quote.fAmout == 0) ? 0.0 : quote.fAmout;
@@ -365,7 +365,7 @@ namespace LANBENOR.Model.ComponetModel
                 // ratio and the volume ratio fall to 0 when their divisor is not positive.
                 SealAmount = SealVolume * quote.vBuyp[0] * 100;
                 SealAmountRatio = quote.fLtg > 0 ? SealVolume / (double)quote.fLtg / 100 : 0;
-                SealVolumeRatio = quote.lVolume > 0 ? SealVolume / (double)quote.lVolume : 0;
+                SealVolumeRatio = quote.lVolume > 0 ? SealVolume / quote.lVolume : 0;
             }
             // At the lower limit the same figures are computed from the best ask and stored as
             // negatives. This lets a down-limit seal sort below every up-limit seal. If both
@@ -375,7 +375,7 @@ namespace LANBENOR.Model.ComponetModel
                 SealVolume = quote.vSellv[0];
                 SealAmount = -SealVolume * quote.vSellp[0] * 100;
                 SealAmountRatio = quote.fLtg > 0 ? -SealVolume / (double)quote.fLtg / 100 : 0;
-                SealVolumeRatio = quote.lVolume > 0 ? -SealVolume / (double)quote.lVolume : 0;
+                SealVolumeRatio = quote.lVolume > 0 ? -SealVolume / quote.lVolume : 0;
             }
             // A zero result, meaning no seal, becomes "--" for the text and 0.0 for the sort
             // value, matching the other empty fields.
