@@ -9,6 +9,6 @@ namespace LANBENOR.Model
         /// <summary>
         /// 按涨幅 (降序)
         /// </summary>
-        SORTFIELD_ZafVal = (int)E_PLATE_QUOTE_SORT_TYPE.E_PQT_DECRREASE
+        SORTFIELD_ZafVal = E_PLATE_QUOTE_SORT_TYPE.E_PQT_DECRREASE
     }
 }

@@ -9,11 +9,11 @@ namespace LANBENOR.Model
         /// <summary>
         /// 行业板块
         /// </summary>
-        PLATE_REQ_INDUSTRY = (int)E_PLATE_QUOTE_REQ_TYPE.E_PQT_PLATE_BUSS,
+        PLATE_REQ_INDUSTRY = E_PLATE_QUOTE_REQ_TYPE.E_PQT_PLATE_BUSS,
         /// <summary>
         /// 地区板块
         /// </summary>
-        PLATE_REQ_AREA = (int)E_PLATE_QUOTE_REQ_TYPE.E_PQT_PLATE_REGION,
+        PLATE_REQ_AREA = E_PLATE_QUOTE_REQ_TYPE.E_PQT_PLATE_REGION,
         /// <summary>
         /// 风格板块 (no member of E_PLATE_QUOTE_REQ_TYPE; a value it does not use)
         /// </summary>

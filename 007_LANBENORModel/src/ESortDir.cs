@@ -8,6 +8,6 @@ namespace LANBENOR.Model
         /// <summary>
         /// 正序 (升序)
         /// </summary>
-        SORTDIR_ZhengXu = (int)SEC_QUOTE_PCSORT_DIRECTION.E_SQPCD_DIR_ASC
+        SORTDIR_ZhengXu = SEC_QUOTE_PCSORT_DIRECTION.E_SQPCD_DIR_ASC
     }
 }

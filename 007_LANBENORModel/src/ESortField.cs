@@ -8,6 +8,6 @@ namespace LANBENOR.Model
         /// <summary>
         /// 涨幅
         /// </summary>
-        ESORTFIELD_OFFER_RISE_RATE = (int)SEC_QUOTE_PCSORT_FIELD.E_SQPCD_CHG
+        ESORTFIELD_OFFER_RISE_RATE = SEC_QUOTE_PCSORT_FIELD.E_SQPCD_CHG
     }
 }

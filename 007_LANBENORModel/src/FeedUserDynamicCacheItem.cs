@@ -56,9 +56,9 @@ namespace LANBENOR.Model
         {
             ProtocolEncodeStream _this = new ProtocolEncodeStream(_os);
 
-            _this.Write(_iInvestNum, (byte)0);
-            _this.Write(_iStockNum, (byte)1);
-            _this.Write(_lDynamicTimeStamp, (byte)2);
+            _this.Write(_iInvestNum, 0);
+            _this.Write(_iStockNum, 1);
+            _this.Write(_lDynamicTimeStamp, 2);
         }
 
         /// <summary>
@@ -70,11 +70,11 @@ namespace LANBENOR.Model
             ProtocolDecodeStream _this = _is;
 
             // Each Read is passed the current field value along with its tag and the flag false.
-            _iInvestNum = _this.Read(_iInvestNum, (byte)0, false);
+            _iInvestNum = _this.Read(_iInvestNum, 0, false);
 
-            _iStockNum = _this.Read(_iStockNum, (byte)1, false);
+            _iStockNum = _this.Read(_iStockNum, 1, false);
 
-            _lDynamicTimeStamp = _this.Read(_lDynamicTimeStamp, (byte)2, false);
+            _lDynamicTimeStamp = _this.Read(_lDynamicTimeStamp, 2, false);
         }
 
         /// <summary>

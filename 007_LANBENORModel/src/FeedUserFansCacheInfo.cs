@@ -35,7 +35,7 @@ namespace LANBENOR.Model
 
             // The whole dictionary goes out under tag 0. Key type long and value type int must
             // match the reader exactly.
-            _this.Write<long, int>(_value, (byte)0);
+            _this.Write<long, int>(_value, 0);
         }
 
         /// <summary>
@@ -49,7 +49,7 @@ namespace LANBENOR.Model
 
             // The map is read back only from tag 0, with the generic arguments in step with
             // WriteTo.
-            _value = _this.Read<long, int>(_value, (byte)0, false);
+            _value = _this.Read<long, int>(_value, 0, false);
         }
 
         /// <summary>

@@ -35,7 +35,7 @@ namespace LANBENOR.Model
 
             // Same wire shape as FeedUserFansCacheInfo, one long-to-int map under tag 0. Only the
             // class differs.
-            _this.Write<long, int>(_value, (byte)0);
+            _this.Write<long, int>(_value, 0);
         }
 
         /// <summary>
@@ -49,7 +49,7 @@ namespace LANBENOR.Model
 
             // The key and value types must stay long and int, or the bytes written by WriteTo will
             // not decode.
-            _value = _this.Read<long, int>(_value, (byte)0, false);
+            _value = _this.Read<long, int>(_value, 0, false);
         }
 
         /// <summary>

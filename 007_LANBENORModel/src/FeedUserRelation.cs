@@ -46,10 +46,10 @@ namespace LANBENOR.Model
         {
             ProtocolEncodeStream _this = new ProtocolEncodeStream(_os);
 
-            _this.Write(_eFeedUserRelationType, (byte)0);
+            _this.Write(_eFeedUserRelationType, 0);
             // The list is written under tag 1, after the type at tag 0. Every element is written
             // by its own WriteTo.
-            _this.Write<FeedUserBaseInfo>(_vFeedUserBaseInfo, (byte)1);
+            _this.Write<FeedUserBaseInfo>(_vFeedUserBaseInfo, 1);
         }
 
         /// <summary>
@@ -60,11 +60,11 @@ namespace LANBENOR.Model
         {
             ProtocolDecodeStream _this = _is;
 
-            _eFeedUserRelationType = _this.Read(_eFeedUserRelationType, (byte)0, false);
+            _eFeedUserRelationType = _this.Read(_eFeedUserRelationType, 0, false);
 
             // The list from tag 1 replaces the field. A default-constructed object starts with
             // this list null.
-            _vFeedUserBaseInfo = _this.Read<FeedUserBaseInfo>(_vFeedUserBaseInfo, (byte)1, false);
+            _vFeedUserBaseInfo = _this.Read<FeedUserBaseInfo>(_vFeedUserBaseInfo, 1, false);
         }
 
         /// <summary>

@@ -111,13 +111,13 @@ namespace LANBENOR.Model
 
             // The tag numbers, 0 through 6, are the wire contract. New fields need new tags at 7
             // or above, so existing messages still read.
-            _this.Write(_iFieldId, (byte)0);
-            _this.Write(_sName, (byte)1);
-            _this.Write(_sUnit, (byte)2);
-            _this.Write(_iDecimal, (byte)3);
-            _this.Write(_iColor, (byte)4);
-            _this.Write(_iValueType, (byte)5);
-            _this.Write(_iCustomeType, (byte)6);
+            _this.Write(_iFieldId, 0);
+            _this.Write(_sName, 1);
+            _this.Write(_sUnit, 2);
+            _this.Write(_iDecimal, 3);
+            _this.Write(_iColor, 4);
+            _this.Write(_iValueType, 5);
+            _this.Write(_iCustomeType, 6);
         }
 
         /// <summary>
@@ -128,21 +128,21 @@ namespace LANBENOR.Model
         {
             ProtocolDecodeStream _this = _is;
 
-            _iFieldId = _this.Read(_iFieldId, (byte)0, false);
+            _iFieldId = _this.Read(_iFieldId, 0, false);
 
             // sName and sUnit are read from tags 1 and 2. Swapping them would quietly mix up name
             // and unit.
-            _sName = _this.Read(_sName, (byte)1, false);
+            _sName = _this.Read(_sName, 1, false);
 
-            _sUnit = _this.Read(_sUnit, (byte)2, false);
+            _sUnit = _this.Read(_sUnit, 2, false);
 
-            _iDecimal = _this.Read(_iDecimal, (byte)3, false);
+            _iDecimal = _this.Read(_iDecimal, 3, false);
 
-            _iColor = _this.Read(_iColor, (byte)4, false);
+            _iColor = _this.Read(_iColor, 4, false);
 
-            _iValueType = _this.Read(_iValueType, (byte)5, false);
+            _iValueType = _this.Read(_iValueType, 5, false);
 
-            _iCustomeType = _this.Read(_iCustomeType, (byte)6, false);
+            _iCustomeType = _this.Read(_iCustomeType, 6, false);
         }
 
         /// <summary>

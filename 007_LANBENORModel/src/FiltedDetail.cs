@@ -44,10 +44,10 @@ namespace LANBENOR.Model
         {
             ProtocolEncodeStream _this = new ProtocolEncodeStream(_os);
 
-            _this.Write(_sName, (byte)0);
+            _this.Write(_sName, 0);
             // A float is written here, so the reader must read a float too. Changing the type to
             // double changes the wire form.
-            _this.Write(_fLiftedCount, (byte)1);
+            _this.Write(_fLiftedCount, 1);
         }
 
         /// <summary>
@@ -58,10 +58,10 @@ namespace LANBENOR.Model
         {
             ProtocolDecodeStream _this = _is;
 
-            _sName = _this.Read(_sName, (byte)0, false);
+            _sName = _this.Read(_sName, 0, false);
 
             // The current value is passed along with tag 1 when reading.
-            _fLiftedCount = _this.Read(_fLiftedCount, (byte)1, false);
+            _fLiftedCount = _this.Read(_fLiftedCount, 1, false);
         }
 
         /// <summary>

@@ -34,7 +34,7 @@ namespace LANBENOR.Model
             ProtocolEncodeStream _this = new ProtocolEncodeStream(_os);
 
             // The list of ints goes out as one field under tag 0.
-            _this.Write<int>(_vFilterType, (byte)0);
+            _this.Write<int>(_vFilterType, 0);
         }
 
         /// <summary>
@@ -47,7 +47,7 @@ namespace LANBENOR.Model
 
 
             // The field is replaced by the list read from tag 0. It starts null in a new object.
-            _vFilterType = _this.Read<int>(_vFilterType, (byte)0, false);
+            _vFilterType = _this.Read<int>(_vFilterType, 0, false);
         }
 
         /// <summary>

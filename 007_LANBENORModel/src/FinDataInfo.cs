@@ -48,9 +48,9 @@ namespace LANBENOR.Model
         {
             ProtocolEncodeStream _this = new ProtocolEncodeStream(_os);
 
-            _this.Write(_sDtSecCode, (byte)0);
+            _this.Write(_sDtSecCode, 0);
             // Tag 1 carries eFinType. FinDataRst also carries an eFinType at tag 1.
-            _this.Write(_eFinType, (byte)1);
+            _this.Write(_eFinType, 1);
         }
 
         /// <summary>
@@ -61,9 +61,9 @@ namespace LANBENOR.Model
         {
             ProtocolDecodeStream _this = _is;
 
-            _sDtSecCode = _this.Read(_sDtSecCode, (byte)0, false);
+            _sDtSecCode = _this.Read(_sDtSecCode, 0, false);
 
-            _eFinType = _this.Read(_eFinType, (byte)1, false);
+            _eFinType = _this.Read(_eFinType, 1, false);
         }
 
         /// <summary>

@@ -45,9 +45,9 @@ namespace LANBENOR.Model
         {
             ProtocolEncodeStream _this = new ProtocolEncodeStream(_os);
 
-            _this.Write<FinDataInfo>(_vtFinDateInfo, (byte)0);
+            _this.Write<FinDataInfo>(_vtFinDateInfo, 0);
             // vGuid is written as raw bytes. It starts null unless the caller sets it.
-            _this.Write(_vGuid, (byte)1);
+            _this.Write(_vGuid, 1);
         }
 
         /// <summary>
@@ -59,9 +59,9 @@ namespace LANBENOR.Model
             ProtocolDecodeStream _this = _is;
 
             // The name keeps the "vtFinDateInfo" spelling here and as its display label.
-            _vtFinDateInfo = _this.Read<FinDataInfo>(_vtFinDateInfo, (byte)0, false);
+            _vtFinDateInfo = _this.Read<FinDataInfo>(_vtFinDateInfo, 0, false);
 
-            _vGuid = _this.Read(_vGuid, (byte)1, false);
+            _vGuid = _this.Read(_vGuid, 1, false);
         }
 
         /// <summary>

@@ -34,7 +34,7 @@ namespace LANBENOR.Model
             ProtocolEncodeStream _this = new ProtocolEncodeStream(_os);
 
             // Each element is written through its own WriteTo, nested inside this list field.
-            _this.Write<FinDataRst>(_vtFinDateRst, (byte)0);
+            _this.Write<FinDataRst>(_vtFinDateRst, 0);
         }
 
         /// <summary>
@@ -47,7 +47,7 @@ namespace LANBENOR.Model
 
 
             // Replaces the list with the one decoded from tag 0.
-            _vtFinDateRst = _this.Read<FinDataRst>(_vtFinDateRst, (byte)0, false);
+            _vtFinDateRst = _this.Read<FinDataRst>(_vtFinDateRst, 0, false);
         }
 
         /// <summary>

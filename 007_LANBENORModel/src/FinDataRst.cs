@@ -46,8 +46,8 @@ namespace LANBENOR.Model
 
             // The nested struct is cast to ProtocolStruct so that the struct overload of Write is
             // chosen.
-            _this.Write((ProtocolStruct)_stFinDate, (byte)0);
-            _this.Write(_eFinType, (byte)1);
+            _this.Write((ProtocolStruct)_stFinDate, 0);
+            _this.Write(_eFinType, 1);
         }
 
         /// <summary>
@@ -60,9 +60,9 @@ namespace LANBENOR.Model
 
             // Reads the struct through its generic overload, which takes only the tag and the
             // flag, and does not pass the old value.
-            _stFinDate = _this.Read<STFinDate>((byte)0, false);
+            _stFinDate = _this.Read<STFinDate>(0, false);
 
-            _eFinType = _this.Read(_eFinType, (byte)1, false);
+            _eFinType = _this.Read(_eFinType, 1, false);
         }
 
         /// <summary>

@@ -114,15 +114,15 @@ namespace LANBENOR.Model
         {
             ProtocolEncodeStream _this = new ProtocolEncodeStream(_os);
 
-            _this.Write(_sFactorDB, (byte)0);
-            _this.Write(_sFactorType, (byte)1);
-            _this.Write(_sFactorName, (byte)2);
+            _this.Write(_sFactorDB, 0);
+            _this.Write(_sFactorType, 1);
+            _this.Write(_sFactorName, 2);
             // vCode is written as a list of strings under tag 3. It starts null unless the caller
             // sets it.
-            _this.Write<string>(_vCode, (byte)3);
-            _this.Write(_lBeginDate, (byte)4);
-            _this.Write(_lEndDate, (byte)5);
-            _this.Write(_lLimit, (byte)6);
+            _this.Write<string>(_vCode, 3);
+            _this.Write(_lBeginDate, 4);
+            _this.Write(_lEndDate, 5);
+            _this.Write(_lLimit, 6);
         }
 
         /// <summary>
@@ -133,20 +133,20 @@ namespace LANBENOR.Model
         {
             ProtocolDecodeStream _this = _is;
 
-            _sFactorDB = _this.Read(_sFactorDB, (byte)0, false);
+            _sFactorDB = _this.Read(_sFactorDB, 0, false);
 
-            _sFactorType = _this.Read(_sFactorType, (byte)1, false);
+            _sFactorType = _this.Read(_sFactorType, 1, false);
 
-            _sFactorName = _this.Read(_sFactorName, (byte)2, false);
+            _sFactorName = _this.Read(_sFactorName, 2, false);
 
             // The tag order 0 to 6 must mirror WriteTo field for field.
-            _vCode = _this.Read<string>(_vCode, (byte)3, false);
+            _vCode = _this.Read<string>(_vCode, 3, false);
 
-            _lBeginDate = _this.Read(_lBeginDate, (byte)4, false);
+            _lBeginDate = _this.Read(_lBeginDate, 4, false);
 
-            _lEndDate = _this.Read(_lEndDate, (byte)5, false);
+            _lEndDate = _this.Read(_lEndDate, 5, false);
 
-            _lLimit = _this.Read(_lLimit, (byte)6, false);
+            _lLimit = _this.Read(_lLimit, 6, false);
         }
 
         /// <summary>

@@ -46,10 +46,10 @@ namespace LANBENOR.Model
         {
             ProtocolEncodeStream _this = new ProtocolEncodeStream(_os);
 
-            _this.Write(_sFactorName, (byte)0);
+            _this.Write(_sFactorName, 0);
             // The nested map goes out as one field. Both levels of generic types must match the
             // reader exactly.
-            _this.Write<string, Dictionary<long, FinaValueInfo>>(_mFinaFactorDataDesc, (byte)1);
+            _this.Write<string, Dictionary<long, FinaValueInfo>>(_mFinaFactorDataDesc, 1);
         }
 
         /// <summary>
@@ -60,11 +60,11 @@ namespace LANBENOR.Model
         {
             ProtocolDecodeStream _this = _is;
 
-            _sFactorName = _this.Read(_sFactorName, (byte)0, false);
+            _sFactorName = _this.Read(_sFactorName, 0, false);
 
             // Decodes both map levels from tag 1. The outer key is a string and the inner key a
             // long.
-            _mFinaFactorDataDesc = _this.Read<string, Dictionary<long, FinaValueInfo>>(_mFinaFactorDataDesc, (byte)1, false);
+            _mFinaFactorDataDesc = _this.Read<string, Dictionary<long, FinaValueInfo>>(_mFinaFactorDataDesc, 1, false);
         }
 
         /// <summary>

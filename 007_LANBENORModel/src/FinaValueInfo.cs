@@ -72,11 +72,11 @@ namespace LANBENOR.Model
         {
             ProtocolEncodeStream _this = new ProtocolEncodeStream(_os);
 
-            _this.Write(_eValueType, (byte)0);
-            _this.Write(_iOut, (byte)1);
+            _this.Write(_eValueType, 0);
+            _this.Write(_iOut, 1);
             // dOut is written as a double at tag 2. Its type must match the read in ReadFrom.
-            _this.Write(_dOut, (byte)2);
-            _this.Write(_sOut, (byte)3);
+            _this.Write(_dOut, 2);
+            _this.Write(_sOut, 3);
         }
 
         /// <summary>
@@ -88,13 +88,13 @@ namespace LANBENOR.Model
             ProtocolDecodeStream _this = _is;
 
             // The current value is passed along with tag 0 when reading.
-            _eValueType = _this.Read(_eValueType, (byte)0, false);
+            _eValueType = _this.Read(_eValueType, 0, false);
 
-            _iOut = _this.Read(_iOut, (byte)1, false);
+            _iOut = _this.Read(_iOut, 1, false);
 
-            _dOut = _this.Read(_dOut, (byte)2, false);
+            _dOut = _this.Read(_dOut, 2, false);
 
-            _sOut = _this.Read(_sOut, (byte)3, false);
+            _sOut = _this.Read(_sOut, 3, false);
         }
 
         /// <summary>

@@ -139,17 +139,17 @@ namespace LANBENOR.Model
 
             // Lists and strings alternate. Keep each tag on its field, or descriptions would land
             // beside the wrong list.
-            _this.Write<OperatingRevenue>(_vOperatingRevenue, (byte)0);
-            _this.Write(_sOperatingDesc, (byte)1);
-            _this.Write<Profit>(_vProfit, (byte)2);
-            _this.Write(_sProfitDesc, (byte)3);
-            _this.Write<Profitability>(_vProfitability, (byte)4);
-            _this.Write(_sProfitabilityDesc, (byte)5);
+            _this.Write<OperatingRevenue>(_vOperatingRevenue, 0);
+            _this.Write(_sOperatingDesc, 1);
+            _this.Write<Profit>(_vProfit, 2);
+            _this.Write(_sProfitDesc, 3);
+            _this.Write<Profitability>(_vProfitability, 4);
+            _this.Write(_sProfitabilityDesc, 5);
             // The unit codes come last, at tags 6 to 8. A new field should take tag 9 onward, not
             // sit in between.
-            _this.Write(_eOPUnit, (byte)6);
-            _this.Write(_eProfitUnit, (byte)7);
-            _this.Write(_eEPSUnit, (byte)8);
+            _this.Write(_eOPUnit, 6);
+            _this.Write(_eProfitUnit, 7);
+            _this.Write(_eEPSUnit, 8);
         }
 
         /// <summary>
@@ -162,23 +162,23 @@ namespace LANBENOR.Model
 
             // The lists start null in a new object and are replaced by whatever is decoded at tags
             // 0, 2 and 4.
-            _vOperatingRevenue = _this.Read<OperatingRevenue>(_vOperatingRevenue, (byte)0, false);
+            _vOperatingRevenue = _this.Read<OperatingRevenue>(_vOperatingRevenue, 0, false);
 
-            _sOperatingDesc = _this.Read(_sOperatingDesc, (byte)1, false);
+            _sOperatingDesc = _this.Read(_sOperatingDesc, 1, false);
 
-            _vProfit = _this.Read<Profit>(_vProfit, (byte)2, false);
+            _vProfit = _this.Read<Profit>(_vProfit, 2, false);
 
-            _sProfitDesc = _this.Read(_sProfitDesc, (byte)3, false);
+            _sProfitDesc = _this.Read(_sProfitDesc, 3, false);
 
-            _vProfitability = _this.Read<Profitability>(_vProfitability, (byte)4, false);
+            _vProfitability = _this.Read<Profitability>(_vProfitability, 4, false);
 
-            _sProfitabilityDesc = _this.Read(_sProfitabilityDesc, (byte)5, false);
+            _sProfitabilityDesc = _this.Read(_sProfitabilityDesc, 5, false);
 
-            _eOPUnit = _this.Read(_eOPUnit, (byte)6, false);
+            _eOPUnit = _this.Read(_eOPUnit, 6, false);
 
-            _eProfitUnit = _this.Read(_eProfitUnit, (byte)7, false);
+            _eProfitUnit = _this.Read(_eProfitUnit, 7, false);
 
-            _eEPSUnit = _this.Read(_eEPSUnit, (byte)8, false);
+            _eEPSUnit = _this.Read(_eEPSUnit, 8, false);
         }
 
         /// <summary>

@@ -49,8 +49,8 @@ namespace LANBENOR.Model
 
             // The cast selects the ProtocolStruct overload, so UserInfo is written as a nested
             // struct.
-            _this.Write((ProtocolStruct)_stUserInfo, (byte)0);
-            _this.Write(_sDtSecCode, (byte)1);
+            _this.Write((ProtocolStruct)_stUserInfo, 0);
+            _this.Write(_sDtSecCode, 1);
         }
 
         /// <summary>
@@ -63,9 +63,9 @@ namespace LANBENOR.Model
 
             // UserInfo is read through the generic struct overload, which is not given the old
             // value.
-            _stUserInfo = _this.Read<UserInfo>((byte)0, false);
+            _stUserInfo = _this.Read<UserInfo>(0, false);
 
-            _sDtSecCode = _this.Read(_sDtSecCode, (byte)1, false);
+            _sDtSecCode = _this.Read(_sDtSecCode, 1, false);
         }
 
         /// <summary>

@@ -46,8 +46,8 @@ namespace LANBENOR.Model
 
             // Both fields are cast to ProtocolStruct so each is written as a nested struct under
             // its own tag.
-            _this.Write((ProtocolStruct)_stFinancePerformance, (byte)0);
-            _this.Write((ProtocolStruct)_stFinancialAnalysis, (byte)1);
+            _this.Write((ProtocolStruct)_stFinancePerformance, 0);
+            _this.Write((ProtocolStruct)_stFinancialAnalysis, 1);
         }
 
         /// <summary>
@@ -60,9 +60,9 @@ namespace LANBENOR.Model
 
             // Each struct is read through the generic overload with its tag. The order follows
             // WriteTo.
-            _stFinancePerformance = _this.Read<FinancePerformance>((byte)0, false);
+            _stFinancePerformance = _this.Read<FinancePerformance>(0, false);
 
-            _stFinancialAnalysis = _this.Read<FinancialAnalysis>((byte)1, false);
+            _stFinancialAnalysis = _this.Read<FinancialAnalysis>(1, false);
         }
 
         /// <summary>

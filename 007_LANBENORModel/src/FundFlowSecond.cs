@@ -9,7 +9,7 @@ namespace LANBENOR.Model
     /// </summary>
     public sealed class FundFlowSecond : ProtocolStruct
     {
-        private int _iTime = (int)0;
+        private int _iTime = 0;
         private Dictionary<int, FundFlow> _mFundFlow = null;
 
         public FundFlowSecond()
@@ -40,14 +40,14 @@ namespace LANBENOR.Model
         public override void WriteTo(ProtocolEncodeStream es)
         {
             ProtocolEncodeStream encodeStream = new ProtocolEncodeStream(es);
-            encodeStream.Write((int)this.iTime, 0);
+            encodeStream.Write(this.iTime, 0);
             // A null map is handed to the encoder as is; what it emits for null is decided inside
             // ProtocolEncodeStream.
             encodeStream.Write<int, FundFlow>(this.mFundFlow, 1);
         }
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            this.iTime = _is.Read((int)this.iTime, 0, false);
+            this.iTime = _is.Read(this.iTime, 0, false);
             // The current value is passed as the fallback, so an absent tag 1 leaves mFundFlow
             // unchanged, null on a new instance.
             this.mFundFlow = _is.Read<int, FundFlow>(this.mFundFlow, 1, false);

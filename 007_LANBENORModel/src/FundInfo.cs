@@ -12,7 +12,7 @@ namespace LANBENOR.Model
         /// Declared first but written last under tag 12; tag numbers, not declaration order, fix
         /// the wire layout.
         /// </summary>
-        private int _iIsStructFund = (int)0;
+        private int _iIsStructFund = 0;
         private string _sDtSecCode = string.Empty;
         private string _sCHNShortName = string.Empty;
         private string _sCHNFullName = string.Empty;
@@ -191,7 +191,7 @@ namespace LANBENOR.Model
             encodeStream.Write(this.sInvestOrient, 9);
             encodeStream.Write(this.sPerformanceBench, 10);
             encodeStream.Write(this.sRiskEarn, 11);
-            encodeStream.Write((int)this.iIsStructFund, 12);
+            encodeStream.Write(this.iIsStructFund, 12);
         }
         /// <summary>
         /// Each read uses required false and passes the current value as the default, so a missing
@@ -212,7 +212,7 @@ namespace LANBENOR.Model
             this.sInvestOrient = _is.Read(this.sInvestOrient, 9, false);
             this.sPerformanceBench = _is.Read(this.sPerformanceBench, 10, false);
             this.sRiskEarn = _is.Read(this.sRiskEarn, 11, false);
-            this.iIsStructFund = _is.Read((int)this.iIsStructFund, 12, false);
+            this.iIsStructFund = _is.Read(this.iIsStructFund, 12, false);
         }
         /// <summary>
         /// Display labels are the property names, so renaming a property without changing its label

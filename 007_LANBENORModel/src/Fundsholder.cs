@@ -8,7 +8,7 @@ namespace LANBENOR.Model
     /// </summary>
     public sealed class Fundsholder : ProtocolStruct
     {
-        private int _eShareholderChange = (int)0;
+        private int _eShareholderChange = 0;
         private string _sName = string.Empty;
         private string _sRatio = string.Empty;
         private string _sChangeDetail = string.Empty;
@@ -81,7 +81,7 @@ namespace LANBENOR.Model
             ProtocolEncodeStream encodeStream = new ProtocolEncodeStream(es);
             encodeStream.Write(this.sName, 0);
             encodeStream.Write(this.sRatio, 1);
-            encodeStream.Write((int)this.eShareholderChange, 2);
+            encodeStream.Write(this.eShareholderChange, 2);
             encodeStream.Write(this.sChangeDetail, 3);
             encodeStream.Write(this.sUniCode, 4);
         }
@@ -95,7 +95,7 @@ namespace LANBENOR.Model
             this.sRatio = _is.Read(this.sRatio, 1, false);
             // The int cast only fixes which Read overload is picked; the value is stored unchecked
             // as any int.
-            this.eShareholderChange = _is.Read((int)this.eShareholderChange, 2, false);
+            this.eShareholderChange = _is.Read(this.eShareholderChange, 2, false);
             this.sChangeDetail = _is.Read(this.sChangeDetail, 3, false);
             this.sUniCode = _is.Read(this.sUniCode, 4, false);
         }

@@ -19,10 +19,10 @@ namespace LANBENOR.Model
         /// Latitude and longitude start at 900000000 and altitude at -10000000, not zero, so an
         /// unset position can be told apart from a real point at zero.
         /// </summary>
-        private int _iLat = (int)900000000;
-        private int _iLon = (int)900000000;
-        private int _iAlt = (int)-10000000;
-        private int _eType = (int)0;
+        private int _iLat = 900000000;
+        private int _iLon = 900000000;
+        private int _iAlt = -10000000;
+        private int _eType = 0;
 
         public GPS()
         {
@@ -74,12 +74,12 @@ namespace LANBENOR.Model
         public override void WriteTo(ProtocolEncodeStream es)
         {
             ProtocolEncodeStream encodeStream = new ProtocolEncodeStream(es);
-            encodeStream.Write((int)this.iLat, 0);
-            encodeStream.Write((int)this.iLon, 1);
-            encodeStream.Write((int)this.iAlt, 2);
+            encodeStream.Write(this.iLat, 0);
+            encodeStream.Write(this.iLon, 1);
+            encodeStream.Write(this.iAlt, 2);
             // eType is written as a bare int code; the listed location types are not checked on
             // write or read.
-            encodeStream.Write((int)this.eType, 3);
+            encodeStream.Write(this.eType, 3);
         }
         /// <summary>
         /// Unlike the other structs here, every field is read with required true, so a payload

@@ -11,10 +11,10 @@ namespace LANBENOR.Model
         /// <summary>
         /// Defaults of 0 are what a reader sees for any grade the server omits.
         /// </summary>
-        private float _fPrice1 = (float)0;
-        private float _fPrice2 = (float)0;
-        private float _fPrice3 = (float)0;
-        private float _fPrice4 = (float)0;
+        private float _fPrice1 = 0;
+        private float _fPrice2 = 0;
+        private float _fPrice3 = 0;
+        private float _fPrice4 = 0;
    
         public GasPrice()
         {

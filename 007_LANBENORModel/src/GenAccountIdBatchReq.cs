@@ -9,7 +9,7 @@ namespace LANBENOR.Model
     /// </summary>
     public sealed class GenAccountIdBatchReq : ProtocolStruct
     {
-        private int _eChannelType = (int)0;
+        private int _eChannelType = 0;
         private List<GenAccountIdReqItem> _vItem = null;
 
         public GenAccountIdBatchReq()
@@ -40,13 +40,13 @@ namespace LANBENOR.Model
         public override void WriteTo(ProtocolEncodeStream es)
         {
             ProtocolEncodeStream encodeStream = new ProtocolEncodeStream(es);
-            encodeStream.Write((int)this.eChannelType, 0);
+            encodeStream.Write(this.eChannelType, 0);
             // The list goes as one field under tag 1; item order in the list is the order encoded.
             encodeStream.Write<GenAccountIdReqItem>(this.vItem, 1);
         }
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            this.eChannelType = _is.Read((int)this.eChannelType, 0, false);
+            this.eChannelType = _is.Read(this.eChannelType, 0, false);
             this.vItem = _is.Read<GenAccountIdReqItem>(this.vItem, 1, false);
         }
         public override void Display(StringBuilder _os, int _level)

@@ -11,7 +11,7 @@ namespace LANBENOR.Model
         private string _sNickName = string.Empty;
         private byte[] _vtFaceData = null;
         private string _sProfile = string.Empty;
-        private int _eUserType = (int)0;
+        private int _eUserType = 0;
 
         public GenAccountIdReqItem()
         {
@@ -79,7 +79,7 @@ namespace LANBENOR.Model
             // The 1M limit in the comment is not enforced here; the bytes are written as given.
             encodeStream.Write(this.vtFaceData, 1);
             encodeStream.Write(this.sProfile, 2);
-            encodeStream.Write((int)this.eUserType, 3);
+            encodeStream.Write(this.eUserType, 3);
         }
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
@@ -87,7 +87,7 @@ namespace LANBENOR.Model
             this.vtFaceData = _is.Read(this.vtFaceData, 1, false);
             this.sProfile = _is.Read(this.sProfile, 2, false);
             // eUserType is stored unchecked; codes outside the listed 0 to 3 pass through.
-            this.eUserType = _is.Read((int)this.eUserType, 3, false);
+            this.eUserType = _is.Read(this.eUserType, 3, false);
         }
         public override void Display(StringBuilder _os, int _level)
         {

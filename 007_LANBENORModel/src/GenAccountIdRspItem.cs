@@ -8,8 +8,8 @@ namespace LANBENOR.Model
     /// </summary>
     public sealed class GenAccountIdRspItem : ProtocolStruct
     {
-        private int _iRetCode = (int)0;
-        private long _iAccountId = (long)0L;
+        private int _iRetCode = 0;
+        private long _iAccountId = 0L;
         private bool _bAdopted = false;
 
         public GenAccountIdRspItem()
@@ -57,7 +57,7 @@ namespace LANBENOR.Model
         public override void WriteTo(ProtocolEncodeStream es)
         {
             ProtocolEncodeStream encodeStream = new ProtocolEncodeStream(es);
-            encodeStream.Write((int)this.iRetCode, 0);
+            encodeStream.Write(this.iRetCode, 0);
             // The account id is held as long but encoded and decoded as UInt32, so only values
             // from 0 to 4294967295 fit the wire form.
             encodeStream.WriteUInt32(this.iAccountId, 1);
@@ -65,7 +65,7 @@ namespace LANBENOR.Model
         }
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            this.iRetCode = _is.Read((int)this.iRetCode, 0, false);
+            this.iRetCode = _is.Read(this.iRetCode, 0, false);
             this.iAccountId = _is.ReadUInt32(this.iAccountId, 1, false);
             // Read through the object overload and cast back; the cast relies on the decoder
             // returning a bool here.

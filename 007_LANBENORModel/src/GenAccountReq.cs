@@ -14,7 +14,7 @@ namespace LANBENOR.Model
         /// </summary>
         private string _sOpenId = string.Empty;
         private string _sUnionId = string.Empty;
-        private int _eLoginType = (int)0;
+        private int _eLoginType = 0;
         private byte[] _vtFaceData = null;
         private AccountInfo _stAccountInfo = null;
 
@@ -84,7 +84,7 @@ namespace LANBENOR.Model
             ProtocolEncodeStream encodeStream = new ProtocolEncodeStream(es);
             encodeStream.Write(this.sOpenId, 0);
             encodeStream.Write(this.sUnionId, 1);
-            encodeStream.Write((int)this.eLoginType, 2);
+            encodeStream.Write(this.eLoginType, 2);
             encodeStream.Write(this.vtFaceData, 3);
             // stAccountInfo is tag 4 and may be null; the nested struct is encoded by the stream.
             encodeStream.Write(this.stAccountInfo, 4);
@@ -93,7 +93,7 @@ namespace LANBENOR.Model
         {
             this.sOpenId = _is.Read(this.sOpenId, 0, false);
             this.sUnionId = _is.Read(this.sUnionId, 1, false);
-            this.eLoginType = _is.Read((int)this.eLoginType, 2, false);
+            this.eLoginType = _is.Read(this.eLoginType, 2, false);
             this.vtFaceData = _is.Read(this.vtFaceData, 3, false);
             // This overload takes no current value, so the result comes only from the decoder when
             // tag 4 is absent.

@@ -42,9 +42,9 @@ namespace LANBENOR.Model
 			// Field tags 0 to 2 must match the peer's schema; changing a tag or reusing one breaks
 			// decoding of messages already in use.
 			ProtocolEncodeStream _es = new ProtocolEncodeStream(es);
-			_es.Write(iReturnCode, (int)(0));
-			_es.Write(sSign, (int)(1));
-			_es.Write(iStatus, (int)(2));
+			_es.Write(iReturnCode, (0));
+			_es.Write(sSign, (1));
+			_es.Write(iStatus, (2));
 		}
 
 
@@ -52,9 +52,9 @@ namespace LANBENOR.Model
 		{
 			// Each Read passes the current value as the default, so a missing optional field keeps
 			// its initial value rather than failing.
-			iReturnCode = _is.Read(iReturnCode, (int)(0), false);
-			sSign = _is.Read(sSign, (int)(1), false);
-			iStatus = _is.Read(iStatus, (int)(2), false);
+			iReturnCode = _is.Read(iReturnCode, (0), false);
+			sSign = _is.Read(sSign, (1), false);
+			iStatus = _is.Read(iStatus, (2), false);
 		}
 
 		public override void Display(System.Text.StringBuilder _os, int _level)

@@ -35,8 +35,8 @@ namespace LANBENOR.Model
 			ProtocolEncodeStream _es = new ProtocolEncodeStream(es);
 			// stUserInfo starts null and nothing here creates it, so callers must assign it before
 			// encoding unless the encoder accepts null.
-			_es.Write(stUserInfo, (int)(0));
-			_es.Write(iStatus, (int)(1));
+			_es.Write(stUserInfo, (0));
+			_es.Write(iStatus, (1));
 		}
 
 
@@ -45,7 +45,7 @@ namespace LANBENOR.Model
 			// The generic Read builds a fresh UserInfo, so it replaces any instance set before
 			// decoding.
 			stUserInfo = _is.Read<UserInfo>(0, false);
-			iStatus = _is.Read(iStatus, (int)(1), false);
+			iStatus = _is.Read(iStatus, (1), false);
 		}
 
 		public override void Display(System.Text.StringBuilder _os, int _level)

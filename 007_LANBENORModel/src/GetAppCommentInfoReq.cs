@@ -56,11 +56,11 @@ namespace LANBENOR.Model
 			ProtocolEncodeStream _es = new ProtocolEncodeStream(es);
 			// Tags 0 and 1 hold the nested user and ticket structs; the string fields follow at
 			// tags 2 to 4.
-			_es.Write(stUserInfo, (int)(0));
-			_es.Write(stAccountTicket, (int)(1));
-			_es.Write(sVersion, (int)(2));
-			_es.Write(sChannel, (int)(3));
-			_es.Write(sDevsType, (int)(4));
+			_es.Write(stUserInfo, (0));
+			_es.Write(stAccountTicket, (1));
+			_es.Write(sVersion, (2));
+			_es.Write(sChannel, (3));
+			_es.Write(sDevsType, (4));
 		}
 
 
@@ -72,9 +72,9 @@ namespace LANBENOR.Model
 			stAccountTicket = _is.Read<AccountTicket>(1, false);
 			// The three strings default to empty, so an absent tag leaves them empty rather than
 			// null.
-			sVersion = _is.Read(sVersion, (int)(2), false);
-			sChannel = _is.Read(sChannel, (int)(3), false);
-			sDevsType = _is.Read(sDevsType, (int)(4), false);
+			sVersion = _is.Read(sVersion, (2), false);
+			sChannel = _is.Read(sChannel, (3), false);
+			sDevsType = _is.Read(sDevsType, (4), false);
 		}
 
 		public override void Display(System.Text.StringBuilder _os, int _level)

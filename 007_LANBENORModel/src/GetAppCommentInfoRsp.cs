@@ -52,22 +52,22 @@ namespace LANBENOR.Model
 		public override void WriteTo(ProtocolEncodeStream es)
 		{
 			ProtocolEncodeStream _es = new ProtocolEncodeStream(es);
-			_es.Write(iSwitchTimes, (int)(0));
-			_es.Write(iHitTimes, (int)(1));
-			_es.Write(sCommentMsg, (int)(2));
+			_es.Write(iSwitchTimes, (0));
+			_es.Write(iHitTimes, (1));
+			_es.Write(sCommentMsg, (2));
 
-			_es.Write(iDLControlKey, (int)(3));
+			_es.Write(iDLControlKey, (3));
 		}
 
 
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			iSwitchTimes = _is.Read(iSwitchTimes, (int)(0), false);
-			iHitTimes = _is.Read(iHitTimes, (int)(1), false);
-			sCommentMsg = _is.Read(sCommentMsg, (int)(2), false);
+			iSwitchTimes = _is.Read(iSwitchTimes, (0), false);
+			iHitTimes = _is.Read(iHitTimes, (1), false);
+			sCommentMsg = _is.Read(sCommentMsg, (2), false);
 
 			// Reading is optional, so a peer that never sends tag 3 leaves iDLControlKey at zero.
-			iDLControlKey = _is.Read(iDLControlKey, (int)(3), false);
+			iDLControlKey = _is.Read(iDLControlKey, (3), false);
 		}
 
 		public override void Display(System.Text.StringBuilder _os, int _level)

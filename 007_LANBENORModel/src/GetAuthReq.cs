@@ -45,9 +45,9 @@ namespace LANBENOR.Model
 		{
 			ProtocolEncodeStream _es = new ProtocolEncodeStream(es);
 			// The write order follows the tags 0, 1, 2, which the decoder reads back by tag.
-			_es.Write(stUserInfo, (int)(0));
-			_es.Write(stAccountTicket, (int)(1));
-			_es.Write(iEvalType, (int)(2));
+			_es.Write(stUserInfo, (0));
+			_es.Write(stAccountTicket, (1));
+			_es.Write(iEvalType, (2));
 		}
 
 
@@ -55,7 +55,7 @@ namespace LANBENOR.Model
 		{
 			stUserInfo = _is.Read<UserInfo>(0, false);
 			stAccountTicket = _is.Read<AccountTicket>(1, false);
-			iEvalType = _is.Read(iEvalType, (int)(2), false);
+			iEvalType = _is.Read(iEvalType, (2), false);
 		}
 
 		public override void Display(System.Text.StringBuilder _os, int _level)

@@ -31,7 +31,7 @@ namespace LANBENOR.Model
 		public override void WriteTo(ProtocolEncodeStream es)
 		{
 			ProtocolEncodeStream _es = new ProtocolEncodeStream(es);
-			_es.Write(vAuth, (int)(0));
+			_es.Write(vAuth, (0));
 		}
 
 
@@ -39,7 +39,7 @@ namespace LANBENOR.Model
 		{
 			// Passing the current list as the default means an absent tag keeps whatever list, or
 			// null, was there.
-			vAuth = _is.Read(vAuth, (int)(0), false);
+			vAuth = _is.Read(vAuth, (0), false);
 		}
 
 		public override void Display(System.Text.StringBuilder _os, int _level)

@@ -49,10 +49,10 @@ namespace LANBENOR.Model
 			ProtocolEncodeStream _es = new ProtocolEncodeStream(es);
 			// The tags follow the field order, user and ticket first, and must agree with the
 			// server's definition of this request.
-			_es.Write(stUserInfo, (int)(0));
-			_es.Write(stAccountTicket, (int)(1));
-			_es.Write(iType, (int)(2));
-			_es.Write(iTime, (int)(3));
+			_es.Write(stUserInfo, (0));
+			_es.Write(stAccountTicket, (1));
+			_es.Write(iType, (2));
+			_es.Write(iTime, (3));
 		}
 
 
@@ -61,8 +61,8 @@ namespace LANBENOR.Model
 			stUserInfo = _is.Read<UserInfo>(0, false);
 			stAccountTicket = _is.Read<AccountTicket>(1, false);
 			// iType and iTime are both optional ints that fall back to zero when missing.
-			iType = _is.Read(iType, (int)(2), false);
-			iTime = _is.Read(iTime, (int)(3), false);
+			iType = _is.Read(iType, (2), false);
+			iTime = _is.Read(iTime, (3), false);
 		}
 
 		public override void Display(System.Text.StringBuilder _os, int _level)

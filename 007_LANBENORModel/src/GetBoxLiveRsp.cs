@@ -65,13 +65,13 @@ namespace LANBENOR.Model
 		public override void WriteTo(ProtocolEncodeStream es)
 		{
 			ProtocolEncodeStream _es = new ProtocolEncodeStream(es);
-			_es.Write(sMsg, (int)(0));
-			_es.Write(sSkipUrl, (int)(1));
-			_es.Write(iMsgType, (int)(2));
-			_es.Write(iTime, (int)(3));
-			_es.Write(iLiveType, (int)(4));
+			_es.Write(sMsg, (0));
+			_es.Write(sSkipUrl, (1));
+			_es.Write(iMsgType, (2));
+			_es.Write(iTime, (3));
+			_es.Write(iLiveType, (4));
 
-			_es.Write(iLiveMsgStatus, (int)(5));
+			_es.Write(iLiveMsgStatus, (5));
 		}
 
 
@@ -79,15 +79,15 @@ namespace LANBENOR.Model
 		{
 			// Strings default to empty, so missing text or link tags yield empty values instead of
 			// null.
-			sMsg = _is.Read(sMsg, (int)(0), false);
-			sSkipUrl = _is.Read(sSkipUrl, (int)(1), false);
-			iMsgType = _is.Read(iMsgType, (int)(2), false);
-			iTime = _is.Read(iTime, (int)(3), false);
-			iLiveType = _is.Read(iLiveType, (int)(4), false);
+			sMsg = _is.Read(sMsg, (0), false);
+			sSkipUrl = _is.Read(sSkipUrl, (1), false);
+			iMsgType = _is.Read(iMsgType, (2), false);
+			iTime = _is.Read(iTime, (3), false);
+			iLiveType = _is.Read(iLiveType, (4), false);
 
 			// Optional read: if tag 5 is absent, iLiveMsgStatus keeps its previous value, zero on
 			// a new object.
-			iLiveMsgStatus = _is.Read(iLiveMsgStatus, (int)(5), false);
+			iLiveMsgStatus = _is.Read(iLiveMsgStatus, (5), false);
 		}
 
 		public override void Display(System.Text.StringBuilder _os, int _level)

@@ -57,21 +57,21 @@ namespace LANBENOR.Model
 		public override void WriteTo(ProtocolEncodeStream es)
 		{
 			ProtocolEncodeStream _es = new ProtocolEncodeStream(es);
-			_es.Write(sMethod, (int)(0));
-			_es.Write(mParams, (int)(1));
-			_es.Write(sRequestJson, (int)(2));
+			_es.Write(sMethod, (0));
+			_es.Write(mParams, (1));
+			_es.Write(sRequestJson, (2));
 
-			_es.Write(iPriority, (int)(3));
+			_es.Write(iPriority, (3));
 		}
 
 
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			sMethod = _is.Read(sMethod, (int)(0), false);
-			mParams = _is.Read(mParams, (int)(1), false);
-			sRequestJson = _is.Read(sRequestJson, (int)(2), false);
+			sMethod = _is.Read(sMethod, (0), false);
+			mParams = _is.Read(mParams, (1), false);
+			sRequestJson = _is.Read(sRequestJson, (2), false);
 
-			iPriority = _is.Read(iPriority, (int)(3), false);
+			iPriority = _is.Read(iPriority, (3), false);
 		}
 
 		public override void Display(System.Text.StringBuilder _os, int _level)

@@ -28,7 +28,7 @@ namespace LANBENOR.Model
 			ProtocolEncodeStream _es = new ProtocolEncodeStream(es);
 			// The only field is tag 0; if it is null, what gets encoded depends on how the encoder
 			// treats null.
-			_es.Write(stUserInfo, (int)(0));
+			_es.Write(stUserInfo, (0));
 		}
 
 

@@ -46,19 +46,19 @@ namespace LANBENOR.Model
 		{
 			ProtocolEncodeStream _es = new ProtocolEncodeStream(es);
 			// Write order follows the tags, not the order of the field declarations.
-			_es.Write(sStartDate, (int)(0));
-			_es.Write(sEndDate, (int)(1));
-			_es.Write(vtCalendarEventDetail, (int)(2));
+			_es.Write(sStartDate, (0));
+			_es.Write(sEndDate, (1));
+			_es.Write(vtCalendarEventDetail, (2));
 		}
 
 
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			sStartDate = _is.Read(sStartDate, (int)(0), false);
-			sEndDate = _is.Read(sEndDate, (int)(1), false);
+			sStartDate = _is.Read(sStartDate, (0), false);
+			sEndDate = _is.Read(sEndDate, (1), false);
 			// An absent tag 2 leaves the list null rather than empty, so consumers should check
 			// for null.
-			vtCalendarEventDetail = _is.Read(vtCalendarEventDetail, (int)(2), false);
+			vtCalendarEventDetail = _is.Read(vtCalendarEventDetail, (2), false);
 		}
 
 		public override void Display(System.Text.StringBuilder _os, int _level)

@@ -34,8 +34,8 @@ namespace LANBENOR.Model
 		{
 			ProtocolEncodeStream _es = new ProtocolEncodeStream(es);
 			// The category id defaults to empty, and an empty string is still written under tag 1.
-			_es.Write(stUserInfo, (int)(0));
-			_es.Write(sCategoryId, (int)(1));
+			_es.Write(stUserInfo, (0));
+			_es.Write(sCategoryId, (1));
 		}
 
 
@@ -43,7 +43,7 @@ namespace LANBENOR.Model
 		{
 			// A missing tag 1 leaves sCategoryId as it was, empty on a new object.
 			stUserInfo = _is.Read<UserInfo>(0, false);
-			sCategoryId = _is.Read(sCategoryId, (int)(1), false);
+			sCategoryId = _is.Read(sCategoryId, (1), false);
 		}
 
 		public override void Display(System.Text.StringBuilder _os, int _level)

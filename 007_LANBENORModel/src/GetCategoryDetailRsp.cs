@@ -35,16 +35,16 @@ namespace LANBENOR.Model
 		{
 			ProtocolEncodeStream _es = new ProtocolEncodeStream(es);
 			// Both lists may be null when unset; they are written under tags 0 and 1 in order.
-			_es.Write(vtDaySec, (int)(0));
-			_es.Write(vHotStock, (int)(1));
+			_es.Write(vtDaySec, (0));
+			_es.Write(vHotStock, (1));
 		}
 
 
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
 			// Each list is read independently, so one can be present while the other stays null.
-			vtDaySec = _is.Read(vtDaySec, (int)(0), false);
-			vHotStock = _is.Read(vHotStock, (int)(1), false);
+			vtDaySec = _is.Read(vtDaySec, (0), false);
+			vHotStock = _is.Read(vHotStock, (1), false);
 		}
 
 		public override void Display(System.Text.StringBuilder _os, int _level)

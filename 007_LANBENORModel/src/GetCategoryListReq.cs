@@ -27,7 +27,7 @@ namespace LANBENOR.Model
 		{
 			ProtocolEncodeStream _es = new ProtocolEncodeStream(es);
 			// Single-field request carrying only the user struct under tag 0.
-			_es.Write(stUserInfo, (int)(0));
+			_es.Write(stUserInfo, (0));
 		}
 
 

@@ -30,7 +30,7 @@ namespace LANBENOR.Model
 		public override void WriteTo(ProtocolEncodeStream es)
 		{
 			ProtocolEncodeStream _es = new ProtocolEncodeStream(es);
-			_es.Write(vList, (int)(0));
+			_es.Write(vList, (0));
 		}
 
 
@@ -38,7 +38,7 @@ namespace LANBENOR.Model
 		{
 			// The existing list is passed as the default, so reading into a reused object keeps
 			// the old list when the tag is missing.
-			vList = _is.Read(vList, (int)(0), false);
+			vList = _is.Read(vList, (0), false);
 		}
 
 		public override void Display(System.Text.StringBuilder _os, int _level)

@@ -27,14 +27,14 @@ namespace LANBENOR.Model
 		{
 			ProtocolEncodeStream _es = new ProtocolEncodeStream(es);
 			// The channel name is the only field, tag 0; an empty name is still encoded.
-			_es.Write(sChannelName, (int)(0));
+			_es.Write(sChannelName, (0));
 		}
 
 
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
 			// If tag 0 is absent, the name stays empty on a new object.
-			sChannelName = _is.Read(sChannelName, (int)(0), false);
+			sChannelName = _is.Read(sChannelName, (0), false);
 		}
 
 		public override void Display(System.Text.StringBuilder _os, int _level)

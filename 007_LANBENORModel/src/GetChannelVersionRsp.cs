@@ -28,7 +28,7 @@ namespace LANBENOR.Model
 			ProtocolEncodeStream _es = new ProtocolEncodeStream(es);
 			// The version string is written under tag 0, matching the request's single-field
 			// layout.
-			_es.Write(sVersion, (int)(0));
+			_es.Write(sVersion, (0));
 		}
 
 
@@ -36,7 +36,7 @@ namespace LANBENOR.Model
 		{
 			// An absent tag 0 leaves sVersion empty, so an empty value cannot tell "no version"
 			// from "not sent".
-			sVersion = _is.Read(sVersion, (int)(0), false);
+			sVersion = _is.Read(sVersion, (0), false);
 		}
 
 		public override void Display(System.Text.StringBuilder _os, int _level)

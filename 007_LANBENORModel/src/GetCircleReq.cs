@@ -42,9 +42,9 @@ namespace LANBENOR.Model
 			ProtocolEncodeStream _es = new ProtocolEncodeStream(es);
 			// The user and ticket at tags 0 and 1 come first, as in the other authenticated
 			// requests, with the circle id at tag 2.
-			_es.Write(stUserInfo, (int)(0));
-			_es.Write(stAccountTicket, (int)(1));
-			_es.Write(sCircleId, (int)(2));
+			_es.Write(stUserInfo, (0));
+			_es.Write(stAccountTicket, (1));
+			_es.Write(sCircleId, (2));
 		}
 
 
@@ -53,7 +53,7 @@ namespace LANBENOR.Model
 			stUserInfo = _is.Read<UserInfo>(0, false);
 			stAccountTicket = _is.Read<AccountTicket>(1, false);
 			// An absent tag 2 leaves sCircleId empty.
-			sCircleId = _is.Read(sCircleId, (int)(2), false);
+			sCircleId = _is.Read(sCircleId, (2), false);
 		}
 
 		public override void Display(System.Text.StringBuilder _os, int _level)

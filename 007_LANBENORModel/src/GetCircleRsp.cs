@@ -28,7 +28,7 @@ namespace LANBENOR.Model
 			ProtocolEncodeStream _es = new ProtocolEncodeStream(es);
 			// stCircle may be null before it is assigned; the nested struct is encoded under tag
 			// 0.
-			_es.Write(stCircle, (int)(0));
+			_es.Write(stCircle, (0));
 		}
 
 

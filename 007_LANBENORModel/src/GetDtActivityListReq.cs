@@ -13,8 +13,8 @@ namespace LANBENOR.Model
 		/// <summary>
 		/// Both integers default to 0, which is also what is kept when the tag is absent on read.
 		/// </summary>
-		int type = (int)0;
-		int adType = (int)0;
+		int type = 0;
+		int adType = 0;
 
 		/// <summary>
 		/// 构造函数 

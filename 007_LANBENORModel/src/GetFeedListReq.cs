@@ -10,18 +10,18 @@ namespace LANBENOR.Model
 	public sealed class GetFeedListReq : LANBENOR.Core.Protocol.ProtocolStruct
 	{
 		UserInfo userInfo;
-		int feedGroupType = (int)0;
-		int direction = (int)0;
+		int feedGroupType = 0;
+		int direction = 0;
 		/// <summary>
 		/// Strings default to empty rather than null so they can be written without a null value.
 		/// </summary>
 		string startFeedId = string.Empty;
 		string dtSecCode = string.Empty;
-		int selfType = (int)0;
+		int selfType = 0;
 		/// <summary>
 		/// Held as a long but carried on the wire as a 32-bit unsigned field.
 		/// </summary>
-		long otherAccountId = (long)0;
+		long otherAccountId = 0;
 
 		/// <summary>
 		/// 构造函数 

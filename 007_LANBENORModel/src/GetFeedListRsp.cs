@@ -16,8 +16,8 @@ namespace LANBENOR.Model
 		/// per item.
 		/// </summary>
 		Dictionary<long, FeedUserBaseInfo> feedUserBaseInfos;
-		int status = (int)0;
-		int total = (int)0;
+		int status = 0;
+		int total = 0;
 		List<FeedItem> topFeedItems;
 
 		/// <summary>

@@ -13,7 +13,7 @@ namespace LANBENOR.Model
 		/// <summary>
 		/// Held as a long but written as unsigned 32-bit, so larger ids do not round-trip.
 		/// </summary>
-		long otherAccountId = (long)0;
+		long otherAccountId = 0;
 
 		/// <summary>
 		/// 构造函数 

@@ -8,7 +8,7 @@ namespace LANBENOR.Model
 	/// </summary>
 	public sealed class GetFileContentReq : LANBENOR.Core.Protocol.ProtocolStruct
 	{
-		int fileId = (int)0;
+		int fileId = 0;
 		string user = string.Empty;
 		/// <summary>
 		/// Both strings default to empty, so an unset path is sent as an empty string.

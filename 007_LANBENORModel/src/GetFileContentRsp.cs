@@ -8,7 +8,7 @@ namespace LANBENOR.Model
 	/// </summary>
 	public sealed class GetFileContentRsp : LANBENOR.Core.Protocol.ProtocolStruct
 	{
-		int fileId = (int)0;
+		int fileId = 0;
 		string content = string.Empty;
 
 		/// <summary>

@@ -9,7 +9,7 @@ namespace LANBENOR.Model
 	public sealed class GetGoldenStockSwitchReq : LANBENOR.Core.Protocol.ProtocolStruct
 	{
 		UserInfo userInfo;
-		int type = (int)0;
+		int type = 0;
 
 		/// <summary>
 		/// 构造函数 

@@ -15,9 +15,9 @@ namespace LANBENOR.Model
 		/// Defaults differ: third-party source 1, pay type -1, origin 0; these go out unless the
 		/// caller sets them.
 		/// </summary>
-		int thirdPaySource = (int)1;
-		int payType = (int)-1;
-		int fromSource = (int)0;
+		int thirdPaySource = 1;
+		int payType = -1;
+		int fromSource = 0;
 
 		/// <summary>
 		/// 构造函数 

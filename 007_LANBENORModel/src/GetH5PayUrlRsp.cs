@@ -8,7 +8,7 @@ namespace LANBENOR.Model
 	/// </summary>
 	public sealed class GetH5PayUrlRsp : LANBENOR.Core.Protocol.ProtocolStruct
 	{
-		int returnCode = (int)0;
+		int returnCode = 0;
 		string payUrl = string.Empty;
 
 		/// <summary>

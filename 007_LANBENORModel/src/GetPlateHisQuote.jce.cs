@@ -22,7 +22,7 @@ namespace LANBENOR.Model
         public GetPlateHisQuoteReq() { }
         public UserInfo stUserInfo
         {
-            get { return this._stUserInfo as UserInfo; }
+            get { return this._stUserInfo; }
             set { this._stUserInfo = value; }
         }
         public int iPlateType

@@ -21,7 +21,7 @@ namespace LANBENOR.Model
         public GetPointConverCodeReq() { }
         public UserInfo stUserInfo
         {
-            get { return this._stUserInfo as UserInfo; }
+            get { return this._stUserInfo; }
             set { this._stUserInfo = value; }
         }
         public int iGetNum
@@ -50,7 +50,7 @@ namespace LANBENOR.Model
             this.iGetNum = _is.Read(this.iGetNum, 1, false);
             // The result of this read is cast to bool before it is assigned. The int reads in
             // these messages are assigned without a cast.
-            this.bGetNew = (bool)_is.Read(this.bGetNew, 2, false);
+            this.bGetNew = _is.Read(this.bGetNew, 2, false);
         }
         public override void Display(StringBuilder _os, int _level)
         {

@@ -20,12 +20,12 @@ namespace LANBENOR.Model
         public GetPointTaskListReq() { }
         public UserInfo stUserInfo
         {
-            get { return this._stUserInfo as UserInfo; }
+            get { return this._stUserInfo; }
             set { this._stUserInfo = value; }
         }
         public AccountTicket stAccountTicket
         {
-            get { return this._stAccountTicket as AccountTicket; }
+            get { return this._stAccountTicket; }
             set { this._stAccountTicket = value; }
         }
         public override void WriteTo(ProtocolEncodeStream es)

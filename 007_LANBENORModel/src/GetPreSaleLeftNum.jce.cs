@@ -18,7 +18,7 @@ namespace LANBENOR.Model
         public GetPreSaleLeftNumReq() { }
         public UserInfo stUserInfo
         {
-            get { return this._stUserInfo as UserInfo; }
+            get { return this._stUserInfo; }
             set { this._stUserInfo = value; }
         }
         public int iSubjectType

@@ -19,7 +19,7 @@ namespace LANBENOR.Model
         public GetPrivBreifInfoReq() { }
         public UserInfo stUserInfo
         {
-            get { return this._stUserInfo as UserInfo; }
+            get { return this._stUserInfo; }
             set { this._stUserInfo = value; }
         }
         public List<string> vDtCode

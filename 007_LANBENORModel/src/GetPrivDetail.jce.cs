@@ -20,7 +20,7 @@ namespace LANBENOR.Model
         public GetPrivDetailReq() { }
         public UserInfo stUserInfo
         {
-            get { return this._stUserInfo as UserInfo; }
+            get { return this._stUserInfo; }
             set { this._stUserInfo = value; }
         }
         public List<string> vDtCode

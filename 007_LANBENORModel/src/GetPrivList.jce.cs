@@ -15,7 +15,7 @@ namespace LANBENOR.Model
         public GetPrivListReq() { }
         public UserInfo stUserInfo
         {
-            get { return this._stUserInfo as UserInfo; }
+            get { return this._stUserInfo; }
             set { this._stUserInfo = value; }
         }
         public override void WriteTo(ProtocolEncodeStream es)

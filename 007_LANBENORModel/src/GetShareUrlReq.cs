@@ -77,11 +77,11 @@ namespace LANBENOR.Model
         {
             // Every field is read with the required flag false, so a tag that is absent leaves the
             // property at its current value.
-            stUserInfo = (UserInfo)_is.Read<UserInfo>(0, false);
-            stAccountTicket = (AccountTicket)_is.Read<AccountTicket>(1, false);
+            stUserInfo = _is.Read<UserInfo>(0, false);
+            stAccountTicket = _is.Read<AccountTicket>(1, false);
             // The current value goes in as the default, so a reply without tag 2 keeps iType
             // unchanged, which is 0 on a new object.
-            iType = (int)_is.Read(iType, 2, false);
+            iType = _is.Read(iType, 2, false);
 
         }
 

@@ -114,11 +114,11 @@ namespace LANBENOR.Model
         /// </summary>
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            sUrl = (string)_is.Read(sUrl, 0, false);
-            sPass = (string)_is.Read(sPass, 1, false);
-            iFullUnlockNeedInvite = (int)_is.Read(iFullUnlockNeedInvite, 2, false);
-            iPartUnlockNeedInvite = (int)_is.Read(iPartUnlockNeedInvite, 3, false);
-            iInviteAlready = (int)_is.Read(iInviteAlready, 4, false);
+            sUrl = _is.Read(sUrl, 0, false);
+            sPass = _is.Read(sPass, 1, false);
+            iFullUnlockNeedInvite = _is.Read(iFullUnlockNeedInvite, 2, false);
+            iPartUnlockNeedInvite = _is.Read(iPartUnlockNeedInvite, 3, false);
+            iInviteAlready = _is.Read(iInviteAlready, 4, false);
 
         }
 

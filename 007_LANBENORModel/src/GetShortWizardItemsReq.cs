@@ -43,7 +43,7 @@ namespace LANBENOR.Model
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
             // If tag 0 is absent, iAccountID keeps its present value, which is 0 on a new object.
-            iAccountID = (int)_is.Read(iAccountID, 0, false);
+            iAccountID = _is.Read(iAccountID, 0, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

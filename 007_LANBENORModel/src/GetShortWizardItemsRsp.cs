@@ -73,11 +73,11 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            iRetCode = (int)_is.Read(iRetCode, 0, false);
-            sRetMsg = (string)_is.Read(sRetMsg, 1, false);
+            iRetCode = _is.Read(iRetCode, 0, false);
+            sRetMsg = _is.Read(sRetMsg, 1, false);
             // The existing list is passed as the default, so when tag 2 is missing vItem stays as
             // it was, possibly null.
-            vItem = (List<ShortWizardItemType>)_is.Read(vItem, 2, false);
+            vItem = _is.Read(vItem, 2, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

@@ -92,10 +92,10 @@ namespace LANBENOR.Model
         {
             // The struct fields use the typed Read overload with no default, so the result for a
             // missing tag rests on that overload and may not be the previous value.
-            stUserInfo = (UserInfo)_is.Read<UserInfo>(0, false);
-            stAccountTicket = (AccountTicket)_is.Read<AccountTicket>(1, false);
-            iDirection = (int)_is.Read(iDirection, 2, false);
-            sStartId = (string)_is.Read(sStartId, 3, false);
+            stUserInfo = _is.Read<UserInfo>(0, false);
+            stAccountTicket = _is.Read<AccountTicket>(1, false);
+            iDirection = _is.Read(iDirection, 2, false);
+            sStartId = _is.Read(sStartId, 3, false);
        
         }
 

@@ -75,9 +75,9 @@ namespace LANBENOR.Model
         {
             // When tag 0 is missing, vItem keeps its current value, which is null on a new object,
             // not an empty list.
-            vItem = (List<StockTransferRecordItem>)_is.Read(vItem, 0, false);
-            iStatus = (int)_is.Read(iStatus, 1, false);
-            iTotal = (int)_is.Read(iTotal, 2, false);
+            vItem = _is.Read(vItem, 0, false);
+            iStatus = _is.Read(iStatus, 1, false);
+            iTotal = _is.Read(iTotal, 2, false);
        
         }
 

@@ -61,8 +61,8 @@ namespace LANBENOR.Model
         {
             // The typed Read overload takes no default value, unlike the scalar reads in the other
             // classes. Keep the cast in step with the property type.
-            stUserInfo = (UserInfo)_is.Read<UserInfo>(0, false);
-            stAccountTicket = (AccountTicket)_is.Read<AccountTicket>(1, false);
+            stUserInfo = _is.Read<UserInfo>(0, false);
+            stAccountTicket = _is.Read<AccountTicket>(1, false);
 
         }
 

@@ -62,8 +62,8 @@ namespace LANBENOR.Model
         {
             // If a tag is absent, the list stays as it was, possibly null, and the timestamp keeps
             // its current value.
-            vList = (List<StrategySubItem>)_is.Read(vList, 0, false);
-            iUpdateTimeStamp = (int)_is.Read(iUpdateTimeStamp, 1, false);
+            vList = _is.Read(vList, 0, false);
+            iUpdateTimeStamp = _is.Read(iUpdateTimeStamp, 1, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

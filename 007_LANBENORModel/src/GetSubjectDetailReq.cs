@@ -45,7 +45,7 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            vSubjectId = (List<string>)_is.Read(vSubjectId, 0, false);
+            vSubjectId = _is.Read(vSubjectId, 0, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

@@ -49,7 +49,7 @@ namespace LANBENOR.Model
         {
             // When tag 0 is absent, mDetail keeps its current value, which is null on a new
             // object.
-            mDetail = (Dictionary<string, DtSubjectDetail>)_is.Read(mDetail, 0, false);
+            mDetail = _is.Read(mDetail, 0, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

@@ -60,8 +60,8 @@ namespace LANBENOR.Model
         {
             // A missing tag leaves that id at its current value, which is an empty string on a new
             // object.
-            sAppID = (string)_is.Read(sAppID, 0, false);
-            sOpenID = (string)_is.Read(sOpenID, 1, false);
+            sAppID = _is.Read(sAppID, 0, false);
+            sOpenID = _is.Read(sOpenID, 1, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

@@ -44,7 +44,7 @@ namespace LANBENOR.Model
         {
             // The typed Read overload takes no default, so stBaseInfo can end up null and callers
             // should check it.
-            stBaseInfo = (WXUserBaseInfo)_is.Read<WXUserBaseInfo>(0, false);
+            stBaseInfo = _is.Read<WXUserBaseInfo>(0, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

@@ -62,8 +62,8 @@ namespace LANBENOR.Model
         {
             // The user info is read with the typed overload and the code list with the current
             // value as its default, so the two fields may act differently when a tag is missing.
-            stUserInfo = (UserInfo)_is.Read<UserInfo>(0, false);
-            vDtCode = (List<string>)_is.Read(vDtCode, 1, false);
+            stUserInfo = _is.Read<UserInfo>(0, false);
+            vDtCode = _is.Read(vDtCode, 1, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

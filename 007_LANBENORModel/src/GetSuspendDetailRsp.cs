@@ -47,7 +47,7 @@ namespace LANBENOR.Model
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
             // When tag 0 is missing, mDetailInfo keeps its current value, which may be null.
-            mDetailInfo = (Dictionary<string, SuspendDetailInfo>)_is.Read(mDetailInfo, 0, false);
+            mDetailInfo = _is.Read(mDetailInfo, 0, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

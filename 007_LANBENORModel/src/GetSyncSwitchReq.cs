@@ -41,7 +41,7 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            sComeFrom = (string)_is.Read(sComeFrom, 0, false);
+            sComeFrom = _is.Read(sComeFrom, 0, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

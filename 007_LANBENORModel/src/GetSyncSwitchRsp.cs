@@ -38,7 +38,7 @@ namespace LANBENOR.Model
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
             // When tag 0 is missing, iSwitch keeps its current value, which is 0 on a new object.
-            iSwitch = (int)_is.Read(iSwitch, 0, false);
+            iSwitch = _is.Read(iSwitch, 0, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

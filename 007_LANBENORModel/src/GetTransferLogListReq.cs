@@ -135,13 +135,13 @@ namespace LANBENOR.Model
         {
             // The two structs come from the typed overload and the scalars take their current
             // values as defaults, so a missing scalar tag keeps what the object already held.
-            stUserInfo = (UserInfo)_is.Read<UserInfo>(0, false);
-            stAccountTicket = (AccountTicket)_is.Read<AccountTicket>(1, false);
-            sCircleId = (string)_is.Read(sCircleId, 2, false);
-            sPoolId = (string)_is.Read(sPoolId, 3, false);
-            iDirection = (int)_is.Read(iDirection, 4, false);
-            sStartId = (string)_is.Read(sStartId, 5, false);
-            lStartTime = (long)_is.Read(lStartTime, 6, false);
+            stUserInfo = _is.Read<UserInfo>(0, false);
+            stAccountTicket = _is.Read<AccountTicket>(1, false);
+            sCircleId = _is.Read(sCircleId, 2, false);
+            sPoolId = _is.Read(sPoolId, 3, false);
+            iDirection = _is.Read(iDirection, 4, false);
+            sStartId = _is.Read(sStartId, 5, false);
+            lStartTime = _is.Read(lStartTime, 6, false);
        
         }
 

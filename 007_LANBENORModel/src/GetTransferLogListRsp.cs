@@ -73,9 +73,9 @@ namespace LANBENOR.Model
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
             // When tag 0 is missing, vItem keeps its current value, which may be null.
-            vItem = (List<TransferLog>)_is.Read(vItem, 0, false);
-            iStatus = (int)_is.Read(iStatus, 1, false);
-            iTotal = (int)_is.Read(iTotal, 2, false);
+            vItem = _is.Read(vItem, 0, false);
+            iStatus = _is.Read(iStatus, 1, false);
+            iTotal = _is.Read(iTotal, 2, false);
        
         }
 

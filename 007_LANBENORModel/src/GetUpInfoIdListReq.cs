@@ -60,8 +60,8 @@ namespace LANBENOR.Model
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
             // A missing tag leaves that field as it was: an empty code or type 0 on a new object.
-            sDtSecCode = (string)_is.Read(sDtSecCode, 0, false);
-            eNewsType = (int)_is.Read(eNewsType, 1, false);
+            sDtSecCode = _is.Read(sDtSecCode, 0, false);
+            eNewsType = _is.Read(eNewsType, 1, false);
         }
 
         public override void Display(StringBuilder _os, int _level)
