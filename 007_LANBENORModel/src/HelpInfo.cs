@@ -56,7 +56,7 @@ namespace LANBENOR.Model
 
             // The read result must be cast back to the list type, and the current value serves as
             // the fallback when tag 0 is absent.
-            vcHelpOfScene = (List<HelpOfScene>)_is.Read(vcHelpOfScene, 0, false);
+            vcHelpOfScene = _is.Read(vcHelpOfScene, 0, false);
 
         }
 

@@ -95,7 +95,7 @@ namespace LANBENOR.Model
 
             // When tag 2 is absent the list keeps its prior value, which is null for a fresh
             // object.
-            vcHelpContet = (List<HelpTips>)_is.Read(vcHelpContet, 2, false);
+            vcHelpContet = _is.Read(vcHelpContet, 2, false);
 
         }
 

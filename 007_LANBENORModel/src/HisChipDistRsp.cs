@@ -123,7 +123,7 @@ namespace LANBENOR.Model
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
 
-            vtChipDistRsp = (List<ChipDistRsp>)_is.Read(vtChipDistRsp, 0, false);
+            vtChipDistRsp = _is.Read(vtChipDistRsp, 0, false);
 
             sChangeDesc = _is.Read(sChangeDesc, 1, false);
 

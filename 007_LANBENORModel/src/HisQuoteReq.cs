@@ -73,7 +73,7 @@ namespace LANBENOR.Model
 
             // The cast back to List<string> is needed because the list overload of Read returns a
             // less specific type.
-            vDtSecCode = (List<string>)_is.Read(vDtSecCode, 1, false);
+            vDtSecCode = _is.Read(vDtSecCode, 1, false);
 
         }
 

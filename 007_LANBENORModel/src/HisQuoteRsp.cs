@@ -71,7 +71,7 @@ namespace LANBENOR.Model
             iDate = _is.Read(iDate, 0, false);
 
             // If tag 1 is absent the previous list, null by default, is kept.
-            vSecHisQuote = (List<SecHisQuote>)_is.Read(vSecHisQuote, 1, false);
+            vSecHisQuote = _is.Read(vSecHisQuote, 1, false);
 
         }
 

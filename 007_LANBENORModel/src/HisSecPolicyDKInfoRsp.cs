@@ -72,7 +72,7 @@ namespace LANBENOR.Model
 
             // The decoded list replaces the current one; a missing tag leaves it unchanged, null
             // by default.
-            vDSecPolicy = (List<SecPolicyDKInfoByCode>)_is.Read(vDSecPolicy, 1, false);
+            vDSecPolicy = _is.Read(vDSecPolicy, 1, false);
 
         }
 

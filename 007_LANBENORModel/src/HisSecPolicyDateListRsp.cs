@@ -51,7 +51,7 @@ namespace LANBENOR.Model
         {
 
             // A missing tag keeps the previous list, which is null on a new instance.
-            vDateList = (List<int>)_is.Read(vDateList, 0, false);
+            vDateList = _is.Read(vDateList, 0, false);
 
         }
 

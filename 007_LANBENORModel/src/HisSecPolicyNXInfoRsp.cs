@@ -70,7 +70,7 @@ namespace LANBENOR.Model
             iDate = _is.Read(iDate, 0, false);
 
             // The list is replaced on decode, or left null when tag 1 is missing.
-            vNSecPolicy = (List<SecPolicyNXInfo>)_is.Read(vNSecPolicy, 1, false);
+            vNSecPolicy = _is.Read(vNSecPolicy, 1, false);
 
         }
 

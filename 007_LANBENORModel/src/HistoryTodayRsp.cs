@@ -128,9 +128,9 @@ namespace LANBENOR.Model
 
             sListTitle = _is.Read(sListTitle, 1, false);
 
-            vHistoryNode = (List<HistoryNode>)_is.Read(vHistoryNode, 2, false);
+            vHistoryNode = _is.Read(vHistoryNode, 2, false);
 
-            vHistoryDetail = (List<HistoryTodayDetail>)_is.Read(vHistoryDetail, 3, false);
+            vHistoryDetail = _is.Read(vHistoryDetail, 3, false);
 
             // If tag 4 is absent the field keeps its default of 13000, not 0.
             eRequestType = _is.Read(eRequestType, 4, false);

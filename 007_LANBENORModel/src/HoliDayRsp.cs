@@ -70,7 +70,7 @@ namespace LANBENOR.Model
             eMarketType = _is.Read(eMarketType, 0, false);
 
             // For a future year the list may be empty or absent, so keep the null default in mind.
-            vHoliDay = (List<int>)_is.Read(vHoliDay, 1, false);
+            vHoliDay = _is.Read(vHoliDay, 1, false);
 
         }
 

@@ -8,14 +8,14 @@ namespace LANBENOR.Model
         /// <summary>
         /// 沪深A股
         /// </summary>
-        HMARKET_AG = (int)SEC_QUOTE_PCSORT_SET.E_SQPCS_HSASHARE,
+        HMARKET_AG = SEC_QUOTE_PCSORT_SET.E_SQPCS_HSASHARE,
         /// <summary>
         /// 沪市A股
         /// </summary>
-        HMARKET_SHA = (int)SEC_QUOTE_PCSORT_SET.E_SQPCS_SHASHARE,
+        HMARKET_SHA = SEC_QUOTE_PCSORT_SET.E_SQPCS_SHASHARE,
         /// <summary>
         /// 深市A股
         /// </summary>
-        HMARKET_SZA = (int)SEC_QUOTE_PCSORT_SET.E_SQPCS_SZASHARE
+        HMARKET_SZA = SEC_QUOTE_PCSORT_SET.E_SQPCS_SZASHARE
     }
 }

@@ -17,17 +17,17 @@ namespace LANBENOR.Model
             // Writes go through a new stream built on es, so every ProtocolStruct here does the
             // same; keep that pattern in new structs.
             ProtocolEncodeStream _es = new ProtocolEncodeStream(es);
-            _es.Write(stUserInfo, (byte)0);
-            _es.Write(sAppId, (byte)1);
+            _es.Write(stUserInfo, 0);
+            _es.Write(sAppId, 1);
         }
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
             // The false flag passed to every Read here marks the field as not required, so a
             // missing tag leaves the default instead of failing.
-            stUserInfo = _is.Read<UserInfo>((byte)0, false);
+            stUserInfo = _is.Read<UserInfo>(0, false);
             // The current value is passed in so the reader knows the type and has a fallback;
             // sAppId starts as string.Empty for that reason.
-            sAppId = _is.Read(sAppId, (byte)1, false);
+            sAppId = _is.Read(sAppId, 1, false);
         }
         public override void Display(StringBuilder _os, int _level)
         {
@@ -46,11 +46,11 @@ namespace LANBENOR.Model
         public override void WriteTo(ProtocolEncodeStream es)
         {
             ProtocolEncodeStream _es = new ProtocolEncodeStream(es);
-            _es.Write(mpTypeIDRst, (byte)0);
+            _es.Write(mpTypeIDRst, 0);
         }
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            mpTypeIDRst = _is.Read(mpTypeIDRst, (byte)0, false);
+            mpTypeIDRst = _is.Read(mpTypeIDRst, 0, false);
         }
         public override void Display(StringBuilder _os, int _level)
         {
@@ -74,15 +74,15 @@ namespace LANBENOR.Model
         public override void WriteTo(ProtocolEncodeStream es)
         {
             ProtocolEncodeStream _es = new ProtocolEncodeStream(es);
-            _es.Write(iTypeID, (byte)0);
-            _es.Write(sTypeDesc, (byte)1);
-            _es.Write(vtContent, (byte)2);
+            _es.Write(iTypeID, 0);
+            _es.Write(sTypeDesc, 1);
+            _es.Write(vtContent, 2);
         }
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            iTypeID = _is.Read(iTypeID, (byte)0, false);
-            sTypeDesc = _is.Read(sTypeDesc, (byte)1, false);
-            vtContent = _is.Read(vtContent, (byte)2, false);
+            iTypeID = _is.Read(iTypeID, 0, false);
+            sTypeDesc = _is.Read(sTypeDesc, 1, false);
+            vtContent = _is.Read(vtContent, 2, false);
         }
         public override void Display(StringBuilder _os, int _level)
         {
@@ -120,17 +120,17 @@ namespace LANBENOR.Model
         public override void WriteTo(ProtocolEncodeStream es)
         {
             ProtocolEncodeStream _es = new ProtocolEncodeStream(es);
-            _es.Write(sDtSecCode, (byte)0);
-            _es.Write(vtIABaseComInfoStat, (byte)1);
-            _es.Write(sAction, (byte)2);
+            _es.Write(sDtSecCode, 0);
+            _es.Write(vtIABaseComInfoStat, 1);
+            _es.Write(sAction, 2);
         }
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            sDtSecCode = _is.Read(sDtSecCode, (byte)0, false);
+            sDtSecCode = _is.Read(sDtSecCode, 0, false);
             // Tag 1 holds a list of IABaseComInfoStat, each decoded by its own ReadFrom with its
             // own tags 0 and 1.
-            vtIABaseComInfoStat = _is.Read(vtIABaseComInfoStat, (byte)1, false);
-            sAction = _is.Read(sAction, (byte)2, false);
+            vtIABaseComInfoStat = _is.Read(vtIABaseComInfoStat, 1, false);
+            sAction = _is.Read(sAction, 2, false);
         }
         public override void Display(StringBuilder _os, int _level)
         {
@@ -162,13 +162,13 @@ namespace LANBENOR.Model
         public override void WriteTo(ProtocolEncodeStream es)
         {
             ProtocolEncodeStream _es = new ProtocolEncodeStream(es);
-            _es.Write(sKey, (byte)0);
-            _es.Write(sValue, (byte)1);
+            _es.Write(sKey, 0);
+            _es.Write(sValue, 1);
         }
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            sKey = _is.Read(sKey, (byte)0, false);
-            sValue = _is.Read(sValue, (byte)1, false);
+            sKey = _is.Read(sKey, 0, false);
+            sValue = _is.Read(sValue, 1, false);
         }
         public override void Display(StringBuilder _os, int _level)
         {
@@ -192,11 +192,11 @@ namespace LANBENOR.Model
         public override void WriteTo(ProtocolEncodeStream es)
         {
             ProtocolEncodeStream _es = new ProtocolEncodeStream(es);
-            _es.Write(sContent, (byte)0);
+            _es.Write(sContent, 0);
         }
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            sContent = _is.Read(sContent, (byte)0, false);
+            sContent = _is.Read(sContent, 0, false);
         }
         public override void Display(StringBuilder _os, int _level)
         {
@@ -226,13 +226,13 @@ namespace LANBENOR.Model
         public override void WriteTo(ProtocolEncodeStream es)
         {
             ProtocolEncodeStream _es = new ProtocolEncodeStream(es);
-            _es.Write(sDesc, (byte)0);
-            _es.Write(sDetailUrl, (byte)1);
+            _es.Write(sDesc, 0);
+            _es.Write(sDetailUrl, 1);
         }
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            sDesc = _is.Read(sDesc, (byte)0, false);
-            sDetailUrl = _is.Read(sDetailUrl, (byte)1, false);
+            sDesc = _is.Read(sDesc, 0, false);
+            sDetailUrl = _is.Read(sDetailUrl, 1, false);
         }
         public override void Display(StringBuilder _os, int _level)
         {

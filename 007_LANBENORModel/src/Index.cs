@@ -76,7 +76,7 @@ namespace LANBENOR.Model
 		{
 			// Every field is read with required set to false, so a missing tag leaves the
 			// decoder's default rather than failing the message.
-			__stUserInfo = (UserInfo)_is.Read<UserInfo>(0, false);
+			__stUserInfo = _is.Read<UserInfo>(0, false);
 		}
 
 		public override void Display(StringBuilder _os, int _level)
@@ -158,7 +158,7 @@ namespace LANBENOR.Model
 
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			__stUserInfo = (UserInfo)_is.Read<UserInfo>(0, false);
+			__stUserInfo = _is.Read<UserInfo>(0, false);
 		}
 
 		public override void Display(StringBuilder _os, int _level)
@@ -262,7 +262,7 @@ namespace LANBENOR.Model
 
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			__stUserInfo = (UserInfo)_is.Read<UserInfo>(0, false);
+			__stUserInfo = _is.Read<UserInfo>(0, false);
 			// Each scalar read passes its current value as the fallback used when the tag is
 			// absent.
 			__eStatus = _is.Read(eStatus, 1, false);
@@ -361,7 +361,7 @@ namespace LANBENOR.Model
 
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			__stUserInfo = (UserInfo)_is.Read<UserInfo>(0, false);
+			__stUserInfo = _is.Read<UserInfo>(0, false);
 			__sDtSecCode = _is.Read(sDtSecCode, 1, false);
 		}
 
@@ -405,7 +405,7 @@ namespace LANBENOR.Model
 
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			__stInfo = (SecIPODetailInfo)_is.Read<SecIPODetailInfo>(0, false);
+			__stInfo = _is.Read<SecIPODetailInfo>(0, false);
 		}
 
 		public override void Display(StringBuilder _os, int _level)
@@ -472,7 +472,7 @@ namespace LANBENOR.Model
 
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			__stUserInfo = (UserInfo)_is.Read<UserInfo>(0, false);
+			__stUserInfo = _is.Read<UserInfo>(0, false);
 			__sIndexDtCode = _is.Read(sIndexDtCode, 1, false);
 			__iReqType = _is.Read(iReqType, 2, false);
 			__iNum = _is.Read(iNum, 3, false);
@@ -605,8 +605,8 @@ namespace LANBENOR.Model
 
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			__stUserInfo = (UserInfo)_is.Read<UserInfo>(0, false);
-			__stAccountTicket = (AccountTicket)_is.Read<AccountTicket>(1, false);
+			__stUserInfo = _is.Read<UserInfo>(0, false);
+			__stAccountTicket = _is.Read<AccountTicket>(1, false);
 			__sCircleId = _is.Read(sCircleId, 2, false);
 			__iDirection = _is.Read(iDirection, 3, false);
 			__sStartId = _is.Read(sStartId, 4, false);
@@ -744,8 +744,8 @@ namespace LANBENOR.Model
 
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			__stUserInfo = (UserInfo)_is.Read<UserInfo>(0, false);
-			__stAccountTicket = (AccountTicket)_is.Read<AccountTicket>(1, false);
+			__stUserInfo = _is.Read<UserInfo>(0, false);
+			__stAccountTicket = _is.Read<AccountTicket>(1, false);
 			__sReferenceId = _is.Read(sReferenceId, 2, false);
 			__sCircleId = _is.Read(sCircleId, 3, false);
 		}
@@ -792,7 +792,7 @@ namespace LANBENOR.Model
 
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			__stReference = (InternalReference)_is.Read<InternalReference>(0, false);
+			__stReference = _is.Read<InternalReference>(0, false);
 		}
 
 		public override void Display(StringBuilder _os, int _level)
@@ -875,7 +875,7 @@ namespace LANBENOR.Model
 
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			__stInvestAdviseInfoList = (InvestAdviseInfoList)_is.Read<InvestAdviseInfoList>(0, false);
+			__stInvestAdviseInfoList = _is.Read<InvestAdviseInfoList>(0, false);
 		}
 
 		public override void Display(StringBuilder _os, int _level)
@@ -949,7 +949,7 @@ namespace LANBENOR.Model
 
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			__stUserInfo = (UserInfo)_is.Read<UserInfo>(0, false);
+			__stUserInfo = _is.Read<UserInfo>(0, false);
 			__eListType = _is.Read(eListType, 1, false);
 			__iDirection = _is.Read(iDirection, 2, false);
 			__sStartId = _is.Read(sStartId, 3, false);
@@ -1091,7 +1091,7 @@ namespace LANBENOR.Model
 
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			__stUserInfo = (UserInfo)_is.Read<UserInfo>(0, false);
+			__stUserInfo = _is.Read<UserInfo>(0, false);
 		}
 
 		public override void Display(StringBuilder _os, int _level)

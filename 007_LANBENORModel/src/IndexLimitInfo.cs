@@ -58,10 +58,10 @@ namespace LANBENOR.Model
         {
 						// Each Read receives the tag that WriteTo used for that field, so the two
 						// lists must change together.
-						iDate = (int)_is.Read(iDate, 0, false);
+						iDate = _is.Read(iDate, 0, false);
 						stLimitOverView = _is.Read<LimitOverView>(1, false);
 						stUpLimitNextShow = _is.Read<UpLimitNextShow>(2, false);
-						sUpDownRatio = (string)_is.Read(sUpDownRatio, 3, false);
+						sUpDownRatio = _is.Read(sUpDownRatio, 3, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

@@ -13,11 +13,11 @@ namespace LANBENOR.Model
 				/// Starting values that are sent unless the caller overrides them: eCalcPeriod 1,
 				/// bSt and bNew true, iClose 0, iInitType 1.
 				/// </summary>
-				private int _eCalcPeriod = (int)1;
-                private bool _bSt = (bool)true;
-                private bool _bNew = (bool)true;
+				private int _eCalcPeriod = 1;
+                private bool _bSt = true;
+                private bool _bNew = true;
 				private int _iClose;
-				private int _iInitType = (int)1;
+				private int _iInitType = 1;
 
         public int eCalcPeriod
         {
@@ -65,11 +65,11 @@ namespace LANBENOR.Model
         
 				public override void ReadFrom(ProtocolDecodeStream _is)
         {
-						eCalcPeriod = (int)_is.Read(eCalcPeriod, 0, false);
-						bSt = (bool)_is.Read(bSt, 1, false);
-						bNew = (bool)_is.Read(bNew, 2, false);
-						iClose = (int)_is.Read(iClose, 3, false);
-						iInitType = (int)_is.Read(iInitType, 4, false);
+						eCalcPeriod = _is.Read(eCalcPeriod, 0, false);
+						bSt = _is.Read(bSt, 1, false);
+						bNew = _is.Read(bNew, 2, false);
+						iClose = _is.Read(iClose, 3, false);
+						iInitType = _is.Read(iInitType, 4, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

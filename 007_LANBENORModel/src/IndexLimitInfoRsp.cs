@@ -51,8 +51,8 @@ namespace LANBENOR.Model
         
 				public override void ReadFrom(ProtocolDecodeStream _is)
         {
-						iRetCode = (int)_is.Read(iRetCode, 0, false);
-						sRetMsg = (string)_is.Read(sRetMsg, 1, false);
+						iRetCode = _is.Read(iRetCode, 0, false);
+						sRetMsg = _is.Read(sRetMsg, 1, false);
 						vIndexLimitInfo = _is.Read(vIndexLimitInfo, 2, false);
         }
 

@@ -62,7 +62,7 @@ namespace LANBENOR.Model
         
 				public override void ReadFrom(ProtocolDecodeStream _is)
         {
-						stSec = (SecSimpleDesc)_is.Read<SecSimpleDesc>(0, false);
+						stSec = _is.Read<SecSimpleDesc>(0, false);
                         fUpPct = (float)_is.Read(fUpPct, 1, false);
                         fNow = (float)_is.Read(fNow, 2, false);
                         fAmout = (float)_is.Read(fAmout, 3, false);

@@ -36,7 +36,7 @@ namespace LANBENOR.Model
         {
             // The current list is passed as the first argument. The cast assumes the decoded value
             // is a List of MarginTradeDt.
-            vtIndustryBuyValue = (List<MarginTradeDt>) _is.Read(vtIndustryBuyValue, 0, false);
+            vtIndustryBuyValue = _is.Read(vtIndustryBuyValue, 0, false);
   
         }
         public override void Display(StringBuilder _os, int _level)
@@ -86,8 +86,8 @@ namespace LANBENOR.Model
         /// </summary>
         public override void ReadFrom(Core.Protocol.ProtocolDecodeStream _is)
         {
-            iPosition = (int) _is.Read(iPosition, 0, false);
-            iTotal = (int) _is.Read(iTotal, 1, false);
+            iPosition = _is.Read(iPosition, 0, false);
+            iTotal = _is.Read(iTotal, 1, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

@@ -236,26 +236,26 @@ namespace LANBENOR.Model
         /// </summary>
         public override void ReadFrom(Core.Protocol.ProtocolDecodeStream _is)
         {
-            iID = (int) _is.Read(iID, 0, false);
-            iTID = (int) _is.Read(iTID, 1, false);
-            iSourceID = (int) _is.Read(iSourceID, 2, false);
-            iStatus = (int) _is.Read(iStatus, 3, false);
-            iTopFlag = (int) _is.Read(iTopFlag, 4, false);
-            sTopTime = (string) _is.Read(sTopTime, 5, false);
-            sEndToptime = (string) _is.Read(sEndToptime, 6, false);
-            sTitle = (string) _is.Read(sTitle, 7, false);
-            sAbstracts = (string) _is.Read(sAbstracts, 8, false);
-            sContent = (string) _is.Read(sContent, 9, false);
-            sAuthor = (string) _is.Read(sAuthor, 10, false);
-            sSource = (string) _is.Read(sSource, 11, false);
-            sInformationTime = (string) _is.Read(sInformationTime, 12, false);
+            iID = _is.Read(iID, 0, false);
+            iTID = _is.Read(iTID, 1, false);
+            iSourceID = _is.Read(iSourceID, 2, false);
+            iStatus = _is.Read(iStatus, 3, false);
+            iTopFlag = _is.Read(iTopFlag, 4, false);
+            sTopTime = _is.Read(sTopTime, 5, false);
+            sEndToptime = _is.Read(sEndToptime, 6, false);
+            sTitle = _is.Read(sTitle, 7, false);
+            sAbstracts = _is.Read(sAbstracts, 8, false);
+            sContent = _is.Read(sContent, 9, false);
+            sAuthor = _is.Read(sAuthor, 10, false);
+            sSource = _is.Read(sSource, 11, false);
+            sInformationTime = _is.Read(sInformationTime, 12, false);
             // Tags 13 and 14 are read as ints, the same as in WriteTo.
-            iKind = (int) _is.Read(iKind, 13, false);
-            itype = (int) _is.Read(itype, 14, false);
-            sUrl = (string) _is.Read(sUrl, 15, false);
-            sImgUrl = (string) _is.Read(sImgUrl, 16, false);
-            sShares = (string) _is.Read(sShares, 17, false);
-            sReadCount = (string) _is.Read(sReadCount, 18, false);
+            iKind = _is.Read(iKind, 13, false);
+            itype = _is.Read(itype, 14, false);
+            sUrl = _is.Read(sUrl, 15, false);
+            sImgUrl = _is.Read(sImgUrl, 16, false);
+            sShares = _is.Read(sShares, 17, false);
+            sReadCount = _is.Read(sReadCount, 18, false);
         }
 
         /// <summary>
@@ -357,9 +357,9 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(Core.Protocol.ProtocolDecodeStream _is)
         {
-            iBeginID = (int) _is.Read(iBeginID, 0, false);
-            iCount = (int) _is.Read(iCount, 1, false);
-            iKind = (int) _is.Read(iKind, 2, false);
+            iBeginID = _is.Read(iBeginID, 0, false);
+            iCount = _is.Read(iCount, 1, false);
+            iKind = _is.Read(iKind, 2, false);
         }
 
         public override void Display(StringBuilder _os, int _level)
@@ -425,8 +425,8 @@ namespace LANBENOR.Model
         public override void ReadFrom(Core.Protocol.ProtocolDecodeStream _is)
         {
             // The list is read before the total, in the same tag order as WriteTo.
-            vtInformationSpiderNews = (List<InformationSpiderNews>) _is.Read(vtInformationSpiderNews, 0, false);
-            iTotalCount = (int) _is.Read(iTotalCount, 1, false);
+            vtInformationSpiderNews = _is.Read(vtInformationSpiderNews, 0, false);
+            iTotalCount = _is.Read(iTotalCount, 1, false);
         }
 
         public override void Display(StringBuilder _os, int _level)
@@ -485,8 +485,8 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(Core.Protocol.ProtocolDecodeStream _is)
         {
-            iID = (int) _is.Read(iID, 0, false);
-            iKind = (int) _is.Read(iKind, 1, false);
+            iID = _is.Read(iID, 0, false);
+            iKind = _is.Read(iKind, 1, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

@@ -39,8 +39,8 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(Core.Protocol.ProtocolDecodeStream _is)
         {
-            sFeedId = (string) _is.Read(sFeedId, 0, false);
-            eType = (int) _is.Read(eType, 1, false);
+            sFeedId = _is.Read(sFeedId, 0, false);
+            eType = _is.Read(eType, 1, false);
         }
 
         public override void Display(StringBuilder _os, int _level)
@@ -98,8 +98,8 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(Core.Protocol.ProtocolDecodeStream _is)
         {
-            sFeedId = (string) _is.Read(sFeedId, 0, false);
-            eType = (int) _is.Read(eType, 1, false);
+            sFeedId = _is.Read(sFeedId, 0, false);
+            eType = _is.Read(eType, 1, false);
         }
 
         public override void Display(StringBuilder _os, int _level)
@@ -161,8 +161,8 @@ namespace LANBENOR.Model
         /// </summary>
         public override void ReadFrom(Core.Protocol.ProtocolDecodeStream _is)
         {
-            iLikeInitNumber = (int) _is.Read(iLikeInitNumber, 0, false);
-            iAccessInitNumber = (int) _is.Read(iAccessInitNumber, 1, false);
+            iLikeInitNumber = _is.Read(iLikeInitNumber, 0, false);
+            iAccessInitNumber = _is.Read(iAccessInitNumber, 1, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

@@ -63,8 +63,8 @@ namespace LANBENOR.Model
             // Uses the generic Read for the nested UserInfo, so stUserInfo is replaced with the
             // decoded value instead of being filled in.
             stUserInfo = _is.Read<UserInfo>(0, false);
-            iWantNum = (int)_is.Read(iWantNum, 1, false);
-            sAppId = (string)_is.Read(sAppId, 2, false);
+            iWantNum = _is.Read(iWantNum, 1, false);
+            sAppId = _is.Read(sAppId, 2, false);
         }
 
         public override void Display(StringBuilder _os, int _level)
@@ -115,7 +115,7 @@ namespace LANBENOR.Model
         public override void ReadFrom(Core.Protocol.ProtocolDecodeStream _is)
         {
              // The cast assumes tag 0 holds a List of InputDefaultItem.
-             vtInputDefaultItem = (List<InputDefaultItem>) _is.Read(vtInputDefaultItem, 0, false);
+             vtInputDefaultItem = _is.Read(vtInputDefaultItem, 0, false);
         }
 
         public override void Display(StringBuilder _os, int _level)
@@ -163,7 +163,7 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(Core.Protocol.ProtocolDecodeStream _is)
         {   
-            sSentence = (string)_is.Read(sSentence, 0, false);
+            sSentence = _is.Read(sSentence, 0, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

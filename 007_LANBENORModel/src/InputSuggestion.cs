@@ -62,8 +62,8 @@ namespace LANBENOR.Model
         {
             // Replaces stUserInfo with the decoded UserInfo through the generic Read.
             stUserInfo = _is.Read<UserInfo>(0, false);
-            sQuery = (string)_is.Read(sQuery, 1, false);
-            sAppId = (string)_is.Read(sAppId, 2, false);
+            sQuery = _is.Read(sQuery, 1, false);
+            sAppId = _is.Read(sAppId, 2, false);
 
         }
 
@@ -112,7 +112,7 @@ namespace LANBENOR.Model
         public override void ReadFrom(Core.Protocol.ProtocolDecodeStream _is)
         {
              // The cast assumes tag 0 holds a List of SuggestionItem.
-             vtSuggestionItem = (List<SuggestionItem>) _is.Read(vtSuggestionItem, 0, false); 
+             vtSuggestionItem = _is.Read(vtSuggestionItem, 0, false); 
         }
 
         public override void Display(StringBuilder _os, int _level)

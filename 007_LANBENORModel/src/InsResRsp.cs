@@ -39,7 +39,7 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(Core.Protocol.ProtocolDecodeStream _is)
         {
-             vtInsRes = (List<STInsRes>) _is.Read(vtInsRes, 0, false); 
+             vtInsRes = _is.Read(vtInsRes, 0, false); 
         }
 
         public override void Display(StringBuilder _os, int _level)

@@ -49,9 +49,9 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(Core.Protocol.ProtocolDecodeStream _is)
         {
-            sOptime = (string)_is.Read(sOptime, 0, false);
+            sOptime = _is.Read(sOptime, 0, false);
             // The cast assumes tag 1 holds a List of IntelliSec.
-            vtSec = (List<IntelliSec>) _is.Read(vtSec, 1, false);
+            vtSec = _is.Read(vtSec, 1, false);
 
         }
 
@@ -132,11 +132,11 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(Core.Protocol.ProtocolDecodeStream _is)
         {
-            sBrokerName = (string)_is.Read(sBrokerName, 0, false);
-            sBrokerIcon = (string)_is.Read(sBrokerIcon, 1, false);
-            sBrokerUrl = (string)_is.Read(sBrokerUrl, 2, false);
+            sBrokerName = _is.Read(sBrokerName, 0, false);
+            sBrokerIcon = _is.Read(sBrokerIcon, 1, false);
+            sBrokerUrl = _is.Read(sBrokerUrl, 2, false);
             // The tag list is read as a List of string.
-            vTag = (List<string>) _is.Read(vTag, 3, false);
+            vTag = _is.Read(vTag, 3, false);
 
         }
 

@@ -589,7 +589,7 @@ namespace LANBENOR.Model
             fWeekIncreaseEx = _is.Read(fWeekIncreaseEx, 21, false);
             // Read returns the value typed by its first argument; the cast keeps the assignment
             // explicitly bool.
-            bNew = (bool)_is.Read(bNew, 22, false);
+            bNew = _is.Read(bNew, 22, false);
             fMaxRetAvgIncrease = _is.Read(fMaxRetAvgIncrease, 23, false);
 
             sMaxRetUpBanner = _is.Read(sMaxRetUpBanner, 24, false);

@@ -95,7 +95,7 @@ namespace LANBENOR.Model
             }
         }
 
-        private int _iRetCode = (int)0;
+        private int _iRetCode = 0;
 
         public int iRetCode
         {

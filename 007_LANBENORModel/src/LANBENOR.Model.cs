@@ -115,12 +115,12 @@ namespace LANBENOR.Model
         {
             // Every field is read with the required flag set to true, unlike the data structures
             // below, which all pass false; the header is the one place where each tag is demanded.
-            this.shVersion = (short)_is.Read(this.shVersion, 0, true);
-            this.eUinType = (int)_is.Read(this.eUinType, 1, true);
-            this.strUin = (string)_is.Read(this.strUin, 2, true);
-            this.strCookie = (string)_is.Read(this.strCookie, 3, true);
-            this.eResult = (int)_is.Read(this.eResult, 4, true);
-            this.strErrMsg = (string)_is.Read(this.strErrMsg, 5, true);
+            this.shVersion = _is.Read(this.shVersion, 0, true);
+            this.eUinType = _is.Read(this.eUinType, 1, true);
+            this.strUin = _is.Read(this.strUin, 2, true);
+            this.strCookie = _is.Read(this.strCookie, 3, true);
+            this.eResult = _is.Read(this.eResult, 4, true);
+            this.strErrMsg = _is.Read(this.strErrMsg, 5, true);
         }
         /// <summary>
         /// 协议显示
@@ -209,11 +209,11 @@ namespace LANBENOR.Model
         /// <param name="is">读取缓冲区</param>
         public override void ReadFrom (ProtocolDecodeStream _is)
         {
-            this.iCityCode = (int)_is.Read(this.iCityCode, 0, true);
-            this.iTotalNum = (int)_is.Read(this.iTotalNum, 1, true);
+            this.iCityCode = _is.Read(this.iCityCode, 0, true);
+            this.iTotalNum = _is.Read(this.iTotalNum, 1, true);
             // The current list is handed to Read along with the tag, and the result replaces the
             // field.
-            this.vPoiList = (List<PoiInfo>)_is.Read<PoiInfo>(this.vPoiList, 2, true);
+            this.vPoiList = _is.Read<PoiInfo>(this.vPoiList, 2, true);
         }
         /// <summary>
         /// 协议显示
@@ -296,9 +296,9 @@ namespace LANBENOR.Model
         {
             // No current value is passed here, so ReadFrom always assigns the object returned for
             // tag 0 rather than filling the existing stUsrLoc.
-            this.stUsrLoc = (GPS)_is.Read<GPS>(0, true);
-            this.iTotalNum = (int)_is.Read(this.iTotalNum, 1, true);
-            this.vPoiList = (List<PoiInfo>)_is.Read<PoiInfo>(this.vPoiList, 2, true);
+            this.stUsrLoc = _is.Read<GPS>(0, true);
+            this.iTotalNum = _is.Read(this.iTotalNum, 1, true);
+            this.vPoiList = _is.Read<PoiInfo>(this.vPoiList, 2, true);
         }
         /// <summary>
         /// 协议显示
@@ -524,20 +524,20 @@ namespace LANBENOR.Model
         {
             // Every fund field is read as optional, so a packet that omits a tag leaves that
             // property as whatever it held before the call.
-            this.sName = (string)_is.Read(this.sName, 0, false);
-            this.sCode = (string)_is.Read(this.sCode, 1, false);
-            this.sNetValueDate = (string)_is.Read(this.sNetValueDate, 2, false);
-            this.sUnitNetPrice = (string)_is.Read(this.sUnitNetPrice, 3, false);
-            this.sNetPriceChange = (string)_is.Read(this.sNetPriceChange, 4, false);
-            this.sNetChangeLevel = (string)_is.Read(this.sNetChangeLevel, 5, false);
-            this.sValPrice = (string)_is.Read(this.sValPrice, 6, false);
-            this.sValPriceChange = (string)_is.Read(this.sValPriceChange, 7, false);
-            this.sValChangeLevel = (string)_is.Read(this.sValChangeLevel, 8, false);
-            this.sValTime = (string)_is.Read(this.sValTime, 9, false);
-            this.sYesterdayNetValue = (string)_is.Read(this.sYesterdayNetValue, 10, false);
-            this.sFundShare = (string)_is.Read(this.sFundShare, 11, false);
-            this.sPerRed = (string)_is.Read(this.sPerRed, 12, false);
-            this.sCumuNet = (string)_is.Read(this.sCumuNet, 13, false);
+            this.sName = _is.Read(this.sName, 0, false);
+            this.sCode = _is.Read(this.sCode, 1, false);
+            this.sNetValueDate = _is.Read(this.sNetValueDate, 2, false);
+            this.sUnitNetPrice = _is.Read(this.sUnitNetPrice, 3, false);
+            this.sNetPriceChange = _is.Read(this.sNetPriceChange, 4, false);
+            this.sNetChangeLevel = _is.Read(this.sNetChangeLevel, 5, false);
+            this.sValPrice = _is.Read(this.sValPrice, 6, false);
+            this.sValPriceChange = _is.Read(this.sValPriceChange, 7, false);
+            this.sValChangeLevel = _is.Read(this.sValChangeLevel, 8, false);
+            this.sValTime = _is.Read(this.sValTime, 9, false);
+            this.sYesterdayNetValue = _is.Read(this.sYesterdayNetValue, 10, false);
+            this.sFundShare = _is.Read(this.sFundShare, 11, false);
+            this.sPerRed = _is.Read(this.sPerRed, 12, false);
+            this.sCumuNet = _is.Read(this.sCumuNet, 13, false);
         }
         /// <summary>
         /// 协议显示
@@ -636,8 +636,8 @@ namespace LANBENOR.Model
         /// <param name="is">读取缓冲区</param>
         public override void ReadFrom (ProtocolDecodeStream _is)
         {
-            this.sDate = (string)_is.Read(this.sDate, 0, false);
-            this.vTrendDesc = (List<TrendDesc>)_is.Read<TrendDesc>(this.vTrendDesc, 1, false);
+            this.sDate = _is.Read(this.sDate, 0, false);
+            this.vTrendDesc = _is.Read<TrendDesc>(this.vTrendDesc, 1, false);
             this.fPreClose = (float)_is.Read(this.fPreClose, 2, false);
         }
         /// <summary>
@@ -736,10 +736,10 @@ namespace LANBENOR.Model
         /// <param name="is">读取缓冲区</param>
         public override void ReadFrom (ProtocolDecodeStream _is)
         {
-            this.sDtSecCode = (string)_is.Read(this.sDtSecCode, 0, false);
-            this.iNum = (int)_is.Read(this.iNum, 1, false);
-            this.sDate = (string)_is.Read(this.sDate, 2, false);
-            this.iMinute = (int)_is.Read(this.iMinute, 3, false);
+            this.sDtSecCode = _is.Read(this.sDtSecCode, 0, false);
+            this.iNum = _is.Read(this.iNum, 1, false);
+            this.sDate = _is.Read(this.sDate, 2, false);
+            this.iMinute = _is.Read(this.iMinute, 3, false);
         }
         /// <summary>
         /// 协议显示
@@ -812,7 +812,7 @@ namespace LANBENOR.Model
         /// <param name="is">读取缓冲区</param>
         public override void ReadFrom (ProtocolDecodeStream _is)
         {
-            this.vRtMinDesc = (List<RtMinDesc>)_is.Read<RtMinDesc>(this.vRtMinDesc, 0, false);
+            this.vRtMinDesc = _is.Read<RtMinDesc>(this.vRtMinDesc, 0, false);
             // The bool is boxed to object before the call so it reaches the general Read overload;
             // the result is unboxed back to bool.
             this.bSupport = (bool)_is.Read((object)this.bSupport, 1, false);
@@ -1050,21 +1050,21 @@ namespace LANBENOR.Model
         public override void ReadFrom (ProtocolDecodeStream _is)
         {
             // Each tag is optional, so a missing field keeps its previous value in this instance.
-            this.sName = (string)_is.Read(this.sName, 0, false);
-            this.sCode = (string)_is.Read(this.sCode, 1, false);
-            this.sUpdateTime = (string)_is.Read(this.sUpdateTime, 2, false);
-            this.sMarketStat = (string)_is.Read(this.sMarketStat, 3, false);
-            this.sNewestPrice = (string)_is.Read(this.sNewestPrice, 4, false);
-            this.sPriceChange = (string)_is.Read(this.sPriceChange, 5, false);
-            this.sChangeLevel = (string)_is.Read(this.sChangeLevel, 6, false);
-            this.sYesterdayClose = (string)_is.Read(this.sYesterdayClose, 7, false);
-            this.sTodayOpen = (string)_is.Read(this.sTodayOpen, 8, false);
-            this.sAmp = (string)_is.Read(this.sAmp, 9, false);
-            this.sDealNum = (string)_is.Read(this.sDealNum, 10, false);
-            this.sHPrice = (string)_is.Read(this.sHPrice, 11, false);
-            this.sLPrice = (string)_is.Read(this.sLPrice, 12, false);
-            this.sMarketValue = (string)_is.Read(this.sMarketValue, 13, false);
-            this.sDealPrice = (string)_is.Read(this.sDealPrice, 14, false);
+            this.sName = _is.Read(this.sName, 0, false);
+            this.sCode = _is.Read(this.sCode, 1, false);
+            this.sUpdateTime = _is.Read(this.sUpdateTime, 2, false);
+            this.sMarketStat = _is.Read(this.sMarketStat, 3, false);
+            this.sNewestPrice = _is.Read(this.sNewestPrice, 4, false);
+            this.sPriceChange = _is.Read(this.sPriceChange, 5, false);
+            this.sChangeLevel = _is.Read(this.sChangeLevel, 6, false);
+            this.sYesterdayClose = _is.Read(this.sYesterdayClose, 7, false);
+            this.sTodayOpen = _is.Read(this.sTodayOpen, 8, false);
+            this.sAmp = _is.Read(this.sAmp, 9, false);
+            this.sDealNum = _is.Read(this.sDealNum, 10, false);
+            this.sHPrice = _is.Read(this.sHPrice, 11, false);
+            this.sLPrice = _is.Read(this.sLPrice, 12, false);
+            this.sMarketValue = _is.Read(this.sMarketValue, 13, false);
+            this.sDealPrice = _is.Read(this.sDealPrice, 14, false);
         }
         /// <summary>
         /// 协议显示
@@ -1127,7 +1127,7 @@ namespace LANBENOR.Model
         /// <param name="is">读取缓冲区</param>
         public override void ReadFrom (ProtocolDecodeStream _is)
         {
-            this.iDate = (int)_is.Read(this.iDate, 0, false);
+            this.iDate = _is.Read(this.iDate, 0, false);
         }
         /// <summary>
         /// 协议显示
@@ -1325,7 +1325,7 @@ namespace LANBENOR.Model
         /// <param name="is">读取缓冲区</param>
         public override void ReadFrom (ProtocolDecodeStream _is)
         {
-            this.iTime = (int)_is.Read(this.iTime, 0, false);
+            this.iTime = _is.Read(this.iTime, 0, false);
             this.fRmbHkExchangeRate = (float)_is.Read(this.fRmbHkExchangeRate, 1, false);
             this.fSHHKFlowInto = (float)_is.Read(this.fSHHKFlowInto, 2, false);
             this.fSHHKQuota = (float)_is.Read(this.fSHHKQuota, 3, false);
@@ -1409,8 +1409,8 @@ namespace LANBENOR.Model
         /// <param name="is">读取缓冲区</param>
         public override void ReadFrom (ProtocolDecodeStream _is)
         {
-            this.iStart = (int)_is.Read(this.iStart, 0, false);
-            this.iWantNum = (int)_is.Read(this.iWantNum, 1, false);
+            this.iStart = _is.Read(this.iStart, 0, false);
+            this.iWantNum = _is.Read(this.iWantNum, 1, false);
         }
         /// <summary>
         /// 协议显示
@@ -1463,7 +1463,7 @@ namespace LANBENOR.Model
         /// <param name="is">读取缓冲区</param>
         public override void ReadFrom (ProtocolDecodeStream _is)
         {
-            this.vTrendInfo = (List<SHZHCapitalFlowTrendInfo>)_is.Read<SHZHCapitalFlowTrendInfo>(this.vTrendInfo, 0, false);
+            this.vTrendInfo = _is.Read<SHZHCapitalFlowTrendInfo>(this.vTrendInfo, 0, false);
         }
         /// <summary>
         /// 协议显示
@@ -1548,8 +1548,8 @@ namespace LANBENOR.Model
         public override void ReadFrom (ProtocolDecodeStream _is)
         {
             // All four tags are optional on read, so absent fields keep their current values.
-            this.sDtSecCode = (string)_is.Read(this.sDtSecCode, 0, false);
-            this.sSecName = (string)_is.Read(this.sSecName, 1, false);
+            this.sDtSecCode = _is.Read(this.sDtSecCode, 0, false);
+            this.sSecName = _is.Read(this.sSecName, 1, false);
             this.fUpDownPct = (float)_is.Read(this.fUpDownPct, 2, false);
             this.fUpDownRate = (float)_is.Read(this.fUpDownRate, 3, false);
         }

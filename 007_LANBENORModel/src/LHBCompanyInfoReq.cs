@@ -33,13 +33,13 @@ namespace LANBENOR.Model
         /// </summary>
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            this.sCompanyCode = (string)_is.Read((string)this.sCompanyCode, 0, false);
+            this.sCompanyCode = _is.Read(this.sCompanyCode, 0, false);
         }
 
         public override void Display(StringBuilder _os, int _level)
         {
             ProtocolDisplayer _ds = new ProtocolDisplayer(_os, _level);
-            _ds.Display((string)this.sCompanyCode, "sCompanyCode");
+            _ds.Display(this.sCompanyCode, "sCompanyCode");
         }
     }
 }

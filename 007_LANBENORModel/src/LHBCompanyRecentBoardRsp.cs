@@ -49,8 +49,8 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            this.iRetCode = (int)_is.Read((int)this.iRetCode, 0, false);
-            this.sRetMsg = (string)_is.Read((string)this.sRetMsg, 1, false);
+            this.iRetCode = _is.Read(this.iRetCode, 0, false);
+            this.sRetMsg = _is.Read(this.sRetMsg, 1, false);
             // The current list is passed in and the decoded list is assigned back over it.
             this.vBoardInfo = _is.Read<LHBCompanyBoardInfo>(this.vBoardInfo, 2, false);
         }
@@ -58,8 +58,8 @@ namespace LANBENOR.Model
         public override void Display(StringBuilder _os, int _level)
         {
             ProtocolDisplayer _ds = new ProtocolDisplayer(_os, _level);
-            _ds.Display((int)this.iRetCode, "iRetCode");
-            _ds.Display((string)this.sRetMsg, "sRetMsg");
+            _ds.Display(this.iRetCode, "iRetCode");
+            _ds.Display(this.sRetMsg, "sRetMsg");
             _ds.Display<LHBCompanyBoardInfo>(this.vBoardInfo, "vBoardInfo");
         }
     }

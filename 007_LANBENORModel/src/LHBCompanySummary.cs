@@ -58,9 +58,9 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            this.sCompanyCode = (string)_is.Read((string)this.sCompanyCode, 0, false);
-            this.sCompanyName = (string)_is.Read((string)this.sCompanyName, 1, false);
-            this.sStyleAndIntroduction = (string)_is.Read((string)this.sStyleAndIntroduction, 2, false);
+            this.sCompanyCode = _is.Read(this.sCompanyCode, 0, false);
+            this.sCompanyName = _is.Read(this.sCompanyName, 1, false);
+            this.sStyleAndIntroduction = _is.Read(this.sStyleAndIntroduction, 2, false);
             // The decoded seat list replaces whatever list was held before.
             this.vSeat = _is.Read<LHBCompany>(this.vSeat, 3, false);
         }
@@ -68,9 +68,9 @@ namespace LANBENOR.Model
         public override void Display(StringBuilder _os, int _level)
         {
             ProtocolDisplayer _ds = new ProtocolDisplayer(_os, _level);
-            _ds.Display((string)this.sCompanyCode, "sCompanyCode");
-            _ds.Display((string)this.sCompanyName, "sCompanyName");
-            _ds.Display((string)this.sStyleAndIntroduction, "sStyleAndIntroduction");
+            _ds.Display(this.sCompanyCode, "sCompanyCode");
+            _ds.Display(this.sCompanyName, "sCompanyName");
+            _ds.Display(this.sStyleAndIntroduction, "sStyleAndIntroduction");
             _ds.Display<LHBCompany>(this.vSeat, "vSeat");
         }
     }

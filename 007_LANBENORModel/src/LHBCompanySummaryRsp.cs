@@ -45,8 +45,8 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            this.iRetCode = (int)_is.Read((int)this.iRetCode, 0, false);
-            this.sRetMsg = (string)_is.Read((string)this.sRetMsg, 1, false);
+            this.iRetCode = _is.Read(this.iRetCode, 0, false);
+            this.sRetMsg = _is.Read(this.sRetMsg, 1, false);
             // Unlike the list reads, this read takes no current value; it always assigns a newly
             // decoded summary from tag 2.
             this.stSummary = _is.Read<LHBCompanySummary>(2, false);
@@ -55,9 +55,9 @@ namespace LANBENOR.Model
         public override void Display(StringBuilder _os, int _level)
         {
             ProtocolDisplayer _ds = new ProtocolDisplayer(_os, _level);
-            _ds.Display((int)this.iRetCode, "iRetCode");
-            _ds.Display((string)this.sRetMsg, "sRetMsg");
-            _ds.Display<LHBCompanySummary>((LHBCompanySummary)this.stSummary, "stSummary");
+            _ds.Display(this.iRetCode, "iRetCode");
+            _ds.Display(this.sRetMsg, "sRetMsg");
+            _ds.Display<LHBCompanySummary>(this.stSummary, "stSummary");
         }
     }
 }

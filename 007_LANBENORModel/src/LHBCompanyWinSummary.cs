@@ -54,8 +54,8 @@ namespace LANBENOR.Model
         /// </summary>
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            this.eQryTime = (int)_is.Read((int)this.eQryTime, 0, false);
-            this.iBuyTime = (int)_is.Read((int)this.iBuyTime, 1, false);
+            this.eQryTime = _is.Read(this.eQryTime, 0, false);
+            this.iBuyTime = _is.Read(this.iBuyTime, 1, false);
             this.dNextRiseAvg = (double)_is.Read((double)this.dNextRiseAvg, 2, false);
             this.dRiseRate = (double)_is.Read((double)this.dRiseRate, 3, false);
         }
@@ -63,8 +63,8 @@ namespace LANBENOR.Model
         public override void Display(StringBuilder _os, int _level)
         {
             ProtocolDisplayer _ds = new ProtocolDisplayer(_os, _level);
-            _ds.Display((int)this.eQryTime, "eQryTime");
-            _ds.Display((int)this.iBuyTime, "iBuyTime");
+            _ds.Display(this.eQryTime, "eQryTime");
+            _ds.Display(this.iBuyTime, "iBuyTime");
             _ds.Display(this.dNextRiseAvg, "dNextRiseAvg");
             _ds.Display(this.dRiseRate, "dRiseRate");
         }

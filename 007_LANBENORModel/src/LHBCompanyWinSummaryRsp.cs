@@ -50,8 +50,8 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            this.iRetCode = (int)_is.Read((int)this.iRetCode, 0, false);
-            this.sRetMsg = (string)_is.Read((string)this.sRetMsg, 1, false);
+            this.iRetCode = _is.Read(this.iRetCode, 0, false);
+            this.sRetMsg = _is.Read(this.sRetMsg, 1, false);
             // The list read from tag 2 is assigned back over the current one.
             this.vWinSummary = _is.Read<LHBCompanyWinSummary>(this.vWinSummary, 2, false);
         }
@@ -59,8 +59,8 @@ namespace LANBENOR.Model
         public override void Display(StringBuilder _os, int _level)
         {
             ProtocolDisplayer _ds = new ProtocolDisplayer(_os, _level);
-            _ds.Display((int)this.iRetCode, "iRetCode");
-            _ds.Display((string)this.sRetMsg, "sRetMsg");
+            _ds.Display(this.iRetCode, "iRetCode");
+            _ds.Display(this.sRetMsg, "sRetMsg");
             _ds.Display<LHBCompanyWinSummary>(this.vWinSummary, "vWinSummary");
         }
     }

@@ -87,9 +87,9 @@ namespace LANBENOR.Model
         /// </summary>
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            this.sDepartmentCode = (string)_is.Read((string)this.sDepartmentCode, 0, false);
-            this.sDepartmentName = (string)_is.Read((string)this.sDepartmentName, 1, false);
-            this.sTagName = (string)_is.Read((string)this.sTagName, 2, false);
+            this.sDepartmentCode = _is.Read(this.sDepartmentCode, 0, false);
+            this.sDepartmentName = _is.Read(this.sDepartmentName, 1, false);
+            this.sTagName = _is.Read(this.sTagName, 2, false);
             this.dBuyAmount = (double)_is.Read((double)this.dBuyAmount, 3, false);
             this.dSoldAmount = (double)_is.Read((double)this.dSoldAmount, 4, false);
             this.dBuyRatio = (double)_is.Read((double)this.dBuyRatio, 5, false);
@@ -102,9 +102,9 @@ namespace LANBENOR.Model
         public override void Display(StringBuilder _os, int _level)
         {
             ProtocolDisplayer _ds = new ProtocolDisplayer(_os, _level);
-            _ds.Display((string)this.sDepartmentCode, "sDepartmentCode");
-            _ds.Display((string)this.sDepartmentName, "sDepartmentName");
-            _ds.Display((string)this.sTagName, "sTagName");
+            _ds.Display(this.sDepartmentCode, "sDepartmentCode");
+            _ds.Display(this.sDepartmentName, "sDepartmentName");
+            _ds.Display(this.sTagName, "sTagName");
             _ds.Display(this.dBuyAmount, "dBuyAmount");
             _ds.Display(this.dSoldAmount, "dSoldAmount");
             _ds.Display(this.dBuyRatio, "dBuyRatio");

@@ -99,27 +99,27 @@ namespace LANBENOR.Model
         /// </summary>
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            this.sDepartmentName = (string)_is.Read((string)this.sDepartmentName, 0, false);
-            this.sDepartCode = (string)_is.Read((string)this.sDepartCode, 1, false);
-            this.eOpType = (int)_is.Read((int)this.eOpType, 2, false);
+            this.sDepartmentName = _is.Read(this.sDepartmentName, 0, false);
+            this.sDepartCode = _is.Read(this.sDepartCode, 1, false);
+            this.eOpType = _is.Read(this.eOpType, 2, false);
             this.dTotalAmount = (double)_is.Read((double)this.dTotalAmount, 3, false);
             this.dTotalBuyAmount = (double)_is.Read((double)this.dTotalBuyAmount, 4, false);
             this.dTotalSoldAmount = (double)_is.Read((double)this.dTotalSoldAmount, 5, false);
             this.dNetBuyAmount = (double)_is.Read((double)this.dNetBuyAmount, 6, false);
-            this.eReasonType = (int)_is.Read((int)this.eReasonType, 7, false);
+            this.eReasonType = _is.Read(this.eReasonType, 7, false);
         }
 
         public override void Display(StringBuilder _os, int _level)
         {
             ProtocolDisplayer _ds = new ProtocolDisplayer(_os, _level);
-            _ds.Display((string)this.sDepartmentName, "sDepartmentName");
-            _ds.Display((string)this.sDepartCode, "sDepartCode");
-            _ds.Display((int)this.eOpType, "eOpType");
+            _ds.Display(this.sDepartmentName, "sDepartmentName");
+            _ds.Display(this.sDepartCode, "sDepartCode");
+            _ds.Display(this.eOpType, "eOpType");
             _ds.Display(this.dTotalAmount, "dTotalAmount");
             _ds.Display(this.dTotalBuyAmount, "dTotalBuyAmount");
             _ds.Display(this.dTotalSoldAmount, "dTotalSoldAmount");
             _ds.Display(this.dNetBuyAmount, "dNetBuyAmount");
-            _ds.Display((int)this.eReasonType, "eReasonType");
+            _ds.Display(this.eReasonType, "eReasonType");
         }
     }
 }

@@ -91,7 +91,7 @@ namespace LANBENOR.Model
         {
             this.vDepartmentBuy = _is.Read<LHBDepartmentItem>(this.vDepartmentBuy, 0, false);
             this.vDepartmentSell = _is.Read<LHBDepartmentItem>(this.vDepartmentSell, 1, false);
-            this.sReason = (string)_is.Read((string)this.sReason, 2, false);
+            this.sReason = _is.Read(this.sReason, 2, false);
             this.dTotalAmount = (double)_is.Read((double)this.dTotalAmount, 3, false);
             this.dTotalBuyAmount = (double)_is.Read((double)this.dTotalBuyAmount, 4, false);
             this.dTotalSoldAmount = (double)_is.Read((double)this.dTotalSoldAmount, 5, false);
@@ -106,7 +106,7 @@ namespace LANBENOR.Model
             ProtocolDisplayer _ds = new ProtocolDisplayer(_os, _level);
             _ds.Display<LHBDepartmentItem>(this.vDepartmentBuy, "vDepartmentBuy");
             _ds.Display<LHBDepartmentItem>(this.vDepartmentSell, "vDepartmentSell");
-            _ds.Display((string)this.sReason, "sReason");
+            _ds.Display(this.sReason, "sReason");
             _ds.Display(this.dTotalAmount, "dTotalAmount");
             _ds.Display(this.dTotalBuyAmount, "dTotalBuyAmount");
             _ds.Display(this.dTotalSoldAmount, "dTotalSoldAmount");

@@ -63,19 +63,19 @@ namespace LANBENOR.Model
         /// </summary>
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            this.sCreateDate = (string)_is.Read((string)this.sCreateDate, 0, false);
-            this.sTitle = (string)_is.Read((string)this.sTitle, 1, false);
-            this.sSummary = (string)_is.Read((string)this.sSummary, 2, false);
-            this.sUrl = (string)_is.Read((string)this.sUrl, 3, false);
+            this.sCreateDate = _is.Read(this.sCreateDate, 0, false);
+            this.sTitle = _is.Read(this.sTitle, 1, false);
+            this.sSummary = _is.Read(this.sSummary, 2, false);
+            this.sUrl = _is.Read(this.sUrl, 3, false);
         }
 
         public override void Display(StringBuilder _os, int _level)
         {
             ProtocolDisplayer _ds = new ProtocolDisplayer(_os, _level);
-            _ds.Display((string)this.sCreateDate, "sCreateDate");
-            _ds.Display((string)this.sTitle, "sTitle");
-            _ds.Display((string)this.sSummary, "sSummary");
-            _ds.Display((string)this.sUrl, "sUrl");
+            _ds.Display(this.sCreateDate, "sCreateDate");
+            _ds.Display(this.sTitle, "sTitle");
+            _ds.Display(this.sSummary, "sSummary");
+            _ds.Display(this.sUrl, "sUrl");
         }
     }
 }

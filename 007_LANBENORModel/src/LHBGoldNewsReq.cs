@@ -29,13 +29,13 @@ namespace LANBENOR.Model
         /// </summary>
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            this.iAccountID = (int)_is.Read((int)this.iAccountID, 0, false);
+            this.iAccountID = _is.Read(this.iAccountID, 0, false);
         }
 
         public override void Display(StringBuilder _os, int _level)
         {
             ProtocolDisplayer _ds = new ProtocolDisplayer(_os, _level);
-            _ds.Display((int)this.iAccountID, "iAccountID");
+            _ds.Display(this.iAccountID, "iAccountID");
         }
     }
 }

@@ -44,8 +44,8 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            this.iRetCode = (int)_is.Read((int)this.iRetCode, 0, false);
-            this.sRetMsg = (string)_is.Read((string)this.sRetMsg, 1, false);
+            this.iRetCode = _is.Read(this.iRetCode, 0, false);
+            this.sRetMsg = _is.Read(this.sRetMsg, 1, false);
             // Always replaces the field with a newly decoded item; the old value is not passed in.
             this.stLHBNews = _is.Read<LHBGoldNews>(2, false);
         }
@@ -53,10 +53,10 @@ namespace LANBENOR.Model
         public override void Display(StringBuilder _os, int _level)
         {
             ProtocolDisplayer _ds = new ProtocolDisplayer(_os, _level);
-            _ds.Display((int)this.iRetCode, "iRetCode");
-            _ds.Display((string)this.sRetMsg, "sRetMsg");
+            _ds.Display(this.iRetCode, "iRetCode");
+            _ds.Display(this.sRetMsg, "sRetMsg");
             // Labelled stLHBNews, matching the property name rather than the field name.
-            _ds.Display<LHBGoldNews>((LHBGoldNews)this.stLHBNews, "stLHBNews");
+            _ds.Display<LHBGoldNews>(this.stLHBNews, "stLHBNews");
         }
     }
 }

@@ -38,15 +38,15 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            this.iBegDate = (int)_is.Read((int)this.iBegDate, 0, false);
-            this.iEndDate = (int)_is.Read((int)this.iEndDate, 1, false);
+            this.iBegDate = _is.Read(this.iBegDate, 0, false);
+            this.iEndDate = _is.Read(this.iEndDate, 1, false);
         }
 
         public override void Display(StringBuilder _os, int _level)
         {
             ProtocolDisplayer _ds = new ProtocolDisplayer(_os, _level);
-            _ds.Display((int)this.iBegDate, "iBegDate");
-            _ds.Display((int)this.iEndDate, "iEndDate");
+            _ds.Display(this.iBegDate, "iBegDate");
+            _ds.Display(this.iEndDate, "iEndDate");
         }
     }
 }

@@ -51,16 +51,16 @@ namespace LANBENOR.Model
         {
             // Tag 0 is the date list, and the decoded list replaces the current one.
             this.vDate = _is.Read<string>(this.vDate, 0, false);
-            this.iRetCode = (int)_is.Read((int)this.iRetCode, 1, false);
-            this.sRetMsg = (string)_is.Read((string)this.sRetMsg, 2, false);
+            this.iRetCode = _is.Read(this.iRetCode, 1, false);
+            this.sRetMsg = _is.Read(this.sRetMsg, 2, false);
         }
 
         public override void Display(StringBuilder _os, int _level)
         {
             ProtocolDisplayer _ds = new ProtocolDisplayer(_os, _level);
             _ds.Display<string>(this.vDate, "vDate");
-            _ds.Display((int)this.iRetCode, "iRetCode");
-            _ds.Display((string)this.sRetMsg, "sRetMsg");
+            _ds.Display(this.iRetCode, "iRetCode");
+            _ds.Display(this.sRetMsg, "sRetMsg");
         }
     }
 }

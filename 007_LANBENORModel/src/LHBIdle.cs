@@ -38,15 +38,15 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            this.sIdleID = (string)_is.Read((string)this.sIdleID, 0, false);
-            this.sIdleName = (string)_is.Read((string)this.sIdleName, 1, false);
+            this.sIdleID = _is.Read(this.sIdleID, 0, false);
+            this.sIdleName = _is.Read(this.sIdleName, 1, false);
         }
 
         public override void Display(StringBuilder _os, int _level)
         {
             ProtocolDisplayer _ds = new ProtocolDisplayer(_os, _level);
-            _ds.Display((string)this.sIdleID, "sIdleID");
-            _ds.Display((string)this.sIdleName, "sIdleName");
+            _ds.Display(this.sIdleID, "sIdleID");
+            _ds.Display(this.sIdleName, "sIdleName");
         }
     }
 }

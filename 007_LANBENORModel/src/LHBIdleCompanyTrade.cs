@@ -61,18 +61,18 @@ namespace LANBENOR.Model
         /// </summary>
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            this.sCompanyCode = (string)_is.Read((string)this.sCompanyCode, 0, false);
-            this.sCompanyName = (string)_is.Read((string)this.sCompanyName, 1, false);
-            this.eReasonType = (int)_is.Read((int)this.eReasonType, 2, false);
+            this.sCompanyCode = _is.Read(this.sCompanyCode, 0, false);
+            this.sCompanyName = _is.Read(this.sCompanyName, 1, false);
+            this.eReasonType = _is.Read(this.eReasonType, 2, false);
             this.dNetBuyBalance = (double)_is.Read((double)this.dNetBuyBalance, 3, false);
         }
 
         public override void Display(StringBuilder _os, int _level)
         {
             ProtocolDisplayer _ds = new ProtocolDisplayer(_os, _level);
-            _ds.Display((string)this.sCompanyCode, "sCompanyCode");
-            _ds.Display((string)this.sCompanyName, "sCompanyName");
-            _ds.Display((int)this.eReasonType, "eReasonType");
+            _ds.Display(this.sCompanyCode, "sCompanyCode");
+            _ds.Display(this.sCompanyName, "sCompanyName");
+            _ds.Display(this.eReasonType, "eReasonType");
             _ds.Display(this.dNetBuyBalance, "dNetBuyBalance");
         }
     }

@@ -71,7 +71,7 @@ namespace LANBENOR.Model
       _sIdleName = _is.Read( _sIdleName, 1, false);
       // The current list is passed in as the default, and the result is cast back to
       // List<LHBIdleStockTrade>. The tag must stay 2 to match WriteTo.
-      _vStockTrade = (List<LHBIdleStockTrade>)_is.Read<LHBIdleStockTrade>( _vStockTrade, 2, false);
+      _vStockTrade = _is.Read<LHBIdleStockTrade>( _vStockTrade, 2, false);
     }
 
     
@@ -212,7 +212,7 @@ namespace LANBENOR.Model
       _iRetCode = _is.Read( _iRetCode, 0, false);
       _sRetMsg = _is.Read( _sRetMsg, 1, false);
       _sDate = _is.Read( _sDate, 2, false);
-      _vDailyTrade = (List<LHBIdleDailyTrade>)_is.Read<LHBIdleDailyTrade>( _vDailyTrade, 3, false);
+      _vDailyTrade = _is.Read<LHBIdleDailyTrade>( _vDailyTrade, 3, false);
     }
 
     
@@ -298,7 +298,7 @@ namespace LANBENOR.Model
       _sIdleID = _is.Read( _sIdleID, 0, false);
       _sIdleName = _is.Read( _sIdleName, 1, false);
       _sStory = _is.Read( _sStory, 2, false);
-      _vCompany = (List<LHBCompany>)_is.Read<LHBCompany>( _vCompany, 3, false);
+      _vCompany = _is.Read<LHBCompany>( _vCompany, 3, false);
     }
 
     
@@ -532,7 +532,7 @@ namespace LANBENOR.Model
       _sRetMsg = _is.Read( _sRetMsg, 1, false);
       // The existing _vIdle is passed as the default, and the result is cast back to the concrete
       // list type.
-      _vIdle = (List<LHBIdle>)_is.Read<LHBIdle>( _vIdle, 2, false);
+      _vIdle = _is.Read<LHBIdle>( _vIdle, 2, false);
     }
 
     
@@ -617,7 +617,7 @@ namespace LANBENOR.Model
       _sDtCode = _is.Read( _sDtCode, 0, false);
       _sSecName = _is.Read( _sSecName, 1, false);
       _dRise = _is.Read( _dRise, 2, false);
-      _vCompanyTrade = (List<LHBIdleCompanyTrade>)_is.Read<LHBIdleCompanyTrade>( _vCompanyTrade, 3, false);
+      _vCompanyTrade = _is.Read<LHBIdleCompanyTrade>( _vCompanyTrade, 3, false);
     }
 
     
@@ -815,7 +815,7 @@ namespace LANBENOR.Model
       _eLHBPointType = _is.Read( _eLHBPointType, 0, false);
       _sDtSecCode = _is.Read( _sDtSecCode, 1, false);
       _sSecName = _is.Read( _sSecName, 2, false);
-      _vCompany = (List<LHBPointCompany>)_is.Read<LHBPointCompany>( _vCompany, 3, false);
+      _vCompany = _is.Read<LHBPointCompany>( _vCompany, 3, false);
       _sPointInfo = _is.Read( _sPointInfo, 4, false);
     }
 
@@ -944,7 +944,7 @@ namespace LANBENOR.Model
       _iRetCode = _is.Read( _iRetCode, 0, false);
       _sRetMsg = _is.Read( _sRetMsg, 1, false);
       _sDate = _is.Read( _sDate, 2, false);
-      _vLHBPointInfo = (List<LHBPointInfo>)_is.Read<LHBPointInfo>( _vLHBPointInfo, 3, false);
+      _vLHBPointInfo = _is.Read<LHBPointInfo>( _vLHBPointInfo, 3, false);
     }
 
     
@@ -1002,7 +1002,7 @@ namespace LANBENOR.Model
     public override void ReadFrom(ProtocolDecodeStream  _is)
     {
       _sReasonMsg = _is.Read( _sReasonMsg, 0, false);
-      _vDetail = (List<LHBReasonDetail>)_is.Read<LHBReasonDetail>( _vDetail, 1, false);
+      _vDetail = _is.Read<LHBReasonDetail>( _vDetail, 1, false);
     }
 
     
@@ -1219,7 +1219,7 @@ namespace LANBENOR.Model
       _sName = _is.Read( _sName, 0, false);
       _sStockNum = _is.Read( _sStockNum, 1, false);
       _fIncome = _is.Read( _fIncome, 2, false);
-      _vLHBReasonDetail = (List<LHBReasonDetail>)_is.Read<LHBReasonDetail>( _vLHBReasonDetail, 3, false);
+      _vLHBReasonDetail = _is.Read<LHBReasonDetail>( _vLHBReasonDetail, 3, false);
     }
 
     

@@ -34,7 +34,7 @@ namespace LANBENOR.Model
 		{
 			// The cast has to match the element type written under tag 0, or decoding fails at the
 			// cast.
-			this.vTrend = (List<OneDayTrend>)_is.Read(this._vTrend, 0, false);
+			this.vTrend = _is.Read(this._vTrend, 0, false);
 		}
 
 		public override void Display(StringBuilder _os, int _level)
@@ -81,8 +81,8 @@ namespace LANBENOR.Model
 
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			this.sDtSecCode = (string)_is.Read(this._sDtSecCode, 0, false);
-			this.vOrderDesc = (List<OrderDesc>)_is.Read(this._vOrderDesc, 1, false);
+			this.sDtSecCode = _is.Read(this._sDtSecCode, 0, false);
+			this.vOrderDesc = _is.Read(this._vOrderDesc, 1, false);
 		}
 
 		public override void Display(StringBuilder _os, int _level)
@@ -207,16 +207,16 @@ namespace LANBENOR.Model
 		/// </summary>
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			this.iTime = (int)_is.Read(this._iTime, 0, false);
+			this.iTime = _is.Read(this._iTime, 0, false);
 			this.fNow = (float)_is.Read(this._fNow, 1, false);
-			this.lNowVolume = (long)_is.Read(this._lNowVolume, 2, false);
-			this.iInOut = (int)_is.Read(this._iInOut, 3, false);
-			this.iNumtrades = (int)_is.Read(this._iNumtrades, 4, false);
+			this.lNowVolume = _is.Read(this._lNowVolume, 2, false);
+			this.iInOut = _is.Read(this._iInOut, 3, false);
+			this.iNumtrades = _is.Read(this._iNumtrades, 4, false);
 			// Tag 5 must match the one used in WriteTo. Reordering the reads without keeping the
 			// tags would put data into the wrong fields.
-			this.vTransDesc = (List<TransDesc>)_is.Read(this._vTransDesc, 5, false);
-			this.iBeginTradeIndex = (int)_is.Read(this._iBeginTradeIndex, 6, false);
-			this.iEndTradeIndex = (int)_is.Read(this._iEndTradeIndex, 7, false);
+			this.vTransDesc = _is.Read(this._vTransDesc, 5, false);
+			this.iBeginTradeIndex = _is.Read(this._iBeginTradeIndex, 6, false);
+			this.iEndTradeIndex = _is.Read(this._iEndTradeIndex, 7, false);
 		}
 
 		public override void Display(StringBuilder _os, int _level)
@@ -285,8 +285,8 @@ namespace LANBENOR.Model
 
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			this.sDtSecCode = (string)_is.Read(this._sDtSecCode, 0, false);
-			this.vTransDesc = (List<TransDesc>)_is.Read(this._vTransDesc, 1, false);
+			this.sDtSecCode = _is.Read(this._sDtSecCode, 0, false);
+			this.vTransDesc = _is.Read(this._vTransDesc, 1, false);
 		}
 
 		public override void Display(StringBuilder _os, int _level)

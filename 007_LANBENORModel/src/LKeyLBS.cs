@@ -28,7 +28,7 @@ namespace LANBENOR.Model
 
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			this.vcCityInfo = (List<CityInfo>)_is.Read(this._vcCityInfo, 0, false);
+			this.vcCityInfo = _is.Read(this._vcCityInfo, 0, false);
 		}
 
 		public override void Display(StringBuilder _os, int _level)
@@ -117,15 +117,15 @@ namespace LANBENOR.Model
 
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			this.iScene = (int)_is.Read(this._iScene, 0, false);
-			this.sGUID = (string)_is.Read(this._sGUID, 1, false);
-			this.sSessionID = (string)_is.Read(this._sSessionID, 2, false);
-			this.iOpCmd = (int)_is.Read(this._iOpCmd, 3, false);
-			this.sOStr = (string)_is.Read(this._sOStr, 4, false);
+			this.iScene = _is.Read(this._iScene, 0, false);
+			this.sGUID = _is.Read(this._sGUID, 1, false);
+			this.sSessionID = _is.Read(this._sSessionID, 2, false);
+			this.iOpCmd = _is.Read(this._iOpCmd, 3, false);
+			this.sOStr = _is.Read(this._sOStr, 4, false);
 			// The byte array is cast straight from Read. A different element type under tag 5
 			// fails at this cast.
-			this.vLBSKeyData = (byte[])_is.Read(this._vLBSKeyData, 5, false);
-			this.sParam = (string)_is.Read(this._sParam, 6, false);
+			this.vLBSKeyData = _is.Read(this._vLBSKeyData, 5, false);
+			this.sParam = _is.Read(this._sParam, 6, false);
 		}
 
 		public override void Display(StringBuilder _os, int _level)

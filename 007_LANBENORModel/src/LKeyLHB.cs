@@ -45,11 +45,11 @@ namespace LANBENOR.Model
 
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			this.vLHBActiveDay = (List<string>)_is.Read(this._vLHBActiveDay, 0, false);
+			this.vLHBActiveDay = _is.Read(this._vLHBActiveDay, 0, false);
 			// The dictionary cast must match the key and value types written under tag 1. A change
 			// on one side alone breaks decoding.
-			this.mLHBStockActiveDay = (Dictionary<string,List<string>>)_is.Read(this._mLHBStockActiveDay, 1, false);
-			this.mLHBSaleDepActiveDay = (Dictionary<string,List<string>>)_is.Read(this._mLHBSaleDepActiveDay, 2, false);
+			this.mLHBStockActiveDay = _is.Read(this._mLHBStockActiveDay, 1, false);
+			this.mLHBSaleDepActiveDay = _is.Read(this._mLHBSaleDepActiveDay, 2, false);
 		}
 
 		public override void Display(StringBuilder _os, int _level)
@@ -167,9 +167,9 @@ namespace LANBENOR.Model
 
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			this.sDtSecCode = (string)_is.Read(this._sDtSecCode, 0, false);
-			this.sSecName = (string)_is.Read(this._sSecName, 1, false);
-			this.sRecommendDate = (string)_is.Read(this._sRecommendDate, 2, false);
+			this.sDtSecCode = _is.Read(this._sDtSecCode, 0, false);
+			this.sSecName = _is.Read(this._sSecName, 1, false);
+			this.sRecommendDate = _is.Read(this._sRecommendDate, 2, false);
 			this.dNextRise = (double)_is.Read(this._dNextRise, 3, false);
 			this.dThreeMaxRise = (double)_is.Read(this._dThreeMaxRise, 4, false);
 		}
@@ -214,7 +214,7 @@ namespace LANBENOR.Model
 
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			this.iAccountID = (int)_is.Read(this._iAccountID, 0, false);
+			this.iAccountID = _is.Read(this._iAccountID, 0, false);
 		}
 
 		public override void Display(StringBuilder _os, int _level)
@@ -267,9 +267,9 @@ namespace LANBENOR.Model
 
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			this.iRetCode = (int)_is.Read(this._iRetCode, 0, false);
-			this.sRetMsg = (string)_is.Read(this._sRetMsg, 1, false);
-			this.vScore = (List<LHBAssistantScore>)_is.Read(this._vScore, 2, false);
+			this.iRetCode = _is.Read(this._iRetCode, 0, false);
+			this.sRetMsg = _is.Read(this._sRetMsg, 1, false);
+			this.vScore = _is.Read(this._vScore, 2, false);
 		}
 
 		public override void Display(StringBuilder _os, int _level)
@@ -352,8 +352,8 @@ namespace LANBENOR.Model
 
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			this.sCompanyCode = (string)_is.Read(this._sCompanyCode, 0, false);
-			this.sCompanyName = (string)_is.Read(this._sCompanyName, 1, false);
+			this.sCompanyCode = _is.Read(this._sCompanyCode, 0, false);
+			this.sCompanyName = _is.Read(this._sCompanyName, 1, false);
 		}
 
 		public override void Display(StringBuilder _os, int _level)
@@ -478,13 +478,13 @@ namespace LANBENOR.Model
 
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			this.sBoardDate = (string)_is.Read(this._sBoardDate, 0, false);
-			this.sDtSecCode = (string)_is.Read(this._sDtSecCode, 1, false);
-			this.sSecName = (string)_is.Read(this._sSecName, 2, false);
-			this.eReasonType = (int)_is.Read(this._eReasonType, 3, false);
+			this.sBoardDate = _is.Read(this._sBoardDate, 0, false);
+			this.sDtSecCode = _is.Read(this._sDtSecCode, 1, false);
+			this.sSecName = _is.Read(this._sSecName, 2, false);
+			this.eReasonType = _is.Read(this._eReasonType, 3, false);
 			this.dBuyAmount = (double)_is.Read(this._dBuyAmount, 4, false);
 			this.dSoldAmount = (double)_is.Read(this._dSoldAmount, 5, false);
-			this.sTradeType = (string)_is.Read(this._sTradeType, 6, false);
+			this.sTradeType = _is.Read(this._sTradeType, 6, false);
 			// dRise, dNextRise and dNextThreeRise are all doubles. A tag mix-up among them would
 			// silently exchange values, not raise a cast error.
 			this.dRise = (double)_is.Read(this._dRise, 7, false);
@@ -560,9 +560,9 @@ namespace LANBENOR.Model
 
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			this.iRetCode = (int)_is.Read(this._iRetCode, 0, false);
-			this.sRetMsg = (string)_is.Read(this._sRetMsg, 1, false);
-			this.vBoardHis = (List<LHBCompanyBoardDetail>)_is.Read(this._vBoardHis, 2, false);
+			this.iRetCode = _is.Read(this._iRetCode, 0, false);
+			this.sRetMsg = _is.Read(this._sRetMsg, 1, false);
+			this.vBoardHis = _is.Read(this._vBoardHis, 2, false);
 		}
 
 		public override void Display(StringBuilder _os, int _level)
@@ -659,9 +659,9 @@ namespace LANBENOR.Model
 
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			this.sDtSecCode = (string)_is.Read(this._sDtSecCode, 0, false);
-			this.sSecName = (string)_is.Read(this._sSecName, 1, false);
-			this.sBoardDate = (string)_is.Read(this._sBoardDate, 2, false);
+			this.sDtSecCode = _is.Read(this._sDtSecCode, 0, false);
+			this.sSecName = _is.Read(this._sSecName, 1, false);
+			this.sBoardDate = _is.Read(this._sBoardDate, 2, false);
 			this.dNetBuyAmount = (double)_is.Read(this._dNetBuyAmount, 3, false);
 			// dRise, dNextOpenRise and dNextRise are consecutive doubles. Only their tags keep
 			// them apart when decoding.

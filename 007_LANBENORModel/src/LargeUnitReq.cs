@@ -128,11 +128,11 @@ namespace LANBENOR.Model
 			// Each value-type and string read passes the current value as the fallback, so a field
 			// missing from the stream keeps what it held before this call; the false flag marks
 			// every field optional.
-			this.sDtSecCode = (string)_is.Read(this.sDtSecCode, 1, false);
-			this.iNum = (int)_is.Read(this.iNum, 2, false);
-			this.iTimeStamp = (int)_is.Read(this.iTimeStamp, 3, false);
-			this.iSort = (int)_is.Read(this.iSort, 4, false);
-			this.iDirection = (int)_is.Read(this.iDirection, 5, false);
+			this.sDtSecCode = _is.Read(this.sDtSecCode, 1, false);
+			this.iNum = _is.Read(this.iNum, 2, false);
+			this.iTimeStamp = _is.Read(this.iTimeStamp, 3, false);
+			this.iSort = _is.Read(this.iSort, 4, false);
+			this.iDirection = _is.Read(this.iDirection, 5, false);
 		}
 		//显示函数
 		public override void Display(StringBuilder _os, int _level)

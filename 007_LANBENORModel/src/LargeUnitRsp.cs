@@ -43,7 +43,7 @@ namespace LANBENOR.Model
 		{
 			// The existing list is passed as the fallback, so a reply without tag 0 leaves the
 			// previous list, possibly null, in place.
-			this.vLargeUnitDesc = (List<LargeUnitDesc>)_is.Read(this.vLargeUnitDesc, 0, false);
+			this.vLargeUnitDesc = _is.Read(this.vLargeUnitDesc, 0, false);
 		}
 		//显示函数
 		public override void Display(StringBuilder _os, int _level)

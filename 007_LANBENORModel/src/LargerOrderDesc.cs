@@ -156,16 +156,16 @@ namespace LANBENOR.Model
 		//读取函数
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			this.iTrade_date = (int)_is.Read(this.iTrade_date, 0, false);
-			this.iTime = (int)_is.Read(this.iTime, 1, false);
+			this.iTrade_date = _is.Read(this.iTrade_date, 0, false);
+			this.iTime = _is.Read(this.iTime, 1, false);
 			// The fallback passed in is the current value, so a freshly built record without tag 2
 			// or 3 keeps -1.
-			this.iBSFlag = (int)_is.Read(this.iBSFlag, 2, false);
-			this.iZBD = (int)_is.Read(this.iZBD, 3, false);
+			this.iBSFlag = _is.Read(this.iBSFlag, 2, false);
+			this.iZBD = _is.Read(this.iZBD, 3, false);
 			this.fPrice = (float)_is.Read(this.fPrice, 4, false);
-			this.lTradeQty = (long)_is.Read(this.lTradeQty, 5, false);
+			this.lTradeQty = _is.Read(this.lTradeQty, 5, false);
 			this.fTradeMoney = (float)_is.Read(this.fTradeMoney, 6, false);
-			this.lTradeIndex = (long)_is.Read(this.lTradeIndex, 7, false);
+			this.lTradeIndex = _is.Read(this.lTradeIndex, 7, false);
 		}
 		//显示函数
 		public override void Display(StringBuilder _os, int _level)

@@ -89,11 +89,11 @@ namespace LANBENOR.Model
 		//读取函数
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			this.sDtSecCode = (string)_is.Read(this.sDtSecCode, 0, false);
-			this.iStartxh = (int)_is.Read(this.iStartxh, 1, false);
-			this.iWantnum = (int)_is.Read(this.iWantnum, 2, false);
+			this.sDtSecCode = _is.Read(this.sDtSecCode, 0, false);
+			this.iStartxh = _is.Read(this.iStartxh, 1, false);
+			this.iWantnum = _is.Read(this.iWantnum, 2, false);
 			// The guid array keeps its prior reference, null by default, when tag 3 is absent.
-			this.vGuid = (byte[])_is.Read(this.vGuid, 3, false);
+			this.vGuid = _is.Read(this.vGuid, 3, false);
 		}
 		//显示函数
 		public override void Display(StringBuilder _os, int _level)

@@ -57,10 +57,10 @@ namespace LANBENOR.Model
 		//读取函数
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			this.sDtSecCode = (string)_is.Read(this.sDtSecCode, 0, false);
+			this.sDtSecCode = _is.Read(this.sDtSecCode, 0, false);
 			// A reply without tag 1 leaves the list as it was, which for a new instance is null,
 			// so callers should check before iterating.
-			this.vLargerOrderDesc = (List<LargerOrderDesc>)_is.Read(this.vLargerOrderDesc, 1, false);
+			this.vLargerOrderDesc = _is.Read(this.vLargerOrderDesc, 1, false);
 		}
 		//显示函数
 		public override void Display(StringBuilder _os, int _level)

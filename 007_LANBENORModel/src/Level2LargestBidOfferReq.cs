@@ -57,8 +57,8 @@ namespace LANBENOR.Model
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
 			// A missing guid tag leaves vGuid as it was, null on a new instance.
-			this.vGuid = (byte[])_is.Read(this.vGuid, 0, false);
-			this.sDtSecCode = (string)_is.Read(this.sDtSecCode, 1, false);
+			this.vGuid = _is.Read(this.vGuid, 0, false);
+			this.sDtSecCode = _is.Read(this.sDtSecCode, 1, false);
 		}
 		//显示函数
 		public override void Display(StringBuilder _os, int _level)

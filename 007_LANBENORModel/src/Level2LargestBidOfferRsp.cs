@@ -108,13 +108,13 @@ namespace LANBENOR.Model
 		//读取函数
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			this.iBSFlag = (int)_is.Read(this.iBSFlag, 0, false);
-			this.iBidOfferNum = (int)_is.Read(this.iBidOfferNum, 1, false);
-			this.iTime = (int)_is.Read(this.iTime, 2, false);
+			this.iBSFlag = _is.Read(this.iBSFlag, 0, false);
+			this.iBidOfferNum = _is.Read(this.iBidOfferNum, 1, false);
+			this.iTime = _is.Read(this.iTime, 2, false);
 			this.fPrice = (float)_is.Read(this.fPrice, 3, false);
 			// lVolume is a long and must stay one, since ReadFrom casts the decoded object
 			// straight to long.
-			this.lVolume = (long)_is.Read(this.lVolume, 4, false);
+			this.lVolume = _is.Read(this.lVolume, 4, false);
 		}
 		//显示函数
 		public override void Display(StringBuilder _os, int _level)

@@ -41,7 +41,7 @@ namespace LANBENOR.Model
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
 			// A missing tag 0 keeps the previous list, null for a new instance.
-			this.vSecLevel2Quote = (List<SecLevel2Quote>)_is.Read(this.vSecLevel2Quote, 0, false);
+			this.vSecLevel2Quote = _is.Read(this.vSecLevel2Quote, 0, false);
 		}
 		//显示函数
 		public override void Display(StringBuilder _os, int _level)

@@ -94,10 +94,10 @@ namespace LANBENOR.Model
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
 			this.fLevelPx = (float)_is.Read(this.fLevelPx, 0, false);
-			this.lLevelVol = (long)_is.Read(this.lLevelVol, 1, false);
-			this.iQueueCnt = (int)_is.Read(this.iQueueCnt, 2, false);
+			this.lLevelVol = _is.Read(this.lLevelVol, 1, false);
+			this.iQueueCnt = _is.Read(this.iQueueCnt, 2, false);
 			// Without tag 3 the detail queue stays as it was, null on a new instance.
-			this.vDetailQueue = (List<OrderInfo>)_is.Read(this.vDetailQueue, 3, false);
+			this.vDetailQueue = _is.Read(this.vDetailQueue, 3, false);
 		}
 		//显示函数
 		public override void Display(StringBuilder _os, int _level)

@@ -60,8 +60,8 @@ namespace LANBENOR.Model
 		//读取函数
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			this.sFeedId = (string)_is.Read(this.sFeedId, 0, false);
-			this.isAdd = (bool)_is.Read(this.isAdd, 1, false);
+			this.sFeedId = _is.Read(this.sFeedId, 0, false);
+			this.isAdd = _is.Read(this.isAdd, 1, false);
 		}
 		//显示函数
 		public override void Display(StringBuilder _os, int _level)

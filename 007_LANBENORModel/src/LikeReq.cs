@@ -111,10 +111,10 @@ namespace LANBENOR.Model
 			// fall back on.
 			this.stUserInfo = _is.Read<UserInfo>(0, false);
 			this.stAccountTicket = _is.Read<AccountTicket>(1, false);
-			this.sFeedId = (string)_is.Read(this.sFeedId, 2, false);
+			this.sFeedId = _is.Read(this.sFeedId, 2, false);
 			// A missing tag 3 keeps isAdd at true, the default.
-			this.isAdd = (bool)_is.Read(this.isAdd, 3, false);
-			this.eFeedType = (int)_is.Read(this.eFeedType, 4, false);
+			this.isAdd = _is.Read(this.isAdd, 3, false);
+			this.eFeedType = _is.Read(this.eFeedType, 4, false);
 		}
 		//显示函数
 		public override void Display(StringBuilder _os, int _level)

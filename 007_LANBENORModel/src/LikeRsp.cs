@@ -40,7 +40,7 @@ namespace LANBENOR.Model
 		//读取函数
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			this.iRet = (int)_is.Read(this.iRet, 0, false);
+			this.iRet = _is.Read(this.iRet, 0, false);
 		}
 		//显示函数
 		public override void Display(StringBuilder _os, int _level)

@@ -59,9 +59,9 @@ namespace LANBENOR.Model
 		//读取函数
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			this.iDate = (int)_is.Read(this.iDate, 0, false);
+			this.iDate = _is.Read(this.iDate, 0, false);
 			// A missing tag 1 leaves vLimitStock as it was, null for a new instance.
-			this.vLimitStock = (List<StockBaseInfo>)_is.Read(this.vLimitStock, 1, false);
+			this.vLimitStock = _is.Read(this.vLimitStock, 1, false);
 		}
 		//显示函数
 		public override void Display(StringBuilder _os, int _level)

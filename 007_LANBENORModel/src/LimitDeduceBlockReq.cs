@@ -39,7 +39,7 @@ namespace LANBENOR.Model
 		//读取函数
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			this.sBlockCode = (string)_is.Read(this.sBlockCode, 0, false);
+			this.sBlockCode = _is.Read(this.sBlockCode, 0, false);
 		}
 		//显示函数
 		public override void Display(StringBuilder _os, int _level)

@@ -91,9 +91,9 @@ namespace LANBENOR.Model
 		//读取函数
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			this.iRetCode = (int)_is.Read(this.iRetCode, 0, false);
-			this.sRetMsg = (string)_is.Read(this.sRetMsg, 1, false);
-			this.sBlockCode = (string)_is.Read(this.sBlockCode, 2, false);
+			this.iRetCode = _is.Read(this.iRetCode, 0, false);
+			this.sRetMsg = _is.Read(this.sRetMsg, 1, false);
+			this.sBlockCode = _is.Read(this.sBlockCode, 2, false);
 			// The nested struct is read through the generic overload rather than with the current
 			// value as a fallback.
 			this.stLimitStockInSubject = _is.Read<LimitStockInSubject>(3, false);

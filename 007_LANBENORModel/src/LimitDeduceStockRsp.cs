@@ -190,18 +190,18 @@ namespace LANBENOR.Model
 		//读取函数
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			this.iRetCode = (int)_is.Read(this.iRetCode, 0, false);
-			this.sRetMsg = (string)_is.Read(this.sRetMsg, 1, false);
-			this.sDtSecCode = (string)_is.Read(this.sDtSecCode, 2, false);
-			this.iContinue = (int)_is.Read(this.iContinue, 3, false);
-			this.sMDayNLimit = (string)_is.Read(this.sMDayNLimit, 4, false);
-			this.sReason = (string)_is.Read(this.sReason, 5, false);
+			this.iRetCode = _is.Read(this.iRetCode, 0, false);
+			this.sRetMsg = _is.Read(this.sRetMsg, 1, false);
+			this.sDtSecCode = _is.Read(this.sDtSecCode, 2, false);
+			this.iContinue = _is.Read(this.iContinue, 3, false);
+			this.sMDayNLimit = _is.Read(this.sMDayNLimit, 4, false);
+			this.sReason = _is.Read(this.sReason, 5, false);
 			// Both lists keep their prior reference when their tag is absent, so on a new instance
 			// either one may stay null.
-			this.vSubject = (List<LimitStockInSubject>)_is.Read(this.vSubject, 6, false);
+			this.vSubject = _is.Read(this.vSubject, 6, false);
 			// fNextLimitRate is a float, and ReadFrom casts it back as a float.
 			this.fNextLimitRate = (float)_is.Read(this.fNextLimitRate, 7, false);
-			this.vLimitRelateInfo = (List<LimitRelateInfo>)_is.Read(this.vLimitRelateInfo, 8, false);
+			this.vLimitRelateInfo = _is.Read(this.vLimitRelateInfo, 8, false);
 			this.vRelateInfos = _is.Read(this.vRelateInfos, 9, false);
 		}
 		//显示函数

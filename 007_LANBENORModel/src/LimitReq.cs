@@ -87,7 +87,7 @@ namespace LANBENOR.Model
             this.vtKey = _is.Read(this.vtKey, 3, false);
             // The result is cast to bool here, unlike the other fields, and a missing tag 4 keeps
             // the true default.
-            this.bUpdateData = (bool)_is.Read(this.bUpdateData, 4, false);
+            this.bUpdateData = _is.Read(this.bUpdateData, 4, false);
         }
         public override void Display(StringBuilder _os, int _level)
         {

@@ -387,9 +387,9 @@ namespace LANBENOR.Model
             this.fVolumeRatio = _is.Read(this.fVolumeRatio, 22, false);
             this.lBigOrderVolume = _is.Read(this.lBigOrderVolume, 23, false);
             this.iLastOpenLimitUpTime = _is.Read(this.iLastOpenLimitUpTime, 24, false);
-            this.bIsKCStock = (bool)_is.Read(this.bIsKCStock, 25, false);
-            this.bIsNewStock = (bool)_is.Read(this.bIsNewStock, 26, false);
-            this.bIsSTStock = (bool)_is.Read(this.bIsSTStock, 27, false);
+            this.bIsKCStock = _is.Read(this.bIsKCStock, 25, false);
+            this.bIsNewStock = _is.Read(this.bIsNewStock, 26, false);
+            this.bIsSTStock = _is.Read(this.bIsSTStock, 27, false);
             this.iStockPoolType = _is.Read(this.iStockPoolType, 28, false);
             this.fBigOrderVolumeRate = _is.Read(this.fBigOrderVolumeRate, 29, false);
             this.l5DaysBigOrderVolume = _is.Read(this.l5DaysBigOrderVolume, 30, false);

@@ -76,7 +76,7 @@ namespace LANBENOR.Model
             }
             set
             {
-                _iUpLimitTotal = (int)value;
+                _iUpLimitTotal = value;
             }
         }
 
@@ -88,7 +88,7 @@ namespace LANBENOR.Model
             }
             set
             {
-                _iDownLimitTotal = (int)value;
+                _iDownLimitTotal = value;
             }
         }
 
@@ -100,7 +100,7 @@ namespace LANBENOR.Model
             }
             set
             {
-                _iUpTotal = (int)value;
+                _iUpTotal = value;
             }
         }
 
@@ -112,7 +112,7 @@ namespace LANBENOR.Model
             }
             set
             {
-                _iDownTotal = (int)value;
+                _iDownTotal = value;
             }
         }
 
@@ -124,7 +124,7 @@ namespace LANBENOR.Model
             }
             set
             {
-                _sMaxBlock = (string)value;
+                _sMaxBlock = value;
             }
         }
 
@@ -136,7 +136,7 @@ namespace LANBENOR.Model
             }
             set
             {
-                _iMaxBlockBoard = (int)value;
+                _iMaxBlockBoard = value;
             }
         }
 
@@ -148,7 +148,7 @@ namespace LANBENOR.Model
             }
             set
             {
-                _dUpgradeRate = (double)value;
+                _dUpgradeRate = value;
             }
         }
 
@@ -160,7 +160,7 @@ namespace LANBENOR.Model
             }
             set
             {
-                _dBoardWinRate = (double)value;
+                _dBoardWinRate = value;
             }
         }
 
@@ -172,7 +172,7 @@ namespace LANBENOR.Model
             }
             set
             {
-                _dBoardRate = (double)value;
+                _dBoardRate = value;
             }
         }
 
@@ -184,7 +184,7 @@ namespace LANBENOR.Model
             }
             set
             {
-                _sMaxBlockCode = (string)value;
+                _sMaxBlockCode = value;
             }
         }
 
@@ -210,18 +210,18 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            iUpLimitTotal = (int)_is.Read(iUpLimitTotal, 0, false);
-            iDownLimitTotal = (int)_is.Read(iDownLimitTotal, 1, false);
-            iUpTotal = (int)_is.Read(iUpTotal, 2, false);
-            iDownTotal = (int)_is.Read(iDownTotal, 3, false);
-            sMaxBlock = (string)_is.Read(sMaxBlock, 4, false);
-            iMaxBlockBoard = (int)_is.Read(iMaxBlockBoard, 5, false);
+            iUpLimitTotal = _is.Read(iUpLimitTotal, 0, false);
+            iDownLimitTotal = _is.Read(iDownLimitTotal, 1, false);
+            iUpTotal = _is.Read(iUpTotal, 2, false);
+            iDownTotal = _is.Read(iDownTotal, 3, false);
+            sMaxBlock = _is.Read(sMaxBlock, 4, false);
+            iMaxBlockBoard = _is.Read(iMaxBlockBoard, 5, false);
             dUpgradeRate = (double)_is.Read(dUpgradeRate, 6, false);
             dBoardWinRate = (double)_is.Read(dBoardWinRate, 7, false);
             dBoardRate = (double)_is.Read(dBoardRate, 8, false);
             // Tag 9 is the newest field; because it is optional, payloads from a sender that never
             // writes it still decode and leave sMaxBlockCode as an empty string.
-            sMaxBlockCode = (string)_is.Read(sMaxBlockCode, 9, false);
+            sMaxBlockCode = _is.Read(sMaxBlockCode, 9, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

@@ -41,7 +41,7 @@ namespace LANBENOR.Model
             }
             set
             {
-                _sDate = (string)value;
+                _sDate = value;
             }
         }
 
@@ -53,7 +53,7 @@ namespace LANBENOR.Model
             }
             set
             {
-                _iFilterST = (int)value;
+                _iFilterST = value;
             }
         }
 
@@ -65,7 +65,7 @@ namespace LANBENOR.Model
             }
             set
             {
-                _iFilterNewStock = (int)value;
+                _iFilterNewStock = value;
             }
         }
 
@@ -81,9 +81,9 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            sDate = (string)_is.Read(sDate, 0, false);
-            iFilterST = (int)_is.Read(iFilterST, 1, false);
-            iFilterNewStock = (int)_is.Read(iFilterNewStock, 2, false);
+            sDate = _is.Read(sDate, 0, false);
+            iFilterST = _is.Read(iFilterST, 1, false);
+            iFilterNewStock = _is.Read(iFilterNewStock, 2, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

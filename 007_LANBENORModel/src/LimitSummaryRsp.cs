@@ -46,7 +46,7 @@ namespace LANBENOR.Model
             }
             set
             {
-                _iRetCode = (int)value;
+                _iRetCode = value;
             }
         }
 
@@ -58,7 +58,7 @@ namespace LANBENOR.Model
             }
             set
             {
-                _sRetMsg = (string)value;
+                _sRetMsg = value;
             }
         }
 
@@ -70,7 +70,7 @@ namespace LANBENOR.Model
             }
             set
             {
-                _sDate = (string)value;
+                _sDate = value;
             }
         }
 
@@ -82,7 +82,7 @@ namespace LANBENOR.Model
             }
             set
             {
-                _stSummary = (LimitSummary)value;
+                _stSummary = value;
             }
         }
 
@@ -98,13 +98,13 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            iRetCode = (int)_is.Read(iRetCode, 0, false);
-            sRetMsg = (string)_is.Read(sRetMsg, 1, false);
-            sDate = (string)_is.Read(sDate, 2, false);
+            iRetCode = _is.Read(iRetCode, 0, false);
+            sRetMsg = _is.Read(sRetMsg, 1, false);
+            sDate = _is.Read(sDate, 2, false);
             // The nested struct is read by type rather than from the current value; when tag 3 is
             // absent, the result depends on Read<T> and may be null, so callers should check
             // before using it.
-            stSummary = (LimitSummary)_is.Read<LimitSummary>(3, false);
+            stSummary = _is.Read<LimitSummary>(3, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

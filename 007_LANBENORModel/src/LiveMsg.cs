@@ -63,7 +63,7 @@ namespace LANBENOR.Model
             }
             set
             {
-                _sMsgId = (string)value;
+                _sMsgId = value;
             }
         }
 
@@ -75,7 +75,7 @@ namespace LANBENOR.Model
             }
             set
             {
-                _sContent = (string)value;
+                _sContent = value;
             }
         }
 
@@ -87,7 +87,7 @@ namespace LANBENOR.Model
             }
             set
             {
-                _iType = (int)value;
+                _iType = value;
             }
         }
 
@@ -99,7 +99,7 @@ namespace LANBENOR.Model
             }
             set
             {
-                _lTime = (long)value;
+                _lTime = value;
             }
         }
 
@@ -111,7 +111,7 @@ namespace LANBENOR.Model
             }
             set
             {
-                _sRoomId = (string)value;
+                _sRoomId = value;
             }
         }
 
@@ -123,7 +123,7 @@ namespace LANBENOR.Model
             }
             set
             {
-                _iPubStatus = (int)value;
+                _iPubStatus = value;
             }
         }
 
@@ -135,7 +135,7 @@ namespace LANBENOR.Model
             }
             set
             {
-                _stPubUser = (UserBaseInfo)value;
+                _stPubUser = value;
             }
         }
 
@@ -147,7 +147,7 @@ namespace LANBENOR.Model
             }
             set
             {
-                _stRefer = (ReferInfo)value;
+                _stRefer = value;
             }
         }
 
@@ -169,17 +169,17 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            sMsgId = (string)_is.Read(sMsgId, 0, false);
-            sContent = (string)_is.Read(sContent, 1, false);
-            iType = (int)_is.Read(iType, 2, false);
-            lTime = (long)_is.Read(lTime, 3, false);
-            sRoomId = (string)_is.Read(sRoomId, 4, false);
-            iPubStatus = (int)_is.Read(iPubStatus, 5, false);
+            sMsgId = _is.Read(sMsgId, 0, false);
+            sContent = _is.Read(sContent, 1, false);
+            iType = _is.Read(iType, 2, false);
+            lTime = _is.Read(lTime, 3, false);
+            sRoomId = _is.Read(sRoomId, 4, false);
+            iPubStatus = _is.Read(iPubStatus, 5, false);
             // Nested structs are read by type, not from the current value, so a missing tag can
             // leave them null; callers should null-check stRefer in particular before showing a
             // quoted message.
-            stPubUser = (UserBaseInfo)_is.Read<UserBaseInfo>(6, false);
-            stRefer = (ReferInfo)_is.Read<ReferInfo>(7, false);
+            stPubUser = _is.Read<UserBaseInfo>(6, false);
+            stRefer = _is.Read<ReferInfo>(7, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

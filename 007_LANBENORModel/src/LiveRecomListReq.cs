@@ -31,7 +31,7 @@ namespace LANBENOR.Model
             }
             set
             {
-                _stUserInfo = (UserInfo)value;
+                _stUserInfo = value;
             }
         }
 
@@ -45,7 +45,7 @@ namespace LANBENOR.Model
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
             // Optional read, so an empty request can decode with stUserInfo unset.
-            stUserInfo = (UserInfo)_is.Read<UserInfo>(0, false);
+            stUserInfo = _is.Read<UserInfo>(0, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

@@ -81,7 +81,7 @@ namespace LANBENOR.Model
             }
             set
             {
-                _sRoomId = (string)value;
+                _sRoomId = value;
             }
         }
 
@@ -93,7 +93,7 @@ namespace LANBENOR.Model
             }
             set
             {
-                _iStatus = (int)value;
+                _iStatus = value;
             }
         }
 
@@ -105,7 +105,7 @@ namespace LANBENOR.Model
             }
             set
             {
-                _sThemeMsg = (string)value;
+                _sThemeMsg = value;
             }
         }
 
@@ -117,7 +117,7 @@ namespace LANBENOR.Model
             }
             set
             {
-                _lStartTime = (long)value;
+                _lStartTime = value;
             }
         }
 
@@ -129,7 +129,7 @@ namespace LANBENOR.Model
             }
             set
             {
-                _iAccuUsers = (int)value;
+                _iAccuUsers = value;
             }
         }
 
@@ -141,7 +141,7 @@ namespace LANBENOR.Model
             }
             set
             {
-                _sRoomName = (string)value;
+                _sRoomName = value;
             }
         }
 
@@ -153,7 +153,7 @@ namespace LANBENOR.Model
             }
             set
             {
-                _sRoomImg = (string)value;
+                _sRoomImg = value;
             }
         }
 
@@ -165,7 +165,7 @@ namespace LANBENOR.Model
             }
             set
             {
-                _sLiveDay = (string)value;
+                _sLiveDay = value;
             }
         }
 
@@ -177,7 +177,7 @@ namespace LANBENOR.Model
             }
             set
             {
-                _iConsumerType = (int)value;
+                _iConsumerType = value;
             }
         }
 
@@ -189,7 +189,7 @@ namespace LANBENOR.Model
             }
             set
             {
-                _sAdvisorTag = (string)value;
+                _sAdvisorTag = value;
             }
         }
 
@@ -201,7 +201,7 @@ namespace LANBENOR.Model
             }
             set
             {
-                _sCircleName = (string)value;
+                _sCircleName = value;
             }
         }
 
@@ -228,18 +228,18 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            sRoomId = (string)_is.Read(sRoomId, 0, false);
-            iStatus = (int)_is.Read(iStatus, 1, false);
-            sThemeMsg = (string)_is.Read(sThemeMsg, 2, false);
-            lStartTime = (long)_is.Read(lStartTime, 3, false);
-            iAccuUsers = (int)_is.Read(iAccuUsers, 4, false);
-            sRoomName = (string)_is.Read(sRoomName, 5, false);
-            sRoomImg = (string)_is.Read(sRoomImg, 6, false);
+            sRoomId = _is.Read(sRoomId, 0, false);
+            iStatus = _is.Read(iStatus, 1, false);
+            sThemeMsg = _is.Read(sThemeMsg, 2, false);
+            lStartTime = _is.Read(lStartTime, 3, false);
+            iAccuUsers = _is.Read(iAccuUsers, 4, false);
+            sRoomName = _is.Read(sRoomName, 5, false);
+            sRoomImg = _is.Read(sRoomImg, 6, false);
             // sLiveDay is a digit string such as 20251222, not a timestamp like lStartTime.
-            sLiveDay = (string)_is.Read(sLiveDay, 7, false);
-            iConsumerType = (int)_is.Read(iConsumerType, 8, false);
-            sAdvisorTag = (string)_is.Read(sAdvisorTag, 9, false);
-            sCircleName = (string)_is.Read(sCircleName, 10, false);
+            sLiveDay = _is.Read(sLiveDay, 7, false);
+            iConsumerType = _is.Read(iConsumerType, 8, false);
+            sAdvisorTag = _is.Read(sAdvisorTag, 9, false);
+            sCircleName = _is.Read(sCircleName, 10, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

@@ -32,7 +32,7 @@ namespace LANBENOR.Model
             }
             set
             {
-                _vtVideoDetail = (List<VideoDetail>)value;
+                _vtVideoDetail = value;
             }
         }
 
@@ -46,7 +46,7 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            vtVideoDetail = (List<VideoDetail>)_is.Read(vtVideoDetail, 0, false);
+            vtVideoDetail = _is.Read(vtVideoDetail, 0, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

@@ -20,7 +20,7 @@ namespace LANBENOR.Model
             }
             set
             {
-                _stUserInfo = (UserInfo)value;
+                _stUserInfo = value;
             }
         }
 
@@ -32,7 +32,7 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            stUserInfo = (UserInfo)_is.Read<UserInfo>(0, false);
+            stUserInfo = _is.Read<UserInfo>(0, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

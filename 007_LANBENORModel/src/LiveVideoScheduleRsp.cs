@@ -24,7 +24,7 @@ namespace LANBENOR.Model
             }
             set
             {
-                _mvVideoSchedule = (Dictionary<string, List<VideoSchedule>>)value;
+                _mvVideoSchedule = value;
             }
         }
 
@@ -37,7 +37,7 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            mvVideoSchedule = (Dictionary<string, List<VideoSchedule>>)_is.Read<string, List<VideoSchedule>>(mvVideoSchedule, 0, false);
+            mvVideoSchedule = _is.Read<string, List<VideoSchedule>>(mvVideoSchedule, 0, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

@@ -25,7 +25,7 @@ namespace LANBENOR.Model
             }
             set
             {
-                _iLoadConfigType = (int)value;
+                _iLoadConfigType = value;
             }
         }
 
@@ -37,7 +37,7 @@ namespace LANBENOR.Model
             }
             set
             {
-                _iLastUpdateTime = (int)value;
+                _iLastUpdateTime = value;
             }
         }
 
@@ -52,8 +52,8 @@ namespace LANBENOR.Model
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
             // Both fields are optional, so either can default to 0 when absent.
-            iLoadConfigType = (int)_is.Read(iLoadConfigType, 0, false);
-            iLastUpdateTime = (int)_is.Read(iLastUpdateTime, 1, false);
+            iLoadConfigType = _is.Read(iLoadConfigType, 0, false);
+            iLastUpdateTime = _is.Read(iLastUpdateTime, 1, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

@@ -29,7 +29,7 @@ namespace LANBENOR.Model
             }
             set
             {
-                _iLoadConfigType = (int)value;
+                _iLoadConfigType = value;
             }
         }
 
@@ -41,7 +41,7 @@ namespace LANBENOR.Model
             }
             set
             {
-                _iRtn = (int)value;
+                _iRtn = value;
             }
         }
 
@@ -53,7 +53,7 @@ namespace LANBENOR.Model
             }
             set
             {
-                _vcContent = (byte[])value;
+                _vcContent = value;
             }
         }
 
@@ -65,7 +65,7 @@ namespace LANBENOR.Model
             }
             set
             {
-                _iLastUpdateTime = (int)value;
+                _iLastUpdateTime = value;
             }
         }
 
@@ -81,13 +81,13 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            iLoadConfigType = (int)_is.Read(iLoadConfigType, 0, false);
-            iRtn = (int)_is.Read(iRtn, 1, false);
+            iLoadConfigType = _is.Read(iLoadConfigType, 0, false);
+            iRtn = _is.Read(iRtn, 1, false);
             // The current array is passed as the type prototype; a missing tag leaves vcContent
             // null on a fresh instance.
-            vcContent = (byte[])_is.Read(vcContent, 2, false);
+            vcContent = _is.Read(vcContent, 2, false);
             // The returned iLastUpdateTime is what a later LoadConfigReq would send back.
-            iLastUpdateTime = (int)_is.Read(iLastUpdateTime, 3, false);
+            iLastUpdateTime = _is.Read(iLastUpdateTime, 3, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

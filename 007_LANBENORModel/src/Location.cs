@@ -41,7 +41,7 @@ namespace LANBENOR.Model
             }
             set
             {
-                _latitude = (double)value;
+                _latitude = value;
             }
         }
 
@@ -53,7 +53,7 @@ namespace LANBENOR.Model
             }
             set
             {
-                _longitude = (double)value;
+                _longitude = value;
             }
         }
 
@@ -65,7 +65,7 @@ namespace LANBENOR.Model
             }
             set
             {
-                _additional = (string)value;
+                _additional = value;
             }
         }
 
@@ -82,7 +82,7 @@ namespace LANBENOR.Model
             latitude = (double)_is.Read(latitude, 0, false);
             longitude = (double)_is.Read(longitude, 1, false);
             // additional is free address text and defaults to an empty string.
-            additional = (string)_is.Read(additional, 2, false);
+            additional = _is.Read(additional, 2, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

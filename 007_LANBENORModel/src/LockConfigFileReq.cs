@@ -36,7 +36,7 @@ namespace LANBENOR.Model
             }
             set
             {
-                _iConfigId = (int)value;
+                _iConfigId = value;
             }
         }
 
@@ -48,7 +48,7 @@ namespace LANBENOR.Model
             }
             set
             {
-                _iListId = (int)value;
+                _iListId = value;
             }
         }
 
@@ -61,8 +61,8 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            iConfigId = (int)_is.Read(iConfigId, 0, true);
-            iListId = (int)_is.Read(iListId, 1, true);
+            iConfigId = _is.Read(iConfigId, 0, true);
+            iListId = _is.Read(iListId, 1, true);
         }
 
         public override void Display(StringBuilder _os, int _level)

@@ -28,7 +28,7 @@ namespace LANBENOR.Model
             }
             set
             {
-                _iLockedStatus = (int)value;
+                _iLockedStatus = value;
             }
         }
 
@@ -41,7 +41,7 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            iLockedStatus = (int)_is.Read(iLockedStatus, 0, true);
+            iLockedStatus = _is.Read(iLockedStatus, 0, true);
         }
 
         public override void Display(StringBuilder _os, int _level)

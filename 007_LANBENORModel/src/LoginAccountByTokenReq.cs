@@ -43,7 +43,7 @@ namespace LANBENOR.Model
             }
             set
             {
-                _sToken = (string)value;
+                _sToken = value;
             }
         }
 
@@ -55,7 +55,7 @@ namespace LANBENOR.Model
             }
             set
             {
-                _iAccountId = (int)value;
+                _iAccountId = value;
             }
         }
 
@@ -67,7 +67,7 @@ namespace LANBENOR.Model
             }
             set
             {
-                _stUserInfo = (UserInfo)value;
+                _stUserInfo = value;
             }
         }
 
@@ -79,7 +79,7 @@ namespace LANBENOR.Model
             }
             set
             {
-                _stAccountTicket = (AccountTicket)value;
+                _stAccountTicket = value;
             }
         }
 
@@ -96,12 +96,12 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            sToken = (string)_is.Read(sToken, 0, true);
-            iAccountId = (int)_is.Read(iAccountId, 1, true);
+            sToken = _is.Read(sToken, 0, true);
+            iAccountId = _is.Read(iAccountId, 1, true);
             // The optional structs are read by type and can be null when absent, so callers should
             // check before using them.
-            stUserInfo = (UserInfo)_is.Read<UserInfo>(2, false);
-            stAccountTicket = (AccountTicket)_is.Read<AccountTicket>(3, false);
+            stUserInfo = _is.Read<UserInfo>(2, false);
+            stAccountTicket = _is.Read<AccountTicket>(3, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

@@ -28,7 +28,7 @@ namespace LANBENOR.Model
             }
             set
             {
-                _sMsg = (string)value;
+                _sMsg = value;
             }
         }
 
@@ -41,7 +41,7 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            sMsg = (string)_is.Read(sMsg, 0, false);
+            sMsg = _is.Read(sMsg, 0, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

@@ -128,16 +128,16 @@ namespace LANBENOR.Model
         {
             // Every field is read as optional (false), so a missing tag leaves the default. For
             // value fields, the current value passed in serves as that default.
-            this.m_stUserInfo = (UserInfo)_is.Read<UserInfo>(0, false);
-            this.m_stAccountInfo = (AccountInfo)_is.Read<AccountInfo>(1, false);
-            this.m_stVerifyCode = (VerifyCode)_is.Read<VerifyCode>(2, false);
-            this.m_eLoginType = (int)_is.Read(this.eLoginType, 3, false);
-            this.m_stThirdLoginInfo = (ThirdLoginInfo)_is.Read<ThirdLoginInfo>(4, false);
-            this.m_vtFaceData = (byte[])_is.Read(this.vtFaceData, 5, false);
-            this.m_sFaceImageFileType = (string)_is.Read(this.sFaceImageFileType, 6, false);
-            this.m_iComeFrom = (int)_is.Read(this.iComeFrom, 7, false);
+            this.m_stUserInfo = _is.Read<UserInfo>(0, false);
+            this.m_stAccountInfo = _is.Read<AccountInfo>(1, false);
+            this.m_stVerifyCode = _is.Read<VerifyCode>(2, false);
+            this.m_eLoginType = _is.Read(this.eLoginType, 3, false);
+            this.m_stThirdLoginInfo = _is.Read<ThirdLoginInfo>(4, false);
+            this.m_vtFaceData = _is.Read(this.vtFaceData, 5, false);
+            this.m_sFaceImageFileType = _is.Read(this.sFaceImageFileType, 6, false);
+            this.m_iComeFrom = _is.Read(this.iComeFrom, 7, false);
             // If tag 8 is absent, bUseRsa keeps its initial value of true.
-            this.m_bUseRsa = (bool)_is.Read(this.bUseRsa, 8, false);
+            this.m_bUseRsa = _is.Read(this.bUseRsa, 8, false);
         }
 
         /// <summary>

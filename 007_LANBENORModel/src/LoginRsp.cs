@@ -82,12 +82,12 @@ namespace LANBENOR.Model
         {
             // All fields are optional. A missing list leaves vtThirdLoginInfo as it was, which may
             // be null, so callers should check before iterating.
-            this.m_stAccountTicket = (AccountTicket)_is.Read<AccountTicket>(0, false);
-            this.m_stMachineVerfiyCode = (VerifyCode)_is.Read<VerifyCode>(1, false);
-            this.m_stAccountInfo = (AccountInfo)_is.Read<AccountInfo>(2, false);
-            this.m_vtThirdLoginInfo = (List<ThirdLoginInfo>)_is.Read(this.vtThirdLoginInfo, 3, false);
+            this.m_stAccountTicket = _is.Read<AccountTicket>(0, false);
+            this.m_stMachineVerfiyCode = _is.Read<VerifyCode>(1, false);
+            this.m_stAccountInfo = _is.Read<AccountInfo>(2, false);
+            this.m_vtThirdLoginInfo = _is.Read(this.vtThirdLoginInfo, 3, false);
             // A missing tag leaves iIsRegister unchanged. The documented values are 0 and 1.
-            this.m_iIsRegister = (int)_is.Read(this.iIsRegister, 4, false);
+            this.m_iIsRegister = _is.Read(this.iIsRegister, 4, false);
         }
 
         /// <summary>

@@ -48,8 +48,8 @@ namespace LANBENOR.Model
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
             // Both structures are optional on read and may stay null if the server omits them.
-            this.m_stUserInfo = (UserInfo)_is.Read<UserInfo>(0, false);
-            this.m_stAccountInfo = (AccountInfo)_is.Read<AccountInfo>(1, false);
+            this.m_stUserInfo = _is.Read<UserInfo>(0, false);
+            this.m_stAccountInfo = _is.Read<AccountInfo>(1, false);
         }
 
         /// <summary>

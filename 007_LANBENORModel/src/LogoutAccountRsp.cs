@@ -36,7 +36,7 @@ namespace LANBENOR.Model
         {
             // If tag 0 is absent, iRet keeps its current value, which is 0 on a new object.
             // Because of this, a missing field cannot be told apart from a returned 0.
-            this.m_iRet = (int)_is.Read(this.iRet, 0, false);
+            this.m_iRet = _is.Read(this.iRet, 0, false);
         }
 
         /// <summary>

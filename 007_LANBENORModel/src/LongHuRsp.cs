@@ -36,7 +36,7 @@ namespace LANBENOR.Model
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
             // If tag 0 is missing, the list keeps its previous value and may be null.
-            this.m_vtLongHu = (List<STLongHu>)_is.Read(this.vtLongHu, 0, false);
+            this.m_vtLongHu = _is.Read(this.vtLongHu, 0, false);
         }
 
         /// <summary>

@@ -57,9 +57,9 @@ namespace LANBENOR.Model
         /// <param name="_is">编码流</param>	
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            this.m_iType = (int)_is.Read(this.iType, 0, false);
-            this.m_iContinue = (int)_is.Read(this.iContinue, 1, false);
-            this.m_iSortid = (int)_is.Read(this.iSortid, 2, false);
+            this.m_iType = _is.Read(this.iType, 0, false);
+            this.m_iContinue = _is.Read(this.iContinue, 1, false);
+            this.m_iSortid = _is.Read(this.iSortid, 2, false);
         }
 
         /// <summary>

@@ -75,10 +75,10 @@ namespace LANBENOR.Model
         {
             // All fields are optional. A missing list or map stays at its previous value, so it
             // may be null.
-            this.m_vecCmdRecord = (List<CmdRecord>)_is.Read(this.vecCmdRecord, 0, false);
-            this.m_mapSecretWord = (Dictionary<string, string>)_is.Read(this.mapSecretWord, 1, false);
-            this.m_iDefaultSWSetFlag = (int)_is.Read(this.iDefaultSWSetFlag, 2, false);
-            this.m_stUserSubscribeCardInfo = (UserSubscribeCardInfo)_is.Read<UserSubscribeCardInfo>(3, false);
+            this.m_vecCmdRecord = _is.Read(this.vecCmdRecord, 0, false);
+            this.m_mapSecretWord = _is.Read(this.mapSecretWord, 1, false);
+            this.m_iDefaultSWSetFlag = _is.Read(this.iDefaultSWSetFlag, 2, false);
+            this.m_stUserSubscribeCardInfo = _is.Read<UserSubscribeCardInfo>(3, false);
         }
 
         /// <summary>

@@ -49,8 +49,8 @@ namespace LANBENOR.Model
         {
             // If a tag is missing, the string keeps its current value, which is empty on a new
             // object.
-            this.m_sDescriptio = (string)_is.Read(this.sDescriptio, 0, false);
-            this.m_sNumber = (string)_is.Read(this.sNumber, 1, false);
+            this.m_sDescriptio = _is.Read(this.sDescriptio, 0, false);
+            this.m_sNumber = _is.Read(this.sNumber, 1, false);
         }
 
         /// <summary>
