@@ -161,7 +161,7 @@ namespace LANBENOR.Model
             sFactorUnit = _is.Read(sFactorUnit, 4, false);
             iDecimal = _is.Read(iDecimal, 5, false);
             // The result is cast to bool before it is assigned.
-            bHiddenData = (bool)_is.Read(bHiddenData, 6, false);
+            bHiddenData = _is.Read(bHiddenData, 6, false);
             iType = _is.Read(iType, 7, false);
             dMultiple = _is.Read(dMultiple, 8, false);
 

@@ -63,7 +63,7 @@ namespace LANBENOR.Model
 		{
 			// The list is only as populated as the decoder leaves it; an absent tag keeps the
 			// previous list, which may be null.
-			this.vDataDec =  (List<MarketAnalysisOtherDesc>)_is.Read<MarketAnalysisOtherDesc>(this.vDataDec, 0, false);
+			this.vDataDec =  _is.Read<MarketAnalysisOtherDesc>(this.vDataDec, 0, false);
 			this.iCount = _is.Read(this.iCount, 1, false);
 			this.sDate = _is.Read(this.sDate, 2, false);
 		}

@@ -59,7 +59,7 @@ namespace LANBENOR.Model
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
 			// When tag 0 is absent, the existing list is kept, and that list may still be null.
-			this.vDataDec =  (List<MarketAnalysisOtherDescEx>)_is.Read<MarketAnalysisOtherDescEx>(this.vDataDec, 0, false);
+			this.vDataDec =  _is.Read<MarketAnalysisOtherDescEx>(this.vDataDec, 0, false);
 			this.iCount = _is.Read(this.iCount, 1, false);
 			this.sDate = _is.Read(this.sDate, 2, false);
 		}

@@ -46,7 +46,7 @@ namespace LANBENOR.Model
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
 			this.sDate = _is.Read(this.sDate, 0, false);
-			this.vtCode =  (List<string>)_is.Read<string>(this.vtCode, 1, false);
+			this.vtCode =  _is.Read<string>(this.vtCode, 1, false);
 		}
 		public override void Display(StringBuilder _os, int _level)
 		{

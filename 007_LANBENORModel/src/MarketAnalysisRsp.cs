@@ -31,7 +31,7 @@ namespace LANBENOR.Model
 		}
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			this.vtMarketAnaDesc =  (List<MarketAnalysisDesc>)_is.Read<MarketAnalysisDesc>(this.vtMarketAnaDesc, 0, false);
+			this.vtMarketAnaDesc =  _is.Read<MarketAnalysisDesc>(this.vtMarketAnaDesc, 0, false);
 		}
 		public override void Display(StringBuilder _os, int _level)
 		{

@@ -14,7 +14,7 @@ namespace LANBENOR.Model {
         /// Starts at -1 rather than 0, so a stream that omits tag 3 leaves -1 in place, since
         /// ReadFrom passes the current value as the fallback.
         /// </summary>
-        private long endDate = ((long)(-1));
+        private long endDate = ((-1));
         private System.Collections.Generic.List<DividendItem> dividendItems;
         public MarketDividendInfoRsp() {
         }

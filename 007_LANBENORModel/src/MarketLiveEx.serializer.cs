@@ -14,12 +14,12 @@ namespace LANBENOR.Model {
         private bool online = true;
         private string msgDescribe = string.Empty;
         private bool draw = false;
-        private int drawColor = ((int)(0));
+        private int drawColor = ((0));
         private string displayMsg = string.Empty;
         private bool operation = false;
-        private int time = ((int)(0));
-        private int type = ((int)(0));
-        private int msgType = ((int)(0));
+        private int time = ((0));
+        private int type = ((0));
+        private int msgType = ((0));
         private MarketLiveIndexMsg indexMsg;
         private MarketLiveSecMsg secMsg;
         private MarketLivePlateMsg plateMsg;
@@ -176,13 +176,13 @@ namespace LANBENOR.Model {
             sMessage = _is.Read(sMessage, 7, false);
             // The read returns a value that needs casting back to bool; the same cast appears for
             // tags 10 and 13.
-            bOnline = (bool)_is.Read(bOnline, 8, false);
+            bOnline = _is.Read(bOnline, 8, false);
             sMsgDescribe = _is.Read(sMsgDescribe, 9, false);
-            bDraw = (bool)_is.Read(bDraw, 10, false);
+            bDraw = _is.Read(bDraw, 10, false);
             // Stored as a plain int and read with the same overload as the other int fields.
             eDrawColor = _is.Read(eDrawColor, 11, false);
             sDisplayMsg = _is.Read(sDisplayMsg, 12, false);
-            bOperation = (bool)_is.Read(bOperation, 13, false);
+            bOperation = _is.Read(bOperation, 13, false);
         }
         public override void Display(System.Text.StringBuilder _os, int _level) {
             LANBENOR.Core.Protocol.ProtocolDisplayer displayer;

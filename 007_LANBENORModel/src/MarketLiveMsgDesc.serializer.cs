@@ -12,9 +12,9 @@ namespace LANBENOR.Model {
         /// write even when nothing was set.
         /// </summary>
         private string simpleMsg = string.Empty;
-        private int time = ((int)(0));
-        private int type = ((int)(0));
-        private int msgType = ((int)(0));
+        private int time = ((0));
+        private int type = ((0));
+        private int msgType = ((0));
         public MarketLiveMsgDesc() {
         }
         public int iTime {

@@ -10,8 +10,8 @@ namespace LANBENOR.Model {
         /// The counts are kept as separate fields from the lists and are serialized on their own.
         /// Nothing here ties iUpLimitNum to vUpSec.Count.
         /// </summary>
-        private int upLimitNum = ((int)(0));
-        private int downLimitNum = ((int)(0));
+        private int upLimitNum = ((0));
+        private int downLimitNum = ((0));
         private System.Collections.Generic.List<SecSimpleDesc> upSecs;
         private System.Collections.Generic.List<SecSimpleDesc> downSecs;
         public MarketLiveSecMsg() {

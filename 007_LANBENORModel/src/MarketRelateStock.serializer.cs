@@ -12,9 +12,9 @@ namespace LANBENOR.Model {
         /// The float fields default to 0, which cannot be told apart from a real zero value once
         /// the stream is read.
         /// </summary>
-        private float score = ((float)(0));
-        private float rise = ((float)(0));
-        private float fiveMinChangeSpeed = ((float)(0));
+        private float score = ((0));
+        private float rise = ((0));
+        private float fiveMinChangeSpeed = ((0));
         public MarketRelateStock() {
         }
         public string sDtSecCode {

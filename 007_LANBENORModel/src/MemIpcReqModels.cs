@@ -92,7 +92,7 @@ namespace LANBENOR.Model
             this.sCity = _is.Read(this.sCity, 9, false);
             this.sUserRealName = _is.Read(this.sUserRealName, 14, false);
             // The bool read at tag 15 is cast before being assigned back to the field.
-            this.bHasPhoneNumber = (bool)_is.Read(this.bHasPhoneNumber, 15, false);
+            this.bHasPhoneNumber = _is.Read(this.bHasPhoneNumber, 15, false);
             this.sZFBUserId = _is.Read(this.sZFBUserId, 16, false);
         }
 

@@ -196,7 +196,7 @@ namespace LANBENOR.Model
             stThirdLoginInfo = _is.Read<ThirdLoginInfo>(5, false);
             sFaceImageFileType = _is.Read(sFaceImageFileType, 6, false);
             // Read returns a general value here, so the cast to byte[] is needed.
-            vtFaceData = (byte[])_is.Read(vtFaceData, 7, false);
+            vtFaceData = _is.Read(vtFaceData, 7, false);
             iComeFrom = _is.Read(iComeFrom, 8, false);
         }
 

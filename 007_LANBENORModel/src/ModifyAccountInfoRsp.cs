@@ -89,7 +89,7 @@ namespace LANBENOR.Model
             stAccountTicket = _is.Read<AccountTicket>(0, false);
             stAccountInfo = _is.Read<AccountInfo>(1, false);
             // The list read returns a general object that has to be cast back to the list type.
-            vtThirdLoginInfo = (List<ThirdLoginInfo>)_is.Read<ThirdLoginInfo>(vtThirdLoginInfo, 2, false);
+            vtThirdLoginInfo = _is.Read<ThirdLoginInfo>(vtThirdLoginInfo, 2, false);
         }
 
         /// <summary>

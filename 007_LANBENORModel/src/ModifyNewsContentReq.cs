@@ -84,9 +84,9 @@ namespace LANBENOR.Model
         {
             stNewsId = _is.Read<NewsId>(0, false);
             // The bool comes back as a general value and needs the cast.
-            bDelete = (bool)_is.Read(bDelete, 1, false);
+            bDelete = _is.Read(bDelete, 1, false);
             // An absent tag 2 keeps the current list, which may be null.
-            vtDtSecCode = (List<string>)_is.Read<string>(vtDtSecCode, 2, false);
+            vtDtSecCode = _is.Read<string>(vtDtSecCode, 2, false);
         }
 
         /// <summary>

@@ -147,7 +147,7 @@ namespace LANBENOR.Model
             {
                 System.DateTime time;
                 return System.DateTime.TryParseExact(iDate.ToString("00000000") + iTime.ToString("000000"), "yyyyMMddHHmmss",
-                    null, System.Globalization.DateTimeStyles.None, out time) ? time : (System.DateTime?)null;
+                    null, System.Globalization.DateTimeStyles.None, out time) ? time : null;
             }
         }
 

@@ -69,9 +69,9 @@ namespace LANBENOR.Model
 		{
 			sStart = _is.Read(sStart, 0, false);
 			sDest = _is.Read(sDest, 1, false);
-			bDiffCity = (bool)_is.Read(bDiffCity, 2, false);
-			bPlane = (bool)_is.Read(bPlane, 3, false);
-			bTrain = (bool)_is.Read(bTrain, 4, false);
+			bDiffCity = _is.Read(bDiffCity, 2, false);
+			bPlane = _is.Read(bPlane, 3, false);
+			bTrain = _is.Read(bTrain, 4, false);
 		}
 
 		public override void Display(StringBuilder _os, int _level)

@@ -55,7 +55,7 @@ namespace LANBENOR.Model
             stUserInfo = _is.Read<UserInfo>(1, false);
             // The existing map is passed as the fallback, so an absent tag 2 leaves mMsgPushButton
             // unchanged, which is null on a new instance.
-            mMsgPushButton = (Dictionary<int, int>)_is.Read<int, int>(mMsgPushButton, 2, false);
+            mMsgPushButton = _is.Read<int, int>(mMsgPushButton, 2, false);
         }
         override public void Display(StringBuilder _os, int _level) {
             var _ds_ = new ProtocolDisplayer(_os, _level);
@@ -85,7 +85,7 @@ namespace LANBENOR.Model
             os_.Write(mMsgPushButton, 0);
         }
         override public void ReadFrom(ProtocolDecodeStream _is) {
-            mMsgPushButton = (Dictionary<int, int>)_is.Read<int, int>(mMsgPushButton, 0, false);
+            mMsgPushButton = _is.Read<int, int>(mMsgPushButton, 0, false);
         }
         override public void Display(StringBuilder _os, int _level) {
             var _ds_ = new ProtocolDisplayer(_os, _level);
@@ -242,7 +242,7 @@ namespace LANBENOR.Model
         /// eFeedType defaults to 0x01 rather than zero, so a request that never sets it, or a
         /// decoded message without tag 5, carries 1 and not 0.
         /// </summary>
-        private int feedType = (int)(0x01);
+        private int feedType = (0x01);
         public int eFeedType {
             get {return feedType;}
             set {

@@ -49,8 +49,8 @@ namespace LANBENOR.Model
         public override void WriteTo(ProtocolEncodeStream es)
         {
             ProtocolEncodeStream _os = new ProtocolEncodeStream(es);
-            _os.Write(this.access_token, (byte)0);
-            _os.Write(this.expires_in, (byte)1);
+            _os.Write(this.access_token, 0);
+            _os.Write(this.expires_in, 1);
         }
 
         /// <summary>
@@ -59,8 +59,8 @@ namespace LANBENOR.Model
         /// </summary>
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            this.access_token = _is.Read<string>(this.access_token, (byte)0, false);
-            this.expires_in = _is.Read<int>(this.expires_in, (byte)1, false);
+            this.access_token = _is.Read<string>(this.access_token, 0, false);
+            this.expires_in = _is.Read<int>(this.expires_in, 1, false);
         }
 
         /// <summary>
@@ -184,12 +184,12 @@ namespace LANBENOR.Model
         public override void WriteTo(ProtocolEncodeStream es)
         {
             ProtocolEncodeStream _os = new ProtocolEncodeStream(es);
-            _os.Write(this.access_token, (byte)0);
-            _os.Write(this.expires_in, (byte)1);
-            _os.Write(this.refresh_token, (byte)2);
-            _os.Write(this.openid, (byte)3);
-            _os.Write(this.scope, (byte)4);
-            _os.Write(this.unionid, (byte)5);
+            _os.Write(this.access_token, 0);
+            _os.Write(this.expires_in, 1);
+            _os.Write(this.refresh_token, 2);
+            _os.Write(this.openid, 3);
+            _os.Write(this.scope, 4);
+            _os.Write(this.unionid, 5);
         }
 
         /// <summary>
@@ -198,12 +198,12 @@ namespace LANBENOR.Model
         /// </summary>
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            this.access_token = _is.Read<string>(this.access_token, (byte)0, false);
-            this.expires_in = _is.Read<long>(this.expires_in, (byte)1, false);
-            this.refresh_token = _is.Read<string>(this.refresh_token, (byte)2, false);
-            this.openid = _is.Read<string>(this.openid, (byte)3, false);
-            this.scope = _is.Read<string>(this.scope, (byte)4, false);
-            this.unionid = _is.Read<string>(this.unionid, (byte)5, false);
+            this.access_token = _is.Read<string>(this.access_token, 0, false);
+            this.expires_in = _is.Read<long>(this.expires_in, 1, false);
+            this.refresh_token = _is.Read<string>(this.refresh_token, 2, false);
+            this.openid = _is.Read<string>(this.openid, 3, false);
+            this.scope = _is.Read<string>(this.scope, 4, false);
+            this.unionid = _is.Read<string>(this.unionid, 5, false);
         }
 
         public override void Display(StringBuilder _os, int _level)
@@ -296,10 +296,10 @@ namespace LANBENOR.Model
         public override void WriteTo(ProtocolEncodeStream es)
         {
             ProtocolEncodeStream _os = new ProtocolEncodeStream(es);
-            _os.Write(this.access_token, (byte)0);
-            _os.Write(this.expires_in, (byte)1);
-            _os.Write(this.remind_in, (byte)2);
-            _os.Write(this.uid, (byte)3);
+            _os.Write(this.access_token, 0);
+            _os.Write(this.expires_in, 1);
+            _os.Write(this.remind_in, 2);
+            _os.Write(this.uid, 3);
         }
 
         /// <summary>
@@ -307,10 +307,10 @@ namespace LANBENOR.Model
         /// </summary>
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            this.access_token = _is.Read<string>(this.access_token, (byte)0, false);
-            this.expires_in = _is.Read<long>(this.expires_in, (byte)1, false);
-            this.remind_in = _is.Read<long>(this.remind_in, (byte)2, false);
-            this.uid = _is.Read<string>(this.uid, (byte)3, false);
+            this.access_token = _is.Read<string>(this.access_token, 0, false);
+            this.expires_in = _is.Read<long>(this.expires_in, 1, false);
+            this.remind_in = _is.Read<long>(this.remind_in, 2, false);
+            this.uid = _is.Read<string>(this.uid, 3, false);
         }
 
         public override void Display(StringBuilder _os, int _level)
@@ -466,14 +466,14 @@ namespace LANBENOR.Model
         public override void WriteTo(ProtocolEncodeStream es)
         {
             ProtocolEncodeStream _os = new ProtocolEncodeStream(es);
-            _os.Write(this.id, (byte)0);
-            _os.Write(this.idstr, (byte)1);
-            _os.Write(this.screen_name, (byte)2);
-            _os.Write(this.gender, (byte)3);
-            _os.Write(this.location, (byte)4);
-            _os.Write(this.profile_image_url, (byte)5);
-            _os.Write(this.avatar_large, (byte)6);
-            _os.Write(this.avatar_hd, (byte)7);
+            _os.Write(this.id, 0);
+            _os.Write(this.idstr, 1);
+            _os.Write(this.screen_name, 2);
+            _os.Write(this.gender, 3);
+            _os.Write(this.location, 4);
+            _os.Write(this.profile_image_url, 5);
+            _os.Write(this.avatar_large, 6);
+            _os.Write(this.avatar_hd, 7);
         }
 
         /// <summary>
@@ -481,14 +481,14 @@ namespace LANBENOR.Model
         /// </summary>
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            this.id = _is.Read<int>(this.id, (byte)0, false);
-            this.idstr = _is.Read<string>(this.idstr, (byte)1, false);
-            this.screen_name = _is.Read<string>(this.screen_name, (byte)2, false);
-            this.gender = _is.Read<string>(this.gender, (byte)3, false);
-            this.location = _is.Read<string>(this.location, (byte)4, false);
-            this.profile_image_url = _is.Read<string>(this.profile_image_url, (byte)5, false);
-            this.avatar_large = _is.Read<string>(this.avatar_large, (byte)6, false);
-            this.avatar_hd = _is.Read<string>(this.avatar_hd, (byte)7, false);
+            this.id = _is.Read<int>(this.id, 0, false);
+            this.idstr = _is.Read<string>(this.idstr, 1, false);
+            this.screen_name = _is.Read<string>(this.screen_name, 2, false);
+            this.gender = _is.Read<string>(this.gender, 3, false);
+            this.location = _is.Read<string>(this.location, 4, false);
+            this.profile_image_url = _is.Read<string>(this.profile_image_url, 5, false);
+            this.avatar_large = _is.Read<string>(this.avatar_large, 6, false);
+            this.avatar_hd = _is.Read<string>(this.avatar_hd, 7, false);
         }
 
         public override void Display(StringBuilder _os, int _level)
@@ -553,14 +553,14 @@ namespace LANBENOR.Model
         public override void WriteTo(ProtocolEncodeStream es)
         {
             ProtocolEncodeStream _os = new ProtocolEncodeStream(es);
-            _os.Write(this.ret, (byte)0);
-            _os.Write(this.msg, (byte)1);
+            _os.Write(this.ret, 0);
+            _os.Write(this.msg, 1);
         }
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            this.ret = _is.Read<int>(this.ret, (byte)0, false);
-            this.msg = _is.Read<string>(this.msg, (byte)1, false);
+            this.ret = _is.Read<int>(this.ret, 0, false);
+            this.msg = _is.Read<string>(this.msg, 1, false);
         }
 
         public override void Display(StringBuilder _os, int _level)
@@ -651,10 +651,10 @@ namespace LANBENOR.Model
         public override void WriteTo(ProtocolEncodeStream es)
         {
             ProtocolEncodeStream _os = new ProtocolEncodeStream(es);
-            _os.Write(this.errcode, (byte)0);
-            _os.Write(this.errmsg, (byte)1);
-            _os.Write(this.ticket, (byte)2);
-            _os.Write(this.expires_in, (byte)3);
+            _os.Write(this.errcode, 0);
+            _os.Write(this.errmsg, 1);
+            _os.Write(this.ticket, 2);
+            _os.Write(this.expires_in, 3);
         }
 
         /// <summary>
@@ -663,10 +663,10 @@ namespace LANBENOR.Model
         /// </summary>
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            this.errcode = _is.Read<int>(this.errcode, (byte)0, false);
-            this.errmsg = _is.Read<string>(this.errmsg, (byte)1, false);
-            this.ticket = _is.Read<string>(this.ticket, (byte)2, false);
-            this.expires_in = _is.Read<int>(this.expires_in, (byte)3, false);
+            this.errcode = _is.Read<int>(this.errcode, 0, false);
+            this.errmsg = _is.Read<string>(this.errmsg, 1, false);
+            this.ticket = _is.Read<string>(this.ticket, 2, false);
+            this.expires_in = _is.Read<int>(this.expires_in, 3, false);
         }
 
         public override void Display(StringBuilder _os, int _level)
@@ -724,14 +724,14 @@ namespace LANBENOR.Model
         public override void WriteTo(ProtocolEncodeStream es)
         {
             ProtocolEncodeStream _os = new ProtocolEncodeStream(es);
-            _os.Write(this.errcode, (byte)0);
-            _os.Write(this.errmsg, (byte)1);
+            _os.Write(this.errcode, 0);
+            _os.Write(this.errmsg, 1);
         }
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            this.errcode = _is.Read<int>(this.errcode, (byte)0, false);
-            this.errmsg = _is.Read<string>(this.errmsg, (byte)1, false);
+            this.errcode = _is.Read<int>(this.errcode, 0, false);
+            this.errmsg = _is.Read<string>(this.errmsg, 1, false);
         }
 
         public override void Display(StringBuilder _os, int _level)
@@ -790,8 +790,8 @@ namespace LANBENOR.Model
         public override void WriteTo(ProtocolEncodeStream es)
         {
             ProtocolEncodeStream _os = new ProtocolEncodeStream(es);
-            _os.Write<string>(this.openid_list, (byte)0);
-            _os.Write(this.to_groupid, (byte)1);
+            _os.Write<string>(this.openid_list, 0);
+            _os.Write(this.to_groupid, 1);
         }
 
         /// <summary>
@@ -800,8 +800,8 @@ namespace LANBENOR.Model
         /// </summary>
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            this.openid_list = _is.Read<string>(this.openid_list, (byte)0, false);
-            this.to_groupid = _is.Read<int>(this.to_groupid, (byte)1, false);
+            this.openid_list = _is.Read<string>(this.openid_list, 0, false);
+            this.to_groupid = _is.Read<int>(this.to_groupid, 1, false);
         }
 
         public override void Display(StringBuilder _os, int _level)
@@ -841,7 +841,7 @@ namespace LANBENOR.Model
         /// </summary>
         public override void WriteTo(ProtocolEncodeStream es)
         {
-            new ProtocolEncodeStream(es).Write(this.group, (byte)0);
+            new ProtocolEncodeStream(es).Write(this.group, 0);
         }
 
         /// <summary>
@@ -850,7 +850,7 @@ namespace LANBENOR.Model
         /// </summary>
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            this.group = _is.Read<WXJsonGroupInfo>((byte)0, false);
+            this.group = _is.Read<WXJsonGroupInfo>(0, false);
         }
 
         public override void Display(StringBuilder _os, int _level)
@@ -886,12 +886,12 @@ namespace LANBENOR.Model
 
         public override void WriteTo(ProtocolEncodeStream es)
         {
-            new ProtocolEncodeStream(es).Write<WXJsonUserList>(this.user_list, (byte)0);
+            new ProtocolEncodeStream(es).Write<WXJsonUserList>(this.user_list, 0);
         }
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            this.user_list = _is.Read<WXJsonUserList>(this.user_list, (byte)0, false);
+            this.user_list = _is.Read<WXJsonUserList>(this.user_list, 0, false);
         }
 
         public override void Display(StringBuilder _os, int _level)
@@ -927,12 +927,12 @@ namespace LANBENOR.Model
 
         public override void WriteTo(ProtocolEncodeStream es)
         {
-            new ProtocolEncodeStream(es).Write<WXJsonSubScriptUserInfo>(this.user_info_list, (byte)0);
+            new ProtocolEncodeStream(es).Write<WXJsonSubScriptUserInfo>(this.user_info_list, 0);
         }
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            this.user_info_list = _is.Read<WXJsonSubScriptUserInfo>(this.user_info_list, (byte)0, false);
+            this.user_info_list = _is.Read<WXJsonSubScriptUserInfo>(this.user_info_list, 0, false);
         }
 
         public override void Display(StringBuilder _os, int _level)
@@ -986,14 +986,14 @@ namespace LANBENOR.Model
         public override void WriteTo(ProtocolEncodeStream es)
         {
             ProtocolEncodeStream _os = new ProtocolEncodeStream(es);
-            _os.Write(this.id, (byte)0);
-            _os.Write(this.name, (byte)1);
+            _os.Write(this.id, 0);
+            _os.Write(this.name, 1);
         }
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            this.id = _is.Read<int>(this.id, (byte)0, false);
-            this.name = _is.Read<string>(this.name, (byte)1, false);
+            this.id = _is.Read<int>(this.id, 0, false);
+            this.name = _is.Read<string>(this.name, 1, false);
         }
 
         public override void Display(StringBuilder _os, int _level)
@@ -1068,9 +1068,9 @@ namespace LANBENOR.Model
         public override void WriteTo(ProtocolEncodeStream es)
         {
             ProtocolEncodeStream _os = new ProtocolEncodeStream(es);
-            _os.Write(this.sAccessToken, (byte)0);
-            _os.Write(this.lTimeStamp, (byte)1);
-            _os.Write(this.lExpireSecond, (byte)2);
+            _os.Write(this.sAccessToken, 0);
+            _os.Write(this.lTimeStamp, 1);
+            _os.Write(this.lExpireSecond, 2);
         }
 
         /// <summary>
@@ -1078,9 +1078,9 @@ namespace LANBENOR.Model
         /// </summary>
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            this.sAccessToken = _is.Read<string>(this.sAccessToken, (byte)0, false);
-            this.lTimeStamp = _is.Read<long>(this.lTimeStamp, (byte)1, false);
-            this.lExpireSecond = _is.Read<long>(this.lExpireSecond, (byte)2, false);
+            this.sAccessToken = _is.Read<string>(this.sAccessToken, 0, false);
+            this.lTimeStamp = _is.Read<long>(this.lTimeStamp, 1, false);
+            this.lExpireSecond = _is.Read<long>(this.lExpireSecond, 2, false);
         }
 
         public override void Display(StringBuilder _os, int _level)
@@ -1188,11 +1188,11 @@ namespace LANBENOR.Model
         public override void WriteTo(ProtocolEncodeStream es)
         {
             ProtocolEncodeStream _os = new ProtocolEncodeStream(es);
-            _os.Write(this.iRate, (byte)0);
-            _os.Write(this.eCompress, (byte)1);
-            _os.Write(this.eFileType, (byte)2);
-            _os.Write(this.iRecordState, (byte)3);
-            _os.Write(this.urlArgs, (byte)4);
+            _os.Write(this.iRate, 0);
+            _os.Write(this.eCompress, 1);
+            _os.Write(this.eFileType, 2);
+            _os.Write(this.iRecordState, 3);
+            _os.Write(this.urlArgs, 4);
         }
 
 
@@ -1201,11 +1201,11 @@ namespace LANBENOR.Model
         /// </summary>
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            this.iRate = _is.Read<int>(this.iRate, (byte)0, false);
-            this.eCompress = _is.Read<int>(this.eCompress, (byte)1, false);
-            this.eFileType = _is.Read<int>(this.eFileType, (byte)2, false);
-            this.iRecordState = _is.Read<int>(this.iRecordState, (byte)3, false);
-            this.urlArgs = _is.Read<string>(this.urlArgs, (byte)4, false);
+            this.iRate = _is.Read<int>(this.iRate, 0, false);
+            this.eCompress = _is.Read<int>(this.eCompress, 1, false);
+            this.eFileType = _is.Read<int>(this.eFileType, 2, false);
+            this.iRecordState = _is.Read<int>(this.iRecordState, 3, false);
+            this.urlArgs = _is.Read<string>(this.urlArgs, 4, false);
         }
 
         public override void Display(StringBuilder _os, int _level)
@@ -1284,9 +1284,9 @@ namespace LANBENOR.Model
         public override void WriteTo(ProtocolEncodeStream es)
         {
             ProtocolEncodeStream _os = new ProtocolEncodeStream(es);
-            _os.Write(this.sTicket, (byte)0);
-            _os.Write(this.lTimeStamp, (byte)1);
-            _os.Write(this.lExpireSecond, (byte)2);
+            _os.Write(this.sTicket, 0);
+            _os.Write(this.lTimeStamp, 1);
+            _os.Write(this.lExpireSecond, 2);
         }
 
         /// <summary>
@@ -1294,9 +1294,9 @@ namespace LANBENOR.Model
         /// </summary>
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            this.sTicket = _is.Read<string>(this.sTicket, (byte)0, false);
-            this.lTimeStamp = _is.Read<long>(this.lTimeStamp, (byte)1, false);
-            this.lExpireSecond = _is.Read<long>(this.lExpireSecond, (byte)2, false);
+            this.sTicket = _is.Read<string>(this.sTicket, 0, false);
+            this.lTimeStamp = _is.Read<long>(this.lTimeStamp, 1, false);
+            this.lExpireSecond = _is.Read<long>(this.lExpireSecond, 2, false);
         }
 
         public override void Display(StringBuilder _os, int _level)
@@ -1336,12 +1336,12 @@ namespace LANBENOR.Model
 
         public override void WriteTo(ProtocolEncodeStream es)
         {
-            new ProtocolEncodeStream(es).Write(this.sKey, (byte)0);
+            new ProtocolEncodeStream(es).Write(this.sKey, 0);
         }
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            this.sKey = _is.Read<string>(this.sKey, (byte)0, false);
+            this.sKey = _is.Read<string>(this.sKey, 0, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

@@ -74,7 +74,7 @@ namespace LANBENOR.Model
             iOpenDays = _is.Read(iOpenDays, 2, false);
             vCouponId = _is.Read<string>(vCouponId, 3, false);
             iOpenType = _is.Read(iOpenType, 4, false);
-            iOpenAccountId = (long)(_is.ReadUInt32(iOpenAccountId, 5, false)) ;
+            iOpenAccountId = (_is.ReadUInt32(iOpenAccountId, 5, false)) ;
         }
         public override void Display(StringBuilder _os, int _level)
         {

@@ -84,7 +84,7 @@ namespace LANBENOR.Model
             eOpenType = _is.Read(eOpenType, 2, false);
             vItem = _is.Read<OpenPointPriviItem>(vItem, 3, false);
             vCouponId = _is.Read<string>(vCouponId, 4, false);
-            iOpenAccountId = (long)(_is.ReadUInt32(iOpenAccountId, 5, false));
+            iOpenAccountId = (_is.ReadUInt32(iOpenAccountId, 5, false));
         }
         public override void Display(StringBuilder _os, int _level)
         {

@@ -91,8 +91,8 @@ namespace LANBENOR.Model
 			// Struct fields are read with the generic Read<T>(tag, false) and cast back, whereas
 			// scalars pass their current value in. The false argument is used for every field in
 			// this file.
-			stUserInfo = (UserInfo)_is.Read<UserInfo>(0,false);
-			stAccountTicket = (AccountTicket)_is.Read<AccountTicket>(1,false);
+			stUserInfo = _is.Read<UserInfo>(0,false);
+			stAccountTicket = _is.Read<AccountTicket>(1,false);
 			// The current value, string.Empty by default, is passed into Read together with the
 			// tag. A reply built from a fresh instance therefore keeps that default for any field
 			// that did not come back with a value.
@@ -234,7 +234,7 @@ namespace LANBENOR.Model
 
 		public override void ReadFrom(ProtocolDecodeStream _is) 
 		{
-			stUserInfo = (UserInfo)_is.Read<UserInfo>(0,false);
+			stUserInfo = _is.Read<UserInfo>(0,false);
 			iSubjectType = _is.Read(iSubjectType,1,false);
 			iPayChannel = _is.Read(iPayChannel,2,false);
 		}
@@ -380,7 +380,7 @@ namespace LANBENOR.Model
 			iRetCode = _is.Read(iRetCode,0,false);
 			sRetMsg = _is.Read(sRetMsg,1,false);
 			// stModuleVersion is read as a struct under tag 2 and cast to CurrentModuleVersion.
-			stModuleVersion = (CurrentModuleVersion)_is.Read<CurrentModuleVersion>(2,false);
+			stModuleVersion = _is.Read<CurrentModuleVersion>(2,false);
 		}
 
 		public override void Display(System.Text.StringBuilder _os, int _level) 
@@ -476,8 +476,8 @@ namespace LANBENOR.Model
 
 		public override void ReadFrom(ProtocolDecodeStream _is) 
 		{
-			stUserInfo = (UserInfo)_is.Read<UserInfo>(0,false);
-			stAccountTicket = (AccountTicket)_is.Read<AccountTicket>(1,false);
+			stUserInfo = _is.Read<UserInfo>(0,false);
+			stAccountTicket = _is.Read<AccountTicket>(1,false);
 			sRoomId = _is.Read(sRoomId,2,false);
 			iMsgType = _is.Read(iMsgType,3,false);
 			sLiveDay = _is.Read(sLiveDay,4,false);
@@ -586,8 +586,8 @@ namespace LANBENOR.Model
 
 		public override void ReadFrom(ProtocolDecodeStream _is) 
 		{
-			stUserInfo = (UserInfo)_is.Read<UserInfo>(0,false);
-			stAccountTicket = (AccountTicket)_is.Read<AccountTicket>(1,false);
+			stUserInfo = _is.Read<UserInfo>(0,false);
+			stAccountTicket = _is.Read<AccountTicket>(1,false);
 			sRoomId = _is.Read(sRoomId,2,false);
 			iMsgType = _is.Read(iMsgType,3,false);
 			sLiveDay = _is.Read(sLiveDay,4,false);
@@ -708,7 +708,7 @@ namespace LANBENOR.Model
 
 		public override void ReadFrom(ProtocolDecodeStream _is) 
 		{
-			stUserInfo = (UserInfo)_is.Read<UserInfo>(0,false);
+			stUserInfo = _is.Read<UserInfo>(0,false);
 			sNewsId = _is.Read(sNewsId,1,false);
 		}
 
@@ -831,7 +831,7 @@ namespace LANBENOR.Model
 
 		public override void ReadFrom(ProtocolDecodeStream _is) 
 		{
-			stUserInfo = (UserInfo)_is.Read<UserInfo>(0,false);
+			stUserInfo = _is.Read<UserInfo>(0,false);
 		}
 
 		public override void Display(System.Text.StringBuilder _os, int _level) 
@@ -936,8 +936,8 @@ namespace LANBENOR.Model
 
 		public override void ReadFrom(ProtocolDecodeStream _is) 
 		{
-			stUserInfo = (UserInfo)_is.Read<UserInfo>(0,false);
-			stAccountTicket = (AccountTicket)_is.Read<AccountTicket>(1,false);
+			stUserInfo = _is.Read<UserInfo>(0,false);
+			stAccountTicket = _is.Read<AccountTicket>(1,false);
 			iDirection = _is.Read(iDirection,2,false);
 			sStartId = _is.Read(sStartId,3,false);
 		}

@@ -59,9 +59,9 @@ namespace LANBENOR.Model
 		public override void WriteTo(ProtocolEncodeStream es)
 		{
 			ProtocolEncodeStream es2 = new ProtocolEncodeStream(es);
-			es2.Write((Int32)this.iDataType, 0);
-			es2.Write((Byte[])this.vtData, 1);
-			es2.Write((String)this.sBuffer, 2);
+			es2.Write(this.iDataType, 0);
+			es2.Write(this.vtData, 1);
+			es2.Write(this.sBuffer, 2);
 		}
 		/// <summary>
 		/// Each Read passes the current value and false, so each field counts as optional and is
@@ -69,9 +69,9 @@ namespace LANBENOR.Model
 		/// </summary>
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			this.iDataType = _is.Read((Int32)this.iDataType, 0, false);
-			this.vtData = _is.Read((Byte[])this.vtData, 1, false);
-			this.sBuffer = _is.Read((String)this.sBuffer, 2, false);
+			this.iDataType = _is.Read(this.iDataType, 0, false);
+			this.vtData = _is.Read(this.vtData, 1, false);
+			this.sBuffer = _is.Read(this.sBuffer, 2, false);
 		}
 
 		public override void Display(StringBuilder _os, Int32 _level)

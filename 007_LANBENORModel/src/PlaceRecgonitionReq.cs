@@ -37,11 +37,11 @@ namespace LANBENOR.Model
 		public override void WriteTo(ProtocolEncodeStream es)
 		{
 			ProtocolEncodeStream es2 = new ProtocolEncodeStream(es);
-			es2.Write((String)this.sWord, 0);
+			es2.Write(this.sWord, 0);
 		}
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			this.sWord = _is.Read((String)this.sWord, 0, false);
+			this.sWord = _is.Read(this.sWord, 0, false);
 		}
 
 		public override void Display(StringBuilder _os, Int32 _level)

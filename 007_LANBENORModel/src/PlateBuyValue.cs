@@ -70,15 +70,15 @@ namespace LANBENOR.Model
 		public override void WriteTo(ProtocolEncodeStream es)
 		{
 			ProtocolEncodeStream es2 = new ProtocolEncodeStream(es);
-			es2.Write((String)this.sPlate, 0);
+			es2.Write(this.sPlate, 0);
 			es2.Write((Single)this.fBuyValue, 1);
-			es2.Write((String)this.sBuyValue, 2);
+			es2.Write(this.sBuyValue, 2);
 		}
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			this.sPlate = _is.Read((String)this.sPlate, 0, false);
+			this.sPlate = _is.Read(this.sPlate, 0, false);
 			this.fBuyValue = _is.Read((Single)this.fBuyValue, 1, false);
-			this.sBuyValue = _is.Read((String)this.sBuyValue, 2, false);
+			this.sBuyValue = _is.Read(this.sBuyValue, 2, false);
 		}
 
 		public override void Display(StringBuilder _os, Int32 _level)

@@ -33,11 +33,11 @@ namespace LANBENOR.Model
 		public override void WriteTo(ProtocolEncodeStream es)
 		{
 			ProtocolEncodeStream es2 = new ProtocolEncodeStream(es);
-			es2.Write((Int32)this.iWantNum, 0);
+			es2.Write(this.iWantNum, 0);
 		}
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			this.iWantNum = _is.Read((Int32)this.iWantNum, 0, false);
+			this.iWantNum = _is.Read(this.iWantNum, 0, false);
 		}
 
 		public override void Display(StringBuilder _os, Int32 _level)

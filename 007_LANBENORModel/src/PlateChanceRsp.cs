@@ -48,12 +48,12 @@ namespace LANBENOR.Model
 		{
 			ProtocolEncodeStream es2 = new ProtocolEncodeStream(es);
 			es2.Write<StPlateChance>(this.vtStPlateChance, 0);
-			es2.Write((Int32)this.iDate, 1);
+			es2.Write(this.iDate, 1);
 		}
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
 			this.vtStPlateChance = _is.Read<StPlateChance>(this.vtStPlateChance, 0, false);
-			this.iDate = _is.Read((Int32)this.iDate, 1, false);
+			this.iDate = _is.Read(this.iDate, 1, false);
 		}
 
 		public override void Display(StringBuilder _os, Int32 _level)

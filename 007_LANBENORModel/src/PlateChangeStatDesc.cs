@@ -164,17 +164,17 @@ namespace LANBENOR.Model
 		public override void WriteTo(ProtocolEncodeStream es)
 		{
 			ProtocolEncodeStream es2 = new ProtocolEncodeStream(es);
-			es2.Write((Int32)this.iChange06, 0);
-			es2.Write((Int32)this.iChange63, 1);
-			es2.Write((Int32)this.iChange31, 2);
-			es2.Write((Int32)this.iChange10, 3);
-			es2.Write((Int32)this.iChange00, 4);
-			es2.Write((Int32)this.iChange01, 5);
-			es2.Write((Int32)this.iChange13, 6);
-			es2.Write((Int32)this.iChange36, 7);
-			es2.Write((Int32)this.iChange60, 8);
-			es2.Write((Int32)this.iChangeMax, 9);
-			es2.Write((Int32)this.iChangeMin, 10);
+			es2.Write(this.iChange06, 0);
+			es2.Write(this.iChange63, 1);
+			es2.Write(this.iChange31, 2);
+			es2.Write(this.iChange10, 3);
+			es2.Write(this.iChange00, 4);
+			es2.Write(this.iChange01, 5);
+			es2.Write(this.iChange13, 6);
+			es2.Write(this.iChange36, 7);
+			es2.Write(this.iChange60, 8);
+			es2.Write(this.iChangeMax, 9);
+			es2.Write(this.iChangeMin, 10);
 		}
 		/// <summary>
 		/// Reads use the same tags as WriteTo, one counter per tag; a counter missing from the
@@ -182,17 +182,17 @@ namespace LANBENOR.Model
 		/// </summary>
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			this.iChange06 = _is.Read((Int32)this.iChange06, 0, false);
-			this.iChange63 = _is.Read((Int32)this.iChange63, 1, false);
-			this.iChange31 = _is.Read((Int32)this.iChange31, 2, false);
-			this.iChange10 = _is.Read((Int32)this.iChange10, 3, false);
-			this.iChange00 = _is.Read((Int32)this.iChange00, 4, false);
-			this.iChange01 = _is.Read((Int32)this.iChange01, 5, false);
-			this.iChange13 = _is.Read((Int32)this.iChange13, 6, false);
-			this.iChange36 = _is.Read((Int32)this.iChange36, 7, false);
-			this.iChange60 = _is.Read((Int32)this.iChange60, 8, false);
-			this.iChangeMax = _is.Read((Int32)this.iChangeMax, 9, false);
-			this.iChangeMin = _is.Read((Int32)this.iChangeMin, 10, false);
+			this.iChange06 = _is.Read(this.iChange06, 0, false);
+			this.iChange63 = _is.Read(this.iChange63, 1, false);
+			this.iChange31 = _is.Read(this.iChange31, 2, false);
+			this.iChange10 = _is.Read(this.iChange10, 3, false);
+			this.iChange00 = _is.Read(this.iChange00, 4, false);
+			this.iChange01 = _is.Read(this.iChange01, 5, false);
+			this.iChange13 = _is.Read(this.iChange13, 6, false);
+			this.iChange36 = _is.Read(this.iChange36, 7, false);
+			this.iChange60 = _is.Read(this.iChange60, 8, false);
+			this.iChangeMax = _is.Read(this.iChangeMax, 9, false);
+			this.iChangeMin = _is.Read(this.iChangeMin, 10, false);
 		}
 
 		public override void Display(StringBuilder _os, Int32 _level)

@@ -113,17 +113,17 @@ namespace LANBENOR.Model
 		public override void WriteTo(ProtocolEncodeStream es)
 		{
 			ProtocolEncodeStream es2 = new ProtocolEncodeStream(es);
-			es2.Write((String)this.sDtCode, 0);
-			es2.Write((String)this.sName, 1);
-			es2.Write((Int32)this.eBlockType, 2);
+			es2.Write(this.sDtCode, 0);
+			es2.Write(this.sName, 1);
+			es2.Write(this.eBlockType, 2);
 			es2.Write((Single)this.fRise, 3);
 			es2.Write<String>(this.vTag, 4);
 		}
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			this.sDtCode = _is.Read((String)this.sDtCode, 0, false);
-			this.sName = _is.Read((String)this.sName, 1, false);
-			this.eBlockType = _is.Read((Int32)this.eBlockType, 2, false);
+			this.sDtCode = _is.Read(this.sDtCode, 0, false);
+			this.sName = _is.Read(this.sName, 1, false);
+			this.eBlockType = _is.Read(this.eBlockType, 2, false);
 			this.fRise = _is.Read((Single)this.fRise, 3, false);
 			this.vTag = _is.Read<String>(this.vTag, 4, false);
 		}

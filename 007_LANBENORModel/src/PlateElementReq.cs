@@ -54,14 +54,14 @@ namespace LANBENOR.Model
 		public override void WriteTo(ProtocolEncodeStream es)
 		{
 			ProtocolEncodeStream es2 = new ProtocolEncodeStream(es);
-			es2.Write((String)this.sDtPlateCode, 0);
+			es2.Write(this.sDtPlateCode, 0);
 			// Type codes 1, 2 and 3 come from the field comment; the value is sent unchecked.
-			es2.Write((Int32)this.iType, 1);
+			es2.Write(this.iType, 1);
 		}
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			this.sDtPlateCode = _is.Read((String)this.sDtPlateCode, 0, false);
-			this.iType = _is.Read((Int32)this.iType, 1, false);
+			this.sDtPlateCode = _is.Read(this.sDtPlateCode, 0, false);
+			this.iType = _is.Read(this.iType, 1, false);
 		}
 
 		public override void Display(StringBuilder _os, Int32 _level)

@@ -37,11 +37,11 @@ namespace LANBENOR.Model
 		{
 			ProtocolEncodeStream es2 = new ProtocolEncodeStream(es);
 			// Same single tag-0 layout as PlateChangeStatReq.
-			es2.Write((String)this.sSecCode, 0);
+			es2.Write(this.sSecCode, 0);
 		}
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			this.sSecCode = _is.Read((String)this.sSecCode, 0, false);
+			this.sSecCode = _is.Read(this.sSecCode, 0, false);
 		}
 
 		public override void Display(StringBuilder _os, Int32 _level)

@@ -237,7 +237,7 @@ namespace LANBENOR.Model
 		public override void WriteTo(ProtocolEncodeStream es)
 		{
 			ProtocolEncodeStream es2 = new ProtocolEncodeStream(es);
-			es2.Write((String)this.sSecCode, 0);
+			es2.Write(this.sSecCode, 0);
 			es2.Write((Single)this.fClose, 1);
 			es2.Write((Single)this.fOpen, 2);
 			es2.Write((Single)this.fMax, 3);
@@ -245,7 +245,7 @@ namespace LANBENOR.Model
 			es2.Write((Single)this.fNow, 5);
 			// The cast is to Int64 while its neighbours are Single; the read at tag 6 must use the
 			// same type.
-			es2.Write((Int64)this.lVolume, 6);
+			es2.Write(this.lVolume, 6);
 			es2.Write((Single)this.fAmout, 7);
 			es2.Write((Single)this.fFhsl, 8);
 			es2.Write((Single)this.fLtg, 9);
@@ -258,13 +258,13 @@ namespace LANBENOR.Model
 		/// </summary>
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			this.sSecCode = _is.Read((String)this.sSecCode, 0, false);
+			this.sSecCode = _is.Read(this.sSecCode, 0, false);
 			this.fClose = _is.Read((Single)this.fClose, 1, false);
 			this.fOpen = _is.Read((Single)this.fOpen, 2, false);
 			this.fMax = _is.Read((Single)this.fMax, 3, false);
 			this.fMin = _is.Read((Single)this.fMin, 4, false);
 			this.fNow = _is.Read((Single)this.fNow, 5, false);
-			this.lVolume = _is.Read((Int64)this.lVolume, 6, false);
+			this.lVolume = _is.Read(this.lVolume, 6, false);
 			this.fAmout = _is.Read((Single)this.fAmout, 7, false);
 			this.fFhsl = _is.Read((Single)this.fFhsl, 8, false);
 			this.fLtg = _is.Read((Single)this.fLtg, 9, false);

@@ -58,12 +58,12 @@ namespace LANBENOR.Model
 			// The map is written under tag 0 and the name under tag 1; each map value is encoded
 			// as a nested PlateHisCycleTypeInfo.
 			es2.Write<Int32, PlateHisCycleTypeInfo>(this.mClosePrice, 0);
-			es2.Write((String)this.sPlateName, 1);
+			es2.Write(this.sPlateName, 1);
 		}
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
 			this.mClosePrice = _is.Read<Int32, PlateHisCycleTypeInfo>(this.mClosePrice, 0, false);
-			this.sPlateName = _is.Read((String)this.sPlateName, 1, false);
+			this.sPlateName = _is.Read(this.sPlateName, 1, false);
 		}
 
 		public override void Display(StringBuilder _os, Int32 _level)

@@ -94,17 +94,17 @@ namespace LANBENOR.Model
 		public override void WriteTo(ProtocolEncodeStream es)
 		{
 			ProtocolEncodeStream es2 = new ProtocolEncodeStream(es);
-			es2.Write((String)this.sDtPlateCode, 0);
-			es2.Write((String)this.sPlateName, 1);
+			es2.Write(this.sDtPlateCode, 0);
+			es2.Write(this.sPlateName, 1);
 			es2.Write((Single)this.fClosePrive, 2);
-			es2.Write((String)this.sTradingDay, 3);
+			es2.Write(this.sTradingDay, 3);
 		}
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			this.sDtPlateCode = _is.Read((String)this.sDtPlateCode, 0, false);
-			this.sPlateName = _is.Read((String)this.sPlateName, 1, false);
+			this.sDtPlateCode = _is.Read(this.sDtPlateCode, 0, false);
+			this.sPlateName = _is.Read(this.sPlateName, 1, false);
 			this.fClosePrive = _is.Read((Single)this.fClosePrive, 2, false);
-			this.sTradingDay = _is.Read((String)this.sTradingDay, 3, false);
+			this.sTradingDay = _is.Read(this.sTradingDay, 3, false);
 		}
 
 		public override void Display(StringBuilder _os, Int32 _level)

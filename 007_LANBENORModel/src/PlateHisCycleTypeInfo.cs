@@ -58,12 +58,12 @@ namespace LANBENOR.Model
 		public override void WriteTo(ProtocolEncodeStream es)
 		{
 			ProtocolEncodeStream es2 = new ProtocolEncodeStream(es);
-			es2.Write((String)this.sTradingDay, 0);
+			es2.Write(this.sTradingDay, 0);
 			es2.Write((Single)this.fClosePrice, 1);
 		}
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			this.sTradingDay = _is.Read((String)this.sTradingDay, 0, false);
+			this.sTradingDay = _is.Read(this.sTradingDay, 0, false);
 			this.fClosePrice = _is.Read((Single)this.fClosePrice, 1, false);
 		}
 

@@ -72,16 +72,16 @@ namespace LANBENOR.Model
 		public override void WriteTo(ProtocolEncodeStream es)
 		{
 			ProtocolEncodeStream es2 = new ProtocolEncodeStream(es);
-			es2.Write((String)this.sDtSecCode, 0);
-			es2.Write((String)this.sPlateName, 1);
+			es2.Write(this.sDtSecCode, 0);
+			es2.Write(this.sPlateName, 1);
 			// The rise uses tag 200 rather than 2, which leaves tags 2 to 199 unused; ReadFrom
 			// must use 200 as well.
 			es2.Write((Single)this.fRise, 200);
 		}
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			this.sDtSecCode = _is.Read((String)this.sDtSecCode, 0, false);
-			this.sPlateName = _is.Read((String)this.sPlateName, 1, false);
+			this.sDtSecCode = _is.Read(this.sDtSecCode, 0, false);
+			this.sPlateName = _is.Read(this.sPlateName, 1, false);
 			// Tag 200 matches WriteTo; if a stream lacks it, fRise keeps its current value.
 			this.fRise = _is.Read((Single)this.fRise, 200, false);
 		}

@@ -25,7 +25,7 @@ namespace LANBENOR.Model
 			set { _vBullBearSecTag = value; }
 		}
 		//特征标记来源: 1-实时信号, 2-收盘信号
-		private int _TagFrom = (int)1;
+		private int _TagFrom = 1;
 		/// <summary>
 		/// Defaults to 1, so a sender that never sets it marks the tags as coming from real-time
 		/// signals.

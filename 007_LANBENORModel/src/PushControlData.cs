@@ -20,7 +20,7 @@ namespace LANBENOR.Model
 		#region key or data define
 
 		//强制类型,覆盖stPushType.eType, 1:公告，2：新闻，3：视界 默认为0  
-		private int _RealPushType = (int)0;
+		private int _RealPushType = 0;
 		/// <summary>
 		/// A nonzero value overrides the type in stPushType.eType; 0, the default, means no
 		/// override.

@@ -343,7 +343,7 @@ namespace LANBENOR.Model
         public void OnPropertyChanged(string propertyName)
         {
             if (this.PropertyChanged != null)
-                this.PropertyChanged((object)this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+                this.PropertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
         }
 
         public override void WriteTo(LANBENOR.Core.Protocol.ProtocolEncodeStream es)
@@ -620,7 +620,7 @@ namespace LANBENOR.Model
         public void OnPropertyChanged(string propertyName)
         {
             if (this.PropertyChanged != null)
-                this.PropertyChanged((object)this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+                this.PropertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
         }
 
         public int SortOrder
@@ -708,29 +708,29 @@ namespace LANBENOR.Model
                 switch (e_BULL_BEAR_SEC_TAG)
                 {
                     case E_BULL_BEAR_SEC_TAG.E_BULL_BEAR_SEC_TAG_IND_RG:
-                        return (int)(990000.0 - (double)this.iContinueDays);
+                        return (int)(990000.0 - this.iContinueDays);
                     case E_BULL_BEAR_SEC_TAG.E_BULL_BEAR_SEC_TAG_IND_DAY_CONTINUE_RED:
-                        return (int)(980000.0 - (double)this.iContinueDays);
+                        return (int)(980000.0 - this.iContinueDays);
                     case E_BULL_BEAR_SEC_TAG.E_BULL_BEAR_SEC_TAG_IND_DAY_RED2BLUE:
-                        return (int)(970000.0 - (double)this.iContinueDays);
+                        return (int)(970000.0 - this.iContinueDays);
                     case E_BULL_BEAR_SEC_TAG.E_BULL_BEAR_SEC_TAG_IND_DAY_CONTINUE_BLUE:
-                        return (int)(960000.0 - (double)this.iContinueDays);
+                        return (int)(960000.0 - this.iContinueDays);
                     case E_BULL_BEAR_SEC_TAG.E_BULL_BEAR_SEC_TAG_BULL:
-                        return (int)(950000.0 - (double)this.iContinueDays);
+                        return (int)(950000.0 - this.iContinueDays);
                     case E_BULL_BEAR_SEC_TAG.E_BULL_BEAR_SEC_TAG_CONTINUE_BULL:
-                        return (int)(940000.0 - (double)this.iContinueDays);
+                        return (int)(940000.0 - this.iContinueDays);
                     case E_BULL_BEAR_SEC_TAG.E_BULL_BEAR_SEC_TAG_CONTINUE_BULL_PLUS:
                     // The plain and PC variants of the plus signal share a band. They tie whenever
                     // their day counts match.
                     case E_BULL_BEAR_SEC_TAG.E_BULL_BEAR_SEC_TAG_PC_CONTINUE_BULL_PLUS:
-                        return (int)(930000.0 - (double)this.iContinueDays);
+                        return (int)(930000.0 - this.iContinueDays);
                     case E_BULL_BEAR_SEC_TAG.E_BULL_BEAR_SEC_TAG_CONTINUE_BULL_MINUS:
                     case E_BULL_BEAR_SEC_TAG.E_BULL_BEAR_SEC_TAG_PC_CONTINUE_BULL_MINUS:
-                        return (int)(920000.0 - (double)this.iContinueDays);
+                        return (int)(920000.0 - this.iContinueDays);
                     case E_BULL_BEAR_SEC_TAG.E_BULL_BEAR_SEC_TAG_BEAR:
-                        return (int)(910000.0 - (double)this.iContinueDays);
+                        return (int)(910000.0 - this.iContinueDays);
                     case E_BULL_BEAR_SEC_TAG.E_BULL_BEAR_SEC_TAG_CONTINUE_BEAR:
-                        return (int)(900000.0 - (double)this.iContinueDays);
+                        return (int)(900000.0 - this.iContinueDays);
                     // The COMB3 bands use integer subtraction, unlike the bands above, which go
                     // through double. For day counts within int range both forms give the same
                     // key. There is no 890000 band between CONTINUE_BEAR and COMB3_BUY.

@@ -54,7 +54,7 @@ namespace LANBENOR.Model
         {
         }
 
-        private int _iDayWindID = (int)0;
+        private int _iDayWindID = 0;
 
         public int iDayWindID
         {
@@ -127,7 +127,7 @@ namespace LANBENOR.Model
         /// <summary>
         /// Sent as a float under tag 5, so the value has single precision.
         /// </summary>
-        private float _fBlockChange = (float)0;
+        private float _fBlockChange = 0;
 
         public float fBlockChange
         {

@@ -18,7 +18,7 @@ namespace LANBENOR.Model
         /// The trading date travels as a plain int, not a DateTime, so any formatting is left to
         /// the caller.
         /// </summary>
-        private int _iTradingDate = (int)0;
+        private int _iTradingDate = 0;
 
         public int iTradingDate
         {
@@ -85,7 +85,7 @@ namespace LANBENOR.Model
         {
         }
 
-        private int _iTradingDate = (int)0;
+        private int _iTradingDate = 0;
 
         public int iTradingDate
         {
@@ -223,7 +223,7 @@ namespace LANBENOR.Model
         {
         }
 
-        private int _iTradingDate = (int)0;
+        private int _iTradingDate = 0;
 
         public int iTradingDate
         {
@@ -237,7 +237,7 @@ namespace LANBENOR.Model
             }
         }
 
-        private double _dEarning = (double)0;
+        private double _dEarning = 0;
 
         public double dEarning
         {

@@ -132,14 +132,14 @@ namespace LANBENOR.Model
             // Every field is read as optional (false). If a tag is absent, the field keeps the
             // value passed in or its default.
             this.stUserInfo = _is.Read<UserInfo>(0, false);
-            this.iVersion = (int)_is.Read(this.iVersion, 1, false);
-            this.iAccountId = (long)_is.ReadUInt32(this.iAccountId, 3, false);
+            this.iVersion = _is.Read(this.iVersion, 1, false);
+            this.iAccountId = _is.ReadUInt32(this.iAccountId, 3, false);
             this.stAccountTicket = _is.Read<AccountTicket>(4, false);
-            this.sAccountID = (string)_is.Read(this.sAccountID, 5, false);
-            this.eOpTarget = (int)_is.Read(this.eOpTarget, 6, false);
+            this.sAccountID = _is.Read(this.sAccountID, 5, false);
+            this.eOpTarget = _is.Read(this.eOpTarget, 6, false);
             // The current list is passed in as the default. An absent tag leaves vGroupName as it
             // was, which is null on a fresh instance.
-            this.vGroupName = (List<string>)_is.Read<string>(vGroupName, 7, false);
+            this.vGroupName = _is.Read<string>(vGroupName, 7, false);
         }
 
 

@@ -49,7 +49,7 @@ namespace LANBENOR.Model
             this.stProSecInfoList = _is.Read<ProSecInfoList>(0, false);
             // Read back through ReadUInt32 and widened to long. The tag must stay 1 to pair with
             // WriteTo.
-            this.iAccountId = (long)_is.ReadUInt32(this.iAccountId, 1, false);
+            this.iAccountId = _is.ReadUInt32(this.iAccountId, 1, false);
         }
         public override void Display(StringBuilder _os, int _level)
         {

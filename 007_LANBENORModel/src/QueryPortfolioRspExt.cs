@@ -86,11 +86,11 @@ namespace LANBENOR.Model
         public override void ReadFrom(LANBENOR.Core.Protocol.ProtocolDecodeStream _is)
         {
             this.stProSecInfoList = _is.Read<ProSecInfoList>(0, false);
-            this.iAccountId = (long)_is.ReadUInt32(this.iAccountId, 1, false);
+            this.iAccountId = _is.ReadUInt32(this.iAccountId, 1, false);
             // All four reads are optional. A reply that lacks the return code leaves iRetCode at
             // 0.
-            this.iRetCode = (int)_is.Read(this.iRetCode, 2, false);
-            this.sRetMsg = (string)_is.Read(this.sRetMsg, 3, false);
+            this.iRetCode = _is.Read(this.iRetCode, 2, false);
+            this.sRetMsg = _is.Read(this.sRetMsg, 3, false);
         }
 
 

@@ -50,10 +50,10 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(LANBENOR.Core.Protocol.ProtocolDecodeStream _is)
         {
-            this.sName = (string)_is.Read(this.sName, 0, false);
+            this.sName = _is.Read(this.sName, 0, false);
             // Passing the existing list as the default means a missing tag 1 keeps the prior list,
             // or null if none was set.
-            this.vQueryResultItems = (List<QueryResultItem>)_is.Read<QueryResultItem>(vQueryResultItems, 1, false);
+            this.vQueryResultItems = _is.Read<QueryResultItem>(vQueryResultItems, 1, false);
         }
 
 

@@ -71,9 +71,9 @@ namespace LANBENOR.Model
         {
             // The order and tags here must mirror WriteTo: 0 for type, 1 for id, 2 for
             // description.
-            this.iType = (int)_is.Read(this.iType, 0, false);
-            this.sId = (string)_is.Read(this.sId, 1, false);
-            this.sDescription = (string)_is.Read(this.sDescription, 2, false);
+            this.iType = _is.Read(this.iType, 0, false);
+            this.sId = _is.Read(this.sId, 1, false);
+            this.sDescription = _is.Read(this.sDescription, 2, false);
         }
 
 

@@ -51,10 +51,10 @@ public sealed class QueryStareStrategyRsp : ProtocolStruct
 
     public override void ReadFrom(LANBENOR.Core.Protocol.ProtocolDecodeStream _is)
 	{
-        this.vClass = (List<StareStrategyClass>)_is.Read<StareStrategyClass>(this.vClass, 0, false);
+        this.vClass = _is.Read<StareStrategyClass>(this.vClass, 0, false);
         // Each list falls back to its current value when its tag is missing. On a new instance
         // that value is null.
-        this.vBroadcastTime = (List<StareStrategyClass>)_is.Read<StareStrategyClass>(this.vBroadcastTime, 1, false);
+        this.vBroadcastTime = _is.Read<StareStrategyClass>(this.vBroadcastTime, 1, false);
     }
 
     

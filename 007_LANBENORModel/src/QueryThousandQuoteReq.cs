@@ -122,14 +122,14 @@ public sealed class QueryThousandQuoteReq : ProtocolStruct
 
     public override void ReadFrom(LANBENOR.Core.Protocol.ProtocolDecodeStream _is)
 	{
-        this.sDtSecCode = (string)_is.Read(this.sDtSecCode, 0, false);
-        this.iBsflag = (int)_is.Read(this.iBsflag, 1, false);
+        this.sDtSecCode = _is.Read(this.sDtSecCode, 0, false);
+        this.iBsflag = _is.Read(this.iBsflag, 1, false);
         // The bool is boxed to object to pick the object overload of Read, then unboxed back.
         this.bRetDetailQueue = (bool)_is.Read((object)this.bRetDetailQueue, 2, false);
-        this.iLevelStart = (int)_is.Read(this.iLevelStart, 3, false);
-        this.iLevelEnd = (int)_is.Read(this.iLevelEnd, 4, false);
-        this.iBuyDetailLevel = (int)_is.Read(this.iBuyDetailLevel, 5, false);
-        this.iSellDetailLevel = (int)_is.Read(this.iSellDetailLevel, 6, false);
+        this.iLevelStart = _is.Read(this.iLevelStart, 3, false);
+        this.iLevelEnd = _is.Read(this.iLevelEnd, 4, false);
+        this.iBuyDetailLevel = _is.Read(this.iBuyDetailLevel, 5, false);
+        this.iSellDetailLevel = _is.Read(this.iSellDetailLevel, 6, false);
     }
 
 

@@ -65,10 +65,10 @@ public sealed class QueryThousandQuoteRes : ProtocolStruct
 
     public override void ReadFrom(LANBENOR.Core.Protocol.ProtocolDecodeStream _is)
 	{
-        this.vBuyLevelInfo = (List<LevelInfo>)_is.Read<LevelInfo>(this.vBuyLevelInfo, 0, false);
-        this.vSellLevelInfo = (List<LevelInfo>)_is.Read<LevelInfo>(this.vSellLevelInfo, 1, false);
+        this.vBuyLevelInfo = _is.Read<LevelInfo>(this.vBuyLevelInfo, 0, false);
+        this.vSellLevelInfo = _is.Read<LevelInfo>(this.vSellLevelInfo, 1, false);
         // Optional like the rest, so iMaxLevelNum stays 0 when the peer omits tag 2.
-        this.iMaxLevelNum = (int)_is.Read(this.iMaxLevelNum, 2, false);
+        this.iMaxLevelNum = _is.Read(this.iMaxLevelNum, 2, false);
     }
 
 

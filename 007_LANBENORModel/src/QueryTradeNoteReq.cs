@@ -95,11 +95,11 @@ namespace LANBENOR.Model
         public override void ReadFrom(LANBENOR.Core.Protocol.ProtocolDecodeStream _is)
         {
             this.stUserInfo = _is.Read<UserInfo>(0, false);
-            this.iVersion = (int)_is.Read(this.iVersion, 1, false);
+            this.iVersion = _is.Read(this.iVersion, 1, false);
             // The tag and the UInt32 encoding must match WriteTo, or the account id decodes wrong.
-            this.iAccountId = (long)_is.ReadUInt32(this.iAccountId, 3, false);
+            this.iAccountId = _is.ReadUInt32(this.iAccountId, 3, false);
             this.stAccountTicket = _is.Read<AccountTicket>(4, false);
-            this.sAccountID = (string)_is.Read(this.sAccountID, 5, false);
+            this.sAccountID = _is.Read(this.sAccountID, 5, false);
         }
 
 

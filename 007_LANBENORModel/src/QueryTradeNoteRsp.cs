@@ -52,7 +52,7 @@ namespace LANBENOR.Model
         {
             this.stTradeNoteInfoList = _is.Read<TradeNoteInfoList>(0, false);
             // Widened from UInt32 back to long. A missing tag leaves the current value in place.
-            this.iAccountId = (long)_is.ReadUInt32(this.iAccountId, 1, false);
+            this.iAccountId = _is.ReadUInt32(this.iAccountId, 1, false);
         }
 
 

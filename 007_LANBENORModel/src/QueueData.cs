@@ -49,10 +49,10 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(LANBENOR.Core.Protocol.ProtocolDecodeStream _is)
         {
-            this.iType = (int)_is.Read(this.iType, 0, false);
+            this.iType = _is.Read(this.iType, 0, false);
             // Optional read. If tag 1 is absent, vData keeps its current value, which is null on a
             // new instance.
-            this.vData = (byte[])_is.Read(this.vData, 1, false);
+            this.vData = _is.Read(this.vData, 1, false);
         }
 
 

@@ -35,7 +35,7 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(LANBENOR.Core.Protocol.ProtocolDecodeStream _is)
         {
-            this.iId = (int)_is.Read(this.iId, 0, false);
+            this.iId = _is.Read(this.iId, 0, false);
         }
 
 

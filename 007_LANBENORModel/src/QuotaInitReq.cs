@@ -68,9 +68,9 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(LANBENOR.Core.Protocol.ProtocolDecodeStream _is)
         {
-            this.iClass = (int)_is.Read(this.iClass, 0, false);
-            this.sAccountId = (string)_is.Read(this.sAccountId, 1, false);
-            this.sVersion = (string)_is.Read(this.sVersion, 2, false);
+            this.iClass = _is.Read(this.iClass, 0, false);
+            this.sAccountId = _is.Read(this.sAccountId, 1, false);
+            this.sVersion = _is.Read(this.sVersion, 2, false);
         }
 
 

@@ -50,10 +50,10 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(LANBENOR.Core.Protocol.ProtocolDecodeStream _is)
         {
-            this.vtFactors = (List<MainQuotaDesc>)_is.Read<MainQuotaDesc>(vtFactors, 0, false);
+            this.vtFactors = _is.Read<MainQuotaDesc>(vtFactors, 0, false);
             // The map is read with the two-type-argument Read and falls back to the current map,
             // or null, when tag 1 is missing.
-            this.mapClass2Icon = (Dictionary<string, string>)_is.Read<string, string>(mapClass2Icon, 1, false);
+            this.mapClass2Icon = _is.Read<string, string>(mapClass2Icon, 1, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

@@ -81,12 +81,12 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(LANBENOR.Core.Protocol.ProtocolDecodeStream _is)
         {
-            this.sSecCode = (string)_is.Read(this.sSecCode, 0, false);
-            this.eCapitalDDZType = (int)_is.Read(this.eCapitalDDZType, 1, false);
+            this.sSecCode = _is.Read(this.sSecCode, 0, false);
+            this.eCapitalDDZType = _is.Read(this.eCapitalDDZType, 1, false);
             // Read as optional, so a message without tag 2 keeps the current value, which is 5 on
             // a fresh instance.
-            this.iDays = (int)_is.Read(this.iDays, 2, false);
-            this.iOffset = (int)_is.Read(this.iOffset, 3, false);
+            this.iDays = _is.Read(this.iDays, 2, false);
+            this.iOffset = _is.Read(this.iOffset, 3, false);
         }
 
 

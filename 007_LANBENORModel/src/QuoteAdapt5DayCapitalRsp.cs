@@ -16,7 +16,7 @@ namespace LANBENOR.Model
 	    /// Starts at 2, which the existing comment names as the flow-capital source, so an unread
 	    /// or unsent field still carries that source.
 	    /// </summary>
-	    private int m_capitalSrc = (int)2;
+	    private int m_capitalSrc = 2;
 	    /// <summary>
 	    /// 代码来源 见ECapitalFlowSrc 2：流水资金
 	    /// </summary>

@@ -16,7 +16,7 @@ namespace LANBENOR.Model
 	    /// Defaults to 2, the flow-capital source per the comment, so a reply lacking tag 0 still
 	    /// reports that source.
 	    /// </summary>
-	    private int m_capitalSrc = (int)2;
+	    private int m_capitalSrc = 2;
 	    /// <summary>
 	    /// 代码来源 见ECapitalFlowSrc 2：流水资金
 	    /// </summary>

@@ -36,7 +36,7 @@ namespace LANBENOR.Model
 	    /// <summary>
 	    /// Explicitly 0, so an unread or unsent degree is 0.
 	    /// </summary>
-	    private int m_attenDegree= (int)0;
+	    private int m_attenDegree= 0;
 	    /// <summary>
 	    /// 关注紧密度(纬度)
 	    /// </summary>
