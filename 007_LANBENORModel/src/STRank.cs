@@ -56,8 +56,8 @@ namespace LANBENOR.Model
         public override void WriteTo(ProtocolEncodeStream es)
 		{
 			ProtocolEncodeStream _es=new ProtocolEncodeStream(es);
-			_es.Write(this.iRank,(byte)0);
-			_es.Write(this.iDtNum,(byte)1);
+			_es.Write(this.iRank,0);
+			_es.Write(this.iDtNum,1);
 		}
 
 		

@@ -85,10 +85,10 @@ namespace LANBENOR.Model
         public override void WriteTo(ProtocolEncodeStream es)
 		{
 			ProtocolEncodeStream _es=new ProtocolEncodeStream(es);
-			_es.Write(this.sUtf8ChnName,(byte)0);
-			_es.Write(this.sSecCode,(byte)1);
-			_es.Write(this.sDtSecCode,(byte)2);
-			_es.Write(this.iClose,(byte)3);
+			_es.Write(this.sUtf8ChnName,0);
+			_es.Write(this.sSecCode,1);
+			_es.Write(this.sDtSecCode,2);
+			_es.Write(this.iClose,3);
 		}
 
 		

@@ -40,7 +40,7 @@ namespace LANBENOR.Model
         public override void WriteTo(ProtocolEncodeStream es)
 		{
 			ProtocolEncodeStream _es=new ProtocolEncodeStream(es);
-			_es.Write(this.sDtSecCode,(byte)0);
+			_es.Write(this.sDtSecCode,0);
 		}
 
 		

@@ -101,11 +101,11 @@ namespace LANBENOR.Model
         public override void WriteTo(ProtocolEncodeStream es)
 		{
 			ProtocolEncodeStream _es=new ProtocolEncodeStream(es);
-			_es.Write(this.sDtSecCode,(byte)0);
-			_es.Write(this.sDate,(byte)1);
-			_es.Write(this.vtClose,(byte)2);
-			_es.Write(this.fScore,(byte)3);
-			_es.Write(this.sDesc,(byte)4);
+			_es.Write(this.sDtSecCode,0);
+			_es.Write(this.sDate,1);
+			_es.Write(this.vtClose,2);
+			_es.Write(this.fScore,3);
+			_es.Write(this.sDesc,4);
 		}
 
 		

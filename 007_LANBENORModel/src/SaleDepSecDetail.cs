@@ -115,12 +115,12 @@ namespace LANBENOR.Model
         public override void WriteTo(ProtocolEncodeStream es)
 		{
 			ProtocolEncodeStream _es=new ProtocolEncodeStream(es);
-			_es.Write(this.sSaleDepName,(byte)0);
-			_es.Write(this.stCoords,(byte)1);
-			_es.Write(this.fBuyAmount,(byte)2);
-			_es.Write(this.fSellAmount,(byte)3);
-			_es.Write(this.sDay,(byte)4);
-			_es.Write(this.fIncome,(byte)5);
+			_es.Write(this.sSaleDepName,0);
+			_es.Write(this.stCoords,1);
+			_es.Write(this.fBuyAmount,2);
+			_es.Write(this.fSellAmount,3);
+			_es.Write(this.sDay,4);
+			_es.Write(this.fIncome,5);
 		}
 
 		

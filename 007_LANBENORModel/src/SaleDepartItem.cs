@@ -101,11 +101,11 @@ namespace LANBENOR.Model
         public override void WriteTo(ProtocolEncodeStream es)
 		{
 			ProtocolEncodeStream _es=new ProtocolEncodeStream(es);
-			_es.Write(this.sName,(byte)0);
-			_es.Write(this.stCoords,(byte)1);
-			_es.Write(this.iStockNum,(byte)2);
-			_es.Write(this.vStock,(byte)3);
-			_es.Write(this.sDay,(byte)4);
+			_es.Write(this.sName,0);
+			_es.Write(this.stCoords,1);
+			_es.Write(this.iStockNum,2);
+			_es.Write(this.vStock,3);
+			_es.Write(this.sDay,4);
 		}
 
 		

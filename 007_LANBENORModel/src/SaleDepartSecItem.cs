@@ -70,9 +70,9 @@ namespace LANBENOR.Model
         public override void WriteTo(ProtocolEncodeStream es)
 		{
 			ProtocolEncodeStream _es=new ProtocolEncodeStream(es);
-			_es.Write(this.stDetail,(byte)0);
-			_es.Write(this.stCoords,(byte)1);
-			_es.Write(this.iSaleDepartNum,(byte)2);
+			_es.Write(this.stDetail,0);
+			_es.Write(this.stCoords,1);
+			_es.Write(this.iSaleDepartNum,2);
 		}
 
 		

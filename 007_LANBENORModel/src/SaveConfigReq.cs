@@ -56,8 +56,8 @@ namespace LANBENOR.Model
         public override void WriteTo(ProtocolEncodeStream es)
 		{
 			ProtocolEncodeStream _es=new ProtocolEncodeStream(es);
-			_es.Write(this.accountId,(byte)0);
-			_es.Write(this.vConfig,(byte)10);
+			_es.Write(this.accountId,0);
+			_es.Write(this.vConfig,10);
 		}
 
 		

@@ -39,7 +39,7 @@ namespace LANBENOR.Model
         public override void WriteTo(ProtocolEncodeStream es)
 		{
 			ProtocolEncodeStream _es=new ProtocolEncodeStream(es);
-			_es.Write(this.iRet,(byte)0);
+			_es.Write(this.iRet,0);
 		}
 
 		

@@ -100,11 +100,11 @@ namespace LANBENOR.Model
         public override void WriteTo(ProtocolEncodeStream es)
 		{
 			ProtocolEncodeStream _es=new ProtocolEncodeStream(es);
-			_es.Write(this.stUserInfo,(byte)0);
-			_es.Write(this.stAccountTicket,(byte)1);
-			_es.Write(this.iEvalType,(byte)2);
-			_es.Write(this.sRiskEvalId,(byte)3);
-			_es.Write(this.sContractUrl,(byte)4);
+			_es.Write(this.stUserInfo,0);
+			_es.Write(this.stAccountTicket,1);
+			_es.Write(this.iEvalType,2);
+			_es.Write(this.sRiskEvalId,3);
+			_es.Write(this.sContractUrl,4);
 		}
 
 		

@@ -54,8 +54,8 @@ namespace LANBENOR.Model
         public override void WriteTo(ProtocolEncodeStream es)
 		{
 			ProtocolEncodeStream _es=new ProtocolEncodeStream(es);
-			_es.Write(this.stUserInfo,(byte)0);
-			_es.Write(this.sIndiData,(byte)1);
+			_es.Write(this.stUserInfo,0);
+			_es.Write(this.sIndiData,1);
 		}
 
 		

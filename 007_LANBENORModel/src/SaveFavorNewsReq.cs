@@ -86,10 +86,10 @@ namespace LANBENOR.Model
         public override void WriteTo(ProtocolEncodeStream es)
 		{
 			ProtocolEncodeStream _es=new ProtocolEncodeStream(es);
-			_es.Write(this.stUserInfo,(byte)0);
-			_es.WriteUInt32(this.iAccountId,(byte)2);
-			_es.Write(this.stAccountTicket,(byte)3);
-			_es.Write(this.vFavorAction,(byte)4);
+			_es.Write(this.stUserInfo,0);
+			_es.WriteUInt32(this.iAccountId,2);
+			_es.Write(this.stAccountTicket,3);
+			_es.Write(this.vFavorAction,4);
 		}
 
 		

@@ -36,7 +36,7 @@ namespace LANBENOR.Model
         public override void WriteTo(ProtocolEncodeStream es)
 		{
 			ProtocolEncodeStream _es=new ProtocolEncodeStream(es);
-			_es.Write(this.eRet,(byte)0);
+			_es.Write(this.eRet,0);
 		}
 
 		

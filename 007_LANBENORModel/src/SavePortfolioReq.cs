@@ -131,13 +131,13 @@ namespace LANBENOR.Model
         public override void WriteTo(ProtocolEncodeStream es)
 		{
 			ProtocolEncodeStream _es=new ProtocolEncodeStream(es);
-			_es.Write(this.stUserInfo,(byte)0);
-			_es.Write(this.stProSecInfoList,(byte)1);
-			_es.WriteUInt32(this.iAccountId,(byte)2);
-			_es.Write(this.stAccountTicket,(byte)3);
-			_es.Write(this.sAccountID,(byte)4);
-			_es.Write(this.vFormID,(byte)5);
-			_es.Write(this.sAppId,(byte)6);
+			_es.Write(this.stUserInfo,0);
+			_es.Write(this.stProSecInfoList,1);
+			_es.WriteUInt32(this.iAccountId,2);
+			_es.Write(this.stAccountTicket,3);
+			_es.Write(this.sAccountID,4);
+			_es.Write(this.vFormID,5);
+			_es.Write(this.sAppId,6);
 		}
 
 		

@@ -49,8 +49,8 @@ namespace LANBENOR.Model {
         /// the current value in place.
         /// </summary>
         public override void ReadFrom(ProtocolDecodeStream _is) {
-            this.sDtSecCode = ((string)(_is.Read(this.sDtSecCode, 0, false)));
-            this.vtStringVal = ((System.Collections.Generic.List<string>)(_is.Read(this.vtStringVal, 1, false)));
+            this.sDtSecCode = ((_is.Read(this.sDtSecCode, 0, false)));
+            this.vtStringVal = ((_is.Read(this.vtStringVal, 1, false)));
         }
         
         public override void Display(StringBuilder _os, int _level) {

@@ -66,7 +66,7 @@ namespace LANBENOR.Model {
         public override void ReadFrom(ProtocolDecodeStream _is) {
             this.stUserInfo = _is.Read<UserInfo>(0, false);
             this.eSearchCondition = _is.Read(this.eSearchCondition, 1, false);
-            this.sSearchStr = ((string)(_is.Read(this.sSearchStr, 2, false)));
+            this.sSearchStr = ((_is.Read(this.sSearchStr, 2, false)));
         }
         
         public override void Display(StringBuilder _os, int _level) {

@@ -36,7 +36,7 @@ namespace LANBENOR.Model {
         /// was set before.
         /// </summary>
         public override void ReadFrom(ProtocolDecodeStream _is) {
-            this.vIntelliPickStockEx = ((System.Collections.Generic.List<IntelliPickStockEx>)(_is.Read(this.vIntelliPickStockEx, 0, false)));
+            this.vIntelliPickStockEx = ((_is.Read(this.vIntelliPickStockEx, 0, false)));
         }
         
         public override void Display(StringBuilder _os, int _level) {

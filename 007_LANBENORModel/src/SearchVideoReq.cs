@@ -77,7 +77,7 @@ namespace LANBENOR.Model {
         /// </summary>
         public override void ReadFrom(ProtocolDecodeStream _is) {
             this.stUserInfo = _is.Read<UserInfo>(0, false);
-            this.sStartVideoKey = ((string)(_is.Read(this.sStartVideoKey, 1, false)));
+            this.sStartVideoKey = ((_is.Read(this.sStartVideoKey, 1, false)));
             this.stVideoSearchConditions = _is.Read<VideoSearchConditions>(2, false);
             this.iFlag = _is.Read(this.iFlag, 3, false);
         }

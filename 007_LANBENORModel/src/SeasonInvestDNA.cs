@@ -47,7 +47,7 @@ namespace LANBENOR.Model {
         /// current value is the template.
         /// </summary>
         public override void ReadFrom(ProtocolDecodeStream _is) {
-            this.sEndDate = ((string)(_is.Read(this.sEndDate, 0, false)));
+            this.sEndDate = ((_is.Read(this.sEndDate, 0, false)));
             this.stInvestDNA = _is.Read<InvestDNA>(1, false);
         }
         

@@ -48,8 +48,8 @@ namespace LANBENOR.Model {
         /// would fail here at run time.
         /// </summary>
         public override void ReadFrom(ProtocolDecodeStream _is) {
-            this.sEndDate = ((string)(_is.Read(this.sEndDate, 0, false)));
-            this.vInvestItems = ((System.Collections.Generic.List<InvestItem>)(_is.Read(this.vInvestItems, 1, false)));
+            this.sEndDate = ((_is.Read(this.sEndDate, 0, false)));
+            this.vInvestItems = ((_is.Read(this.vInvestItems, 1, false)));
         }
         
         public override void Display(StringBuilder _os, int _level) {

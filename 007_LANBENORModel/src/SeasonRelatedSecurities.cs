@@ -46,7 +46,7 @@ namespace LANBENOR.Model {
         }
         
         public override void ReadFrom(ProtocolDecodeStream _is) {
-            this.sEndDate = ((string)(_is.Read(this.sEndDate, 0, false)));
+            this.sEndDate = ((_is.Read(this.sEndDate, 0, false)));
             this.stRelatedSecurities = _is.Read<RelatedSecurities>(1, false);
         }
         

@@ -49,8 +49,8 @@ namespace LANBENOR.Model {
         /// returns.
         /// </summary>
         public override void ReadFrom(ProtocolDecodeStream _is) {
-            this.sEndDate = ((string)(_is.Read(this.sEndDate, 0, false)));
-            this.vShareholderItems = ((System.Collections.Generic.List<ShareholderItem>)(_is.Read(this.vShareholderItems, 1, false)));
+            this.sEndDate = ((_is.Read(this.sEndDate, 0, false)));
+            this.vShareholderItems = ((_is.Read(this.vShareholderItems, 1, false)));
         }
         
         public override void Display(StringBuilder _os, int _level) {

@@ -49,7 +49,7 @@ namespace LANBENOR.Model {
         /// </summary>
         public override void ReadFrom(ProtocolDecodeStream _is) {
             this.stPlateInfo = _is.Read<PlateInfo>(0, false);
-            this.mSecAttr = ((System.Collections.Generic.Dictionary<int, string>)(_is.Read(this.mSecAttr, 1, false)));
+            this.mSecAttr = ((_is.Read(this.mSecAttr, 1, false)));
         }
         
         public override void Display(StringBuilder _os, int _level) {

@@ -31,7 +31,7 @@ namespace LANBENOR.Model {
         }
         
         public override void ReadFrom(ProtocolDecodeStream _is) {
-            this.sKey = ((string)(_is.Read(this.sKey, 0, false)));
+            this.sKey = ((_is.Read(this.sKey, 0, false)));
         }
         
         public override void Display(StringBuilder _os, int _level) {

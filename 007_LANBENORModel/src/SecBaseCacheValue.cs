@@ -31,7 +31,7 @@ namespace LANBENOR.Model {
         }
         
         public override void ReadFrom(ProtocolDecodeStream _is) {
-            this.sValue = ((string)(_is.Read(this.sValue, 0, false)));
+            this.sValue = ((_is.Read(this.sValue, 0, false)));
         }
         
         public override void Display(StringBuilder _os, int _level) {

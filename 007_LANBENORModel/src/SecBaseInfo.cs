@@ -44,8 +44,8 @@ namespace LANBENOR.Model {
         /// default.
         /// </summary>
         public override void ReadFrom(ProtocolDecodeStream _is) {
-            this.sDtSecCode = ((string)(_is.Read(this.sDtSecCode, 0, false)));
-            this.sCHNShortName = ((string)(_is.Read(this.sCHNShortName, 1, false)));
+            this.sDtSecCode = ((_is.Read(this.sDtSecCode, 0, false)));
+            this.sCHNShortName = ((_is.Read(this.sCHNShortName, 1, false)));
         }
 
         public override void Display(StringBuilder _os, int _level) {

@@ -48,7 +48,7 @@ namespace LANBENOR.Model {
         /// </summary>
         public override void ReadFrom(ProtocolDecodeStream _is) {
             this.stUserInfo = _is.Read<UserInfo>(0, false);
-            this.vDtSecCode = ((System.Collections.Generic.List<string>)(_is.Read(this.vDtSecCode, 1, false)));
+            this.vDtSecCode = ((_is.Read(this.vDtSecCode, 1, false)));
         }
         
         public override void Display(StringBuilder _os, int _level) {

@@ -32,7 +32,7 @@ namespace LANBENOR.Model {
         /// An absent tag 0 leaves the list as it was, which for a fresh instance is null.
         /// </summary>
         public override void ReadFrom(ProtocolDecodeStream _is) {
-            this.vSecInfo = ((System.Collections.Generic.List<SecInfo>)(_is.Read(this.vSecInfo, 0, false)));
+            this.vSecInfo = ((_is.Read(this.vSecInfo, 0, false)));
         }
         
         public override void Display(StringBuilder _os, int _level) {

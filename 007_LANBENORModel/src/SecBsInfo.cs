@@ -128,8 +128,8 @@ namespace LANBENOR.Model {
         /// Each Read passes false and the current value, so missing tags keep prior values.
         /// </summary>
         public override void ReadFrom(ProtocolDecodeStream _is) {
-            this.sDtSecCode = ((string)(_is.Read(this.sDtSecCode, 0, false)));
-            this.sDate = ((string)(_is.Read(this.sDate, 1, false)));
+            this.sDtSecCode = ((_is.Read(this.sDtSecCode, 0, false)));
+            this.sDate = ((_is.Read(this.sDate, 1, false)));
             // Numeric reads return their typed value directly, so no cast is needed here, unlike
             // the string reads.
             this.iBs = _is.Read(iBs, 2, false);
@@ -138,7 +138,7 @@ namespace LANBENOR.Model {
             this.fBetaValue = _is.Read(fBetaValue, 5, false);
             this.fBsValue = _is.Read(fBsValue, 6, false);
             this.fProbability = _is.Read(fProbability, 7, false);
-            this.sName = ((string)(_is.Read(this.sName, 8, false)));
+            this.sName = ((_is.Read(this.sName, 8, false)));
         }
         
         public override void Display(StringBuilder _os, int _level) {

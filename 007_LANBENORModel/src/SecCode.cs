@@ -56,7 +56,7 @@ namespace LANBENOR.Model {
         }
         
         public override void ReadFrom(ProtocolDecodeStream _is) {
-            this.sSecCode = ((string)(_is.Read(this.sSecCode, 0, false)));
+            this.sSecCode = ((_is.Read(this.sSecCode, 0, false)));
             this.eMarketType = _is.Read(eMarketType, 1, false);
             this.eSecType = _is.Read(eSecType, 2, false);
         }

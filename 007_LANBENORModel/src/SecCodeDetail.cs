@@ -43,8 +43,8 @@ namespace LANBENOR.Model {
         /// Tag numbers match WriteTo; an absent tag leaves the empty-string default in place.
         /// </summary>
         public override void ReadFrom(ProtocolDecodeStream _is) {
-            this.sSecCode = ((string)(_is.Read(this.sSecCode, 0, false)));
-            this.sSecName = ((string)(_is.Read(this.sSecName, 1, false)));
+            this.sSecCode = ((_is.Read(this.sSecCode, 0, false)));
+            this.sSecName = ((_is.Read(this.sSecName, 1, false)));
         }
         
         public override void Display(StringBuilder _os, int _level) {

@@ -51,7 +51,7 @@ namespace LANBENOR.Model
             // Defaults to A share, so a code with an unknown market, an empty stock code or an
             // unmatched prefix is reported as A share.
             bool bAStock = true;
-            E_MARKET_TYPE eMarketType = (E_MARKET_TYPE)ComponetConvert.GetMarketType(secCode);
+            E_MARKET_TYPE eMarketType = ComponetConvert.GetMarketType(secCode);
             string strStockCode = ComponetConvert.GetStockCode(secCode);
             switch (eMarketType)
             {
@@ -170,7 +170,7 @@ namespace LANBENOR.Model
             // Unlike CheckABType, this defaults to false, so only codes that match a listed
             // A-share prefix return true.
             bool bAStock = false;
-            E_MARKET_TYPE eMarketType = (E_MARKET_TYPE)ComponetConvert.GetMarketType(secCode);
+            E_MARKET_TYPE eMarketType = ComponetConvert.GetMarketType(secCode);
             string strStockCode = ComponetConvert.GetStockCode(secCode);
             switch (eMarketType)
             {

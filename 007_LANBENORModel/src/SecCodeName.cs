@@ -61,8 +61,8 @@ namespace LANBENOR.Model
 		{
 			// The value passed in is the current field, which keeps the default empty string when
 			// the field is absent.
-			sDtSecCode = _is.Read((string)sDtSecCode, 0, false);
-			sSecName = _is.Read((string)sSecName, 1, false);
+			sDtSecCode = _is.Read(sDtSecCode, 0, false);
+			sSecName = _is.Read(sSecName, 1, false);
 		}
 		
 		#region 调试日志接口

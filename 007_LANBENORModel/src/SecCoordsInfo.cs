@@ -61,8 +61,8 @@ namespace LANBENOR.Model
 		{
 			// Tag order mirrors WriteTo; the existing value is passed as the fallback for an
 			// absent field.
-			sLongitude = _is.Read((string)sLongitude, 0, false);
-			sLatitude = _is.Read((string)sLatitude, 1, false);
+			sLongitude = _is.Read(sLongitude, 0, false);
+			sLatitude = _is.Read(sLatitude, 1, false);
 		}
 		
 		#region 调试日志接口

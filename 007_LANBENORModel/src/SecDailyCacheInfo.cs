@@ -44,7 +44,7 @@ namespace LANBENOR.Model
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
 			// The current value is passed in as the fallback for an absent field.
-			value = _is.Read<string,List<SecDailyInfo>>((Dictionary<string,List<SecDailyInfo>>)value, 0, false);
+			value = _is.Read<string,List<SecDailyInfo>>(value, 0, false);
 		}
 		
 		#region 调试日志接口

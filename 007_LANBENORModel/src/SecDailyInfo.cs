@@ -201,20 +201,20 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            sDtSecCode = _is.Read((string)sDtSecCode, 0, false);
-            sSecName = _is.Read((string)sSecName, 1, false);
+            sDtSecCode = _is.Read(sDtSecCode, 0, false);
+            sSecName = _is.Read(sSecName, 1, false);
             vStatus = _is.Read(vStatus, 2, false);
             fClose = _is.Read((float)fClose, 3, false);
             fUpPct = _is.Read((float)fUpPct, 4, false);
             fWinSHIndexUpPct = _is.Read((float)fWinSHIndexUpPct, 5, false);
             fWinIndusPlatePct = _is.Read((float)fWinIndusPlatePct, 6, false);
-            sIndusPlateName = _is.Read((string)sIndusPlateName, 7, false);
-            sIndusPlateCode = _is.Read((string)sIndusPlateCode, 8, false);
+            sIndusPlateName = _is.Read(sIndusPlateName, 7, false);
+            sIndusPlateCode = _is.Read(sIndusPlateCode, 8, false);
             fMainFundIn = _is.Read((float)fMainFundIn, 9, false);
-            iPosInHSMarket = _is.Read((int)iPosInHSMarket, 10, false);
-            iHSMarketSecNum = _is.Read((int)iHSMarketSecNum, 11, false);
-            iPosInIndusPlate = _is.Read((int)iPosInIndusPlate, 12, false);
-            iIndusPlateSecNum = _is.Read((int)iIndusPlateSecNum, 13, false);
+            iPosInHSMarket = _is.Read(iPosInHSMarket, 10, false);
+            iHSMarketSecNum = _is.Read(iHSMarketSecNum, 11, false);
+            iPosInIndusPlate = _is.Read(iPosInIndusPlate, 12, false);
+            iIndusPlateSecNum = _is.Read(iIndusPlateSecNum, 13, false);
             // The bool is read through the object overload and cast back, unlike the typed reads
             // around it.
             bInLHList = (bool)_is.Read((object)bInLHList, 14, false);
@@ -224,8 +224,8 @@ namespace LANBENOR.Model
             // Nested structs are read by type and tag without passing the current value, so an
             // absent field does not keep the existing instance.
             stAdvise = _is.Read<InvestAdviseInfo>(18, false);
-            sTradingDay = _is.Read((string)sTradingDay, 19, false);
-            eSecStatus = _is.Read((int)eSecStatus, 20, false);
+            sTradingDay = _is.Read(sTradingDay, 19, false);
+            eSecStatus = _is.Read(eSecStatus, 20, false);
             stHis = _is.Read<SecHisStat>(21, false);
         }
 

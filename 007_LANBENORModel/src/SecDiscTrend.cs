@@ -82,9 +82,9 @@ namespace LANBENOR.Model
 		
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			lTime = _is.Read((long)lTime, 0, false);
-			lInside = _is.Read((long)lInside, 1, false);
-			lOutside = _is.Read((long)lOutside, 2, false);
+			lTime = _is.Read(lTime, 0, false);
+			lInside = _is.Read(lInside, 1, false);
+			lOutside = _is.Read(lOutside, 2, false);
 		}
 		
 		#region 调试日志接口

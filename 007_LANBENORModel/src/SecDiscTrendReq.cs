@@ -81,9 +81,9 @@ namespace LANBENOR.Model
 		
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			sSecCode = _is.Read((string)sSecCode, 0, false);
-			iDays = _is.Read((int)iDays, 1, false);
-			iOffset = _is.Read((int)iOffset, 2, false);
+			sSecCode = _is.Read(sSecCode, 0, false);
+			iDays = _is.Read(iDays, 1, false);
+			iOffset = _is.Read(iOffset, 2, false);
 		}
 		
 		#region 调试日志接口

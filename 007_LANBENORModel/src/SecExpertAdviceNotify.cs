@@ -106,11 +106,11 @@ namespace LANBENOR.Model
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
 			// Each read passes the current value as the fallback for a missing tag.
-			sAdvisorID = _is.Read((string)sAdvisorID, 0, false);
-			sMsg = _is.Read((string)sMsg, 1, false);
-			sUrl = _is.Read((string)sUrl, 2, false);
-			sAdvisorUrl = _is.Read((string)sAdvisorUrl, 3, false);
-			sAdvisorName = _is.Read((string)sAdvisorName, 4, false);
+			sAdvisorID = _is.Read(sAdvisorID, 0, false);
+			sMsg = _is.Read(sMsg, 1, false);
+			sUrl = _is.Read(sUrl, 2, false);
+			sAdvisorUrl = _is.Read(sAdvisorUrl, 3, false);
+			sAdvisorName = _is.Read(sAdvisorName, 4, false);
 		}
 		
 		#region 调试日志接口

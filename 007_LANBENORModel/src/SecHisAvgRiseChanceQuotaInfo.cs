@@ -62,7 +62,7 @@ namespace LANBENOR.Model
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
 			// Defaults come from the current field values.
-			iMonth = _is.Read((int)iMonth, 0, false);
+			iMonth = _is.Read(iMonth, 0, false);
 			fRiseChance = _is.Read((float)fRiseChance, 1, false);
 		}
 		

@@ -62,7 +62,7 @@ namespace LANBENOR.Model
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
 			// Current values act as defaults for missing tags.
-			iMonth = _is.Read((int)iMonth, 0, false);
+			iMonth = _is.Read(iMonth, 0, false);
 			fRisePct = _is.Read((float)fRisePct, 1, false);
 		}
 		

@@ -120,9 +120,9 @@ namespace LANBENOR.Model
 			this.sCurNewestId = _is.Read(this.sCurNewestId, 2, false);
 			// The bool fields are read with an explicit (bool) cast, unlike the int and string
 			// fields.
-			this.bForceUpdate = (bool)_is.Read(this.bForceUpdate, 3, false);
-			this.bGetIncrementRsp = (bool)_is.Read(this.bGetIncrementRsp, 4, false);
-			this.bGetFromDb = (bool)_is.Read(this.bGetFromDb, 5, false);
+			this.bForceUpdate = _is.Read(this.bForceUpdate, 3, false);
+			this.bGetIncrementRsp = _is.Read(this.bGetIncrementRsp, 4, false);
+			this.bGetFromDb = _is.Read(this.bGetFromDb, 5, false);
 		}
 
 		public override void Display(StringBuilder _os, int _level)

@@ -79,7 +79,7 @@ namespace LANBENOR.Model
         {
             // The nested UserInfo is read as a whole struct under tag 0. The false flag marks
             // every field as optional when decoding.
-            stUserInfo = (UserInfo)_is.Read<UserInfo>(0, false);
+            stUserInfo = _is.Read<UserInfo>(0, false);
             sPhoneNum = _is.Read(sPhoneNum, 1, false);
             iStatus = _is.Read(iStatus, 2, false);
             eVerifyCodeType = _is.Read(eVerifyCodeType, 3, false);

@@ -49,7 +49,7 @@ namespace LANBENOR.Model
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
             // The nested PipeData is decoded as a struct. The tag must stay 0 to match WriteTo.
-            stPipeData = (PipeData)_is.Read<PipeData>(0, false);
+            stPipeData = _is.Read<PipeData>(0, false);
             iRet = _is.Read(iRet, 1, false);
         }
 

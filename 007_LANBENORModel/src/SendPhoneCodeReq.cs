@@ -66,7 +66,7 @@ namespace LANBENOR.Model
         {
             // The nested UserInfo is decoded under tag 0. The false flag means the field may be
             // absent.
-            stUserInfo = (UserInfo)_is.Read<UserInfo>(0, false);
+            stUserInfo = _is.Read<UserInfo>(0, false);
             sPhoneNum = _is.Read(sPhoneNum, 1, false);
             iStatus = _is.Read(iStatus, 2, false);
         }

@@ -67,7 +67,7 @@ namespace LANBENOR.Model
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
             // The current list is passed in and the cast result replaces it.
-            vtPhone = (List<string>)_is.Read<string>(vtPhone, 0, false);
+            vtPhone = _is.Read<string>(vtPhone, 0, false);
             sContent = _is.Read(sContent, 1, false);
             eMsgSendType = _is.Read(eMsgSendType, 2, false);
         }

@@ -65,7 +65,7 @@ namespace LANBENOR.Model
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
             // UserSession is decoded as a nested struct under tag 0.
-            stUserSession = (UserSession)_is.Read<UserSession>(0, false);
+            stUserSession = _is.Read<UserSession>(0, false);
             tTime = _is.Read(tTime, 1, false);
             iRes = _is.Read(iRes, 2, false);
         }

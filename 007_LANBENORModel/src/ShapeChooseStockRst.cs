@@ -52,8 +52,8 @@ namespace LANBENOR.Model
         /// </summary>
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            sDtSecCode = (string)_is.Read(sDtSecCode, 0, false);
-            iSimilarVal = (int)_is.Read(iSimilarVal, 1, false);
+            sDtSecCode = _is.Read(sDtSecCode, 0, false);
+            iSimilarVal = _is.Read(iSimilarVal, 1, false);
         }
         public override void Display(StringBuilder _os, int _level)
         {

@@ -79,9 +79,9 @@ namespace LANBENOR.Model
         /// </summary>
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            sName = (string)_is.Read(sName, 0, false);
-            vSubClass = (List<StareStrategySubClass>)_is.Read(vSubClass, 1, false);
-            iStraType = (int)_is.Read(iStraType, 2, false);
+            sName = _is.Read(sName, 0, false);
+            vSubClass = _is.Read(vSubClass, 1, false);
+            iStraType = _is.Read(iStraType, 2, false);
         }
 
         public override void Display(StringBuilder _os, int _level)
@@ -139,8 +139,8 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            iId = (int)_is.Read(iId, 0, false);
-            sName = (string)_is.Read(sName, 1, false);
+            iId = _is.Read(iId, 0, false);
+            sName = _is.Read(sName, 1, false);
         }
 
         public override void Display(StringBuilder _os, int _level)
@@ -199,8 +199,8 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            sName = (string)_is.Read(sName, 0, false);
-            vDetail = (List<StareStrategyDetail>)_is.Read(vDetail, 1, false);
+            sName = _is.Read(sName, 0, false);
+            vDetail = _is.Read(vDetail, 1, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

@@ -100,11 +100,11 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            sTitle = (string)_is.Read(sTitle, 0, false);
-            sUrl = (string)_is.Read(sUrl, 1, false);
-            iShowTime = (int)_is.Read(iShowTime, 2, false);
-            iHeight = (int)_is.Read(iHeight, 3, false);
-            iWidth = (int)_is.Read(iWidth, 4, false);
+            sTitle = _is.Read(sTitle, 0, false);
+            sUrl = _is.Read(sUrl, 1, false);
+            iShowTime = _is.Read(iShowTime, 2, false);
+            iHeight = _is.Read(iHeight, 3, false);
+            iWidth = _is.Read(iWidth, 4, false);
         }
 
         /// <summary>

@@ -119,12 +119,12 @@ namespace LANBENOR.Model
         /// </summary>
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            vMaxLimit = (List<SecQuote>)_is.Read(vMaxLimit, 0, false);
-            vMinLimit = (List<SecQuote>)_is.Read(vMinLimit, 1, false);
-            vOpenMaxLimit = (List<SecQuote>)_is.Read(vOpenMaxLimit, 2, false);
-            vOpenMinLimit = (List<SecQuote>)_is.Read(vOpenMinLimit, 3, false);
-            vContiMaxLimit = (List<SecQuote>)_is.Read(vContiMaxLimit, 4, false);
-            vContiMinLimit = (List<SecQuote>)_is.Read(vContiMinLimit, 5, false);
+            vMaxLimit = _is.Read(vMaxLimit, 0, false);
+            vMinLimit = _is.Read(vMinLimit, 1, false);
+            vOpenMaxLimit = _is.Read(vOpenMaxLimit, 2, false);
+            vOpenMinLimit = _is.Read(vOpenMinLimit, 3, false);
+            vContiMaxLimit = _is.Read(vContiMaxLimit, 4, false);
+            vContiMinLimit = _is.Read(vContiMinLimit, 5, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

@@ -74,9 +74,9 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            iMessageId = (string)_is.Read(iMessageId, 0, false);
-            eStatType = (int)_is.Read(eStatType, 1, false);
-            sUserAlias = (string)_is.Read(sUserAlias, 2, false);
+            iMessageId = _is.Read(iMessageId, 0, false);
+            eStatType = _is.Read(eStatType, 1, false);
+            sUserAlias = _is.Read(sUserAlias, 2, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

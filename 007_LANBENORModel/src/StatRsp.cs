@@ -37,7 +37,7 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            iRet = (int)_is.Read(iRet, 0, false);
+            iRet = _is.Read(iRet, 0, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

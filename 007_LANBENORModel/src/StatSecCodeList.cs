@@ -75,9 +75,9 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            eStatChangeRange = (int)_is.Read(eStatChangeRange, 0, false);
-            isSt = (bool)_is.Read(isSt, 1, false);
-            isNeedAll = (bool)_is.Read(isNeedAll, 2, false);
+            eStatChangeRange = _is.Read(eStatChangeRange, 0, false);
+            isSt = _is.Read(isSt, 1, false);
+            isNeedAll = _is.Read(isNeedAll, 2, false);
         }
 
         public override void Display(StringBuilder _os, int _level)
@@ -120,7 +120,7 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            vStatSimQuote = (List<StatSimQuote>)_is.Read(vStatSimQuote, 0, false);
+            vStatSimQuote = _is.Read(vStatSimQuote, 0, false);
         }
 
         public override void Display(StringBuilder _os, int _level)
@@ -212,8 +212,8 @@ namespace LANBENOR.Model
         /// </summary>
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            sName = (string)_is.Read(sName, 0, false);
-            sDtSecCode = (string)_is.Read(sDtSecCode, 1, false);
+            sName = _is.Read(sName, 0, false);
+            sDtSecCode = _is.Read(sDtSecCode, 1, false);
             fNow = (float)_is.Read(fNow, 2, false);
             fClose = (float)_is.Read(fClose, 3, false);
         }

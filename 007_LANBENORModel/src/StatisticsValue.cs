@@ -69,9 +69,9 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            iSceneID = (int)_is.Read(iSceneID, 0, false);
-            iCmdID = (int)_is.Read(iCmdID, 1, false);
-            iSubCmdID = (int)_is.Read(iSubCmdID, 2, false);
+            iSceneID = _is.Read(iSceneID, 0, false);
+            iCmdID = _is.Read(iCmdID, 1, false);
+            iSubCmdID = _is.Read(iSubCmdID, 2, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

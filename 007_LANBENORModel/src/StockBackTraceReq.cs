@@ -55,7 +55,7 @@ namespace LANBENOR.Model
             // Nested structs use the generic Read<T>, with no current value passed in, while
             // scalars use the cast form.
             stUserInfo = _is.Read<UserInfo>(0, false);
-            sDtSecCode = (string)_is.Read(sDtSecCode, 1, false);
+            sDtSecCode = _is.Read(sDtSecCode, 1, false);
         }
 
         public override void Display(StringBuilder _os, int _level)
@@ -231,9 +231,9 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            sDtSecCode = (string)_is.Read(sDtSecCode, 0, false);
-            e_strategy_type = (int)_is.Read(e_strategy_type, 1, false);
-            iHoldDays = (int)_is.Read(iHoldDays, 2, false);
+            sDtSecCode = _is.Read(sDtSecCode, 0, false);
+            e_strategy_type = _is.Read(e_strategy_type, 1, false);
+            iHoldDays = _is.Read(iHoldDays, 2, false);
             fIncRateAvg = (float)_is.Read(fIncRateAvg, 3, false);
             fWinPer = (float)_is.Read(fWinPer, 4, false);
         }

@@ -83,10 +83,10 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            sDtSecCode = (string)_is.Read(sDtSecCode, 0, false);
-            sSecName = (string)_is.Read(sSecName, 1, false);
-            bSt = (bool)_is.Read(bSt, 2, false);
-            bNew = (bool)_is.Read(bNew, 3, false);
+            sDtSecCode = _is.Read(sDtSecCode, 0, false);
+            sSecName = _is.Read(sSecName, 1, false);
+            bSt = _is.Read(bSt, 2, false);
+            bNew = _is.Read(bNew, 3, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

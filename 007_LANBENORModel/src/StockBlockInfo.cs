@@ -60,8 +60,8 @@ namespace LANBENOR.Model
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
             // The result is cast to byte[], so tag 0 must carry a byte sequence on the wire.
-            vGuid = (byte[])_is.Read(vGuid, 0, false);
-            sDtSecCode = (string)_is.Read(sDtSecCode, 1, false);
+            vGuid = _is.Read(vGuid, 0, false);
+            sDtSecCode = _is.Read(sDtSecCode, 1, false);
         }
 
         public override void Display(StringBuilder _os, int _level)
@@ -105,7 +105,7 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            vBlockInfo = (List<BlockInfo>)_is.Read(vBlockInfo, 0, false);
+            vBlockInfo = _is.Read(vBlockInfo, 0, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

@@ -17,13 +17,13 @@ namespace LANBENOR.Model
         /// Tag 0 here must match the tag in ReadFrom and in the peer's definition of this message.
         /// Renumbering it makes old and new builds read each other's list as absent.
         /// </summary>
-        public override void WriteTo(LANBENOR.Core.Protocol.ProtocolEncodeStream es) { LANBENOR.Core.Protocol.ProtocolEncodeStream _oProtocolEncodeStream_ = new LANBENOR.Core.Protocol.ProtocolEncodeStream(es);  _oProtocolEncodeStream_.Write(_vFeedUserBaseInfo,(int)0); }
+        public override void WriteTo(LANBENOR.Core.Protocol.ProtocolEncodeStream es) { LANBENOR.Core.Protocol.ProtocolEncodeStream _oProtocolEncodeStream_ = new LANBENOR.Core.Protocol.ProtocolEncodeStream(es);  _oProtocolEncodeStream_.Write(_vFeedUserBaseInfo,0); }
         /// <summary>
         /// The current list is passed in as the fallback, and the field is marked not required. If
         /// tag 0 is missing from the input, the member keeps whatever it held before, which for a
         /// fresh instance is its unassigned default.
         /// </summary>
-        public override void ReadFrom(LANBENOR.Core.Protocol.ProtocolDecodeStream _is) { _vFeedUserBaseInfo = _is.Read<FeedUserBaseInfo>((System.Collections.Generic.List<FeedUserBaseInfo>)_vFeedUserBaseInfo,(int)0, false); }
+        public override void ReadFrom(LANBENOR.Core.Protocol.ProtocolDecodeStream _is) { _vFeedUserBaseInfo = _is.Read<FeedUserBaseInfo>(_vFeedUserBaseInfo,0, false); }
         /// <summary>
         /// Display prints the members in the same order as the tags, under their property names. It
         /// is meant for logging and debugging and plays no part in the encoding.
@@ -45,8 +45,8 @@ namespace LANBENOR.Model
         /// sAppID is tag 0 and sUrl is tag 1. Both strings start as empty, so a request sent
         /// without setting them still encodes two empty strings rather than null.
         /// </summary>
-        public override void WriteTo(LANBENOR.Core.Protocol.ProtocolEncodeStream es) { LANBENOR.Core.Protocol.ProtocolEncodeStream _oProtocolEncodeStream_ = new LANBENOR.Core.Protocol.ProtocolEncodeStream(es);  _oProtocolEncodeStream_.Write(_sAppID,(int)0);  _oProtocolEncodeStream_.Write(_sUrl,(int)1); }
-        public override void ReadFrom(LANBENOR.Core.Protocol.ProtocolDecodeStream _is) { _sAppID = _is.Read(_sAppID,(int)0, false);  _sUrl = _is.Read(_sUrl,(int)1, false); }
+        public override void WriteTo(LANBENOR.Core.Protocol.ProtocolEncodeStream es) { LANBENOR.Core.Protocol.ProtocolEncodeStream _oProtocolEncodeStream_ = new LANBENOR.Core.Protocol.ProtocolEncodeStream(es);  _oProtocolEncodeStream_.Write(_sAppID,0);  _oProtocolEncodeStream_.Write(_sUrl,1); }
+        public override void ReadFrom(LANBENOR.Core.Protocol.ProtocolDecodeStream _is) { _sAppID = _is.Read(_sAppID,0, false);  _sUrl = _is.Read(_sUrl,1, false); }
         public override void Display(System.Text.StringBuilder _os,int _level) { LANBENOR.Core.Protocol.ProtocolDisplayer _oPd = new LANBENOR.Core.Protocol.ProtocolDisplayer( _os, _level ); _oPd.Display(_sAppID, "sAppID");  _oPd.Display(_sUrl, "sUrl"); }
     }
     public sealed class GetJsApiConfigRsp : LANBENOR.Core.Protocol.ProtocolStruct
@@ -67,12 +67,12 @@ namespace LANBENOR.Model
         /// The four values are written as tags 0 to 3, in the same order that ReadFrom reads them
         /// back.
         /// </summary>
-        public override void WriteTo(LANBENOR.Core.Protocol.ProtocolEncodeStream es) { LANBENOR.Core.Protocol.ProtocolEncodeStream _oProtocolEncodeStream_ = new LANBENOR.Core.Protocol.ProtocolEncodeStream(es);  _oProtocolEncodeStream_.Write(_sAppID,(int)0);  _oProtocolEncodeStream_.Write(_lTimeStamp,(int)1);  _oProtocolEncodeStream_.Write(_sNonceStr,(int)2);  _oProtocolEncodeStream_.Write(_sSignature,(int)3); }
+        public override void WriteTo(LANBENOR.Core.Protocol.ProtocolEncodeStream es) { LANBENOR.Core.Protocol.ProtocolEncodeStream _oProtocolEncodeStream_ = new LANBENOR.Core.Protocol.ProtocolEncodeStream(es);  _oProtocolEncodeStream_.Write(_sAppID,0);  _oProtocolEncodeStream_.Write(_lTimeStamp,1);  _oProtocolEncodeStream_.Write(_sNonceStr,2);  _oProtocolEncodeStream_.Write(_sSignature,3); }
         /// <summary>
         /// lTimeStamp is a long under tag 1, between the app id and the nonce. Changing it to int
         /// changes the encoded type that the peer expects for that tag.
         /// </summary>
-        public override void ReadFrom(LANBENOR.Core.Protocol.ProtocolDecodeStream _is) { _sAppID = _is.Read(_sAppID,(int)0, false);  _lTimeStamp = _is.Read(_lTimeStamp,(int)1, false);  _sNonceStr = _is.Read(_sNonceStr,(int)2, false);  _sSignature = _is.Read(_sSignature,(int)3, false); }
+        public override void ReadFrom(LANBENOR.Core.Protocol.ProtocolDecodeStream _is) { _sAppID = _is.Read(_sAppID,0, false);  _lTimeStamp = _is.Read(_lTimeStamp,1, false);  _sNonceStr = _is.Read(_sNonceStr,2, false);  _sSignature = _is.Read(_sSignature,3, false); }
         public override void Display(System.Text.StringBuilder _os,int _level) { LANBENOR.Core.Protocol.ProtocolDisplayer _oPd = new LANBENOR.Core.Protocol.ProtocolDisplayer( _os, _level ); _oPd.Display(_sAppID, "sAppID");  _oPd.Display(_lTimeStamp, "lTimeStamp");  _oPd.Display(_sNonceStr, "sNonceStr");  _oPd.Display(_sSignature, "sSignature"); }
     }
     public sealed class GetLHBDetailReq : LANBENOR.Core.Protocol.ProtocolStruct
@@ -89,12 +89,12 @@ namespace LANBENOR.Model
         /// 2. The server matches these by number, so the order of the arguments to Write does not
         /// define the layout, but the numbers do.
         /// </summary>
-        public override void WriteTo(LANBENOR.Core.Protocol.ProtocolEncodeStream es) { LANBENOR.Core.Protocol.ProtocolEncodeStream _oProtocolEncodeStream_ = new LANBENOR.Core.Protocol.ProtocolEncodeStream(es);  _oProtocolEncodeStream_.Write(_stUserInfo,(int)0);  _oProtocolEncodeStream_.Write(_sDtSecCode,(int)1);  _oProtocolEncodeStream_.Write(_sDay,(int)2); }
+        public override void WriteTo(LANBENOR.Core.Protocol.ProtocolEncodeStream es) { LANBENOR.Core.Protocol.ProtocolEncodeStream _oProtocolEncodeStream_ = new LANBENOR.Core.Protocol.ProtocolEncodeStream(es);  _oProtocolEncodeStream_.Write(_stUserInfo,0);  _oProtocolEncodeStream_.Write(_sDtSecCode,1);  _oProtocolEncodeStream_.Write(_sDay,2); }
         /// <summary>
         /// The nested UserInfo is read with no fallback value, unlike the strings. What the member
         /// holds when tag 0 is absent depends on the decoder, not on this class.
         /// </summary>
-        public override void ReadFrom(LANBENOR.Core.Protocol.ProtocolDecodeStream _is) { _stUserInfo = _is.Read<UserInfo>((int)0, false);  _sDtSecCode = _is.Read(_sDtSecCode,(int)1, false);  _sDay = _is.Read(_sDay,(int)2, false); }
+        public override void ReadFrom(LANBENOR.Core.Protocol.ProtocolDecodeStream _is) { _stUserInfo = _is.Read<UserInfo>(0, false);  _sDtSecCode = _is.Read(_sDtSecCode,1, false);  _sDay = _is.Read(_sDay,2, false); }
         public override void Display(System.Text.StringBuilder _os,int _level) { LANBENOR.Core.Protocol.ProtocolDisplayer _oPd = new LANBENOR.Core.Protocol.ProtocolDisplayer( _os, _level ); _oPd.Display<UserInfo>(_stUserInfo, "stUserInfo");  _oPd.Display(_sDtSecCode, "sDtSecCode");  _oPd.Display(_sDay, "sDay"); }
     }
     public sealed class GetLHBDetailRsp : LANBENOR.Core.Protocol.ProtocolStruct
@@ -119,14 +119,14 @@ namespace LANBENOR.Model
         /// the fields and properties are declared in. The numbers alone decide the encoding, so
         /// reordering the declarations is harmless, but changing a number breaks compatibility.
         /// </summary>
-        public override void WriteTo(LANBENOR.Core.Protocol.ProtocolEncodeStream es) { LANBENOR.Core.Protocol.ProtocolEncodeStream _oProtocolEncodeStream_ = new LANBENOR.Core.Protocol.ProtocolEncodeStream(es);  _oProtocolEncodeStream_.Write(_sDtSecCode,(int)0);  _oProtocolEncodeStream_.Write(_vReason,(int)1);  _oProtocolEncodeStream_.Write(_sDay,(int)2);  _oProtocolEncodeStream_.Write(_sWeekDay,(int)3);  _oProtocolEncodeStream_.Write(_vDay,(int)4); }
+        public override void WriteTo(LANBENOR.Core.Protocol.ProtocolEncodeStream es) { LANBENOR.Core.Protocol.ProtocolEncodeStream _oProtocolEncodeStream_ = new LANBENOR.Core.Protocol.ProtocolEncodeStream(es);  _oProtocolEncodeStream_.Write(_sDtSecCode,0);  _oProtocolEncodeStream_.Write(_vReason,1);  _oProtocolEncodeStream_.Write(_sDay,2);  _oProtocolEncodeStream_.Write(_sWeekDay,3);  _oProtocolEncodeStream_.Write(_vDay,4); }
         /// <summary>
         /// Each Read gets the member's current value as its fallback and false for "required". A
         /// message that omits a tag therefore leaves that member unchanged rather than failing.
         /// Callers that reuse an instance across reads can see values left over from an earlier
         /// message.
         /// </summary>
-        public override void ReadFrom(LANBENOR.Core.Protocol.ProtocolDecodeStream _is) { _sDtSecCode = _is.Read(_sDtSecCode,(int)0, false);  _vReason = _is.Read<LHBReason>((System.Collections.Generic.List<LHBReason>)_vReason,(int)1, false);  _sDay = _is.Read(_sDay,(int)2, false);  _sWeekDay = _is.Read(_sWeekDay,(int)3, false);  _vDay = _is.Read<string>((System.Collections.Generic.List<string>)_vDay,(int)4, false); }
+        public override void ReadFrom(LANBENOR.Core.Protocol.ProtocolDecodeStream _is) { _sDtSecCode = _is.Read(_sDtSecCode,0, false);  _vReason = _is.Read<LHBReason>(_vReason,1, false);  _sDay = _is.Read(_sDay,2, false);  _sWeekDay = _is.Read(_sWeekDay,3, false);  _vDay = _is.Read<string>(_vDay,4, false); }
         /// <summary>
         /// Display follows the tag order, not the declaration order, so the printed text lines up
         /// with the encoded layout.
@@ -146,12 +146,12 @@ namespace LANBENOR.Model
         /// sDay goes under tag 1 and iSubList under tag 2, although iSubList is declared before
         /// sDay. Only the tags matter on the wire.
         /// </summary>
-        public override void WriteTo(LANBENOR.Core.Protocol.ProtocolEncodeStream es) { LANBENOR.Core.Protocol.ProtocolEncodeStream _oProtocolEncodeStream_ = new LANBENOR.Core.Protocol.ProtocolEncodeStream(es);  _oProtocolEncodeStream_.Write(_stUserInfo,(int)0);  _oProtocolEncodeStream_.Write(_sDay,(int)1);  _oProtocolEncodeStream_.Write(_iSubList,(int)2); }
+        public override void WriteTo(LANBENOR.Core.Protocol.ProtocolEncodeStream es) { LANBENOR.Core.Protocol.ProtocolEncodeStream _oProtocolEncodeStream_ = new LANBENOR.Core.Protocol.ProtocolEncodeStream(es);  _oProtocolEncodeStream_.Write(_stUserInfo,0);  _oProtocolEncodeStream_.Write(_sDay,1);  _oProtocolEncodeStream_.Write(_iSubList,2); }
         /// <summary>
         /// The reads keep the same numbering as the writes: UserInfo under 0, day under 1, sub-list
         /// under 2.
         /// </summary>
-        public override void ReadFrom(LANBENOR.Core.Protocol.ProtocolDecodeStream _is) { _stUserInfo = _is.Read<UserInfo>((int)0, false);  _sDay = _is.Read(_sDay,(int)1, false);  _iSubList = _is.Read(_iSubList,(int)2, false); }
+        public override void ReadFrom(LANBENOR.Core.Protocol.ProtocolDecodeStream _is) { _stUserInfo = _is.Read<UserInfo>(0, false);  _sDay = _is.Read(_sDay,1, false);  _iSubList = _is.Read(_iSubList,2, false); }
         public override void Display(System.Text.StringBuilder _os,int _level) { LANBENOR.Core.Protocol.ProtocolDisplayer _oPd = new LANBENOR.Core.Protocol.ProtocolDisplayer( _os, _level ); _oPd.Display<UserInfo>(_stUserInfo, "stUserInfo");  _oPd.Display(_sDay, "sDay");  _oPd.Display(_iSubList, "iSubList"); }
     }
     public sealed class GetLHBListRsp : LANBENOR.Core.Protocol.ProtocolStruct
@@ -183,12 +183,12 @@ namespace LANBENOR.Model
         /// element type and differ only by tag (4, 5, 6). Swapping two of these numbers would still
         /// decode without error but put each list in the wrong member.
         /// </summary>
-        public override void WriteTo(LANBENOR.Core.Protocol.ProtocolEncodeStream es) { LANBENOR.Core.Protocol.ProtocolEncodeStream _oProtocolEncodeStream_ = new LANBENOR.Core.Protocol.ProtocolEncodeStream(es);  _oProtocolEncodeStream_.Write(_sDay,(int)0);  _oProtocolEncodeStream_.Write(_sWeekDay,(int)1);  _oProtocolEncodeStream_.Write(_iSHSecNum,(int)2);  _oProtocolEncodeStream_.Write(_iSZSecNum,(int)3);  _oProtocolEncodeStream_.Write(_vSecList,(int)4);  _oProtocolEncodeStream_.Write(_vJgqcList,(int)5);  _oProtocolEncodeStream_.Write(_vYzbyList,(int)6);  _oProtocolEncodeStream_.Write(_vSaleDepList,(int)7);  _oProtocolEncodeStream_.Write(_vDay,(int)8); }
+        public override void WriteTo(LANBENOR.Core.Protocol.ProtocolEncodeStream es) { LANBENOR.Core.Protocol.ProtocolEncodeStream _oProtocolEncodeStream_ = new LANBENOR.Core.Protocol.ProtocolEncodeStream(es);  _oProtocolEncodeStream_.Write(_sDay,0);  _oProtocolEncodeStream_.Write(_sWeekDay,1);  _oProtocolEncodeStream_.Write(_iSHSecNum,2);  _oProtocolEncodeStream_.Write(_iSZSecNum,3);  _oProtocolEncodeStream_.Write(_vSecList,4);  _oProtocolEncodeStream_.Write(_vJgqcList,5);  _oProtocolEncodeStream_.Write(_vYzbyList,6);  _oProtocolEncodeStream_.Write(_vSaleDepList,7);  _oProtocolEncodeStream_.Write(_vDay,8); }
         /// <summary>
         /// The reads mirror the writes tag for tag. Keep the two methods in step whenever a field
         /// is added, and give a new field the next free number (9) instead of reusing one.
         /// </summary>
-        public override void ReadFrom(LANBENOR.Core.Protocol.ProtocolDecodeStream _is) { _sDay = _is.Read(_sDay,(int)0, false);  _sWeekDay = _is.Read(_sWeekDay,(int)1, false);  _iSHSecNum = _is.Read(_iSHSecNum,(int)2, false);  _iSZSecNum = _is.Read(_iSZSecNum,(int)3, false);  _vSecList = _is.Read<LHBSecInfo>((System.Collections.Generic.List<LHBSecInfo>)_vSecList,(int)4, false);  _vJgqcList = _is.Read<LHBSecInfo>((System.Collections.Generic.List<LHBSecInfo>)_vJgqcList,(int)5, false);  _vYzbyList = _is.Read<LHBSecInfo>((System.Collections.Generic.List<LHBSecInfo>)_vYzbyList,(int)6, false);  _vSaleDepList = _is.Read<LHBSaleDepInfo>((System.Collections.Generic.List<LHBSaleDepInfo>)_vSaleDepList,(int)7, false);  _vDay = _is.Read<string>((System.Collections.Generic.List<string>)_vDay,(int)8, false); }
+        public override void ReadFrom(LANBENOR.Core.Protocol.ProtocolDecodeStream _is) { _sDay = _is.Read(_sDay,0, false);  _sWeekDay = _is.Read(_sWeekDay,1, false);  _iSHSecNum = _is.Read(_iSHSecNum,2, false);  _iSZSecNum = _is.Read(_iSZSecNum,3, false);  _vSecList = _is.Read<LHBSecInfo>(_vSecList,4, false);  _vJgqcList = _is.Read<LHBSecInfo>(_vJgqcList,5, false);  _vYzbyList = _is.Read<LHBSecInfo>(_vYzbyList,6, false);  _vSaleDepList = _is.Read<LHBSaleDepInfo>(_vSaleDepList,7, false);  _vDay = _is.Read<string>(_vDay,8, false); }
         public override void Display(System.Text.StringBuilder _os,int _level) { LANBENOR.Core.Protocol.ProtocolDisplayer _oPd = new LANBENOR.Core.Protocol.ProtocolDisplayer( _os, _level ); _oPd.Display(_sDay, "sDay");  _oPd.Display(_sWeekDay, "sWeekDay");  _oPd.Display(_iSHSecNum, "iSHSecNum");  _oPd.Display(_iSZSecNum, "iSZSecNum");  _oPd.Display<LHBSecInfo>(_vSecList, "vSecList");  _oPd.Display<LHBSecInfo>(_vJgqcList, "vJgqcList");  _oPd.Display<LHBSecInfo>(_vYzbyList, "vYzbyList");  _oPd.Display<LHBSaleDepInfo>(_vSaleDepList, "vSaleDepList");  _oPd.Display<string>(_vDay, "vDay"); }
     }
     public sealed class GetLHBSaleDepDetailReq : LANBENOR.Core.Protocol.ProtocolStruct
@@ -200,12 +200,12 @@ namespace LANBENOR.Model
         public string sDay { get { return _sDay; } set { _sDay = value; } }
         public string sSaleDepName { get { return _sSaleDepName; } set { _sSaleDepName = value; } }
         public GetLHBSaleDepDetailReq() { }
-        public override void WriteTo(LANBENOR.Core.Protocol.ProtocolEncodeStream es) { LANBENOR.Core.Protocol.ProtocolEncodeStream _oProtocolEncodeStream_ = new LANBENOR.Core.Protocol.ProtocolEncodeStream(es);  _oProtocolEncodeStream_.Write(_stUserInfo,(int)0);  _oProtocolEncodeStream_.Write(_sDay,(int)1);  _oProtocolEncodeStream_.Write(_sSaleDepName,(int)2); }
+        public override void WriteTo(LANBENOR.Core.Protocol.ProtocolEncodeStream es) { LANBENOR.Core.Protocol.ProtocolEncodeStream _oProtocolEncodeStream_ = new LANBENOR.Core.Protocol.ProtocolEncodeStream(es);  _oProtocolEncodeStream_.Write(_stUserInfo,0);  _oProtocolEncodeStream_.Write(_sDay,1);  _oProtocolEncodeStream_.Write(_sSaleDepName,2); }
         /// <summary>
         /// The reads follow the same tag numbering as the writes: UserInfo under 0, day under 1,
         /// branch name under 2.
         /// </summary>
-        public override void ReadFrom(LANBENOR.Core.Protocol.ProtocolDecodeStream _is) { _stUserInfo = _is.Read<UserInfo>((int)0, false);  _sDay = _is.Read(_sDay,(int)1, false);  _sSaleDepName = _is.Read(_sSaleDepName,(int)2, false); }
+        public override void ReadFrom(LANBENOR.Core.Protocol.ProtocolDecodeStream _is) { _stUserInfo = _is.Read<UserInfo>(0, false);  _sDay = _is.Read(_sDay,1, false);  _sSaleDepName = _is.Read(_sSaleDepName,2, false); }
         public override void Display(System.Text.StringBuilder _os,int _level) { LANBENOR.Core.Protocol.ProtocolDisplayer _oPd = new LANBENOR.Core.Protocol.ProtocolDisplayer( _os, _level ); _oPd.Display<UserInfo>(_stUserInfo, "stUserInfo");  _oPd.Display(_sDay, "sDay");  _oPd.Display(_sSaleDepName, "sSaleDepName"); }
     }
     public sealed class GetLHBSaleDepDetailRsp : LANBENOR.Core.Protocol.ProtocolStruct
@@ -232,12 +232,12 @@ namespace LANBENOR.Model
         /// Tag 2 is written as a float, so the value goes across at single precision. Widening
         /// fIncome to double alters the encoded type of tag 2.
         /// </summary>
-        public override void WriteTo(LANBENOR.Core.Protocol.ProtocolEncodeStream es) { LANBENOR.Core.Protocol.ProtocolEncodeStream _oProtocolEncodeStream_ = new LANBENOR.Core.Protocol.ProtocolEncodeStream(es);  _oProtocolEncodeStream_.Write(_sDay,(int)0);  _oProtocolEncodeStream_.Write(_sSaleDepName,(int)1);  _oProtocolEncodeStream_.Write(_fIncome,(int)2);  _oProtocolEncodeStream_.Write(_sStockNum,(int)3);  _oProtocolEncodeStream_.Write(_vLHBReasonDetail,(int)4);  _oProtocolEncodeStream_.Write(_vDay,(int)5); }
+        public override void WriteTo(LANBENOR.Core.Protocol.ProtocolEncodeStream es) { LANBENOR.Core.Protocol.ProtocolEncodeStream _oProtocolEncodeStream_ = new LANBENOR.Core.Protocol.ProtocolEncodeStream(es);  _oProtocolEncodeStream_.Write(_sDay,0);  _oProtocolEncodeStream_.Write(_sSaleDepName,1);  _oProtocolEncodeStream_.Write(_fIncome,2);  _oProtocolEncodeStream_.Write(_sStockNum,3);  _oProtocolEncodeStream_.Write(_vLHBReasonDetail,4);  _oProtocolEncodeStream_.Write(_vDay,5); }
         /// <summary>
         /// The reads use the same tags 0 to 5 as the writes, each falling back to the member's
         /// current value when the tag is absent.
         /// </summary>
-        public override void ReadFrom(LANBENOR.Core.Protocol.ProtocolDecodeStream _is) { _sDay = _is.Read(_sDay,(int)0, false);  _sSaleDepName = _is.Read(_sSaleDepName,(int)1, false);  _fIncome = _is.Read(_fIncome,(int)2, false);  _sStockNum = _is.Read(_sStockNum,(int)3, false);  _vLHBReasonDetail = _is.Read<LHBReasonDetail>((System.Collections.Generic.List<LHBReasonDetail>)_vLHBReasonDetail,(int)4, false);  _vDay = _is.Read<string>((System.Collections.Generic.List<string>)_vDay,(int)5, false); }
+        public override void ReadFrom(LANBENOR.Core.Protocol.ProtocolDecodeStream _is) { _sDay = _is.Read(_sDay,0, false);  _sSaleDepName = _is.Read(_sSaleDepName,1, false);  _fIncome = _is.Read(_fIncome,2, false);  _sStockNum = _is.Read(_sStockNum,3, false);  _vLHBReasonDetail = _is.Read<LHBReasonDetail>(_vLHBReasonDetail,4, false);  _vDay = _is.Read<string>(_vDay,5, false); }
         public override void Display(System.Text.StringBuilder _os,int _level) { LANBENOR.Core.Protocol.ProtocolDisplayer _oPd = new LANBENOR.Core.Protocol.ProtocolDisplayer( _os, _level ); _oPd.Display(_sDay, "sDay");  _oPd.Display(_sSaleDepName, "sSaleDepName");  _oPd.Display(_fIncome, "fIncome");  _oPd.Display(_sStockNum, "sStockNum");  _oPd.Display<LHBReasonDetail>(_vLHBReasonDetail, "vLHBReasonDetail");  _oPd.Display<string>(_vDay, "vDay"); }
     }
     public sealed class GetLHBSaleDepListReq : LANBENOR.Core.Protocol.ProtocolStruct
@@ -247,12 +247,12 @@ namespace LANBENOR.Model
         public UserInfo stUserInfo { get { return _stUserInfo; } set { _stUserInfo = value; } }
         public string sDay { get { return _sDay; } set { _sDay = value; } }
         public GetLHBSaleDepListReq() { }
-        public override void WriteTo(LANBENOR.Core.Protocol.ProtocolEncodeStream es) { LANBENOR.Core.Protocol.ProtocolEncodeStream _oProtocolEncodeStream_ = new LANBENOR.Core.Protocol.ProtocolEncodeStream(es);  _oProtocolEncodeStream_.Write(_stUserInfo,(int)0);  _oProtocolEncodeStream_.Write(_sDay,(int)1); }
+        public override void WriteTo(LANBENOR.Core.Protocol.ProtocolEncodeStream es) { LANBENOR.Core.Protocol.ProtocolEncodeStream _oProtocolEncodeStream_ = new LANBENOR.Core.Protocol.ProtocolEncodeStream(es);  _oProtocolEncodeStream_.Write(_stUserInfo,0);  _oProtocolEncodeStream_.Write(_sDay,1); }
         /// <summary>
         /// UserInfo is read with no fallback value, and the day keeps its current value when tag 1
         /// is absent.
         /// </summary>
-        public override void ReadFrom(LANBENOR.Core.Protocol.ProtocolDecodeStream _is) { _stUserInfo = _is.Read<UserInfo>((int)0, false);  _sDay = _is.Read(_sDay,(int)1, false); }
+        public override void ReadFrom(LANBENOR.Core.Protocol.ProtocolDecodeStream _is) { _stUserInfo = _is.Read<UserInfo>(0, false);  _sDay = _is.Read(_sDay,1, false); }
         public override void Display(System.Text.StringBuilder _os,int _level) { LANBENOR.Core.Protocol.ProtocolDisplayer _oPd = new LANBENOR.Core.Protocol.ProtocolDisplayer( _os, _level ); _oPd.Display<UserInfo>(_stUserInfo, "stUserInfo");  _oPd.Display(_sDay, "sDay"); }
     }
     public sealed class GetLHBSaleDepListRsp : LANBENOR.Core.Protocol.ProtocolStruct
@@ -268,8 +268,8 @@ namespace LANBENOR.Model
         /// The day list is tag 2 here, not the same number it has in the other list responses. Each
         /// message keeps its own numbering.
         /// </summary>
-        public override void WriteTo(LANBENOR.Core.Protocol.ProtocolEncodeStream es) { LANBENOR.Core.Protocol.ProtocolEncodeStream _oProtocolEncodeStream_ = new LANBENOR.Core.Protocol.ProtocolEncodeStream(es);  _oProtocolEncodeStream_.Write(_sDay,(int)0);  _oProtocolEncodeStream_.Write(_vSaleDepList,(int)1);  _oProtocolEncodeStream_.Write(_vDay,(int)2); }
-        public override void ReadFrom(LANBENOR.Core.Protocol.ProtocolDecodeStream _is) { _sDay = _is.Read(_sDay,(int)0, false);  _vSaleDepList = _is.Read<LHBSaleDepInfo>((System.Collections.Generic.List<LHBSaleDepInfo>)_vSaleDepList,(int)1, false);  _vDay = _is.Read<string>((System.Collections.Generic.List<string>)_vDay,(int)2, false); }
+        public override void WriteTo(LANBENOR.Core.Protocol.ProtocolEncodeStream es) { LANBENOR.Core.Protocol.ProtocolEncodeStream _oProtocolEncodeStream_ = new LANBENOR.Core.Protocol.ProtocolEncodeStream(es);  _oProtocolEncodeStream_.Write(_sDay,0);  _oProtocolEncodeStream_.Write(_vSaleDepList,1);  _oProtocolEncodeStream_.Write(_vDay,2); }
+        public override void ReadFrom(LANBENOR.Core.Protocol.ProtocolDecodeStream _is) { _sDay = _is.Read(_sDay,0, false);  _vSaleDepList = _is.Read<LHBSaleDepInfo>(_vSaleDepList,1, false);  _vDay = _is.Read<string>(_vDay,2, false); }
         public override void Display(System.Text.StringBuilder _os,int _level) { LANBENOR.Core.Protocol.ProtocolDisplayer _oPd = new LANBENOR.Core.Protocol.ProtocolDisplayer( _os, _level ); _oPd.Display(_sDay, "sDay");  _oPd.Display<LHBSaleDepInfo>(_vSaleDepList, "vSaleDepList");  _oPd.Display<string>(_vDay, "vDay"); }
     }
     public sealed class GetLHBStockListReq : LANBENOR.Core.Protocol.ProtocolStruct
@@ -279,12 +279,12 @@ namespace LANBENOR.Model
         public UserInfo stUserInfo { get { return _stUserInfo; } set { _stUserInfo = value; } }
         public string sDay { get { return _sDay; } set { _sDay = value; } }
         public GetLHBStockListReq() { }
-        public override void WriteTo(LANBENOR.Core.Protocol.ProtocolEncodeStream es) { LANBENOR.Core.Protocol.ProtocolEncodeStream _oProtocolEncodeStream_ = new LANBENOR.Core.Protocol.ProtocolEncodeStream(es);  _oProtocolEncodeStream_.Write(_stUserInfo,(int)0);  _oProtocolEncodeStream_.Write(_sDay,(int)1); }
+        public override void WriteTo(LANBENOR.Core.Protocol.ProtocolEncodeStream es) { LANBENOR.Core.Protocol.ProtocolEncodeStream _oProtocolEncodeStream_ = new LANBENOR.Core.Protocol.ProtocolEncodeStream(es);  _oProtocolEncodeStream_.Write(_stUserInfo,0);  _oProtocolEncodeStream_.Write(_sDay,1); }
         /// <summary>
         /// This has the same layout as GetLHBSaleDepListReq. The two requests are told apart by the
         /// call they are sent with, not by their contents.
         /// </summary>
-        public override void ReadFrom(LANBENOR.Core.Protocol.ProtocolDecodeStream _is) { _stUserInfo = _is.Read<UserInfo>((int)0, false);  _sDay = _is.Read(_sDay,(int)1, false); }
+        public override void ReadFrom(LANBENOR.Core.Protocol.ProtocolDecodeStream _is) { _stUserInfo = _is.Read<UserInfo>(0, false);  _sDay = _is.Read(_sDay,1, false); }
         public override void Display(System.Text.StringBuilder _os,int _level) { LANBENOR.Core.Protocol.ProtocolDisplayer _oPd = new LANBENOR.Core.Protocol.ProtocolDisplayer( _os, _level ); _oPd.Display<UserInfo>(_stUserInfo, "stUserInfo");  _oPd.Display(_sDay, "sDay"); }
     }
     public sealed class GetLHBStockListRsp : LANBENOR.Core.Protocol.ProtocolStruct
@@ -305,12 +305,12 @@ namespace LANBENOR.Model
         /// whereas the counts are 2 and 3 in GetLHBListRsp. The two messages cannot be decoded with
         /// each other's class even though their members overlap.
         /// </summary>
-        public override void WriteTo(LANBENOR.Core.Protocol.ProtocolEncodeStream es) { LANBENOR.Core.Protocol.ProtocolEncodeStream _oProtocolEncodeStream_ = new LANBENOR.Core.Protocol.ProtocolEncodeStream(es);  _oProtocolEncodeStream_.Write(_sDay,(int)0);  _oProtocolEncodeStream_.Write(_iSHSecNum,(int)1);  _oProtocolEncodeStream_.Write(_iSZSecNum,(int)2);  _oProtocolEncodeStream_.Write(_vSecList,(int)3);  _oProtocolEncodeStream_.Write(_vDay,(int)4); }
+        public override void WriteTo(LANBENOR.Core.Protocol.ProtocolEncodeStream es) { LANBENOR.Core.Protocol.ProtocolEncodeStream _oProtocolEncodeStream_ = new LANBENOR.Core.Protocol.ProtocolEncodeStream(es);  _oProtocolEncodeStream_.Write(_sDay,0);  _oProtocolEncodeStream_.Write(_iSHSecNum,1);  _oProtocolEncodeStream_.Write(_iSZSecNum,2);  _oProtocolEncodeStream_.Write(_vSecList,3);  _oProtocolEncodeStream_.Write(_vDay,4); }
         /// <summary>
         /// The reads mirror the writes tag for tag, each falling back to the member's current
         /// value.
         /// </summary>
-        public override void ReadFrom(LANBENOR.Core.Protocol.ProtocolDecodeStream _is) { _sDay = _is.Read(_sDay,(int)0, false);  _iSHSecNum = _is.Read(_iSHSecNum,(int)1, false);  _iSZSecNum = _is.Read(_iSZSecNum,(int)2, false);  _vSecList = _is.Read<LHBSecInfo>((System.Collections.Generic.List<LHBSecInfo>)_vSecList,(int)3, false);  _vDay = _is.Read<string>((System.Collections.Generic.List<string>)_vDay,(int)4, false); }
+        public override void ReadFrom(LANBENOR.Core.Protocol.ProtocolDecodeStream _is) { _sDay = _is.Read(_sDay,0, false);  _iSHSecNum = _is.Read(_iSHSecNum,1, false);  _iSZSecNum = _is.Read(_iSZSecNum,2, false);  _vSecList = _is.Read<LHBSecInfo>(_vSecList,3, false);  _vDay = _is.Read<string>(_vDay,4, false); }
         public override void Display(System.Text.StringBuilder _os,int _level) { LANBENOR.Core.Protocol.ProtocolDisplayer _oPd = new LANBENOR.Core.Protocol.ProtocolDisplayer( _os, _level ); _oPd.Display(_sDay, "sDay");  _oPd.Display(_iSHSecNum, "iSHSecNum");  _oPd.Display(_iSZSecNum, "iSZSecNum");  _oPd.Display<LHBSecInfo>(_vSecList, "vSecList");  _oPd.Display<string>(_vDay, "vDay"); }
     }
     public sealed class GetLatestSelectSecReq : LANBENOR.Core.Protocol.ProtocolStruct
@@ -326,12 +326,12 @@ namespace LANBENOR.Model
         /// The write order and the tags (0, 1, 2) must stay identical to ReadFrom and to the
         /// service's definition of this request.
         /// </summary>
-        public override void WriteTo(LANBENOR.Core.Protocol.ProtocolEncodeStream es) { LANBENOR.Core.Protocol.ProtocolEncodeStream _oProtocolEncodeStream_ = new LANBENOR.Core.Protocol.ProtocolEncodeStream(es);  _oProtocolEncodeStream_.Write(_stUserInfo,(int)0);  _oProtocolEncodeStream_.Write(_stAccountTicket,(int)1);  _oProtocolEncodeStream_.Write(_sCircleId,(int)2); }
+        public override void WriteTo(LANBENOR.Core.Protocol.ProtocolEncodeStream es) { LANBENOR.Core.Protocol.ProtocolEncodeStream _oProtocolEncodeStream_ = new LANBENOR.Core.Protocol.ProtocolEncodeStream(es);  _oProtocolEncodeStream_.Write(_stUserInfo,0);  _oProtocolEncodeStream_.Write(_stAccountTicket,1);  _oProtocolEncodeStream_.Write(_sCircleId,2); }
         /// <summary>
         /// Both nested structs, UserInfo under tag 0 and AccountTicket under tag 1, are read with
         /// no fallback value. sCircleId under tag 2 keeps its current value when the tag is absent.
         /// </summary>
-        public override void ReadFrom(LANBENOR.Core.Protocol.ProtocolDecodeStream _is) { _stUserInfo = _is.Read<UserInfo>((int)0, false);  _stAccountTicket = _is.Read<AccountTicket>((int)1, false);  _sCircleId = _is.Read(_sCircleId,(int)2, false); }
+        public override void ReadFrom(LANBENOR.Core.Protocol.ProtocolDecodeStream _is) { _stUserInfo = _is.Read<UserInfo>(0, false);  _stAccountTicket = _is.Read<AccountTicket>(1, false);  _sCircleId = _is.Read(_sCircleId,2, false); }
         public override void Display(System.Text.StringBuilder _os,int _level) { LANBENOR.Core.Protocol.ProtocolDisplayer _oPd = new LANBENOR.Core.Protocol.ProtocolDisplayer( _os, _level ); _oPd.Display<UserInfo>(_stUserInfo, "stUserInfo");  _oPd.Display<AccountTicket>(_stAccountTicket, "stAccountTicket");  _oPd.Display(_sCircleId, "sCircleId"); }
     }
     public sealed class GetLatestSelectSecRsp : LANBENOR.Core.Protocol.ProtocolStruct
@@ -339,12 +339,12 @@ namespace LANBENOR.Model
         private string _sSecCode = string.Empty;
         public string sSecCode { get { return _sSecCode; } set { _sSecCode = value; } }
         public GetLatestSelectSecRsp() { }
-        public override void WriteTo(LANBENOR.Core.Protocol.ProtocolEncodeStream es) { LANBENOR.Core.Protocol.ProtocolEncodeStream _oProtocolEncodeStream_ = new LANBENOR.Core.Protocol.ProtocolEncodeStream(es);  _oProtocolEncodeStream_.Write(_sSecCode,(int)0); }
+        public override void WriteTo(LANBENOR.Core.Protocol.ProtocolEncodeStream es) { LANBENOR.Core.Protocol.ProtocolEncodeStream _oProtocolEncodeStream_ = new LANBENOR.Core.Protocol.ProtocolEncodeStream(es);  _oProtocolEncodeStream_.Write(_sSecCode,0); }
         /// <summary>
         /// A single string under tag 0. If the tag is missing, sSecCode keeps its current value,
         /// which is empty on a new instance.
         /// </summary>
-        public override void ReadFrom(LANBENOR.Core.Protocol.ProtocolDecodeStream _is) { _sSecCode = _is.Read(_sSecCode,(int)0, false); }
+        public override void ReadFrom(LANBENOR.Core.Protocol.ProtocolDecodeStream _is) { _sSecCode = _is.Read(_sSecCode,0, false); }
         public override void Display(System.Text.StringBuilder _os,int _level) { LANBENOR.Core.Protocol.ProtocolDisplayer _oPd = new LANBENOR.Core.Protocol.ProtocolDisplayer( _os, _level ); _oPd.Display(_sSecCode, "sSecCode"); }
     }
 }

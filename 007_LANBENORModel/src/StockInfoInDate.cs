@@ -256,9 +256,9 @@ namespace LANBENOR.Model
             this.fLimitUpRatio = _is.Read(this.fLimitUpRatio, 7, false);
             // The read result is cast to bool, because this overload's return type is not bool
             // itself. The current value is the fallback when the tag is missing.
-            this.bIsKCStock = (bool)_is.Read(this.bIsKCStock, 8, false);
-            this.bIsNewStock = (bool)_is.Read(this.bIsNewStock, 9, false);
-            this.bIsSTStock = (bool)_is.Read(this.bIsSTStock, 10, false);
+            this.bIsKCStock = _is.Read(this.bIsKCStock, 8, false);
+            this.bIsNewStock = _is.Read(this.bIsNewStock, 9, false);
+            this.bIsSTStock = _is.Read(this.bIsSTStock, 10, false);
         }
 
         /// <summary>

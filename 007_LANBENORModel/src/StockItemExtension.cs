@@ -152,7 +152,7 @@ namespace LANBENOR.Model
 				return result;
 			});
 			double priceRange = maxPrice - minPrice;
-			double step = Math.Max(0.01, priceRange / (double)lineCount);
+			double step = Math.Max(0.01, priceRange / lineCount);
 			double price = 0.0;
 			double prevPrice = 0.0;
 			int index = 0;
@@ -182,7 +182,7 @@ namespace LANBENOR.Model
 			{
 				try
 				{
-					price = minPrice + (double)index * step;
+					price = minPrice + index * step;
 					if (price > maxPrice)
 					{
 						price = maxPrice;
@@ -220,19 +220,19 @@ namespace LANBENOR.Model
 							// it is a straight line rising from Low to High.
 							if (averageValue > highValue || averageValue < lowValue)
 							{
-								ratio = (float)(priceValue - lowValue) / (float)checked((int)((high2 - low2) * 10000.0));
+								ratio = (float)(priceValue - lowValue) / checked((int)((high2 - low2) * 10000.0));
 							}
 							else if (priceValue >= averageValue)
 							{
-								ratio = (highValue == averageValue) ? 0f : ((float)(highValue - priceValue) / (float)(highValue - averageValue));
+								ratio = (highValue == averageValue) ? 0f : ((float)(highValue - priceValue) / (highValue - averageValue));
 							}
 							else
 							{
-								ratio = (lowValue == averageValue) ? 0f : ((float)(priceValue - lowValue) / (float)(averageValue - lowValue));
+								ratio = (lowValue == averageValue) ? 0f : ((float)(priceValue - lowValue) / (averageValue - lowValue));
 							}
 							int hits;
 							int divisor = Math.Max(hitCounts.TryGetValue(j, out hits) ? hits : 1, 1);
-							volume += checked((long)(ratio * (preItems[j].Volumn / (float)divisor)) * 2L);
+							volume += checked((long)(ratio * (preItems[j].Volumn / divisor)) * 2L);
 						}
 					}
 					list.Add(new CYQItem

@@ -30,7 +30,7 @@ namespace LANBENOR.Model
                 {
                     // iStartDate is widened to long for DateTimeUtil.GetDateTime. The format
                     // string comes from l.ej.
-                    DateTime dt = DateTimeUtil.GetDateTime((long)this.iStartDate, 0L);
+                    DateTime dt = DateTimeUtil.GetDateTime(this.iStartDate, 0L);
                     this._sStartDate = dt.ToString(l.ej(1628095524));
                 }
                 return this._sStartDate;
@@ -291,7 +291,7 @@ namespace LANBENOR.Model
             vBenchEarnings = _is.Read(vBenchEarnings, 7, false);
             // The cast narrows the read result back to bool. A missing tag keeps the current
             // value, which defaults to true.
-            bNeedPay = (bool)_is.Read(bNeedPay, 8, false);
+            bNeedPay = _is.Read(bNeedPay, 8, false);
             sPicUrl = _is.Read(sPicUrl, 9, false);
             iDate = _is.Read(iDate, 10, false);
             sStrategyShortDesc = _is.Read(sStrategyShortDesc, 11, false);

@@ -125,11 +125,11 @@ namespace LANBENOR.Model
 		{
 			// The current value is passed in as a type template for the decoder; the result is
 			// cast back to the list type.
-			this.vTDPolicyDateInfo = (List<TDPolicyDateInfo>)_is.Read( this.vTDPolicyDateInfo , 0, false );
-			this.iStatus = (Int32)_is.Read( this.iStatus, 2, false );
-			this.iTDMSize = (Int32)_is.Read( this.iTDMSize, 3, false );
-			this.iTDWSize = (Int32)_is.Read( this.iTDWSize, 4, false );
-			this.iDate = (Int32)_is.Read( this.iDate, 5, false );
+			this.vTDPolicyDateInfo = _is.Read( this.vTDPolicyDateInfo , 0, false );
+			this.iStatus = _is.Read( this.iStatus, 2, false );
+			this.iTDMSize = _is.Read( this.iTDMSize, 3, false );
+			this.iTDWSize = _is.Read( this.iTDWSize, 4, false );
+			this.iDate = _is.Read( this.iDate, 5, false );
 		}
 
 
@@ -217,9 +217,9 @@ namespace LANBENOR.Model
 
 		public override void ReadFrom( ProtocolDecodeStream _is)
 		{
-			this.iDate = (Int32)_is.Read( this.iDate, 0, false );
-			this.eType = (Int32)_is.Read( this.eType, 1, false );
-			this.iTDCount = (Int32)_is.Read( this.iTDCount, 2, false );
+			this.iDate = _is.Read( this.iDate, 0, false );
+			this.eType = _is.Read( this.eType, 1, false );
+			this.iTDCount = _is.Read( this.iTDCount, 2, false );
 		}
 
 
@@ -265,7 +265,7 @@ namespace LANBENOR.Model
 
 		public override void ReadFrom( ProtocolDecodeStream _is)
 		{
-			this.sCode = (string)_is.Read( this.sCode , 0, false );
+			this.sCode = _is.Read( this.sCode , 0, false );
 		}
 
 
@@ -313,7 +313,7 @@ namespace LANBENOR.Model
 		{
 			// When tag 0 is absent the list keeps its previous value, which is null on a fresh
 			// instance.
-			this.vTDPolicyKlineInfo = (List<TDPolicyKlineInfo>)_is.Read( this.vTDPolicyKlineInfo , 0, false );
+			this.vTDPolicyKlineInfo = _is.Read( this.vTDPolicyKlineInfo , 0, false );
 		}
 
 

@@ -125,7 +125,7 @@ namespace LANBENOR.Model
             this.iMsgId = _is.Read(iMsgId, 0, false);
             // The cast narrows the decoded value back to a byte, so anything above 255 is
             // truncated.
-            this.bCanClose = (byte)_is.Read(bCanClose, 1, false);
+            this.bCanClose = _is.Read(bCanClose, 1, false);
             this.sContent = _is.Read(sContent, 2, false);
             this.sOpenUrl = _is.Read(sOpenUrl, 3, false);
             // The icon and vData byte arrays are replaced by whatever the decoder returns, and

@@ -166,14 +166,14 @@ namespace LANBENOR.Model
         {
             // Every field is read as optional (false), so the current property value passes
             // through as the default when the tag is absent.
-            sPlateCode = (string)_is.Read(sPlateCode, 0, false);
-            sPlateName = (string)_is.Read(sPlateName, 1, false);
+            sPlateCode = _is.Read(sPlateCode, 0, false);
+            sPlateName = _is.Read(sPlateName, 1, false);
             fNow = (float)_is.Read(fNow, 2, false);
             fPreClose = (float)_is.Read(fPreClose, 3, false);
             f5MinRisingSpeed = (float)_is.Read(f5MinRisingSpeed, 4, false);
             fTurnOver = (float)_is.Read(fTurnOver, 5, false);
             // The list read at tag 6 replaces whatever list the property held before.
-            vCodeSpeedInfo = (List<CodeSpeedInfo>)_is.Read(vCodeSpeedInfo, 6, false);
+            vCodeSpeedInfo = _is.Read(vCodeSpeedInfo, 6, false);
         }
 
         /// <summary>

@@ -36,7 +36,7 @@ namespace LANBENOR.Model
       public override void ReadFrom(ProtocolDecodeStream _is)
       {
         // Tag 0 is optional, so when it is absent iAccountID keeps its current value.
-        iAccountID = (int)_is.Read(iAccountID, 0, false);
+        iAccountID = _is.Read(iAccountID, 0, false);
       }
 
       public override void Display(StringBuilder _os, int _level)

@@ -38,7 +38,7 @@ namespace LANBENOR.Model
       {
         // This assigns the backing field directly, where the other records go through their
         // setters.
-        _vUnusualPlateDetailInfo = (List<UnusualPlateDetailInfo>)_is.Read(vUnusualPlateDetailInfo, 0, false);
+        _vUnusualPlateDetailInfo = _is.Read(vUnusualPlateDetailInfo, 0, false);
       }
 
       public override void Display(StringBuilder _os, int _level)

@@ -103,8 +103,8 @@ namespace LANBENOR.Model
         {
             // All four tags are optional, so a field missing from the stream keeps its current
             // value.
-            sSecCode = (string)_is.Read(sSecCode, 0, false);
-            sSecName = (string)_is.Read(sSecName, 1, false);
+            sSecCode = _is.Read(sSecCode, 0, false);
+            sSecName = _is.Read(sSecName, 1, false);
             fNow = (float)_is.Read(fNow, 2, false);
             fPreClose = (float)_is.Read(fPreClose, 3, false);
         }

@@ -145,13 +145,13 @@ namespace LANBENOR.Model
         {
             // Every tag is read as optional, so an absent field keeps the value already in the
             // property.
-            iUnusualTime = (int)_is.Read(iUnusualTime, 0, false);
-            sUnusualSecCode = (string)_is.Read(sUnusualSecCode, 1, false);
-            sUnusualSecName = (string)_is.Read(sUnusualSecName, 2, false);
+            iUnusualTime = _is.Read(iUnusualTime, 0, false);
+            sUnusualSecCode = _is.Read(sUnusualSecCode, 1, false);
+            sUnusualSecName = _is.Read(sUnusualSecName, 2, false);
             fUnusualRise = (float)_is.Read(fUnusualRise, 3, false);
             fFiveMinChangeSpeed = (float)_is.Read(fFiveMinChangeSpeed, 4, false);
             // The list read at tag 5 replaces any list held before.
-            vRelate = (List<UnusualMarketRelateStock>)_is.Read(vRelate, 5, false);
+            vRelate = _is.Read(vRelate, 5, false);
         }
 
         /// <summary>

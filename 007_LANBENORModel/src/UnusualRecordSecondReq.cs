@@ -83,9 +83,9 @@ namespace LANBENOR.Model
         {
             // Each tag is optional, so a missing field keeps the value already set, such as the
             // 150000 and 1000 defaults.
-            iDate = (int)_is.Read(iDate, 0, false);
-            iMaxSecond = (int)_is.Read(iMaxSecond, 1, false);
-            iRows = (int)_is.Read(iRows, 2, false);
+            iDate = _is.Read(iDate, 0, false);
+            iMaxSecond = _is.Read(iMaxSecond, 1, false);
+            iRows = _is.Read(iRows, 2, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

@@ -68,9 +68,9 @@ namespace LANBENOR.Model
       public override void ReadFrom(ProtocolDecodeStream _is)
       {
         // All tags are optional, so an absent field keeps its current value.
-        iRetCode = (int)_is.Read(iRetCode, 0, false);
-        sRetMsg = (string)_is.Read(sRetMsg, 1, false);
-        vRecord = (List<UnusualRecord>)_is.Read(vRecord, 2, false);
+        iRetCode = _is.Read(iRetCode, 0, false);
+        sRetMsg = _is.Read(sRetMsg, 1, false);
+        vRecord = _is.Read(vRecord, 2, false);
       }
 
       public override void Display(StringBuilder _os, int _level)

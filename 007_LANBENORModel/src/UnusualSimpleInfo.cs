@@ -141,8 +141,8 @@ namespace LANBENOR.Model
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
             // Scalars pass their current value as the default for a missing tag.
-            sSecCode = (string)_is.Read(sSecCode, 0, false);
-            sSecName = (string)_is.Read(sSecName, 1, false);
+            sSecCode = _is.Read(sSecCode, 0, false);
+            sSecName = _is.Read(sSecName, 1, false);
             fNow = (float)_is.Read(fNow, 2, false);
             fPreClose = (float)_is.Read(fPreClose, 3, false);
             // The nested records are read with the generic Read<T>, which takes no current value

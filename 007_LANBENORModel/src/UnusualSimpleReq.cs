@@ -42,7 +42,7 @@ namespace LANBENOR.Model
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
             // Tag 0 is optional, so the current value stays if it is absent.
-            iAccountID = (int)_is.Read(iAccountID, 0, false);
+            iAccountID = _is.Read(iAccountID, 0, false);
         }
 
         /// <summary>

@@ -61,9 +61,9 @@ namespace LANBENOR.Model
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
             // The list starts out null; an absent tag 0 passes the current value through.
-            vUnusualSimpleInfo = (List<UnusualSimpleInfo>)_is.Read(vUnusualSimpleInfo, 0, false);
+            vUnusualSimpleInfo = _is.Read(vUnusualSimpleInfo, 0, false);
             // bIsTradeTime stays false when the flag is absent and nothing was set.
-            bIsTradeTime = (bool)_is.Read(bIsTradeTime, 1, false);
+            bIsTradeTime = _is.Read(bIsTradeTime, 1, false);
         }
 
         /// <summary>

@@ -75,10 +75,10 @@ namespace LANBENOR.Model
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
             // All tags are optional, so absent fields keep their current values.
-            sDtSecCode = (string)_is.Read(sDtSecCode, 0, false);
-            eNewsType = (int)_is.Read(eNewsType, 1, false);
+            sDtSecCode = _is.Read(sDtSecCode, 0, false);
+            eNewsType = _is.Read(eNewsType, 1, false);
             // The map read from tag 2 replaces any map held before.
-            mNewsDesc = (Dictionary<string, NewsDesc>)_is.Read(mNewsDesc, 2, false);
+            mNewsDesc = _is.Read(mNewsDesc, 2, false);
         }
 
         /// <summary>

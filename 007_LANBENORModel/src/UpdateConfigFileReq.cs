@@ -52,7 +52,7 @@ namespace LANBENOR.Model
         // Both tags are read as required (true), unlike the other records here.
         stUpdateConfigReq = _is.Read<UpdateConfigReq>(0, true);
         // ReadFrom requires both tags, so a sender should always include them.
-        iListId = (int)_is.Read(iListId, 1, true);
+        iListId = _is.Read(iListId, 1, true);
       }
 
       /// <summary>

@@ -87,12 +87,12 @@ namespace LANBENOR.Model
       {
         // The unsigned 32-bit value read back is cast to long, so every uint value fits with no
         // sign problem.
-        iConfigId = (long)_is.ReadUInt32(iConfigId, 0, false);
+        iConfigId = _is.ReadUInt32(iConfigId, 0, false);
         // The remaining tags are optional and keep their current values when absent.
-        iConfigCategory = (int)_is.Read(iConfigCategory, 1, false);
-        sReason = (string)_is.Read(sReason, 2, false);
-        sConfigContent = (string)_is.Read(sConfigContent, 3, false);
-        sLastModifyPerson = (string)_is.Read(sLastModifyPerson, 4, false);
+        iConfigCategory = _is.Read(iConfigCategory, 1, false);
+        sReason = _is.Read(sReason, 2, false);
+        sConfigContent = _is.Read(sConfigContent, 3, false);
+        sLastModifyPerson = _is.Read(sLastModifyPerson, 4, false);
       }
 
       /// <summary>

@@ -83,10 +83,10 @@ namespace LANBENOR.Model
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
             // All tags are optional, so absent fields keep their current values.
-            eField = (int)_is.Read(eField, 0, false);
-            eVar = (int)_is.Read(eVar, 1, false);
+            eField = _is.Read(eField, 0, false);
+            eVar = _is.Read(eVar, 1, false);
             // The string list read from tag 2 replaces any list held before.
-            vtUpdate = (List<string>)_is.Read(vtUpdate, 2, false);
+            vtUpdate = _is.Read(vtUpdate, 2, false);
         }
 
         /// <summary>

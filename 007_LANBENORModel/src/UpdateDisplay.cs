@@ -62,8 +62,8 @@ namespace LANBENOR.Model
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
             // Both tags are optional, so absent fields keep their current values.
-            sUpdateDesc = (string)_is.Read(sUpdateDesc, 0, false);
-            vUpdateContent = (List<string>)_is.Read(vUpdateContent, 1, false);
+            sUpdateDesc = _is.Read(sUpdateDesc, 0, false);
+            vUpdateContent = _is.Read(vUpdateContent, 1, false);
         }
 
         /// <summary>

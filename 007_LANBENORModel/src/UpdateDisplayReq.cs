@@ -42,7 +42,7 @@ namespace LANBENOR.Model
         {
             // Tag 0 is optional; when it is absent sAppId keeps its current value, which starts as
             // an empty string.
-            sAppId = (string)_is.Read(sAppId, 0, false);
+            sAppId = _is.Read(sAppId, 0, false);
         }
 
         /// <summary>

@@ -32,7 +32,7 @@ namespace LANBENOR.Model
         public override void WriteTo(ProtocolEncodeStream es)
         {
             ProtocolEncodeStream _os = new ProtocolEncodeStream(es);
-            _os.Write(sRetMsg, (System.Byte)0);
+            _os.Write(sRetMsg, 0);
          }
         /// <summary>
         /// A missing tag 0 is not treated as an error (the false flag), so the current value is

@@ -80,12 +80,12 @@ namespace LANBENOR.Model
         public override void WriteTo(ProtocolEncodeStream es)
         {
             ProtocolEncodeStream _os = new ProtocolEncodeStream(es);
-            _os.Write(stUserInfo, (System.Byte)1);
-            _os.Write(stAccountTicket, (System.Byte)2);
+            _os.Write(stUserInfo, 1);
+            _os.Write(stAccountTicket, 2);
             // The long account id goes out in the 32-bit unsigned form, so ReadFrom must use
             // ReadUInt32 at tag 3 to match it.
-            _os.WriteUInt32(iAccountId, (System.Byte)3);
-            _os.Write(stStockCustomAlert, (System.Byte)4);
+            _os.WriteUInt32(iAccountId, 3);
+            _os.Write(stStockCustomAlert, 4);
          }
         /// <summary>
         /// Every field is optional on read. A missing struct comes back from the generic Read, and

@@ -50,8 +50,8 @@ namespace LANBENOR.Model
         public override void WriteTo(ProtocolEncodeStream es)
         {
             ProtocolEncodeStream _os = new ProtocolEncodeStream(es);
-            _os.Write(stStockCustomAlert, (System.Byte)0);
-            _os.Write(iRetCode, (System.Byte)1);
+            _os.Write(stStockCustomAlert, 0);
+            _os.Write(iRetCode, 1);
          }
         /// <summary>
         /// Tags here start at 0, unlike the request, which starts at 1; keep each side in step with

@@ -76,12 +76,12 @@ namespace LANBENOR.Model
         public override void WriteTo(ProtocolEncodeStream es)
         {
             ProtocolEncodeStream _os = new ProtocolEncodeStream(es);
-            _os.Write(stUserInfo, (System.Byte)1);
-            _os.Write(stAccountTicket, (System.Byte)2);
+            _os.Write(stUserInfo, 1);
+            _os.Write(stAccountTicket, 2);
             // Written as a 32-bit unsigned value; the reader must use ReadUInt32 at tag 3, or the
             // value will not decode the same way.
-            _os.WriteUInt32(iAccountId, (System.Byte)3);
-            _os.Write(stStockIntelligentAlert, (System.Byte)4);
+            _os.WriteUInt32(iAccountId, 3);
+            _os.Write(stStockIntelligentAlert, 4);
          }
         /// <summary>
         /// The fields are read at the same tags 1 to 4 they were written at. None is required, so a

@@ -46,8 +46,8 @@ namespace LANBENOR.Model
         public override void WriteTo(ProtocolEncodeStream es)
         {
             ProtocolEncodeStream _os = new ProtocolEncodeStream(es);
-            _os.Write(stStockIntelligentAlert, (System.Byte)0);
-            _os.Write(iRetCode, (System.Byte)1);
+            _os.Write(stStockIntelligentAlert, 0);
+            _os.Write(iRetCode, 1);
          }
         /// <summary>
         /// A missing result code keeps the current value, which is 0 on a new instance, and 0 reads

@@ -36,7 +36,7 @@ namespace LANBENOR.Model
         public override void WriteTo(ProtocolEncodeStream es)
         {
             ProtocolEncodeStream _os = new ProtocolEncodeStream(es);
-            _os.Write<string>(_vTip, (System.Byte)0);
+            _os.Write<string>(_vTip, 0);
          }
         /// <summary>
         /// The list is read at tag 0 and is optional; the current list is passed in as the

@@ -57,9 +57,9 @@ namespace LANBENOR.Model
         public override void WriteTo(ProtocolEncodeStream es)
         {
             ProtocolEncodeStream _os = new ProtocolEncodeStream(es);
-            _os.Write(id, (System.Byte)0);
-            _os.Write(UsageTips, (System.Byte)1);
-            _os.Write(Source, (System.Byte)2);
+            _os.Write(id, 0);
+            _os.Write(UsageTips, 1);
+            _os.Write(Source, 2);
          }
         /// <summary>
         /// Each field is optional, so a sparse node keeps 0 or an empty string for anything absent.

@@ -48,8 +48,8 @@ namespace LANBENOR.Model
         public override void WriteTo(ProtocolEncodeStream es)
         {
             ProtocolEncodeStream _os = new ProtocolEncodeStream(es);
-            _os.Write(icmd, (System.Byte)0);
-            _os.Write(TipsItem, (System.Byte)1);
+            _os.Write(icmd, 0);
+            _os.Write(TipsItem, 1);
          }
         /// <summary>
         /// A missing command reads as 0, which is none of the listed actions.

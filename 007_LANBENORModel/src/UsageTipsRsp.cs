@@ -47,8 +47,8 @@ namespace LANBENOR.Model
         public override void WriteTo(ProtocolEncodeStream es)
         {
             ProtocolEncodeStream _os = new ProtocolEncodeStream(es);
-            _os.Write(iret, (System.Byte)0);
-            _os.Write<UsageTipsNode>(_vcTipsList, (System.Byte)1);
+            _os.Write(iret, 0);
+            _os.Write<UsageTipsNode>(_vcTipsList, 1);
          }
         /// <summary>
         /// Check iret for 0 before trusting the list; a missing tag 1 leaves the list as it was,

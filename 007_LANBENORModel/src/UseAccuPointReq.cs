@@ -110,15 +110,15 @@ namespace LANBENOR.Model
         public override void WriteTo(ProtocolEncodeStream es)
         {
             ProtocolEncodeStream _os = new ProtocolEncodeStream(es);
-            _os.Write(stUserInfo, (System.Byte)0);
-            _os.Write(stAccountTicket, (System.Byte)1);
+            _os.Write(stUserInfo, 0);
+            _os.Write(stAccountTicket, 1);
             // Written before both amounts, so a reader can learn which amount is meaningful.
-            _os.Write(iUseType, (System.Byte)2);
-            _os.Write(iUsePointNum, (System.Byte)3);
-            _os.Write(iGetPointNum, (System.Byte)4);
+            _os.Write(iUseType, 2);
+            _os.Write(iUsePointNum, 3);
+            _os.Write(iGetPointNum, 4);
             // The timestamp is a long, so it is written at full width, unlike the 32-bit unsigned
             // account ids in the alert requests.
-            _os.Write(lTimeStamp, (System.Byte)5);
+            _os.Write(lTimeStamp, 5);
          }
         /// <summary>
         /// Every field is optional on read. A missing type reads as 0, which is neither deduct nor

@@ -31,7 +31,7 @@ namespace LANBENOR.Model
         public override void WriteTo(ProtocolEncodeStream es)
         {
             ProtocolEncodeStream _os = new ProtocolEncodeStream(es);
-            _os.Write(iLeftAccuPoint, (System.Byte)0);
+            _os.Write(iLeftAccuPoint, 0);
          }
         /// <summary>
         /// A missing tag 0 keeps the current value, 0 on a new instance, which cannot be told apart

@@ -110,13 +110,13 @@ namespace LANBENOR.Model
         public override void WriteTo(ProtocolEncodeStream es)
         {
             ProtocolEncodeStream _os = new ProtocolEncodeStream(es);
-            _os.Write(iEvalType, (System.Byte)0);
-            _os.Write(sRealName, (System.Byte)1);
-            _os.Write(sIDNumber, (System.Byte)2);
-            _os.Write(sPicFront, (System.Byte)3);
-            _os.Write(sPicBack, (System.Byte)4);
+            _os.Write(iEvalType, 0);
+            _os.Write(sRealName, 1);
+            _os.Write(sIDNumber, 2);
+            _os.Write(sPicFront, 3);
+            _os.Write(sPicBack, 4);
             // This is a long, written at full width. The unit is not defined here.
-            _os.Write(lTimeStamp, (System.Byte)5);
+            _os.Write(lTimeStamp, 5);
          }
         /// <summary>
         /// Read order and tags mirror WriteTo. A missing string keeps its empty default.

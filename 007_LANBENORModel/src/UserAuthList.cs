@@ -35,7 +35,7 @@ namespace LANBENOR.Model
         public override void WriteTo(ProtocolEncodeStream es)
         {
             ProtocolEncodeStream _os = new ProtocolEncodeStream(es);
-            _os.Write<int, UserAuthInfo>(_mAuth, (System.Byte)0);
+            _os.Write<int, UserAuthInfo>(_mAuth, 0);
          }
         /// <summary>
         /// Read at tag 0 and optional; a missing map leaves the current value, null on a new

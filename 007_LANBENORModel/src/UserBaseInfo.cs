@@ -80,10 +80,10 @@ namespace LANBENOR.Model
         public override void WriteTo(ProtocolEncodeStream es)
         {
             ProtocolEncodeStream _os = new ProtocolEncodeStream(es);
-            _os.Write(sUserId, (System.Byte)0);
-            _os.Write(sNickName, (System.Byte)1);
-            _os.Write(sFaceUrl, (System.Byte)2);
-            _os.Write(sRealName, (System.Byte)3);
+            _os.Write(sUserId, 0);
+            _os.Write(sNickName, 1);
+            _os.Write(sFaceUrl, 2);
+            _os.Write(sRealName, 3);
          }
         /// <summary>
         /// All fields are optional; a missing one keeps its empty string rather than becoming null.

@@ -54,8 +54,8 @@ namespace LANBENOR.Model
         public override void WriteTo(ProtocolEncodeStream es)
         {
             ProtocolEncodeStream _os = new ProtocolEncodeStream(es);
-            _os.Write(iCreateTime, (System.Byte)0);
-            _os.Write<UserCacheDataItem>(_vecUserDataItem, (System.Byte)1);
+            _os.Write(iCreateTime, 0);
+            _os.Write<UserCacheDataItem>(_vecUserDataItem, 1);
          }
         /// <summary>
         /// A missing tag 1 leaves the list as it was, null on a new instance.

@@ -113,12 +113,12 @@ namespace LANBENOR.Model
         public override void WriteTo(ProtocolEncodeStream es)
         {
             ProtocolEncodeStream _os = new ProtocolEncodeStream(es);
-            _os.Write(iScene, (System.Byte)0);
-            _os.Write(iCmd, (System.Byte)1);
-            _os.Write(iCreateTime, (System.Byte)2);
-            _os.Write(sPrintString, (System.Byte)3);
-            _os.Write(vcRes, (System.Byte)4);
-            _os.Write(sReserve, (System.Byte)5);
+            _os.Write(iScene, 0);
+            _os.Write(iCmd, 1);
+            _os.Write(iCreateTime, 2);
+            _os.Write(sPrintString, 3);
+            _os.Write(vcRes, 4);
+            _os.Write(sReserve, 5);
          }
         /// <summary>
         /// Each field is optional. A missing vcRes keeps its current value, null on a new instance.

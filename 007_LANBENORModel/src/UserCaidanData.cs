@@ -35,7 +35,7 @@ namespace LANBENOR.Model
         public override void WriteTo(ProtocolEncodeStream es)
         {
             ProtocolEncodeStream _os = new ProtocolEncodeStream(es);
-            _os.Write<string, int>(_mapUserCaidan, (System.Byte)0);
+            _os.Write<string, int>(_mapUserCaidan, 0);
          }
         /// <summary>
         /// Read at tag 0 and optional. Key and value types must stay string and int on both sides.

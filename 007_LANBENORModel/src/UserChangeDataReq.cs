@@ -80,12 +80,12 @@ namespace LANBENOR.Model
         public override void WriteTo(ProtocolEncodeStream es)
         {
             ProtocolEncodeStream _os = new ProtocolEncodeStream(es);
-            _os.WriteUInt32(iRequestType, (System.Byte)0);
-            _os.WriteUInt32(iConditionType, (System.Byte)1);
+            _os.WriteUInt32(iRequestType, 0);
+            _os.WriteUInt32(iConditionType, 1);
             // The condition value shares that form, so a value meant as a phone number or appid
             // must fit in it.
-            _os.WriteUInt32(iConditionId, (System.Byte)2);
-            _os.Write(ptListDetail, (System.Byte)3);
+            _os.WriteUInt32(iConditionId, 2);
+            _os.Write(ptListDetail, 3);
          }
         /// <summary>
         /// Tags and read methods mirror WriteTo exactly. The permission list at tag 3 is optional

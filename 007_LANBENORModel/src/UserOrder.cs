@@ -62,10 +62,10 @@ namespace LANBENOR.Model
         public override void ReadFrom(LANBENOR.Core.Protocol.ProtocolDecodeStream _is)
         {
             // The nested structures are read by type and tag, without a prior value.
-            stUserInfo = (UserInfo)_is.Read<UserInfo>(0, false);
-            stAccountTicket = (AccountTicket)_is.Read<AccountTicket>(1, false);
+            stUserInfo = _is.Read<UserInfo>(0, false);
+            stAccountTicket = _is.Read<AccountTicket>(1, false);
             // This mirrors the WriteUInt32 call for tag 2 and casts the result back to long.
-            iQueryAccountId = (long)_is.ReadUInt32(iQueryAccountId, 2, false);
+            iQueryAccountId = _is.ReadUInt32(iQueryAccountId, 2, false);
         }
         /// <summary>
         /// Prints the fields for logs in the same order they are written.
@@ -258,20 +258,20 @@ namespace LANBENOR.Model
         /// </summary>
         public override void ReadFrom(LANBENOR.Core.Protocol.ProtocolDecodeStream _is)
         {
-            sInviteCode = (string)_is.Read(sInviteCode, 0, false);
-            iAccuPoints = (int)_is.Read(iAccuPoints, 1, false);
-            iGetPointsDaily = (int)_is.Read(iGetPointsDaily, 2, false);
-            iLeftTaskNum = (int)_is.Read(iLeftTaskNum, 3, false);
-            vPrivi = (System.Collections.Generic.List<AccuPointPriviInfo>)_is.Read(vPrivi, 4, false);
+            sInviteCode = _is.Read(sInviteCode, 0, false);
+            iAccuPoints = _is.Read(iAccuPoints, 1, false);
+            iGetPointsDaily = _is.Read(iGetPointsDaily, 2, false);
+            iLeftTaskNum = _is.Read(iLeftTaskNum, 3, false);
+            vPrivi = _is.Read(vPrivi, 4, false);
             // The existing dictionary instance is passed in and the result is cast back to
             // Dictionary<int, int>, so the key and value types must match what tag 5 carries.
-            mPriviPoints = (System.Collections.Generic.Dictionary<int, int>)_is.Read(mPriviPoints, 5, false);
-            iInviteUserNum = (int)_is.Read(iInviteUserNum, 6, false);
-            iInviteGetPoints = (int)_is.Read(iInviteGetPoints, 7, false);
-            iWebRetCode = (int)_is.Read(iWebRetCode, 8, false);
-            vYXTCourseId = (System.Collections.Generic.List<string>)_is.Read(vYXTCourseId, 9, false);
-            sMemberEndDay = (string)_is.Read(sMemberEndDay, 10, false);
-            iMemberLeftDays = (int)_is.Read(iMemberLeftDays, 11, false);
+            mPriviPoints = _is.Read(mPriviPoints, 5, false);
+            iInviteUserNum = _is.Read(iInviteUserNum, 6, false);
+            iInviteGetPoints = _is.Read(iInviteGetPoints, 7, false);
+            iWebRetCode = _is.Read(iWebRetCode, 8, false);
+            vYXTCourseId = _is.Read(vYXTCourseId, 9, false);
+            sMemberEndDay = _is.Read(sMemberEndDay, 10, false);
+            iMemberLeftDays = _is.Read(iMemberLeftDays, 11, false);
         }
         public override void Display(System.Text.StringBuilder _os, int _level)
         {
@@ -386,13 +386,13 @@ namespace LANBENOR.Model
         }
         public override void ReadFrom(LANBENOR.Core.Protocol.ProtocolDecodeStream _is)
         {
-            stUserInfo = (UserInfo)_is.Read<UserInfo>(0, false);
-            eFeedUserRelationType = (int)_is.Read(eFeedUserRelationType, 1, false);
-            iDirection = (int)_is.Read(iDirection, 2, false);
-            sStartId = (string)_is.Read(sStartId, 3, false);
-            stAccountTicket = (AccountTicket)_is.Read<AccountTicket>(4, false);
+            stUserInfo = _is.Read<UserInfo>(0, false);
+            eFeedUserRelationType = _is.Read(eFeedUserRelationType, 1, false);
+            iDirection = _is.Read(iDirection, 2, false);
+            sStartId = _is.Read(sStartId, 3, false);
+            stAccountTicket = _is.Read<AccountTicket>(4, false);
             // Casts the value read back with ReadUInt32 to long, mirroring the write.
-            iOtherAccountId = (long)_is.ReadUInt32(iOtherAccountId, 5, false);
+            iOtherAccountId = _is.ReadUInt32(iOtherAccountId, 5, false);
         }
         public override void Display(System.Text.StringBuilder _os, int _level)
         {
@@ -469,12 +469,12 @@ namespace LANBENOR.Model
         }
         public override void ReadFrom(LANBENOR.Core.Protocol.ProtocolDecodeStream _is)
         {
-            stFeedUserRelation = (FeedUserRelation)_is.Read<FeedUserRelation>(0, false);
+            stFeedUserRelation = _is.Read<FeedUserRelation>(0, false);
             // The map is read with explicit long and int type arguments. The key type here must
             // match the Dictionary<long, int> field, or the cast fails.
-            mRelation = (System.Collections.Generic.Dictionary<long, int>)_is.Read<long, int>(mRelation, 1, false);
-            iStatus = (int)_is.Read(iStatus, 2, false);
-            sNextStartId = (string)_is.Read(sNextStartId, 3, false);
+            mRelation = _is.Read<long, int>(mRelation, 1, false);
+            iStatus = _is.Read(iStatus, 2, false);
+            sNextStartId = _is.Read(sNextStartId, 3, false);
         }
         public override void Display(System.Text.StringBuilder _os, int _level)
         {
@@ -508,7 +508,7 @@ namespace LANBENOR.Model
         }
         public override void ReadFrom(LANBENOR.Core.Protocol.ProtocolDecodeStream _is)
         {
-            sDtSessionKey = (string)_is.Read(sDtSessionKey, 0, false);
+            sDtSessionKey = _is.Read(sDtSessionKey, 0, false);
         }
         public override void Display(System.Text.StringBuilder _os, int _level)
         {
@@ -535,7 +535,7 @@ namespace LANBENOR.Model
         }
         public override void ReadFrom(LANBENOR.Core.Protocol.ProtocolDecodeStream _is)
         {
-            stSession = (UserSession)_is.Read<UserSession>(0, false);
+            stSession = _is.Read<UserSession>(0, false);
         }
         public override void Display(System.Text.StringBuilder _os, int _level)
         {
@@ -567,7 +567,7 @@ namespace LANBENOR.Model
         }
         public override void ReadFrom(LANBENOR.Core.Protocol.ProtocolDecodeStream _is)
         {
-            stUserInfo = (UserInfo)_is.Read<UserInfo>(0, false);
+            stUserInfo = _is.Read<UserInfo>(0, false);
         }
         public override void Display(System.Text.StringBuilder _os, int _level)
         {
@@ -644,10 +644,10 @@ namespace LANBENOR.Model
         }
         public override void ReadFrom(LANBENOR.Core.Protocol.ProtocolDecodeStream _is)
         {
-            iTotal = (int)_is.Read(iTotal, 0, false);
-            iCount = (int)_is.Read(iCount, 1, false);
-            vOpenID = (System.Collections.Generic.List<string>)_is.Read(vOpenID, 2, false);
-            sNextOpenID = (string)_is.Read(sNextOpenID, 3, false);
+            iTotal = _is.Read(iTotal, 0, false);
+            iCount = _is.Read(iCount, 1, false);
+            vOpenID = _is.Read(vOpenID, 2, false);
+            sNextOpenID = _is.Read(sNextOpenID, 3, false);
         }
         public override void Display(System.Text.StringBuilder _os, int _level)
         {
@@ -711,11 +711,11 @@ namespace LANBENOR.Model
         }
         public override void ReadFrom(LANBENOR.Core.Protocol.ProtocolDecodeStream _is)
         {
-            stUserInfo = (UserInfo)_is.Read<UserInfo>(0, false);
-            stAccountTicket = (AccountTicket)_is.Read<AccountTicket>(1, false);
-            iDirection = (int)_is.Read(iDirection, 2, false);
-            sStartId = (string)_is.Read(sStartId, 3, false);
-            iStatus = (int)_is.Read(iStatus, 4, false);
+            stUserInfo = _is.Read<UserInfo>(0, false);
+            stAccountTicket = _is.Read<AccountTicket>(1, false);
+            iDirection = _is.Read(iDirection, 2, false);
+            sStartId = _is.Read(sStartId, 3, false);
+            iStatus = _is.Read(iStatus, 4, false);
         }
         public override void Display(System.Text.StringBuilder _os, int _level)
         {
@@ -762,9 +762,9 @@ namespace LANBENOR.Model
         {
             // The list is read through the element-typed overload. The element type here must
             // match the List<DtPayItem> cast.
-            vItem = (System.Collections.Generic.List<DtPayItem>)_is.Read<DtPayItem>(vItem, 0, false);
-            iTotalNum = (int)_is.Read(iTotalNum, 1, false);
-            sNextId = (string)_is.Read(sNextId, 2, false);
+            vItem = _is.Read<DtPayItem>(vItem, 0, false);
+            iTotalNum = _is.Read(iTotalNum, 1, false);
+            sNextId = _is.Read(sNextId, 2, false);
         }
         public override void Display(System.Text.StringBuilder _os, int _level)
         {
@@ -815,10 +815,10 @@ namespace LANBENOR.Model
         }
         public override void ReadFrom(LANBENOR.Core.Protocol.ProtocolDecodeStream _is)
         {
-            stUserInfo = (UserInfo)_is.Read<UserInfo>(0, false);
-            stAccountTicket = (AccountTicket)_is.Read<AccountTicket>(1, false);
-            iDirection = (int)_is.Read(iDirection, 2, false);
-            sStartId = (string)_is.Read(sStartId, 3, false);
+            stUserInfo = _is.Read<UserInfo>(0, false);
+            stAccountTicket = _is.Read<AccountTicket>(1, false);
+            iDirection = _is.Read(iDirection, 2, false);
+            sStartId = _is.Read(sStartId, 3, false);
         }
         public override void Display(System.Text.StringBuilder _os, int _level)
         {
@@ -863,9 +863,9 @@ namespace LANBENOR.Model
         public override void ReadFrom(LANBENOR.Core.Protocol.ProtocolDecodeStream _is)
         {
             // Read through the element-typed overload; the type argument and the cast must agree.
-            vItem = (System.Collections.Generic.List<UserPointDetailItem>)_is.Read<UserPointDetailItem>(vItem, 0, false);
-            iTotalNum = (int)_is.Read(iTotalNum, 1, false);
-            iStatus = (int)_is.Read(iStatus, 2, false);
+            vItem = _is.Read<UserPointDetailItem>(vItem, 0, false);
+            iTotalNum = _is.Read(iTotalNum, 1, false);
+            iStatus = _is.Read(iStatus, 2, false);
         }
         public override void Display(System.Text.StringBuilder _os, int _level)
         {
@@ -900,8 +900,8 @@ namespace LANBENOR.Model
         }
         public override void ReadFrom(LANBENOR.Core.Protocol.ProtocolDecodeStream _is)
         {
-            stUserInfo = (UserInfo)_is.Read<UserInfo>(0, false);
-            stAccountTicket = (AccountTicket)_is.Read<AccountTicket>(1, false);
+            stUserInfo = _is.Read<UserInfo>(0, false);
+            stAccountTicket = _is.Read<AccountTicket>(1, false);
         }
         public override void Display(System.Text.StringBuilder _os, int _level)
         {
@@ -929,7 +929,7 @@ namespace LANBENOR.Model
         }
         public override void ReadFrom(LANBENOR.Core.Protocol.ProtocolDecodeStream _is)
         {
-            vPrivi = (System.Collections.Generic.List<AccuPointPriviInfo>)_is.Read(vPrivi, 0, false);
+            vPrivi = _is.Read(vPrivi, 0, false);
         }
         public override void Display(System.Text.StringBuilder _os, int _level)
         {
@@ -965,8 +965,8 @@ namespace LANBENOR.Model
         }
         public override void ReadFrom(LANBENOR.Core.Protocol.ProtocolDecodeStream _is)
         {
-            iAccountId = (long)_is.ReadUInt32(iAccountId, 0, false);
-            eFeedUserRelationType = (int)_is.Read(eFeedUserRelationType, 1, false);
+            iAccountId = _is.ReadUInt32(iAccountId, 0, false);
+            eFeedUserRelationType = _is.Read(eFeedUserRelationType, 1, false);
         }
         public override void Display(System.Text.StringBuilder _os, int _level)
         {
@@ -996,7 +996,7 @@ namespace LANBENOR.Model
         {
             // The result is cast to List<long>, so tag 0 must carry 64-bit ids even though the
             // request writes its own id as UInt32.
-            vAccountId = (System.Collections.Generic.List<long>)_is.Read(vAccountId, 0, false);
+            vAccountId = _is.Read(vAccountId, 0, false);
         }
         public override void Display(System.Text.StringBuilder _os, int _level)
         {

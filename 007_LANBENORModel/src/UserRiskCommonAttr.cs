@@ -71,11 +71,11 @@ namespace LANBENOR.Model
             iRiskType = _is.Read(iRiskType, 0, false);
             // The decoded value is cast back to Boolean; keep the cast if the read overload is
             // changed.
-            bExpired = (Boolean)_is.Read(bExpired, 1, false);
-            bSigned = (Boolean)_is.Read(bSigned, 2, false);
-            bHasIDCardNum = (Boolean)_is.Read(bHasIDCardNum, 3, false);
-            bHasIDCardPic = (Boolean)_is.Read(bHasIDCardPic, 4, false);
-            bHasPhoneNum = (Boolean)_is.Read(bHasPhoneNum, 5, false);
+            bExpired = _is.Read(bExpired, 1, false);
+            bSigned = _is.Read(bSigned, 2, false);
+            bHasIDCardNum = _is.Read(bHasIDCardNum, 3, false);
+            bHasIDCardPic = _is.Read(bHasIDCardPic, 4, false);
+            bHasPhoneNum = _is.Read(bHasPhoneNum, 5, false);
         }
         public override void Display(StringBuilder _os, int _level)
         {

@@ -146,21 +146,21 @@ namespace LANBENOR.Model
         /// </summary>
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            iType = (int)_is.Read(iType, 0, false);
-            sName = (string)_is.Read(sName, 1, false);
-            sDesc = (string)_is.Read(sDesc, 2, false);
-            sFeeDesc = (string)_is.Read(sFeeDesc, 3, false);
-            sIcon = (string)_is.Read(sIcon, 4, false);
+            iType = _is.Read(iType, 0, false);
+            sName = _is.Read(sName, 1, false);
+            sDesc = _is.Read(sDesc, 2, false);
+            sFeeDesc = _is.Read(sFeeDesc, 3, false);
+            sIcon = _is.Read(sIcon, 4, false);
             // The cast must match the written type: fFee is written as float, so reading it as
             // double or int would fail the unboxing cast.
             fFee = (float)_is.Read(fFee, 5, false);
-            iNumber = (int)_is.Read(iNumber, 6, false);
-            iOnlineState = (int)_is.Read(iOnlineState, 7, false);
-            sBeforeSaleIcon = (string)_is.Read(sBeforeSaleIcon, 8, false);
-            sPreSalingUrl = (string)_is.Read(sPreSalingUrl, 9, false);
-            iBuyCount = (int)_is.Read(iBuyCount, 10, false);
-            iTag = (int)_is.Read(iTag, 11, false);
-            iRecommend = (int)_is.Read(iRecommend, 12, false);
+            iNumber = _is.Read(iNumber, 6, false);
+            iOnlineState = _is.Read(iOnlineState, 7, false);
+            sBeforeSaleIcon = _is.Read(sBeforeSaleIcon, 8, false);
+            sPreSalingUrl = _is.Read(sPreSalingUrl, 9, false);
+            iBuyCount = _is.Read(iBuyCount, 10, false);
+            iTag = _is.Read(iTag, 11, false);
+            iRecommend = _is.Read(iRecommend, 12, false);
         }
 
         public override void Display(StringBuilder _os, int _level)
@@ -257,11 +257,11 @@ namespace LANBENOR.Model
         /// </summary>
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            sId = (string)_is.Read(sId, 0, false);
-            sName = (string)_is.Read(sName, 1, false);
-            sDesc = (string)_is.Read(sDesc, 2, false);
-            iFee = (int)_is.Read(iFee, 3, false);
-            iNumber = (int)_is.Read(iNumber, 4, false);
+            sId = _is.Read(sId, 0, false);
+            sName = _is.Read(sName, 1, false);
+            sDesc = _is.Read(sDesc, 2, false);
+            iFee = _is.Read(iFee, 3, false);
+            iNumber = _is.Read(iNumber, 4, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

@@ -107,10 +107,10 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            this.eValueType = (int)_is.Read(this.eValueType, 0, false);
-            this.iOut = (int)_is.Read(this.iOut, 1, false);
+            this.eValueType = _is.Read(this.eValueType, 0, false);
+            this.iOut = _is.Read(this.iOut, 1, false);
             this.dOut = (double)_is.Read(this.dOut, 2, false);
-            this.sOut = (string)_is.Read(this.sOut, 3, false);
+            this.sOut = _is.Read(this.sOut, 3, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

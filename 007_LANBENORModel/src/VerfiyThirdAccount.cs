@@ -56,7 +56,7 @@ namespace LANBENOR.Model
             // in place.
             stUserInfo = _is.Read<UserInfo>(0, false);
             stThirdLoginInfo = _is.Read<ThirdLoginInfo>(1, false);
-            eLoginType = (int)_is.Read(eLoginType, 2, false);
+            eLoginType = _is.Read(eLoginType, 2, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

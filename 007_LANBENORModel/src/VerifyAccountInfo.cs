@@ -90,9 +90,9 @@ namespace LANBENOR.Model
             // Passing true marks the account info as required, unlike the neighbouring fields.
             stAccountInfo = _is.Read<AccountInfo>(1, true);
             stVerifyCode = _is.Read<VerifyCode>(2, false);
-            eVerifyWay = (int)_is.Read(eVerifyWay, 3, false);
-            eVerifyType = (int)_is.Read(eVerifyType, 4, false);
-            sMachineVerfiyCode = (string)_is.Read(sMachineVerfiyCode, 5, false);
+            eVerifyWay = _is.Read(eVerifyWay, 3, false);
+            eVerifyType = _is.Read(eVerifyType, 4, false);
+            sMachineVerfiyCode = _is.Read(sMachineVerfiyCode, 5, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

@@ -52,7 +52,7 @@ namespace LANBENOR.Model
             stUserInfo = _is.Read<UserInfo>(0, false);
             // Read back as unsigned 32-bit and widened, so a value written here never comes back
             // negative.
-            iAccountId = (long)_is.ReadUInt32(iAccountId, 1, false);
+            iAccountId = _is.ReadUInt32(iAccountId, 1, false);
             stAccountTicket = _is.Read<AccountTicket>(2, false);
         }
 
@@ -103,7 +103,7 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            iAccountId = (long)_is.ReadUInt32(iAccountId, 0, false);
+            iAccountId = _is.ReadUInt32(iAccountId, 0, false);
             stAccountInfo = _is.Read<AccountInfo>(1, false);
         }
 

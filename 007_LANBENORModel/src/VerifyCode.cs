@@ -59,10 +59,10 @@ namespace LANBENOR.Model
         {
             // The type is the only required field of VerifyCode; it is a short on the wire, so the
             // cast must stay short.
-            iType = (short)_is.Read(iType, 0, true);
-            sPhoneVerifyCode = (string)_is.Read(sPhoneVerifyCode, 1, false);
-            sMachineVerifyCode = (string)_is.Read(sMachineVerifyCode, 2, false);
-            sMachineCodeUrl = (string)_is.Read(sMachineCodeUrl, 3, false);
+            iType = _is.Read(iType, 0, true);
+            sPhoneVerifyCode = _is.Read(sPhoneVerifyCode, 1, false);
+            sMachineVerifyCode = _is.Read(sMachineVerifyCode, 2, false);
+            sMachineCodeUrl = _is.Read(sMachineCodeUrl, 3, false);
         }
 
         public override void Display(StringBuilder _os, int _level)
@@ -116,8 +116,8 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            sPhoneCode = (string)_is.Read(sPhoneCode, 0, false);
-            iPhoneCodeTime = (int)_is.Read(iPhoneCodeTime, 1, false);
+            sPhoneCode = _is.Read(sPhoneCode, 0, false);
+            iPhoneCodeTime = _is.Read(iPhoneCodeTime, 1, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

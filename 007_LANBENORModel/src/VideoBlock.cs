@@ -44,7 +44,7 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            eType = (int)_is.Read(eType, 0, false);
+            eType = _is.Read(eType, 0, false);
             stVideoDetail = _is.Read<VideoDetail>(1, false);
             stFineVideoGroup = _is.Read<FineVideoGroup>(2, false);
         }
@@ -94,7 +94,7 @@ namespace LANBENOR.Model
             // A missing list tag keeps the existing list, possibly null, so callers must check for
             // null before iterating.
             vVideoBlock = _is.Read<VideoBlock>(vVideoBlock, 0, false);
-            sNextVideoKey = (string)_is.Read(sNextVideoKey, 1, false);
+            sNextVideoKey = _is.Read(sNextVideoKey, 1, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

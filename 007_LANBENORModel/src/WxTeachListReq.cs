@@ -29,8 +29,8 @@ namespace LANBENOR.Model
         /// </summary>
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            this.iBeginID = (int) _is.Read(this.iBeginID, 0, false);
-            this.iCount = (int) _is.Read(this.iCount, 1, false);
+            this.iBeginID = _is.Read(this.iBeginID, 0, false);
+            this.iCount = _is.Read(this.iCount, 1, false);
         }
 
         public override void WriteTo(ProtocolEncodeStream es)

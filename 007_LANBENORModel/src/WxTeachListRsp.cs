@@ -28,8 +28,8 @@ namespace LANBENOR.Model
         {
             // The list is tag 0 and the count is tag 1. The cast assumes Read returns a
             // List<WxTeachTitle> for this tag.
-            this.vtWxTeachTitle = (List<WxTeachTitle>) _is.Read(this.vtWxTeachTitle, 0, false);
-            this.iTotalCount = (int) _is.Read(this.iTotalCount, 1, false);
+            this.vtWxTeachTitle = _is.Read(this.vtWxTeachTitle, 0, false);
+            this.iTotalCount = _is.Read(this.iTotalCount, 1, false);
         }
 
         public override void WriteTo(ProtocolEncodeStream es)

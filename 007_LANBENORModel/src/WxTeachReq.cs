@@ -21,7 +21,7 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            this.iID = (int) _is.Read(this.iID, 0, false);
+            this.iID = _is.Read(this.iID, 0, false);
         }
 
         public override void WriteTo(ProtocolEncodeStream es)

@@ -49,9 +49,9 @@ namespace LANBENOR.Model
         /// </summary>
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            this.iID = (int) _is.Read(this.iID, 0, false);
-            this.iTID = (int) _is.Read(this.iTID, 1, false);
-            this.iSourceID = (int) _is.Read(this.iSourceID, 2, false);
+            this.iID = _is.Read(this.iID, 0, false);
+            this.iTID = _is.Read(this.iTID, 1, false);
+            this.iSourceID = _is.Read(this.iSourceID, 2, false);
             this.sTitle = _is.Read(this.sTitle, 3, false);
             this.sTitleImage = _is.Read(this.sTitleImage, 4, false);
             this.sInformationTime = _is.Read(this.sInformationTime, 5, false);

@@ -49,16 +49,16 @@ namespace LANBENOR.Model
         /// </summary>
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            this.iID = (int) _is.Read(this.iID, 0, false);
-            this.iTID = (int) _is.Read(this.iTID, 1, false);
-            this.iSourceID = (int) _is.Read(this.iSourceID, 2, false);
+            this.iID = _is.Read(this.iID, 0, false);
+            this.iTID = _is.Read(this.iTID, 1, false);
+            this.iSourceID = _is.Read(this.iSourceID, 2, false);
             this.sTitle = _is.Read(this.sTitle, 3, false);
-            this.iNumber = (int) _is.Read(this.iNumber, 4, false);
+            this.iNumber = _is.Read(this.iNumber, 4, false);
             this.sExpertName = _is.Read(this.sExpertName, 5, false);
             this.sAbstracts = _is.Read(this.sAbstracts, 6, false);
             // Tag 7 is eType, which sits between the string fields. Keep it an int here and in
             // WriteTo.
-            this.eType = (int) _is.Read(this.eType, 7, false);
+            this.eType = _is.Read(this.eType, 7, false);
             this.sUrl = _is.Read(this.sUrl, 8, false);
             this.sInformationTime = _is.Read(this.sInformationTime, 9, false);
         }

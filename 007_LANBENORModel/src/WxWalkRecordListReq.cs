@@ -29,9 +29,9 @@ namespace LANBENOR.Model
         {
             // iBeginID and iCount keep tags 0 and 1, the same as WxTeachListReq. Tag 2 adds the
             // type.
-            this.iBeginID = (int) _is.Read(this.iBeginID, 0, false);
-            this.iCount = (int) _is.Read(this.iCount, 1, false);
-            this.eType = (int) _is.Read(this.eType, 2, false);
+            this.iBeginID = _is.Read(this.iBeginID, 0, false);
+            this.iCount = _is.Read(this.iCount, 1, false);
+            this.eType = _is.Read(this.eType, 2, false);
         }
 
         /// <summary>

@@ -28,8 +28,8 @@ namespace LANBENOR.Model
         {
             // The list is tag 0 and the total is tag 1. The cast expects Read to return a
             // List<WxWalkRecord>.
-            this.vtWxWalkRecord = (List<WxWalkRecord>) _is.Read(this.vtWxWalkRecord, 0, false);
-            this.iTotalCount = (int) _is.Read(this.iTotalCount, 1, false);
+            this.vtWxWalkRecord = _is.Read(this.vtWxWalkRecord, 0, false);
+            this.iTotalCount = _is.Read(this.iTotalCount, 1, false);
         }
 
         public override void WriteTo(ProtocolEncodeStream es)

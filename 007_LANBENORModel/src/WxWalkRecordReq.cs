@@ -28,8 +28,8 @@ namespace LANBENOR.Model
         /// </summary>
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            this.iID = (int) _is.Read(this.iID, 0, false);
-            this.eType = (int) _is.Read(this.eType, 1, false);
+            this.iID = _is.Read(this.iID, 0, false);
+            this.eType = _is.Read(this.eType, 1, false);
         }
 
         public override void WriteTo(ProtocolEncodeStream es)

@@ -31,9 +31,9 @@ namespace LANBENOR.Model
         /// </summary>
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            this.ePrecision = (int) _is.Read(this.ePrecision, 0, false);
-            this.eRate = (int) _is.Read(this.eRate, 1, false);
-            this.eCompressCode = (int) _is.Read(this.eCompressCode, 2, false);
+            this.ePrecision = _is.Read(this.ePrecision, 0, false);
+            this.eRate = _is.Read(this.eRate, 1, false);
+            this.eCompressCode = _is.Read(this.eCompressCode, 2, false);
         }
 
         /// <summary>

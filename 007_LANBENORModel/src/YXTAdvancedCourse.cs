@@ -27,7 +27,7 @@ namespace LANBENOR.Model
         {
             this.sClassId = _is.Read(this.sClassId, 0, false);
             // lBuyTime is a long. Narrowing it would change how tag 1 is encoded.
-            this.lBuyTime = (long) _is.Read(this.lBuyTime, 1, false);
+            this.lBuyTime = _is.Read(this.lBuyTime, 1, false);
         }
 
         /// <summary>

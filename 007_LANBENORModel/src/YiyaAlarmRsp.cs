@@ -38,10 +38,10 @@ namespace LANBENOR.Model
         /// </summary>
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            this.iSubCmd = (int) _is.Read(this.iSubCmd, 0, false);
+            this.iSubCmd = _is.Read(this.iSubCmd, 0, false);
             this.sTips = _is.Read(this.sTips, 1, false);
-            this.tTime = (int) _is.Read(this.tTime, 2, false);
-            this.ucRepeateBit = (short) _is.Read(this.ucRepeateBit, 3, false);
+            this.tTime = _is.Read(this.tTime, 2, false);
+            this.ucRepeateBit = _is.Read(this.ucRepeateBit, 3, false);
         }
 
         public override void WriteTo(ProtocolEncodeStream es)

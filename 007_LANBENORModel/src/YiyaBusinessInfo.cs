@@ -25,7 +25,7 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            this.bid = (long) _is.Read(this.bid, 0, false);
+            this.bid = _is.Read(this.bid, 0, false);
             // The nested struct is read through the generic Read, which takes only the tag and
             // gets no current value.
             this.versionInfo = _is.Read<YiyaReqVersion>(1, false);

@@ -38,12 +38,12 @@ namespace LANBENOR.Model
         /// </summary>
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            this.iSubCmd = (int) _is.Read(this.iSubCmd, 0, false);
+            this.iSubCmd = _is.Read(this.iSubCmd, 0, false);
             this.sTips = _is.Read(this.sTips, 1, false);
-            this.tTime = (int) _is.Read(this.tTime, 2, false);
-            this.enmCycleType = (int) _is.Read(this.enmCycleType, 3, false);
+            this.tTime = _is.Read(this.tTime, 2, false);
+            this.enmCycleType = _is.Read(this.enmCycleType, 3, false);
             // ucRepeateBit is cast to short to match the field.
-            this.ucRepeateBit = (short) _is.Read(this.ucRepeateBit, 4, false);
+            this.ucRepeateBit = _is.Read(this.ucRepeateBit, 4, false);
         }
 
         /// <summary>

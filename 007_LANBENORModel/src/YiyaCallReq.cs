@@ -30,11 +30,11 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            this.iHitNum = (int) _is.Read(this.iHitNum, 0, false);
+            this.iHitNum = _is.Read(this.iHitNum, 0, false);
             // The byte array is returned directly without a cast. It stays null until it is
             // decoded or set.
             this.vcNameList = _is.Read(this.vcNameList, 1, false);
-            this.iCallSucc = (int) _is.Read(this.iCallSucc, 2, false);
+            this.iCallSucc = _is.Read(this.iCallSucc, 2, false);
         }
 
         public override void WriteTo(ProtocolEncodeStream es)

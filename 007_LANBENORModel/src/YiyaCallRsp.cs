@@ -31,9 +31,9 @@ namespace LANBENOR.Model
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
             this.sName = _is.Read(this.sName, 0, false);
-            this.iSubCmd = (int) _is.Read(this.iSubCmd, 1, false);
+            this.iSubCmd = _is.Read(this.iSubCmd, 1, false);
             // The cast expects Read to return a List<string> for tag 2.
-            this.vcNameList = (List<string>) _is.Read(this.vcNameList, 2, false);
+            this.vcNameList = _is.Read(this.vcNameList, 2, false);
         }
 
         public override void WriteTo(ProtocolEncodeStream es)

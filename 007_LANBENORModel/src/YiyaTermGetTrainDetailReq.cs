@@ -20,7 +20,7 @@ namespace LANBENOR.Model
 		private string __sFromCity = string.Empty;
 		private string __sToCity = string.Empty;
 		private string __sTimeStr = string.Empty;
-		private int __iOpType = (int)0;
+		private int __iOpType = 0;
 		public YiyaTermGetTrainDetailReq()
 		{
 		}

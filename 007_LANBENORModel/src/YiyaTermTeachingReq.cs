@@ -12,7 +12,7 @@ namespace LANBENOR.Model
 	public sealed class YiyaTermTeachingReq : ProtocolStruct
 	{
 
-		private int __iReqSubCmd = (int)0;
+		private int __iReqSubCmd = 0;
 		/// <summary>
 		/// The byte arrays start null, unlike the string fields elsewhere, so callers must allow
 		/// for a null question or answer.

@@ -15,7 +15,7 @@ namespace LANBENOR.Model
 		/// <summary>
 		/// Both fields default to zero and empty, which is what a reply without them decodes to.
 		/// </summary>
-		private int __iSubCmd = (int)0;
+		private int __iSubCmd = 0;
 		private string __sDisplay = string.Empty;
 		public YiyaTermTeachingRsp()
 		{

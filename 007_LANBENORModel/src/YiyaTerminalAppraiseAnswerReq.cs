@@ -18,7 +18,7 @@ namespace LANBENOR.Model
 		/// </summary>
 		private string __sQuestion = string.Empty;
 		private string __sAnswer = string.Empty;
-		private int __iAppraiseFlag = (int)0;
+		private int __iAppraiseFlag = 0;
 		public YiyaTerminalAppraiseAnswerReq()
 		{
 		}

@@ -16,8 +16,8 @@ namespace LANBENOR.Model
 		/// This wraps another message: scene and command pick the kind, and vcParam holds its
 		/// encoded bytes.
 		/// </summary>
-		private int __iScene = (int)0;
-		private int __iCmd = (int)0;
+		private int __iScene = 0;
+		private int __iCmd = 0;
 		private byte[] __vcParam;
 		public YiyaTerminalReq()
 		{

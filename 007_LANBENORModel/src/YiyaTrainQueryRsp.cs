@@ -20,7 +20,7 @@ namespace LANBENOR.Model
 		private CheciBriefInfo __stBriefInfo;
 		private List<CheciNodeInfo> __vecCheciNode;
 		private string __sBuyTicketUrl = string.Empty;
-		private int __iOpType = (int)0;
+		private int __iOpType = 0;
 		private string __sQiangPiaoUrl = string.Empty;
 		public YiyaTrainQueryRsp()
 		{

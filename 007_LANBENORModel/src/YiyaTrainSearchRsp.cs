@@ -16,10 +16,10 @@ namespace LANBENOR.Model
 		/// <summary>
 		/// The list starts null; the ints default to zero and the strings to empty.
 		/// </summary>
-		private int __iDefaultType = (int)0;
+		private int __iDefaultType = 0;
 		private List<TrainBetweenTwoStationInfoNode> __vecTrainInfo;
-		private int __iSpecifiedTimePeroid = (int)0;
-		private int __iResult = (int)0;
+		private int __iSpecifiedTimePeroid = 0;
+		private int __iResult = 0;
 		private string __sFromCity = string.Empty;
 		private string __sToCity = string.Empty;
 		private string __sTimeStr = string.Empty;

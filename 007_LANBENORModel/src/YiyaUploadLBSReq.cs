@@ -16,7 +16,7 @@ namespace LANBENOR.Model
 		/// Both byte arrays start null; only sArgs has a non-null default.
 		/// </summary>
 		private byte[] __vLbsData;
-		private int __iCmd = (int)0;
+		private int __iCmd = 0;
 		private string __sArgs = string.Empty;
 		private byte[] __vData;
 		public YiyaUploadLBSReq()

@@ -16,7 +16,7 @@ namespace LANBENOR.Model
 		/// This carries the same three fields as the request minus vLbsData, so its tags start at
 		/// 0.
 		/// </summary>
-		private int __iCmd = (int)0;
+		private int __iCmd = 0;
 		private string __sArgs = string.Empty;
 		private byte[] __vData;
 		public YiyaUploadLBSRsp()

@@ -16,7 +16,7 @@ namespace LANBENOR.Model
 		/// Both nested replies start null; the sub-command is sent alongside the movie and video
 		/// parts.
 		/// </summary>
-		private int __iSubCmd = (int)0;
+		private int __iSubCmd = 0;
 		private YiyaMovieRsp __stYiyaMovieRsp;
 		private VideoRsp __stVideoRsp;
 		public YiyaVideoAndMovieRsp()

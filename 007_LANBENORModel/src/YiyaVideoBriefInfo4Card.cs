@@ -17,7 +17,7 @@ namespace LANBENOR.Model
 		/// </summary>
 		private string __sTitle = string.Empty;
 		private string __sPicUrl = string.Empty;
-		private int __iDuration = (int)0;
+		private int __iDuration = 0;
 		private string __sJumpUrl = string.Empty;
 		public YiyaVideoBriefInfo4Card()
 		{

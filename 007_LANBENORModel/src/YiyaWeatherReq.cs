@@ -15,7 +15,7 @@ namespace LANBENOR.Model
 		/// <summary>
 		/// The key bytes and city struct start null; only iReq has a default, zero.
 		/// </summary>
-		private int __iReq = (int)0;
+		private int __iReq = 0;
 		private byte[] __vLBSKeyData;
 		private CityInfo __stCityInfo;
 		public YiyaWeatherReq()

@@ -119,7 +119,7 @@ namespace LANBENOR.Model
 			stWeatherCity = _is.Read<CityInfo> (1, false);
 			// The untyped Read returns object, so the cast to the concrete list type is needed;
 			// the current value is passed in as the argument.
-			vcWeatherInfo = (List<WeatherSimple>) _is.Read (vcWeatherInfo, 2, false);
+			vcWeatherInfo = _is.Read (vcWeatherInfo, 2, false);
 			stCityInfoVec = _is.Read<CityInfoVec> (3, false);
 			iDayIndex = _is.Read (iDayIndex, 4, false);
 			sTimeStr = _is.Read (sTimeStr, 5, false);

@@ -64,7 +64,7 @@ namespace LANBENOR.Model
 		{
 			sMoreWeixinHotpointUrl = _is.Read (sMoreWeixinHotpointUrl, 0, false);
 			// The cast is needed because the list overload of Read returns object.
-			vecWeixinHotpoint = (List<YiyaWeixinHotpointBriefInfo4Card>) _is.Read (vecWeixinHotpoint, 1, false);
+			vecWeixinHotpoint = _is.Read (vecWeixinHotpoint, 1, false);
 		}
 
 		#endregion

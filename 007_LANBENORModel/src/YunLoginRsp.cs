@@ -85,7 +85,7 @@ namespace LANBENOR.Model
 			// explicit cast from object.
 			sAccountTicket = _is.Read (sAccountTicket, 0, false);
 			stAccountInfo = _is.Read<AccountInfo> (1, false);
-			vtThirdLoginInfo = (List<ThirdLoginInfo>) _is.Read (vtThirdLoginInfo, 2, false);
+			vtThirdLoginInfo = _is.Read (vtThirdLoginInfo, 2, false);
 		}
 
 		#endregion

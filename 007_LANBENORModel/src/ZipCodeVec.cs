@@ -64,7 +64,7 @@ namespace LANBENOR.Model
 		public override void ReadFrom (ProtocolDecodeStream _is )
 		{
 			// The cast is needed because the list overload of Read returns object.
-			vZip = (List<ZipCodeInfo>) _is.Read (vZip, 0, false);
+			vZip = _is.Read (vZip, 0, false);
 			iCmdType = _is.Read (iCmdType, 1, false);
 		}
 

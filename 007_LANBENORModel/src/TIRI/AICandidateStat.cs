@@ -69,9 +69,9 @@ namespace LANBENOR.Model.TIRI
 		/// <param name="_is">反序列化数据流</param>
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			this.sStat = (string)_is.Read( this.sStat , 0, false );
+			this.sStat = _is.Read( this.sStat , 0, false );
 			// The map stays null when tag 1 is absent from the stream.
-			this.mpResultParam = (Dictionary<string,string>)_is.Read( this.mpResultParam , 1, false );
+			this.mpResultParam = _is.Read( this.mpResultParam , 1, false );
 		}
 
 
@@ -197,11 +197,11 @@ namespace LANBENOR.Model.TIRI
 		{
 			// All five fields are optional on read, so the string fields keep their empty defaults
 			// when a tag is missing.
-			this.sCityID = (string)_is.Read( this.sCityID , 0, false );
-			this.sProvince = (string)_is.Read( this.sProvince , 1, false );
-			this.sDistrict = (string)_is.Read( this.sDistrict , 2, false );
-			this.sCounty = (string)_is.Read( this.sCounty , 3, false );
-			this.vcWeatherInfo = (List<WeatherSimple>)_is.Read( this.vcWeatherInfo , 4, false );
+			this.sCityID = _is.Read( this.sCityID , 0, false );
+			this.sProvince = _is.Read( this.sProvince , 1, false );
+			this.sDistrict = _is.Read( this.sDistrict , 2, false );
+			this.sCounty = _is.Read( this.sCounty , 3, false );
+			this.vcWeatherInfo = _is.Read( this.vcWeatherInfo , 4, false );
 		}
 
 
@@ -240,7 +240,7 @@ namespace LANBENOR.Model.TIRI
 		/// Sub-command: 0 asks for the latest news, 1 for history. Other values are passed through
 		/// unchanged.
 		/// </summary>
-		int _iSubCmd = (int)0;
+		int _iSubCmd = 0;
 		/// <summary>
 		/// 应答子类型 0 查询最新的资讯 1 查询历史资讯
 		/// </summary>
@@ -284,10 +284,10 @@ namespace LANBENOR.Model.TIRI
 		/// <param name="_is">反序列化数据流</param>
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			this.iSubCmd = (int)_is.Read( this.iSubCmd , 0, false );
+			this.iSubCmd = _is.Read( this.iSubCmd , 0, false );
 			// The content list stays null when tag 1 is missing, so callers must check before
 			// iterating.
-			this.vNewsContentHW = (List<NewsContentHW>)_is.Read( this.vNewsContentHW , 1, false );
+			this.vNewsContentHW = _is.Read( this.vNewsContentHW , 1, false );
 		}
 
 
