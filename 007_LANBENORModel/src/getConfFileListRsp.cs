@@ -49,7 +49,7 @@ namespace LANBENOR.Model
 		public override void ReadFrom (ProtocolDecodeStream _is )
 		{
 			// The cast is needed because the list overload of Read returns object.
-			vcConfFile = (List<confFileInfo>) _is.Read (vcConfFile, 0, false);
+			vcConfFile = _is.Read (vcConfFile, 0, false);
 		}
 
 		#endregion

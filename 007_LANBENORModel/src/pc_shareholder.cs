@@ -50,10 +50,10 @@ namespace LANBENOR.Model
         {
             // The user info is read by type rather than from the current value, because the field
             // starts as null and gives the stream no instance to read into.
-            stUserInfo = (UserInfo)_is.Read<UserInfo>(0, false);
+            stUserInfo = _is.Read<UserInfo>(0, false);
             // The name list also starts as null, so with the tag absent and the read left optional
             // the list can stay null after reading.
-            vtShareHolderName = (List<string>)_is.Read(vtShareHolderName, 1, false);
+            vtShareHolderName = _is.Read(vtShareHolderName, 1, false);
         }
 
         public override void Display(StringBuilder _os, int _level)
@@ -96,7 +96,7 @@ namespace LANBENOR.Model
         /// </summary>
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            vtShareHolderRst = (List<ShareHolderRst>)_is.Read(vtShareHolderRst, 0, false);
+            vtShareHolderRst = _is.Read(vtShareHolderRst, 0, false);
         }
 
         public override void Display(StringBuilder _os, int _level)
@@ -162,9 +162,9 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            sShareHolderName = (string)_is.Read(sShareHolderName, 0, false);
-            sFullHolderName = (string)_is.Read(sFullHolderName, 1, false);
-            sId = (string)_is.Read(sId, 2, false);
+            sShareHolderName = _is.Read(sShareHolderName, 0, false);
+            sFullHolderName = _is.Read(sFullHolderName, 1, false);
+            sId = _is.Read(sId, 2, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

@@ -60,9 +60,9 @@ namespace LANBENOR.Model
 
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            sName = (string)_is.Read(sName, 0, false);
-            eType = (int)_is.Read(eType, 1, false);
-            sOrgUnicode = (string)_is.Read(sOrgUnicode, 2, false);
+            sName = _is.Read(sName, 0, false);
+            eType = _is.Read(eType, 1, false);
+            sOrgUnicode = _is.Read(sOrgUnicode, 2, false);
         }
 
         public override void Display(StringBuilder _os, int _level)
@@ -120,8 +120,8 @@ namespace LANBENOR.Model
         /// </summary>
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
-            vTopMainHolders = (List<SeasonShareholder>)_is.Read(vTopMainHolders, 0, false);
-            vTopCirculatingHolders = (List<SeasonShareholder>)_is.Read(vTopCirculatingHolders, 1, false);
+            vTopMainHolders = _is.Read(vTopMainHolders, 0, false);
+            vTopCirculatingHolders = _is.Read(vTopCirculatingHolders, 1, false);
         }
 
         public override void Display(StringBuilder _os, int _level)
@@ -190,11 +190,11 @@ namespace LANBENOR.Model
         {
             // The holder is read by type because the field starts as null, and it stays null when
             // tag 0 is absent.
-            stShareholder = (Shareholder)_is.Read<Shareholder>(0, false);
+            stShareholder = _is.Read<Shareholder>(0, false);
             // Percent is cast back to float, so the stream has to return the same type that was
             // written under tag 1.
             fPercent = (float)_is.Read(fPercent, 1, false);
-            iVol = (int)_is.Read(iVol, 2, false);
+            iVol = _is.Read(iVol, 2, false);
         }
 
         public override void Display(StringBuilder _os, int _level)

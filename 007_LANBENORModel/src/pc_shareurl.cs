@@ -49,8 +49,8 @@ namespace LANBENOR.Model
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
             // With the tag absent the share type keeps its default of 0.
-            eShareType = (int)_is.Read(eShareType, 0, false);
-            sUrl = (string)_is.Read(sUrl, 1, false);
+            eShareType = _is.Read(eShareType, 0, false);
+            sUrl = _is.Read(sUrl, 1, false);
         }
 
         public override void Display(StringBuilder _os, int _level)
@@ -131,11 +131,11 @@ namespace LANBENOR.Model
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
             // The user info is read by type because the field starts as null.
-            stUserInfo = (UserInfo)_is.Read<UserInfo>(0, false);
-            sDtSecCode = (string)_is.Read(sDtSecCode, 1, false);
+            stUserInfo = _is.Read<UserInfo>(0, false);
+            sDtSecCode = _is.Read(sDtSecCode, 1, false);
             // The type list starts as null, so it stays null when tag 2 is absent.
-            vtShareType = (List<int>)_is.Read(vtShareType, 2, false);
-            sSecName = (string)_is.Read(sSecName, 3, false);
+            vtShareType = _is.Read(vtShareType, 2, false);
+            sSecName = _is.Read(sSecName, 3, false);
         }
 
         public override void Display(StringBuilder _os, int _level)
@@ -178,7 +178,7 @@ namespace LANBENOR.Model
         public override void ReadFrom(ProtocolDecodeStream _is)
         {
             // With tag 0 absent the list can stay null, so callers should not assume it is set.
-            vtShareUrl = (List<ShareUrl>)_is.Read(vtShareUrl, 0, false);
+            vtShareUrl = _is.Read(vtShareUrl, 0, false);
         }
 
         public override void Display(StringBuilder _os, int _level)
