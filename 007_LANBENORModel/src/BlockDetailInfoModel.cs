@@ -513,7 +513,7 @@ namespace LANBENOR.Model
             // Shows "--" when there is no current price or previous close, or when the status is
             // not NORMAL and the price has not moved. Otherwise the change is rounded to iTpFlag
             // places and then always formatted to two, so fNow 10.5 against fClose 10 shows "5.00".
-            fRise = quote.fNow == 0 || quote.fClose == 0 || (quote.eSecStatus != 0 && quote.fNow - quote.fClose == 0) ? "--" : Math.Round((double)((quote.fNow - quote.fClose) / quote.fClose * 100), decimalSite).ToString("0.00");
+            fRise = quote.fNow == 0 || quote.fClose == 0 || (quote.eSecStatus != (int)EStockStatus.NORMAL && quote.fNow - quote.fClose == 0) ? "--" : Math.Round((double)((quote.fNow - quote.fClose) / quote.fClose * 100), decimalSite).ToString("0.00");
             // Must use the same conditions as fRise so that rows showing "--" always sort as 0.
             fRiseSort = quote.fNow == 0 || quote.fClose == 0 || (quote.eSecStatus != (int)EStockStatus.NORMAL && quote.fNow - quote.fClose == 0) ? 0 : Math.Round((double)((quote.fNow - quote.fClose) / quote.fClose * 100), decimalSite);
             // When the status is not NORMAL, both 0 and -1 count as missing and show "--". The

@@ -858,41 +858,41 @@ namespace LANBENOR.Model
                 // The ratio is a fraction of the previous close. For example, fNow 11 and fClose
                 // 10 give 0.1, which the property shows as 10. A zero price or a zero fClose falls
                 // back to the placeholder.
-                this.changePercentRatio = (quote.fNow != 0 && quote.fClose != 0 && ((!isQuoteInitTime && quote.eSecStatus == 0) || quote.fNow - quote.fClose != 0))
+                this.changePercentRatio = (quote.fNow != 0 && quote.fClose != 0 && ((!isQuoteInitTime && quote.eSecStatus == E_SEC_TM_STATUS.STATUS_TRADE) || quote.fNow - quote.fClose != 0))
                     ? ((quote.fNow - quote.fClose) / quote.fClose).ToString()
                     : AnalysisTableItemConst.Default;
 
                 // The price is always written, even when zero, unlike the guarded fields below.
                 this.newPrice = quote.fNow.ToString(formatString);
                 this.PreClosePrice =
-                    (isQuoteInitTime || quote.eSecStatus != 0) && quote.fClose == 0
+                    (isQuoteInitTime || quote.eSecStatus != E_SEC_TM_STATUS.STATUS_TRADE) && quote.fClose == 0
                     ? AnalysisTableItemConst.Default : quote.fClose.ToString(formatString);
                 this.turnoverRate =
-                    (isQuoteInitTime || quote.eSecStatus != 0) && quote.fFhsl == 0 ?
+                    (isQuoteInitTime || quote.eSecStatus != E_SEC_TM_STATUS.STATUS_TRADE) && quote.fFhsl == 0 ?
                     AnalysisTableItemConst.Default : quote.fFhsl.ToString();
                 this.volumeRatio =
-                    (isQuoteInitTime || quote.eSecStatus != 0) && quote.fVolumeRatio == 0
+                    (isQuoteInitTime || quote.eSecStatus != E_SEC_TM_STATUS.STATUS_TRADE) && quote.fVolumeRatio == 0
                     ? AnalysisTableItemConst.Default : quote.fVolumeRatio.ToString();
                 // The day's high minus low is taken over the previous close. For example, a high
                 // of 11, a low of 10 and a close of 10 give 0.1. It is guarded against a zero
                 // close.
                 this.upOrDownRatio =
-                    quote.fClose != 0 && ((!isQuoteInitTime && quote.eSecStatus == 0) || (quote.fMax - quote.fMin) != 0)
+                    quote.fClose != 0 && ((!isQuoteInitTime && quote.eSecStatus == E_SEC_TM_STATUS.STATUS_TRADE) || (quote.fMax - quote.fMin) != 0)
                     ? ((quote.fMax - quote.fMin) / quote.fClose).ToString()
                     : AnalysisTableItemConst.Default;
 
 
                 this.volume =
-                    (isQuoteInitTime || quote.eSecStatus != 0) && quote.lVolume == 0
+                    (isQuoteInitTime || quote.eSecStatus != E_SEC_TM_STATUS.STATUS_TRADE) && quote.lVolume == 0
                     ? AnalysisTableItemConst.Default : quote.lVolume.ToString();
                 this.amout =
-                   (isQuoteInitTime || quote.eSecStatus != 0) && quote.fAmout == 0
+                   (isQuoteInitTime || quote.eSecStatus != E_SEC_TM_STATUS.STATUS_TRADE) && quote.fAmout == 0
                     ? AnalysisTableItemConst.Default : quote.fAmout.ToString();
                 this.circulationMarketValue =
-                   (isQuoteInitTime || quote.eSecStatus != 0) && quote.fCirculationmarketvalue == 0
+                   (isQuoteInitTime || quote.eSecStatus != E_SEC_TM_STATUS.STATUS_TRADE) && quote.fCirculationmarketvalue == 0
                     ? AnalysisTableItemConst.Default : quote.fCirculationmarketvalue.ToString();
                 this.totalMarketValue =
-                   (isQuoteInitTime || quote.eSecStatus != 0) && quote.fTotalmarketvalue == 0
+                   (isQuoteInitTime || quote.eSecStatus != E_SEC_TM_STATUS.STATUS_TRADE) && quote.fTotalmarketvalue == 0
                     ? AnalysisTableItemConst.Default : quote.fTotalmarketvalue.ToString();
 
             }

@@ -259,15 +259,15 @@ namespace LANBENOR.Model.HttpModel
                 var format = "f" + precision;
                 // Change is (fNow - fClose) / fClose * 100, e.g. now 11, close 10 gives "10.00"
                 // plus the percent sign; a zero current price shows no data.
-                pchange = quote.fNow != 0f && quote.fClose != 0f && (!isQuoteInitTime && quote.eSecStatus == 0 || quote.fNow - quote.fClose != 0f) ? (Math.Round((quote.fNow - quote.fClose) / quote.fClose * 100, precision)).ToString("f2") + StrName.Percent : StrName.NoData;
+                pchange = quote.fNow != 0f && quote.fClose != 0f && (!isQuoteInitTime && quote.eSecStatus == E_SEC_TM_STATUS.STATUS_TRADE || quote.fNow - quote.fClose != 0f) ? (Math.Round((quote.fNow - quote.fClose) / quote.fClose * 100, precision)).ToString("f2") + StrName.Percent : StrName.NoData;
 
                 price = quote.fNow.ToString(format);
                 // fFhsl is a fraction shown as a percentage, e.g. 0.0345 gives "3.45"; a zero
                 // value shows no data only at init time or when eSecStatus is non-zero.
-                turnover = (isQuoteInitTime || quote.eSecStatus != 0) && quote.fFhsl == 0 ? StrName.NoData : Math.Round((double)(quote.fFhsl * 100f), 2).ToString("f2") + StrName.Percent;
+                turnover = (isQuoteInitTime || quote.eSecStatus != E_SEC_TM_STATUS.STATUS_TRADE) && quote.fFhsl == 0 ? StrName.NoData : Math.Round((double)(quote.fFhsl * 100f), 2).ToString("f2") + StrName.Percent;
                 // A zero previous close shows no data only at init time or when eSecStatus is
                 // non-zero; otherwise zero is formatted as a number.
-                PreClosePrice = (isQuoteInitTime || quote.eSecStatus != 0) && quote.fClose == 0 ? StrName.NoData : quote.fClose.ToString(format);
+                PreClosePrice = (isQuoteInitTime || quote.eSecStatus != E_SEC_TM_STATUS.STATUS_TRADE) && quote.fClose == 0 ? StrName.NoData : quote.fClose.ToString(format);
             }
         }
     }
