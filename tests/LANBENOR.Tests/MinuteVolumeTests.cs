@@ -1,4 +1,4 @@
-// Issue 37: an intraday minute keeps its volume through several pushes, and the shipped VOL text
+// An intraday minute keeps its volume through several pushes, and the shipped VOL text
 // computes its averages.
 using System;
 using System.Collections.Generic;

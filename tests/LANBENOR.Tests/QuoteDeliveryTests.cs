@@ -1,4 +1,4 @@
-// Issue 31: quotes reach a loader one at a time, sort answers build grid rows, and a message push
+// Quotes reach a loader one at a time, sort answers build grid rows, and a message push
 // pops up with its title and stamps its class in the class list's unit.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Issue 34: 50100's limit-up dates (020 FundsResonanceViewModel), over the stand-ins.
+// 50100's limit-up dates (020 FundsResonanceViewModel), over the stand-ins.
 using System;
 using System.IO;
 using System.Linq;
