@@ -135,7 +135,7 @@ namespace LANBENOR.Modules.StockSelection
         {
             // Runs on the UI thread because it reads and changes the visual tree; the message may
             // come from another thread.
-            Dispatcher.InvokeAsync((System.Action)delegate
+            Dispatcher.InvokeAsync(delegate
             {
                 CrosslinkMessage strMsg = msg.MsgContent as CrosslinkMessage;
 

@@ -154,7 +154,7 @@ namespace LANBENOR.Modules.StockSelection
         /// <param name="msg"></param>
         public override void OnCrosslinkedMsg(IMessage msg)
         {
-            this.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.Render, (Action)(() =>
+            this.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.Render, () =>
             {
                 if (msg.MsgContent is MenuModel menu)
                 {
@@ -167,7 +167,7 @@ namespace LANBENOR.Modules.StockSelection
                         }
                     });
                 };
-            }));
+            });
         }
 
         private void RegeisterGridEvent(UniverseSignalGrid grid, bool isInit = false)
