@@ -148,7 +148,7 @@ namespace LANBENOR.ControlsLibrary
         /// <summary>给还没有快照的行取一次行情快照</summary>
         public void UpdateNoQuoteSnapData()
         {
-            var rows = (dgQuote.ItemsSource as IEnumerable)?.OfType<MQuote>().Where(q => q.Snapshot == null && !string.IsNullOrEmpty(q.SecCode)).ToList();
+            var rows = dgQuote.ItemsSource?.OfType<MQuote>().Where(q => q.Snapshot == null && !string.IsNullOrEmpty(q.SecCode)).ToList();
             if (rows == null || rows.Count == 0)
                 return;
             LANBENOR.DataCenter.QuoteCore.GetQuoteAsync(rows.Select(q => q.SecCode).Distinct().ToList(), rsp =>
@@ -207,7 +207,7 @@ namespace LANBENOR.ControlsLibrary
             return new QuoteEventArgs(routedEvent, this)
             {
                 QuoteSnapshot = dgQuote.SelectedItem as MQuote,
-                StockList = (dgQuote.ItemsSource as IEnumerable)?.OfType<MQuote>().ToList() ?? new List<MQuote>(),
+                StockList = dgQuote.ItemsSource?.OfType<MQuote>().ToList() ?? new List<MQuote>(),
             };
         }
 

@@ -20,7 +20,7 @@ namespace LANBENOR.ControlsLibrary
             menu.Opened += (s, e) =>
             {
                 var list = new List<ContextMenuParam>();
-                build(list, loadFromDatabase, QuoteUnderMouse(menu.PlacementTarget as UIElement));
+                build(list, loadFromDatabase, QuoteUnderMouse(menu.PlacementTarget));
                 menu.Items.Clear();
                 AddItems(menu.Items, list);
             };

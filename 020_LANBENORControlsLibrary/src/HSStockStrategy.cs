@@ -63,7 +63,7 @@ namespace LANBENOR.ControlsLibrary
             dataGrid.Items.SortDescriptions.Clear();
             dataGrid.Items.SortDescriptions.Add(StockSortDescription);
             foreach (DataGridColumn column in dataGrid.Columns)
-                column.SortDirection = column.SortMemberPath == StockSortDescription.PropertyName ? StockSortDescription.Direction : (ListSortDirection?)null;
+                column.SortDirection = column.SortMemberPath == StockSortDescription.PropertyName ? StockSortDescription.Direction : null;
         }
 
         public void LoadStockList(IList<IStock> list, DataGridColumn column = null)
