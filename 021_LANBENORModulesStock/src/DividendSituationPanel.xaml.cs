@@ -21,10 +21,10 @@ namespace LANBENOR.Modules.Stock
 {
     public partial class DividendSituationPanel : AIF10Content, IStockInfo
     {
-        public static readonly DependencyProperty NoDataVisibilityProperty = DependencyProperty.Register("NoDataVisibility", typeof(Visibility), typeof(DividendSituationPanel), new PropertyMetadata((object)Visibility.Visible));
-        public static readonly DependencyProperty DividendChartSourceProperty = DependencyProperty.Register("DividendChartSource", typeof(FinancialChartModel), typeof(DividendSituationPanel), new PropertyMetadata((object)new FinancialChartModel()));
-        public static readonly DependencyProperty TotalProperty = DependencyProperty.Register("Total", typeof(string), typeof(DividendSituationPanel), new PropertyMetadata((object)"0"));
-        public static readonly DependencyProperty CountProperty = DependencyProperty.Register("Count", typeof(string), typeof(DividendSituationPanel), new PropertyMetadata((object)"0"));
+        public static readonly DependencyProperty NoDataVisibilityProperty = DependencyProperty.Register("NoDataVisibility", typeof(Visibility), typeof(DividendSituationPanel), new PropertyMetadata(Visibility.Visible));
+        public static readonly DependencyProperty DividendChartSourceProperty = DependencyProperty.Register("DividendChartSource", typeof(FinancialChartModel), typeof(DividendSituationPanel), new PropertyMetadata(new FinancialChartModel()));
+        public static readonly DependencyProperty TotalProperty = DependencyProperty.Register("Total", typeof(string), typeof(DividendSituationPanel), new PropertyMetadata("0"));
+        public static readonly DependencyProperty CountProperty = DependencyProperty.Register("Count", typeof(string), typeof(DividendSituationPanel), new PropertyMetadata("0"));
 
 
         public ObservableCollection<AdditionalFinaceRsp> AdditionalFinaces { get; set; } = new ObservableCollection<AdditionalFinaceRsp>();
@@ -32,12 +32,12 @@ namespace LANBENOR.Modules.Stock
         public DividendSituationPanel()
         {
             this.InitializeComponent();
-            this.Loaded += (RoutedEventHandler)((oo, ee) =>
+            this.Loaded += (oo, ee) =>
             {
                 this.UpdateUcLayout(true);
-            });
-            this.DataContext = (object)this;
-            this.DividendChartSource = new FinancialChartModel("分红金额(元)", StringConvertType.BillionAmount, (string)null);
+            };
+            this.DataContext = this;
+            this.DividendChartSource = new FinancialChartModel("分红金额(元)", StringConvertType.BillionAmount, null);
         }
 
         public Visibility NoDataVisibility
@@ -48,7 +48,7 @@ namespace LANBENOR.Modules.Stock
             }
             set
             {
-                this.SetValue(DividendSituationPanel.NoDataVisibilityProperty, (object)value);
+                this.SetValue(DividendSituationPanel.NoDataVisibilityProperty, value);
             }
         }
 
@@ -60,7 +60,7 @@ namespace LANBENOR.Modules.Stock
             }
             set
             {
-                this.SetValue(DividendSituationPanel.DividendChartSourceProperty, (object)value);
+                this.SetValue(DividendSituationPanel.DividendChartSourceProperty, value);
             }
         }
 
@@ -76,7 +76,7 @@ namespace LANBENOR.Modules.Stock
             }
             set
             {
-                this.SetValue(DividendSituationPanel.TotalProperty, (object)value);
+                this.SetValue(DividendSituationPanel.TotalProperty, value);
             }
         }
 
@@ -88,7 +88,7 @@ namespace LANBENOR.Modules.Stock
             }
             set
             {
-                this.SetValue(DividendSituationPanel.CountProperty, (object)value);
+                this.SetValue(DividendSituationPanel.CountProperty, value);
             }
         }
 
@@ -108,11 +108,11 @@ namespace LANBENOR.Modules.Stock
             this.Total = "0";
             List<double> values = new List<double>();
             List<string> labels = new List<string>();
-            DataCenterContext.Get<IHttpF10Service>((string)null).GetDividendSituation(secCode, this.RequestGuid, (Action<HttpResponseSingleData<DividendSituationData>>)(info =>
+            DataCenterContext.Get<IHttpF10Service>(null).GetDividendSituation(secCode, this.RequestGuid, info =>
             {
-                if (!this.RequestGuid.Equals(info != null ? info.sign : (string)null))
+                if (!this.RequestGuid.Equals(info != null ? info.sign : null))
                     return;
-                this.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.Render, (Delegate)new Action(() =>
+                this.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.Render, new Action(() =>
                 {
                     List<DividendSituation> dividendSituationList = info?.data?.rows?.Take<DividendSituation>(10).ToList<DividendSituation>();
                     if (info?.data != null)
@@ -121,7 +121,7 @@ namespace LANBENOR.Modules.Stock
                         this.Grid_DividendSituation.RowDefinitions.Clear();
                         double total = 0.0;
                         int num = 0;
-                        dividendSituationList?.ForEach((Action<DividendSituation>)(row =>
+                        dividendSituationList?.ForEach(row =>
                         {
                             if (row == null)
                                 return;
@@ -135,10 +135,10 @@ namespace LANBENOR.Modules.Stock
                             double.TryParse(row.sumcashrmb, out result2);
                             values.Add(result2);
                             labels.Add(row.reportname);
-                        }));
+                        });
                         this.Count = num.ToString();
                         this.Total = total.ConvertToChineseUnitNumber(false, false, true, -1);
-                        this.DividendChartSource = new FinancialChartModel("分红金额(元)", StringConvertType.BillionAmount, (string)null)
+                        this.DividendChartSource = new FinancialChartModel("分红金额(元)", StringConvertType.BillionAmount, null)
                         {
                             Values = values,
                             Labels = labels
@@ -163,7 +163,7 @@ namespace LANBENOR.Modules.Stock
                         this.chart_DividendGrid.Visibility = Visibility.Collapsed;
                     }
                 }));
-            }));
+            });
         }
 
         private void AddRow(DividendSituation data)
@@ -176,46 +176,46 @@ namespace LANBENOR.Modules.Stock
             this.Grid_DividendSituation.RowDefinitions.Add(rowDefinition);
             int index = this.Grid_DividendSituation.RowDefinitions.IndexOf(rowDefinition);
             TextBlock element1 = BasicInformation.GetDefaultTextBlock(data.reportname, BasicInformation.F10DefaultTextBrush, HorizontalAlignment.Left, TextAlignment.Left);
-            Grid.SetColumn((UIElement)element1, 0);
-            Grid.SetRow((UIElement)element1, index);
-            this.Grid_DividendSituation.Children.Add((UIElement)element1);
+            Grid.SetColumn(element1, 0);
+            Grid.SetRow(element1, index);
+            this.Grid_DividendSituation.Children.Add(element1);
             TextBlock element2 = BasicInformation.GetDefaultTextBlock(data.assigndscrpt, BasicInformation.F10DefaultTextBrush, HorizontalAlignment.Center, TextAlignment.Center);
-            Grid.SetColumn((UIElement)element2, 1);
-            Grid.SetRow((UIElement)element2, index);
-            this.Grid_DividendSituation.Children.Add((UIElement)element2);
+            Grid.SetColumn(element2, 1);
+            Grid.SetRow(element2, index);
+            this.Grid_DividendSituation.Children.Add(element2);
             string s1 = data.noticedate;
             DateTime result1;
             string text1 = DateTime.TryParse(s1, out result1) ? result1.ToString("yyyy-MM-dd") : string.Empty;
             TextBlock element3 = BasicInformation.GetDefaultDigitalTextBlock(text1, BasicInformation.F10DefaultTextBrush, HorizontalAlignment.Center, TextAlignment.Center);
-            Grid.SetColumn((UIElement)element3, 2);
-            Grid.SetRow((UIElement)element3, index);
-            this.Grid_DividendSituation.Children.Add((UIElement)element3);
+            Grid.SetColumn(element3, 2);
+            Grid.SetRow(element3, index);
+            this.Grid_DividendSituation.Children.Add(element3);
             string s2 = data.rightregdate;
             string text2 = DateTime.TryParse(s2, out result1) ? result1.ToString("yyyy-MM-dd") : string.Empty;
             TextBlock element4 = BasicInformation.GetDefaultDigitalTextBlock(text2, BasicInformation.F10DefaultTextBrush, HorizontalAlignment.Center, TextAlignment.Center);
-            Grid.SetColumn((UIElement)element4, 3);
-            Grid.SetRow((UIElement)element4, index);
-            this.Grid_DividendSituation.Children.Add((UIElement)element4);
+            Grid.SetColumn(element4, 3);
+            Grid.SetRow(element4, index);
+            this.Grid_DividendSituation.Children.Add(element4);
             string s3 = data.exdividenddate;
             string text3 = DateTime.TryParse(s3, out result1) ? result1.ToString("yyyy-MM-dd") : string.Empty;
             TextBlock element5 = BasicInformation.GetDefaultDigitalTextBlock(text3, BasicInformation.F10DefaultTextBrush, HorizontalAlignment.Center, TextAlignment.Center);
-            Grid.SetColumn((UIElement)element5, 4);
-            Grid.SetRow((UIElement)element5, index);
-            this.Grid_DividendSituation.Children.Add((UIElement)element5);
+            Grid.SetColumn(element5, 4);
+            Grid.SetRow(element5, index);
+            this.Grid_DividendSituation.Children.Add(element5);
             TextBlock element6 = BasicInformation.GetDefaultTextBlock(data.paramchname, BasicInformation.F10DefaultTextBrush, HorizontalAlignment.Center, TextAlignment.Center);
-            Grid.SetColumn((UIElement)element6, 5);
-            Grid.SetRow((UIElement)element6, index);
-            this.Grid_DividendSituation.Children.Add((UIElement)element6);
+            Grid.SetColumn(element6, 5);
+            Grid.SetRow(element6, index);
+            this.Grid_DividendSituation.Children.Add(element6);
         }
 
         private void LoadAdditionalFinacing(string secCode)
         {
             BaseRequestModel<string> req = new BaseRequestModel<string>(secCode, -1);
-            DataCenterContext.Get<IHttpF10Service>((string)null).GetAdditionalFinacing(req, (Action<BaseRequestModel<HttpResponseSingleData<SingleData<AdditionalFinaceRsp>>>>)(result =>
+            DataCenterContext.Get<IHttpF10Service>(null).GetAdditionalFinacing(req, result =>
             {
                 if (result == null || result.RequestId != req.RequestId || secCode != this.SecCode)
                     return;
-                this.Dispatcher.BeginInvoke((Delegate)new Action(() =>
+                this.Dispatcher.BeginInvoke(new Action(() =>
                 {
                     if (result.Content == null || result.Content.data == null || !result.Content.data.rows.IsNotNullAndEmpty<AdditionalFinaceRsp>())
                     {
@@ -224,14 +224,14 @@ namespace LANBENOR.Modules.Stock
                     }
                     else
                     {
-                        if (result.Content == null || !(bool)((HttpBaseResponse)result.Content).success || result.Content.data == null)
+                        if (result.Content == null || !result.Content.success || result.Content.data == null)
                             return;
                         this.PART_AdditionalList.Visibility = Visibility.Visible;
                         this.NoDataVisibility = Visibility.Collapsed;
                         this.AdditionalFinaces.UpdateEx<AdditionalFinaceRsp>(result.Content.data.rows, false);
                     }
                 }));
-            }));
+            });
         }
 
         public void ClearData()
@@ -247,8 +247,8 @@ namespace LANBENOR.Modules.Stock
         {
             MouseWheelEventArgs args = new MouseWheelEventArgs(e.MouseDevice, e.Timestamp, e.Delta);
             args.RoutedEvent = UIElement.MouseWheelEvent;
-            args.Source = (object)this.root_grid;
-            this.root_grid.RaiseEvent((RoutedEventArgs)args);
+            args.Source = this.root_grid;
+            this.root_grid.RaiseEvent(args);
         }
     }
 }
