@@ -170,7 +170,7 @@ namespace LANBENOR.Modules.Stock
                         // area would otherwise stay empty.
                         if (this.ConceptGrid.Children.Count > 0)
                         {
-                            var rdobtn = this.ConceptGrid.Children.OfType<RadioButton>().FirstOrDefault() as RadioButton;
+                            var rdobtn = this.ConceptGrid.Children.OfType<RadioButton>().FirstOrDefault();
                             if (rdobtn != null)
                             {
                                 rdobtn.IsChecked = true;

@@ -595,7 +595,7 @@ namespace LANBENOR.Modules.Stock
                         // History rows carry only a minute of the day, so their time is rebuilt
                         // from today's local date. A replay across midnight would stamp ticks with
                         // the wrong day.
-                        int time=(int)(DateTimeUtil.GetTimeStamp(new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day).AddMinutes(item.iMinute)));
+                        int time=DateTimeUtil.GetTimeStamp(new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day).AddMinutes(item.iMinute));
                         listData.Add(new QuoteTickModel()
                         {
                             Time = time,

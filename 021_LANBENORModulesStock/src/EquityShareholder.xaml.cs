@@ -610,7 +610,7 @@ namespace LANBENOR.Modules.Stock
             var result = obj?.data;
             if (result?.rows != null && result.rows.Count > 0)
             {
-                Dispatcher?.BeginInvoke((Action)(() =>
+                Dispatcher?.BeginInvoke(() =>
                 {
                     GridDateTip.Visibility = Visibility.Visible;
                     // With six or more dates each column is fixed at 140 px so the table overflows
@@ -741,7 +741,7 @@ namespace LANBENOR.Modules.Stock
 
                     GridHelper.ShowGridBorder(GridPersonData);
                     GridHelper.ShowGridBorder(GridPersonDates);
-                }));
+                });
 
             }
         }
@@ -759,7 +759,7 @@ namespace LANBENOR.Modules.Stock
             {
                 if (obj.data?.Count > 0)
                 {
-                    Dispatcher?.BeginInvoke((Action)(() =>
+                    Dispatcher?.BeginInvoke(() =>
                     {
                         LimitModule.Visibility = Visibility.Visible;
                         UpdateUcLayout(false);
@@ -839,7 +839,7 @@ namespace LANBENOR.Modules.Stock
                             GridLimitResult.Children.Add(tb3);
                         }
                         GridHelper.ShowGridBorder(GridLimitResult);
-                    }));
+                    });
                 }
             }
         }

@@ -543,7 +543,7 @@ namespace LANBENOR.Modules.Stock
             ChangePercent = quote.fClose == 0 ? 0 : ChangePrice / quote.fClose;
             PreClosePrice = quote.fClose;
             Digit = quote.iTpFlag;
-            SecStatus = (int)quote.eSecStatus;
+            SecStatus = quote.eSecStatus;
             FormatDigit = DataCenter.QuoteCore.GetFormatDigit(quote);
             _lastQuote = quote;
 

@@ -38,8 +38,8 @@ namespace LANBENOR.Modules.Stock
             this.PreviewKeyDown += MainMonitorWindow_PreviewKeyDown;
             PART_WizardBox.TextChanged += PART_Box_TextChanged;
             PART_WizardBox.KeyDownHandler += PART_Box_KeyDownHandler;
-            ((UIElement)PART_WizardBox).GotFocus += PART_WizardBox_GotFocus;
-            ((UIElement)PART_WizardBox).LostFocus += PART_WizardBox_LostFocus;
+            PART_WizardBox.GotFocus += PART_WizardBox_GotFocus;
+            PART_WizardBox.LostFocus += PART_WizardBox_LostFocus;
             PART_StockPanel.QuoteKeyboardWizardSelected += PART_StockPanel_QuoteKeyboardWizardSelected;
             SetSingletonID(singletonId);
         }
@@ -72,8 +72,8 @@ namespace LANBENOR.Modules.Stock
         {
             PART_WizardBox.TextChanged -= PART_Box_TextChanged;
             PART_WizardBox.KeyDownHandler -= PART_Box_KeyDownHandler;
-            ((UIElement)PART_WizardBox).GotFocus -= PART_WizardBox_GotFocus;
-            ((UIElement)PART_WizardBox).LostFocus -= PART_WizardBox_LostFocus;
+            PART_WizardBox.GotFocus -= PART_WizardBox_GotFocus;
+            PART_WizardBox.LostFocus -= PART_WizardBox_LostFocus;
             PART_StockPanel.QuoteKeyboardWizardSelected -= PART_StockPanel_QuoteKeyboardWizardSelected;
             // Removing this window from the map before disposing the view model keeps GetInstance
             // from handing back a closed window for the same ID.

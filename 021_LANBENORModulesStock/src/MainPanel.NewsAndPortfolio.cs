@@ -175,31 +175,31 @@ namespace LANBENOR.Modules.Stock
                                                 // The lookup callback can run off the UI thread, so
                                                 // the list update is marshalled back through the
                                                 // dispatcher.
-                                                Dispatcher.BeginInvoke((Action)(() =>
+                                                Dispatcher.BeginInvoke(() =>
                                                 {
                                                     NewsViewModel.Instance.InitNewsDataHttp(myPlateData.sDtCode, IndustryNews, IndustryNews.Dispatcher, 1, News_Type.News, NewsUpdateType.LastestNew);
-                                                }));
+                                                });
                                             }
                                             return;
                                         }
                                     }
 
                                     // 更新为无数据状态
-                                    Dispatcher.BeginInvoke((Action)(() =>
+                                    Dispatcher.BeginInvoke(() =>
                                     {
                                         // An empty code is passed to put the IndustryNews list
                                         // into its no-data state when the plate detail has no
                                         // usable entry.
                                         NewsViewModel.Instance.InitNewsDataHttp("", IndustryNews, IndustryNews.Dispatcher, 1, News_Type.News, NewsUpdateType.LastestNew);
-                                    }));
+                                    });
                                     return;
                                 }
 
                                 // 更新为无数据状态
-                                Dispatcher.BeginInvoke((Action)(() =>
+                                Dispatcher.BeginInvoke(() =>
                                 {
                                     NewsViewModel.Instance.InitNewsDataHttp("", IndustryNews, IndustryNews.Dispatcher, 1, News_Type.News, NewsUpdateType.LastestNew);
-                                }));
+                                });
                             });
                         }
                         else

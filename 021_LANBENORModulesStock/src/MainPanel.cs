@@ -241,7 +241,7 @@ namespace LANBENOR.Modules.Stock
 						// panel's Dispatcher.
 						if (GetSignalVisibility(currentQuote?.sDtSecCode, true) == Visibility.Visible)
 						{
-							base.Dispatcher.BeginInvoke((Action)RankDisplayAndSignalShow);
+							base.Dispatcher.BeginInvoke(RankDisplayAndSignalShow);
 						}
 					}
 				}
@@ -256,7 +256,7 @@ namespace LANBENOR.Modules.Stock
 		{
 			string textValue = string.Format("{0}.{1}", new object[2]
 			{
-				LANBENOR.Utility.Extensions.AttributeExtend.GetBuryPointHead((Enum)base.ModuleId),
+				LANBENOR.Utility.Extensions.AttributeExtend.GetBuryPointHead(base.ModuleId),
 				obj
 			});
 			SendBuryPointMsg(textValue, BuryPoint_EventType.Click, BuryPoint_ActionType.CLK, "", "", currentQuote, "", BuryPoint_LogType.功能点击, BuryPoint_Color.None);

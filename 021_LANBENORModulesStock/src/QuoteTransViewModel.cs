@@ -1053,7 +1053,7 @@ namespace LANBENOR.Modules.Stock
 
                             newreq.iDirection = isForward ? 0 : 1;
 
-                            newreq.iCount = count - (int)res.Data.vTransDesc.Count;//只补够了的余数
+                            newreq.iCount = count - res.Data.vTransDesc.Count;//只补够了的余数
                             DataCenterContext.Get<IQuoteService>().GetStockTrans(newreq, res1 =>
                             {
                                 if (res1?.Data?.sDtSecCode != SecStockCode)

@@ -146,7 +146,7 @@ namespace LANBENOR.Modules.Stock
             {
                 this.SendBuryPoint(BuryPoint_Key_Monitor);
             }
-            Window window = MainMonitorWindow.GetInstance(SingletonID, info, true) as Window;
+            Window window = MainMonitorWindow.GetInstance(SingletonID, info, true);
             window?.Show();
             window?.Activate();
 

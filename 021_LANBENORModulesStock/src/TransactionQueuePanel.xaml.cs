@@ -177,10 +177,10 @@ namespace LANBENOR.Modules.Stock
             {
                 // Background priority lets layout of the newly added rows finish before
                 // ScrollIntoView runs.
-                this.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.Background, (Action)(() =>
+                this.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.Background, () =>
                 {
                     grid_left.ScrollIntoView(lastMdl);
-                }));
+                });
             }
         }
 
@@ -190,10 +190,10 @@ namespace LANBENOR.Modules.Stock
             viewModel.LoadNextPage(false);
             if (lastMdl != null)
             {
-                this.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.Background, (Action)(() =>
+                this.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.Background, () =>
                 {
                     grid_right.ScrollIntoView(lastMdl);
-                }));
+                });
             }
         }
 

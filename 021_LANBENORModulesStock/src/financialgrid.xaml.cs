@@ -192,7 +192,7 @@ namespace LANBENOR.Modules.Stock
                         // The period counts as shown only once it has rows, so a later load
                         // that brings them still redraws.
                         if (Strategy?.GetListCount() > 0)
-                            ReportDateType = (int)ViewModel.ReportDateType;
+                            ReportDateType = ViewModel.ReportDateType;
                         this.Amount = ViewModel.GetAmount(type:type);
                         Strategy?.InitData();
 

@@ -388,9 +388,9 @@ namespace LANBENOR.Modules.Stock.Model
             {
                 // Shares of the total volume; at L1 the total comes from the snapshot, so the sum
                 // over all rows can differ from 1.
-                BuyVolumePct = (double)BuyVolume / (double)totalVolume;
-                SellVolumePct = (double)SellVolume / (double)totalVolume;
-                VolumePct = (double)Volume / (double)totalVolume;
+                BuyVolumePct = (double)BuyVolume / totalVolume;
+                SellVolumePct = (double)SellVolume / totalVolume;
+                VolumePct = (double)Volume / totalVolume;
             }
 
             if (maxVolume == 0)

@@ -315,10 +315,10 @@ namespace LANBENOR.Modules.Stock.ViewModel
                 return;
             }
 
-            _dispatcher.BeginInvoke((Action)(() =>
+            _dispatcher.BeginInvoke(() =>
             {
                 HistogramSourceFiveDay = CreateHisogramChartSourceFiveDay(flow);
-            }));
+            });
 
         }
 
@@ -390,11 +390,11 @@ namespace LANBENOR.Modules.Stock.ViewModel
             TotalNetInAmt = Math.Round(TotalInAmt - TotalOutAmt, 2);
             // The chart objects are created inside the dispatcher call because WPF brushes and
             // series belong to the thread that creates them.
-            _dispatcher.BeginInvoke((Action)(() =>
+            _dispatcher.BeginInvoke(() =>
             {
                 PieSeriesCollection = CreatePieSeriesData();
                 HistogramSource = CreateHisogramChartSource();
-            }));
+            });
         }
 
         /// <summary>
@@ -439,10 +439,10 @@ namespace LANBENOR.Modules.Stock.ViewModel
                 });
                 // The list is built on the callback's thread and applied to the bound collection
                 // on the UI thread.
-                _dispatcher.BeginInvoke((Action)(() =>
+                _dispatcher.BeginInvoke(() =>
                 {
                     BigCapitalDataSource.UpdateEx(capitals);
-                }));
+                });
             });
         }
 
