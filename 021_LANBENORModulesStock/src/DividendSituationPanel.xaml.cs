@@ -125,8 +125,7 @@ namespace LANBENOR.Modules.Stock
                         {
                             if (row == null)
                                 return;
-                            int index = num;
-                            num = index + 1;
+                            num++;
                             this.AddRow(row);
                             double result1;
                             if (double.TryParse(row.sumcashrmb, out result1))
@@ -183,21 +182,18 @@ namespace LANBENOR.Modules.Stock
             Grid.SetColumn(element2, 1);
             Grid.SetRow(element2, index);
             this.Grid_DividendSituation.Children.Add(element2);
-            string s1 = data.noticedate;
             DateTime result1;
-            string text1 = DateTime.TryParse(s1, out result1) ? result1.ToString("yyyy-MM-dd") : string.Empty;
+            string text1 = DateTime.TryParse(data.noticedate, out result1) ? result1.ToString("yyyy-MM-dd") : string.Empty;
             TextBlock element3 = BasicInformation.GetDefaultDigitalTextBlock(text1, BasicInformation.F10DefaultTextBrush, HorizontalAlignment.Center, TextAlignment.Center);
             Grid.SetColumn(element3, 2);
             Grid.SetRow(element3, index);
             this.Grid_DividendSituation.Children.Add(element3);
-            string s2 = data.rightregdate;
-            string text2 = DateTime.TryParse(s2, out result1) ? result1.ToString("yyyy-MM-dd") : string.Empty;
+            string text2 = DateTime.TryParse(data.rightregdate, out result1) ? result1.ToString("yyyy-MM-dd") : string.Empty;
             TextBlock element4 = BasicInformation.GetDefaultDigitalTextBlock(text2, BasicInformation.F10DefaultTextBrush, HorizontalAlignment.Center, TextAlignment.Center);
             Grid.SetColumn(element4, 3);
             Grid.SetRow(element4, index);
             this.Grid_DividendSituation.Children.Add(element4);
-            string s3 = data.exdividenddate;
-            string text3 = DateTime.TryParse(s3, out result1) ? result1.ToString("yyyy-MM-dd") : string.Empty;
+            string text3 = DateTime.TryParse(data.exdividenddate, out result1) ? result1.ToString("yyyy-MM-dd") : string.Empty;
             TextBlock element5 = BasicInformation.GetDefaultDigitalTextBlock(text3, BasicInformation.F10DefaultTextBrush, HorizontalAlignment.Center, TextAlignment.Center);
             Grid.SetColumn(element5, 4);
             Grid.SetRow(element5, index);
