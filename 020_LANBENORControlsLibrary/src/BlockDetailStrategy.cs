@@ -301,8 +301,7 @@ namespace LANBENOR.ControlsLibrary
                     var model = entity as BlockDetailInfoModel;
                     if (model != null)
                     {
-                        bool flag = Singleton<QuoteTimeManager>.Instance.CheckInQuoteInitTime(snapshop.iTime, snapshop.MarketNo);
-                        model.SetQuotationData(snapshop,flag);
+                        model.SetQuotationData(snapshop,Singleton<QuoteTimeManager>.Instance.CheckInQuoteInitTime(snapshop.iTime, snapshop.MarketNo));
                     }
                 }
             }
