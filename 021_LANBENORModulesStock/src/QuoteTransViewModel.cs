@@ -1026,7 +1026,6 @@ namespace LANBENOR.Modules.Stock
                 {
                     if (!string.IsNullOrEmpty(SecStockCode))
                     {
-                        var num= res?.Data?.vTransDesc?.Count;
 
                    
                        
