@@ -741,7 +741,7 @@ namespace LANBENOR.Modules.Stock
         private void QuoteLevelControl()
         {
             // 如果是股票类型改变则启用折叠选中。
-            bool flag = _lastStockType != E_SEC_TYPE.未知 && CheckSelectedStockType() || tcBottom.SelectedItem == tiQueue;
+            bool selectDefaultTab = _lastStockType != E_SEC_TYPE.未知 && CheckSelectedStockType() || tcBottom.SelectedItem == tiQueue;
 
             switch (_stockType)
             {
@@ -753,7 +753,7 @@ namespace LANBENOR.Modules.Stock
                             Level2Display();
 
                             // 如果当前选择是盘口也时
-                            if (flag)
+                            if (selectDefaultTab)
                             {
                                 tiQueue.IsSelected = true;
                             }
@@ -763,7 +763,7 @@ namespace LANBENOR.Modules.Stock
                             Level1Display();
 
                             // 如果当前选择是盘口也时
-                            if (flag)
+                            if (selectDefaultTab)
                             {
                                 tiPlate.IsSelected = true;
                             }
@@ -775,7 +775,7 @@ namespace LANBENOR.Modules.Stock
                         Level1Display();
 
                         // 如果当前选择是盘口也时
-                        if (flag)
+                        if (selectDefaultTab)
                         {
                             tiDisc.IsSelected = true;
                         }
@@ -786,7 +786,7 @@ namespace LANBENOR.Modules.Stock
                         Level1Display();
 
                         // 如果当前选择是盘口也时
-                        if (flag)
+                        if (selectDefaultTab)
                         {
                             tiIndustry.IsSelected = true;
                         }
@@ -804,7 +804,7 @@ namespace LANBENOR.Modules.Stock
                 default:
                     {
                         Level1Display();
-                        if (flag)
+                        if (selectDefaultTab)
                         {
                             tiPlate.IsSelected = true;
                         }
