@@ -409,8 +409,7 @@ namespace LANBENOR.App
 			{
 				// Built lazily from a path that contains the running version. Setting null makes
 				// the next read rebuild it.
-				bool flag = this._titleLogo == null;
-				if (flag)
+				if (this._titleLogo == null)
 				{
 					this._titleLogo = new BitmapImage(new Uri(string.Concat(StringResources.dd(2132803544), CoreConfig.CurrentAppVersion.ToString(), StringResources.dd(2132801735)), UriKind.RelativeOrAbsolute));
 				}
@@ -427,8 +426,7 @@ namespace LANBENOR.App
 		{
 			get
 			{
-				bool flag = this._titleToolTip == null;
-				if (flag)
+				if (this._titleToolTip == null)
 				{
 					this._titleToolTip = CoreConfig.AppName;
 				}
@@ -448,8 +446,7 @@ namespace LANBENOR.App
 				// Zero counts as unset. The first read stores 73 through the setter, which also
 				// raises PropertyChanged, and a later assignment of 0 reverts to 73 on the next
 				// read.
-				bool flag = this._logoWidth == 0.0;
-				if (flag)
+				if (this._logoWidth == 0.0)
 				{
 					_ = CoreConfig.CurrentAppVersion;
 					this.LogoWidth = 73.0;
@@ -469,8 +466,7 @@ namespace LANBENOR.App
 			{
 				// Same zero-as-unset rule with 20, but written to the field directly, so no change
 				// notification is raised here.
-				bool flag = this._logoHeight == 0.0;
-				if (flag)
+				if (this._logoHeight == 0.0)
 				{
 					_ = CoreConfig.CurrentAppVersion;
 					this._logoHeight = 20.0;
@@ -532,8 +528,7 @@ namespace LANBENOR.App
 			{
 				// Stored only; no change notification is raised. The tab-selection handler in
 				// FloatOpenModule reads it.
-				bool flag = this._AdvertisingVisible != value;
-				if (flag)
+				if (this._AdvertisingVisible != value)
 				{
 					this._AdvertisingVisible = value;
 				}
@@ -691,24 +686,20 @@ namespace LANBENOR.App
 		/// </summary>
 		public void OnCrosslinkedMsg(IMessage msg)
 		{
-			bool flag = msg == null || msg.MsgContent == null;
-			if (!flag)
+			if (!(msg == null || msg.MsgContent == null))
 			{
 				// Activates only when this window is inactive and its Uuid differs from the one
 				// WindowControler reports as main.
-				bool flag2 = !base.IsActive && WindowControler.GetMainWindowUuid() != this.Uuid;
-				if (flag2)
+				if (!base.IsActive && WindowControler.GetMainWindowUuid() != this.Uuid)
 				{
 					base.Activate();
 				}
 				Dictionary<string, ModuleIdEnum> dictionary = msg.MsgContent as Dictionary<string, ModuleIdEnum>;
 				Dictionary<string, ModuleIdEnum> dictionary2 = dictionary;
-				bool flag3 = dictionary != null && dictionary2 != null;
-				if (flag3)
+				if (dictionary != null && dictionary2 != null)
 				{
 					ModuleIdEnum openModuleId;
-					bool flag4 = dictionary2.TryGetValue(StringResources.dd(2132801683), out openModuleId);
-					if (flag4)
+					if (dictionary2.TryGetValue(StringResources.dd(2132801683), out openModuleId))
 					{
 						// Queued rather than run inline, so the module opens after this handler
 						// returns.
@@ -718,8 +709,7 @@ namespace LANBENOR.App
 						}), new object[0]);
 					}
 					ModuleIdEnum styleModuleId;
-					bool flag5 = dictionary2.TryGetValue(StringResources.dd(2132801704), out styleModuleId);
-					if (flag5)
+					if (dictionary2.TryGetValue(StringResources.dd(2132801704), out styleModuleId))
 					{
 						base.Dispatcher.BeginInvoke(new Action(delegate()
 						{
@@ -728,8 +718,7 @@ namespace LANBENOR.App
 					}
 				}
 				string a = msg.MsgContent as string;
-				bool flag6 = a != null && a.Equals(StringResources.dd(2132801721));
-				if (flag6)
+				if (a != null && a.Equals(StringResources.dd(2132801721)))
 				{
 					// Moves activation to the tab after the active one, wrapping from the last to
 					// the first. Example: with 3 tabs and index 2 active, index 0 is activated.
@@ -741,8 +730,7 @@ namespace LANBENOR.App
 						if (isActive)
 						{
 							int item = this.documentPane.Children.IndexOf(layoutContent2);
-							bool flag7 = item == this.documentPane.Children.Count - 1;
-							if (flag7)
+							if (item == this.documentPane.Children.Count - 1)
 							{
 								layoutContent = this.documentPane.Children.FirstOrDefault<LayoutContent>();
 							}
@@ -753,39 +741,32 @@ namespace LANBENOR.App
 							break;
 						}
 					}
-					bool flag8 = layoutContent != null && !layoutContent.IsActive;
-					if (flag8)
+					if (layoutContent != null && !layoutContent.IsActive)
 					{
 						layoutContent.IsActive = true;
 						Singleton<CrosslinkManager>.Instance.InitializeCompleted((IModuleBaseInfo)layoutContent.Content);
 					}
 				}
-				bool flag9 = msg.MsgContent != null;
-				if (flag9)
+				if (msg.MsgContent != null)
 				{
 					ProductModel productModel = msg.MsgContent as ProductModel;
-					bool flag10 = productModel != null;
-					if (flag10)
+					if (productModel != null)
 					{
 						this.OpenModuleForProductModel(productModel);
 					}
 				}
-				bool flag11 = msg.MsgContent != null;
-				if (flag11)
+				if (msg.MsgContent != null)
 				{
 					ActionTrackInfo actionTrackInfo = msg.MsgContent as ActionTrackInfo;
-					bool flag12 = actionTrackInfo != null;
-					if (flag12)
+					if (actionTrackInfo != null)
 					{
 						this.OpenModule(actionTrackInfo.ProductId);
 					}
 				}
-				bool flag13 = msg.MsgContent != null;
-				if (flag13)
+				if (msg.MsgContent != null)
 				{
 					MsgTipInfo msgTipInfo = msg.MsgContent as MsgTipInfo;
-					bool flag14 = msgTipInfo != null;
-					if (flag14)
+					if (msgTipInfo != null)
 					{
 						this.ShowMsgTip(msgTipInfo);
 					}
@@ -804,8 +785,7 @@ namespace LANBENOR.App
 		/// </summary>
 		private void SetCareMsgCenterVisibility(MsgClassDetailDataEventArgs e)
 		{
-			bool flag = e.RefreshType == MsgCenterRefreshType.MaxMsg;
-			if (flag)
+			if (e.RefreshType == MsgCenterRefreshType.MaxMsg)
 			{
 				this.MsgCenterTipVisibility = Visibility.Visible;
 				bool toTray = this._toTray;
@@ -816,8 +796,7 @@ namespace LANBENOR.App
 			}
 			else
 			{
-				bool flag2 = e.RefreshType == MsgCenterRefreshType.InitData;
-				if (flag2)
+				if (e.RefreshType == MsgCenterRefreshType.InitData)
 				{
 					this.RefreshMsg();
 				}
@@ -842,8 +821,7 @@ namespace LANBENOR.App
 			// Without a face URL the bundled default photo is used. Otherwise the photo loads
 			// asynchronously, and HandleProfilePhotoLoaded falls back to the default if loading
 			// yields null.
-			bool flag = DataCenterContext.AccountInfo.sFaceUrl.IsNull();
-			if (flag)
+			if (DataCenterContext.AccountInfo.sFaceUrl.IsNull())
 			{
 				this.ProfilePhoto = new BitmapImage(new Uri(StringResources.dd(2132799259), UriKind.RelativeOrAbsolute));
 			}
@@ -958,14 +936,12 @@ namespace LANBENOR.App
 			int count = 0;
 			foreach (object window in windows)
 			{
-				bool flag = (Window)window is FloatingWindow;
-				if (flag)
+				if ((Window)window is FloatingWindow)
 				{
 					count++;
 				}
 			}
-			bool flag2 = count >= 6;
-			if (flag2)
+			if (count >= 6)
 			{
 				MessageLightDialog.ShowTip(StringResources.dd(2132798593), StringResources.dd(2132801475), MessageBoxButton.OK, false, null);
 				return false;
@@ -983,14 +959,12 @@ namespace LANBENOR.App
 			FloatingWindow floatingWindow = new FloatingWindow();
 			object contentModel = e.ContentModel;
 			IModuleBaseInfo moduleBaseInfo = contentModel as IModuleBaseInfo;
-			bool flag = moduleBaseInfo != null;
-			if (flag)
+			if (moduleBaseInfo != null)
 			{
 				moduleBaseInfo.SetSingletonID(floatingWindow.Uuid);
 			}
 			IAdvertisingInfo advertisingInfo = moduleBaseInfo as IAdvertisingInfo;
-			bool flag2 = advertisingInfo != null;
-			if (flag2)
+			if (advertisingInfo != null)
 			{
 				this.TitleAdvertisingVisibility = Visibility.Collapsed;
 				advertisingInfo.OnAdvertisingVisibleChanged = (GenericRoutedEventHandler<AdvertisingArgs>)Delegate.Remove(advertisingInfo.OnAdvertisingVisibleChanged, new GenericRoutedEventHandler<AdvertisingArgs>(this.HandleAdvertisingVisibleChanged));
@@ -1008,35 +982,29 @@ namespace LANBENOR.App
 		private void AIWindow_PreviewKeyDown(object sender, KeyEventArgs e)
 		{
 			Key key = e.Key;
-			bool flag = key == Key.System;
-			if (flag)
+			if (key == Key.System)
 			{
 				key = e.SystemKey;
 			}
-			bool flag2 = key == Key.ImeProcessed;
-			if (flag2)
+			if (key == Key.ImeProcessed)
 			{
 				key = e.ImeProcessedKey;
 			}
 			LayoutContent selectedContent = this.documentPane.SelectedContent;
-			bool flag3 = selectedContent != null && selectedContent.IsActive && selectedContent.IsSelected;
-			if (flag3)
+			if (selectedContent != null && selectedContent.IsActive && selectedContent.IsSelected)
 			{
 				IModuleBaseInfo moduleBaseInfo;
-				bool flag4 = (moduleBaseInfo = (selectedContent.Content as IModuleBaseInfo)) != null;
-				if (flag4)
+				if ((moduleBaseInfo = (selectedContent.Content as IModuleBaseInfo)) != null)
 				{
 					// When no modifier is held, a module that sets WithOutHotKeyHandled keeps its
 					// WithOutKeys for itself. This test uses the unresolved e.Key, so an Alt or
 					// IME key appears here as System or ImeProcessed.
-					bool flag5 = Keyboard.Modifiers == ModifierKeys.None && moduleBaseInfo.WithOutHotKeyHandled && moduleBaseInfo != null && moduleBaseInfo.WithOutKeys.Contains(e.Key);
-					if (flag5)
+					if (Keyboard.Modifiers == ModifierKeys.None && moduleBaseInfo.WithOutHotKeyHandled && moduleBaseInfo != null && moduleBaseInfo.WithOutKeys.Contains(e.Key))
 					{
 						return;
 					}
 					GlobalHotKeyMoel globalHotKeyMoel = (moduleBaseInfo == null || moduleBaseInfo.CurrentHotKeys == null) ? null : moduleBaseInfo.CurrentHotKeys.FirstOrDefault((GlobalHotKeyMoel i) => i.IsKeyPress(key, Keyboard.Modifiers));
-					bool flag6 = globalHotKeyMoel != null && !moduleBaseInfo.WithOutHotKeyHandled;
-					if (flag6)
+					if (globalHotKeyMoel != null && !moduleBaseInfo.WithOutHotKeyHandled)
 					{
 						// Delegate.BeginInvoke runs the action on a thread-pool thread, so hotkey
 						// actions must marshal any UI work themselves.
@@ -1048,8 +1016,7 @@ namespace LANBENOR.App
 			// A matching window-level hotkey only keeps the key away from the keyboard wizard. Its
 			// action is not invoked here.
 			GlobalHotKeyMoel globalHotKeyMoel2 = (this.CurrentHotKeys == null) ? null : this.CurrentHotKeys.FirstOrDefault((GlobalHotKeyMoel i) => i.IsKeyPress(key, Keyboard.Modifiers));
-			bool flag7 = globalHotKeyMoel2 != null;
-			if (!flag7)
+			if (globalHotKeyMoel2 == null)
 			{
 				KeyboardWizardHandlerEx.PreviewKeyDownHandler(sender, e);
 			}
@@ -1059,11 +1026,9 @@ namespace LANBENOR.App
 		{
 			// One particular shifted character is swallowed. Text typed with any modifier never
 			// reaches the wizard either.
-			bool flag = Keyboard.Modifiers == ModifierKeys.Shift && e.Text == StringResources.dd(2132801504);
-			if (!flag)
+			if (!(Keyboard.Modifiers == ModifierKeys.Shift && e.Text == StringResources.dd(2132801504)))
 			{
-				bool flag2 = Keyboard.Modifiers == ModifierKeys.None;
-				if (flag2)
+				if (Keyboard.Modifiers == ModifierKeys.None)
 				{
 					KeyboardWizardHandlerEx.PreviewTextInputHandler(sender, e);
 				}
@@ -1072,8 +1037,7 @@ namespace LANBENOR.App
 
 		private void HotKeyInitialize()
 		{
-			bool flag = this.CurrentHotKeys == null;
-			if (flag)
+			if (this.CurrentHotKeys == null)
 			{
 				this.CurrentHotKeys = new List<GlobalHotKeyMoel>();
 			}
@@ -1135,8 +1099,7 @@ namespace LANBENOR.App
 			{
 				ObservableCollection<MenuModel> menus = this.Menus;
 				MenuModel menuModel = (menus == null) ? null : menus.FirstOrDefault<MenuModel>();
-				bool flag = menuModel != null;
-				if (flag)
+				if (menuModel != null)
 				{
 					this.OpenSubMenu(menuModel, false, true);
 					IModuleBaseInfo module = ModuleManager.GetModule(menuModel, string.Empty);
@@ -1174,16 +1137,13 @@ namespace LANBENOR.App
 		/// </summary>
 		private void HandleServerCommonConf(Response<ServerCommonConfRsp> response)
 		{
-			bool flag = response != null && response.ErrorCode == 0;
-			if (flag)
+			if (response != null && response.ErrorCode == 0)
 			{
 				Dictionary<int, int> serverConf = response.Data.mServerConf;
 				int confSwitch = 0;
-				bool flag2 = serverConf != null && serverConf.TryGetValue(3, out confSwitch);
-				if (flag2)
+				if (serverConf != null && serverConf.TryGetValue(3, out confSwitch))
 				{
-					bool flag3 = confSwitch != Singleton<PermissionManager>.Instance.GetServerConfSwitch();
-					if (flag3)
+					if (confSwitch != Singleton<PermissionManager>.Instance.GetServerConfSwitch())
 					{
 						Singleton<PermissionManager>.Instance.SetServerConfSwitch(confSwitch);
 					}
@@ -1212,8 +1172,7 @@ namespace LANBENOR.App
 		/// </summary>
 		private void HandleMsgClassList(List<MsgClassDataItem> msgClassDataList)
 		{
-			bool flag = msgClassDataList == null;
-			if (!flag)
+			if (msgClassDataList != null)
 			{
 				int count = msgClassDataList.Sum((MsgClassDataItem i) => this.GetUnreadCount(i));
 				this.MsgCenterTipVisibility = ((count > 0) ? Visibility.Visible : Visibility.Collapsed);
@@ -1256,24 +1215,20 @@ namespace LANBENOR.App
 
 		private void AIWindow_StateChanged(object sender, EventArgs e)
 		{
-			bool flag = base.WindowState == WindowState.Minimized || base.WindowState == WindowState.Maximized;
-			if (flag)
+			if (base.WindowState == WindowState.Minimized || base.WindowState == WindowState.Maximized)
 			{
 				string str = (base.WindowState == WindowState.Minimized) ? StringResources.dd(2132798493) : StringResources.dd(2132798476);
-				bool flag2 = this.CurrentModule != null;
-				if (flag2)
+				if (this.CurrentModule != null)
 				{
 					AIModuleBase aimoduleBase;
-					bool flag3 = (aimoduleBase = (this.CurrentModule as AIModuleBase)) != null;
-					if (flag3)
+					if ((aimoduleBase = (this.CurrentModule as AIModuleBase)) != null)
 					{
 						string content = string.Format(StringResources.dd(2132798510), AttributeExtend.GetBuryPointKey(aimoduleBase.ModuleId), str);
 						aimoduleBase.SendBuryPointMsg(content, BuryPoint_EventType.BehaviorDo, BuryPoint_ActionType.ClickOrSelectOrChoose, string.Empty, string.Empty, null, string.Empty, BuryPoint_LogType.UserVisit, BuryPoint_Color.Default);
 					}
 				}
 			}
-			bool flag4 = object.Equals(base.WindowState, WindowState.Normal);
-			if (!flag4)
+			if (!object.Equals(base.WindowState, WindowState.Normal))
 			{
 				this.SetWndShareArea();
 			}
@@ -1296,16 +1251,14 @@ namespace LANBENOR.App
 			}
 			// The depth of the current call stack picks the path. Any change to how Close is
 			// reached can move a caller across this 20-frame line.
-			bool flag = source.Count<string>() <= 20;
-			if (flag)
+			if (source.Count<string>() <= 20)
 			{
 				LazySingleton<CefHandlerManager>.Instance.DoClose();
 				e.Cancel = true;
 			}
 			else
 			{
-				bool flag2 = !Singleton<AppConfig>.Instance.ImmediateExit;
-				if (flag2)
+				if (!Singleton<AppConfig>.Instance.ImmediateExit)
 				{
 					e.Cancel = true;
 					this.CloseWindow(false, false);
@@ -1325,12 +1278,10 @@ namespace LANBENOR.App
 							return;
 						}
 					}
-					bool flag3 = this.CurrentModule != null;
-					if (flag3)
+					if (this.CurrentModule != null)
 					{
 						AIModuleBase aimoduleBase;
-						bool flag4 = (aimoduleBase = (this.CurrentModule as AIModuleBase)) != null;
-						if (flag4)
+						if ((aimoduleBase = (this.CurrentModule as AIModuleBase)) != null)
 						{
 							string content = string.Format(StringResources.dd(2132798521), AttributeExtend.GetBuryPointKey(aimoduleBase.ModuleId));
 							aimoduleBase.SendBuryPointMsg(content, BuryPoint_EventType.BehaviorDo, BuryPoint_ActionType.ClickOrSelectOrChoose, string.Empty, string.Empty, null, string.Empty, BuryPoint_LogType.UserVisit, BuryPoint_Color.Default);
@@ -1360,8 +1311,7 @@ namespace LANBENOR.App
 				messageLightDialog.SetResourceReference(DialogLight.TitleTemplateProperty, StringResources.dd(2132798391));
 				messageLightDialog.FontSize = 14.0;
 				((BaseDialog)messageLightDialog).ShowDialog();
-				bool flag = messageLightDialog.MessageBoxResult == MessageBoxResult.OK;
-				if (flag)
+				if (messageLightDialog.MessageBoxResult == MessageBoxResult.OK)
 				{
 					Singleton<KLSettingsFactory>.Instance.StoreData(new Action(this.SaveKLSettingsSuccess), ActionStatus.User);
 				}
@@ -1385,8 +1335,7 @@ namespace LANBENOR.App
 		{
 			foreach (Window window in Application.Current.Windows)
 			{
-				bool flag = !(window.Title == string.Empty) && window.Title != base.Title;
-				if (flag)
+				if (window.Title != string.Empty && window.Title != base.Title)
 				{
 					window.Close();
 				}
@@ -1405,8 +1354,7 @@ namespace LANBENOR.App
 		private void AttachOnWindowEvents(object sender, EventArgs e)
 		{
 			Window window = sender as Window;
-			bool flag = window != null;
-			if (flag)
+			if (window != null)
 			{
 				window.PreviewKeyDown += KeyboardWizardHandlerEx.PreviewKeyDownHandler;
 			}
@@ -1415,20 +1363,16 @@ namespace LANBENOR.App
 		private void MenuDetail_Click(object sender, RoutedEventArgs e)
 		{
 			MenuItem menuItem = e.OriginalSource as MenuItem;
-			bool flag = menuItem != null;
-			if (flag)
+			if (menuItem != null)
 			{
 				MenuModel menuModel = menuItem.DataContext as MenuModel;
-				bool flag2 = menuModel != null;
-				if (flag2)
+				if (menuModel != null)
 				{
 					DataCenterContext.PostBuryPointInfo(StringResources.dd(2132798295) + menuModel.BrevityCode);
-					bool flag3 = this.CurrentModule != null;
-					if (flag3)
+					if (this.CurrentModule != null)
 					{
 						AIModuleBase aimoduleBase;
-						bool flag4 = (aimoduleBase = (this.CurrentModule as AIModuleBase)) != null;
-						if (flag4)
+						if ((aimoduleBase = (this.CurrentModule as AIModuleBase)) != null)
 						{
 							string content = string.Format(StringResources.dd(2132798510), AttributeExtend.GetBuryPointKey(aimoduleBase.ModuleId), menuModel.BrevityCode);
 							aimoduleBase.SendBuryPointMsg(content, BuryPoint_EventType.BehaviorDo, BuryPoint_ActionType.ClickOrSelectOrChoose, string.Empty, string.Empty, null, string.Empty, BuryPoint_LogType.UserVisit, BuryPoint_Color.Default);
@@ -1441,12 +1385,10 @@ namespace LANBENOR.App
 
 		private void LayoutNavigation_IsExpandChanged(bool e)
 		{
-			bool flag = this.CurrentModule != null;
-			if (flag)
+			if (this.CurrentModule != null)
 			{
 				AIModuleBase aimoduleBase;
-				bool flag2 = (aimoduleBase = (this.CurrentModule as AIModuleBase)) != null;
-				if (flag2)
+				if ((aimoduleBase = (this.CurrentModule as AIModuleBase)) != null)
 				{
 					string text = e ? StringResources.dd(2132798327) : StringResources.dd(2132798306);
 					string content = string.Format(StringResources.dd(2132798218), AttributeExtend.GetBuryPointKey(aimoduleBase.ModuleId), text);
@@ -1457,12 +1399,10 @@ namespace LANBENOR.App
 
 		private void MenuNavigation_SelectChanged(MenuModel e)
 		{
-			bool flag = this.CurrentModule != null;
-			if (flag)
+			if (this.CurrentModule != null)
 			{
 				AIModuleBase aimoduleBase;
-				bool flag2 = (aimoduleBase = (this.CurrentModule as AIModuleBase)) != null;
-				if (flag2)
+				if ((aimoduleBase = (this.CurrentModule as AIModuleBase)) != null)
 				{
 					string content = string.Format(StringResources.dd(2132798218), AttributeExtend.GetBuryPointKey(aimoduleBase.ModuleId), e.BrevityCode);
 					aimoduleBase.SendBuryPointMsg(content, BuryPoint_EventType.BehaviorDo, BuryPoint_ActionType.ClickOrSelectOrChoose, string.Empty, string.Empty, null, string.Empty, BuryPoint_LogType.UserVisit, BuryPoint_Color.Default);
@@ -1480,38 +1420,32 @@ namespace LANBENOR.App
 		private void ShowQuotePanel(object sender, QuoteKeyboardEventArgs e)
 		{
 			Window window = sender as Window;
-			bool flag = window != null;
-			if (flag)
+			if (window != null)
 			{
 				object tag = window.Tag;
-				bool flag2 = tag == null || tag.ToString() != this.Uuid;
-				if (flag2)
+				if (tag == null || tag.ToString() != this.Uuid)
 				{
 					return;
 				}
 			}
 			SecInfo stockInfo = e.StockInfo;
-			bool flag3 = stockInfo != null && stockInfo.sDtSecCode != null && (stockInfo.sDtSecCode.StartsWith(StringResources.dd(2132798228)) || stockInfo.sDtSecCode.StartsWith(StringResources.dd(2132798247)));
-			if (flag3)
+			if (stockInfo != null && stockInfo.sDtSecCode != null && (stockInfo.sDtSecCode.StartsWith(StringResources.dd(2132798228)) || stockInfo.sDtSecCode.StartsWith(StringResources.dd(2132798247))))
 			{
 				Singleton<CrosslinkManager>.Instance.Send(this.CurrentModule, ModuleIdEnum.IndividualShare, e.StockInfo.sDtSecCode, true, null);
 				return;
 			}
-			bool flag4 = stockInfo != null && stockInfo.SelfStockButtonVisibility != Visibility.Visible;
-			if (flag4)
+			if (stockInfo != null && stockInfo.SelfStockButtonVisibility != Visibility.Visible)
 			{
 				FunctionHotKeyHandler.SendKeyboardWizardMsg(stockInfo.sDtSecCode);
 				return;
 			}
 			LayoutContent layoutContent = this.documentPane.Children.FirstOrDefault((LayoutContent i) => i.IsActive);
-			bool flag5 = layoutContent != null && layoutContent.IsActive && layoutContent.IsSelected;
-			if (flag5)
+			if (layoutContent != null && layoutContent.IsActive && layoutContent.IsSelected)
 			{
 				// ContentId holds the menu Id as text (set in FloatOpenModule), so this compares
 				// against menu Id 80300 and the next test against menu Id 2. Any other selected
 				// tab gets no action.
-				bool flag6 = layoutContent.ContentId.Equals(80300.ToString());
-				if (flag6)
+				if (layoutContent.ContentId.Equals(80300.ToString()))
 				{
 					MMultiStock mmsg = new MMultiStock
 					{
@@ -1528,17 +1462,14 @@ namespace LANBENOR.App
 					Singleton<CrosslinkManager>.Instance.Send(ModuleIdEnum.MultiStock, mmsg, true, null, null);
 					return;
 				}
-				bool flag7 = layoutContent.ContentId.Equals(2.ToString());
-				if (flag7)
+				if (layoutContent.ContentId.Equals(2.ToString()))
 				{
 					SecQuote quote = QuoteCore.GetQuote(e.StockInfo?.sDtSecCode, QuoteLevel.L1, false);
-					bool flag8 = quote != null;
-					if (flag8)
+					if (quote != null)
 					{
 						// Types C and H open the LevelTwo page. Other types go to the Stocks
 						// module.
-						bool flag9 = quote.StockType == E_SEC_TYPE.C || quote.StockType == E_SEC_TYPE.H;
-						if (flag9)
+						if (quote.StockType == E_SEC_TYPE.C || quote.StockType == E_SEC_TYPE.H)
 						{
 							Singleton<CrosslinkManager>.Instance.Send(this, ModuleIdEnum.IndividualShare, new MMsgContent(new MQuote
 							{
@@ -1572,12 +1503,10 @@ namespace LANBENOR.App
 
 		private void QuotationHotList_OnMouseClick(object sender, QuoteEventArgs e)
 		{
-			bool flag = this.CurrentModule != null;
-			if (flag)
+			if (this.CurrentModule != null)
 			{
 				AIModuleBase aimoduleBase;
-				bool flag2 = (aimoduleBase = (this.CurrentModule as AIModuleBase)) != null;
-				if (flag2)
+				if ((aimoduleBase = (this.CurrentModule as AIModuleBase)) != null)
 				{
 					string content = string.Format(StringResources.dd(2132798265), AttributeExtend.GetBuryPointKey(aimoduleBase.ModuleId), e.QuoteSnapshot?.StockCode);
 					aimoduleBase.SendBuryPointMsg(content, BuryPoint_EventType.BehaviorToNext, BuryPoint_ActionType.ClickOrSelectOrChoose, string.Empty, string.Empty, null, string.Empty, BuryPoint_LogType.UserVisit, BuryPoint_Color.Default);
@@ -1588,12 +1517,10 @@ namespace LANBENOR.App
 
 		private void QuotationHotList_OnQuoteMarketIndexFreezeChanged(object sender, QuoteEventArgs e)
 		{
-			bool flag = this.CurrentModule != null;
-			if (flag)
+			if (this.CurrentModule != null)
 			{
 				AIModuleBase aimoduleBase;
-				bool flag2 = (aimoduleBase = (this.CurrentModule as AIModuleBase)) != null;
-				if (flag2)
+				if ((aimoduleBase = (this.CurrentModule as AIModuleBase)) != null)
 				{
 					string text = e.IsFreeze ? StringResources.dd(2132798165) : StringResources.dd(2132798145);
 					string content = string.Format(StringResources.dd(2132798265), AttributeExtend.GetBuryPointKey(aimoduleBase.ModuleId), text);
@@ -1609,19 +1536,15 @@ namespace LANBENOR.App
 		private void QuotationHotList_OnQuoteMarketIndexMouseEnter(object sender, QuoteEventArgs e)
 		{
 			MQuote quoteSnapshot = e.QuoteSnapshot;
-			bool flag = quoteSnapshot != null;
-			if (flag)
+			if (quoteSnapshot != null)
 			{
 				SecQuote quote = QuoteCore.GetQuote(quoteSnapshot.SecCode, QuoteLevel.L1, false);
-				bool flag2 = quote != null;
-				if (flag2)
+				if (quote != null)
 				{
-					bool flag3 = this.CurrentModule != null;
-					if (flag3)
+					if (this.CurrentModule != null)
 					{
 						AIModuleBase aimoduleBase;
-						bool flag4 = (aimoduleBase = (this.CurrentModule as AIModuleBase)) != null;
-						if (flag4)
+						if ((aimoduleBase = (this.CurrentModule as AIModuleBase)) != null)
 						{
 							string content = string.Format(StringResources.dd(2132798187), AttributeExtend.GetBuryPointKey(aimoduleBase.ModuleId), quote.StockCode);
 							aimoduleBase.SendBuryPointMsg(content, BuryPoint_EventType.BehaviorDo, BuryPoint_ActionType.ClickOrSelectOrChoose, string.Empty, string.Empty, null, string.Empty, BuryPoint_LogType.UserVisit, BuryPoint_Color.Default);
@@ -1670,17 +1593,14 @@ namespace LANBENOR.App
 		{
 			Point position = e.GetPosition(this.marketIndexBar);
 			bool flag = true;
-			bool flag2 = position.X < 0.0 || position.Y < 0.0 || position.X > this.marketIndexBar.ActualWidth || position.Y > this.marketIndexBar.ActualHeight;
-			if (flag2)
+			if (position.X < 0.0 || position.Y < 0.0 || position.X > this.marketIndexBar.ActualWidth || position.Y > this.marketIndexBar.ActualHeight)
 			{
 				flag = false;
 			}
-			bool flag3 = !flag;
-			if (flag3)
+			if (!flag)
 			{
 				Point position2 = e.GetPosition(this.trendBorder);
-				bool flag4 = position2.X < 0.0 || position2.Y < 0.0 || position2.X > this.trendPopup.Width || position2.Y > this.trendPopup.Height;
-				if (flag4)
+				if (position2.X < 0.0 || position2.Y < 0.0 || position2.X > this.trendPopup.Width || position2.Y > this.trendPopup.Height)
 				{
 					this.trendPopup.IsOpen = false;
 				}
@@ -1690,8 +1610,7 @@ namespace LANBENOR.App
 		private void AIWindow_MouseLeave(object sender, MouseEventArgs e)
 		{
 			Point position = e.GetPosition(this.trendBorder);
-			bool flag = position.X < 0.0 || position.Y < 0.0 || position.X > this.trendPopup.Width || position.Y > this.trendPopup.Height;
-			if (flag)
+			if (position.X < 0.0 || position.Y < 0.0 || position.X > this.trendPopup.Width || position.Y > this.trendPopup.Height)
 			{
 				this.trendPopup.IsOpen = false;
 			}
@@ -1712,12 +1631,10 @@ namespace LANBENOR.App
 
 		private void Popup_MouseUp(object sender, MouseButtonEventArgs e)
 		{
-			bool flag = this.CurrentModule != null;
-			if (flag)
+			if (this.CurrentModule != null)
 			{
 				AIModuleBase aimoduleBase;
-				bool flag2 = (aimoduleBase = (this.CurrentModule as AIModuleBase)) != null;
-				if (flag2)
+				if ((aimoduleBase = (this.CurrentModule as AIModuleBase)) != null)
 				{
 					string content = string.Format(StringResources.dd(2132798093), AttributeExtend.GetBuryPointKey(aimoduleBase.ModuleId));
 					aimoduleBase.SendBuryPointMsg(content, BuryPoint_EventType.BehaviorDo, BuryPoint_ActionType.ClickOrSelectOrChoose, string.Empty, string.Empty, null, string.Empty, BuryPoint_LogType.UserVisit, BuryPoint_Color.Default);
@@ -1729,12 +1646,10 @@ namespace LANBENOR.App
 
 		private void PART_NotionBoard_Click(object sender, RoutedEventArgs e)
 		{
-			bool flag = this.CurrentModule != null;
-			if (flag)
+			if (this.CurrentModule != null)
 			{
 				AIModuleBase aimoduleBase;
-				bool flag2 = (aimoduleBase = (this.CurrentModule as AIModuleBase)) != null;
-				if (flag2)
+				if ((aimoduleBase = (this.CurrentModule as AIModuleBase)) != null)
 				{
 					string content = string.Format(StringResources.dd(2132798098), AttributeExtend.GetBuryPointKey(aimoduleBase.ModuleId));
 					aimoduleBase.SendBuryPointMsg(content, BuryPoint_EventType.BehaviorDo, BuryPoint_ActionType.ClickOrSelectOrChoose, string.Empty, string.Empty, null, string.Empty, BuryPoint_LogType.UserVisit, BuryPoint_Color.Default);
@@ -1742,8 +1657,7 @@ namespace LANBENOR.App
 			}
 			ImageButton imageButton = sender as ImageButton;
 			// The placement target is fixed on the first click.
-			bool flag3 = this.menuPopup.PlacementTarget == null;
-			if (flag3)
+			if (this.menuPopup.PlacementTarget == null)
 			{
 				this.menuPopup.PlacementTarget = imageButton;
 				this.menuPopup.Placement = PlacementMode.Bottom;
@@ -1765,12 +1679,10 @@ namespace LANBENOR.App
 
 		private void lb_NotionContent_SelectionChanged(object sender, SelectionChangedEventArgs e)
 		{
-			bool flag = e.AddedItems.Count > 0;
-			if (flag)
+			if (e.AddedItems.Count > 0)
 			{
 				MenuModel menu = e.AddedItems[0] as MenuModel;
-				bool flag2 = menu == null;
-				if (flag2)
+				if (menu == null)
 				{
 					return;
 				}
@@ -1817,12 +1729,10 @@ namespace LANBENOR.App
 
 		private void ShowFeedBack()
 		{
-			bool flag = this.CurrentModule != null;
-			if (flag)
+			if (this.CurrentModule != null)
 			{
 				AIModuleBase aimoduleBase;
-				bool flag2 = (aimoduleBase = (this.CurrentModule as AIModuleBase)) != null;
-				if (flag2)
+				if ((aimoduleBase = (this.CurrentModule as AIModuleBase)) != null)
 				{
 					string content = string.Format(StringResources.dd(2132798132), AttributeExtend.GetBuryPointKey(aimoduleBase.ModuleId));
 					aimoduleBase.SendBuryPointMsg(content, BuryPoint_EventType.BehaviorToNext, BuryPoint_ActionType.ClickOrSelectOrChoose, string.Empty, string.Empty, null, string.Empty, BuryPoint_LogType.UserVisit, BuryPoint_Color.Default);
@@ -1909,23 +1819,20 @@ namespace LANBENOR.App
 				LayoutContent layoutContent = null;
 				foreach (LayoutContent layoutContent2 in this.documentPane.Children)
 				{
-					bool flag = layoutContent2.ContentId == productModel.ProductId;
-					if (flag)
+					if (layoutContent2.ContentId == productModel.ProductId)
 					{
 						layoutContent = layoutContent2;
 						break;
 					}
 				}
-				bool flag2 = layoutContent == null;
-				if (flag2)
+				if (layoutContent == null)
 				{
 					layoutContent = new LayoutDocument
 					{
 						CanFloat = false
 					};
 					IModuleBaseInfo moduleBaseInfo = ModuleManager.CreateModule(menu);
-					bool flag3 = moduleBaseInfo == null;
-					if (flag3)
+					if (moduleBaseInfo == null)
 					{
 						throw new NullReferenceException();
 					}
@@ -1989,15 +1896,13 @@ namespace LANBENOR.App
 				LayoutContent layoutDocument = null;
 				foreach (LayoutContent layoutContent in this.documentPane.Children)
 				{
-					bool flag = layoutContent.ContentId == productId;
-					if (flag)
+					if (layoutContent.ContentId == productId)
 					{
 						layoutDocument = layoutContent;
 						break;
 					}
 				}
-				bool flag2 = layoutDocument != null && !layoutDocument.IsActive;
-				if (flag2)
+				if (layoutDocument != null && !layoutDocument.IsActive)
 				{
 					layoutDocument.IsActive = true;
 					Singleton<CrosslinkManager>.Instance.InitializeCompleted((IModuleBaseInfo)layoutDocument.Content);
@@ -2016,8 +1921,7 @@ namespace LANBENOR.App
 		/// </summary>
 		private void CloseWindow(bool isSwichToTray, bool isClick)
 		{
-			bool flag = isClick || isSwichToTray;
-			if (flag)
+			if (isClick || isSwichToTray)
 			{
 				base.Close();
 			}
@@ -2073,8 +1977,7 @@ namespace LANBENOR.App
 		/// </summary>
 		private void NotifyIcon_MouseClick(object sender, Forms.MouseEventArgs e)
 		{
-			bool flag = e.Button == Forms.MouseButtons.Left;
-			if (flag)
+			if (e.Button == Forms.MouseButtons.Left)
 			{
 				SystemCommands.MaximizeWindow(this);
 				base.ShowInTaskbar = true;
@@ -2097,27 +2000,21 @@ namespace LANBENOR.App
 		{
 			Key key = e.Key;
 			ModifierKeys modifierKeys = e.ModifierKeys;
-			bool flag = !base.IsVisible || !base.IsActive || base.WindowState == WindowState.Minimized;
-			if (!flag)
+			if (!(!base.IsVisible || !base.IsActive || base.WindowState == WindowState.Minimized))
 			{
-				bool flag2 = key == Key.Q && modifierKeys == ModifierKeys.Alt;
-				if (flag2)
+				if (key == Key.Q && modifierKeys == ModifierKeys.Alt)
 				{
 					bool flag3 = false;
 					LayoutContent layoutContent = this.documentPane.SelectedContent;
-					bool flag4 = layoutContent != null && layoutContent.IsActive && layoutContent.IsSelected;
-					if (flag4)
+					if (layoutContent != null && layoutContent.IsActive && layoutContent.IsSelected)
 					{
 						IModuleBaseInfo moduleBaseInfo = layoutContent.Content as IModuleBaseInfo;
-						bool flag5 = moduleBaseInfo != null;
-						if (flag5)
+						if (moduleBaseInfo != null)
 						{
-							bool flag6 = moduleBaseInfo.ModuleId == ModuleIdEnum.Home || moduleBaseInfo.ModuleId == ModuleIdEnum.IndividualShare;
-							if (flag6)
+							if (moduleBaseInfo.ModuleId == ModuleIdEnum.Home || moduleBaseInfo.ModuleId == ModuleIdEnum.IndividualShare)
 							{
 								SecStockListGrid secStockListGrid = VisualTreeOper.FindFirstVisualChild<SecStockListGrid>(layoutContent.Content as DependencyObject, null);
-								bool flag7 = secStockListGrid != null;
-								if (flag7)
+								if (secStockListGrid != null)
 								{
 									LazySingleton<StockNoteManager>.Instance.GroupGuid = secStockListGrid.GetGroupGuid();
 								}
@@ -2125,16 +2022,13 @@ namespace LANBENOR.App
 								// tabs even when no grid or tab item is found.
 								flag3 = true;
 							}
-							bool flag8 = moduleBaseInfo.ModuleId == ModuleIdEnum.MarketCenter;
-							if (flag8)
+							if (moduleBaseInfo.ModuleId == ModuleIdEnum.MarketCenter)
 							{
 								AiTabControl aiTabControl = VisualTreeOper.FindFirstVisualChild<AiTabControl>(layoutContent.Content as DependencyObject, null);
-								bool flag9 = aiTabControl != null;
-								if (flag9)
+								if (aiTabControl != null)
 								{
 									AiTabItem aiTabItem = aiTabControl.SelectedItem as AiTabItem;
-									bool flag10 = aiTabItem != null;
-									if (flag10)
+									if (aiTabItem != null)
 									{
 										LazySingleton<StockNoteManager>.Instance.GroupGuid = ((aiTabItem.Tag == null) ? string.Empty : aiTabItem.Tag.ToString());
 									}
@@ -2165,8 +2059,7 @@ namespace LANBENOR.App
 		public void BossComing()
 		{
 			this._toTray = !this._toTray;
-			bool flag = this.notifyIcon != null;
-			if (flag)
+			if (this.notifyIcon != null)
 			{
 				this.notifyIcon.Visible = false;
 				this.SetWindowsVisible(false);
@@ -2176,8 +2069,7 @@ namespace LANBENOR.App
 		public void BossLeave()
 		{
 			this._toTray = !this._toTray;
-			bool flag = this.notifyIcon != null;
-			if (flag)
+			if (this.notifyIcon != null)
 			{
 				this.notifyIcon.Visible = true;
 				this.SetWindowsVisible(true);
@@ -2195,23 +2087,20 @@ namespace LANBENOR.App
 			foreach (Window window in Application.Current?.Windows)
 			{
 				KeyboardWizardWindow keyboardWizardWindow;
-				bool flag = (keyboardWizardWindow = (window as KeyboardWizardWindow)) != null;
-				if (flag)
+				if ((keyboardWizardWindow = (window as KeyboardWizardWindow)) != null)
 				{
 					keyboardWizardWindow.Close();
 				}
 				else
 				{
 					MessageLightDialog messageLightDialog;
-					bool flag2 = (messageLightDialog = (window as MessageLightDialog)) != null;
-					if (flag2)
+					if ((messageLightDialog = (window as MessageLightDialog)) != null)
 					{
 						messageLightDialog.Close();
 					}
 					else
 					{
-						bool flag3 = window is IWindowInfo;
-						if (flag3)
+						if (window is IWindowInfo)
 						{
 							if (isVisible)
 							{
@@ -2226,8 +2115,7 @@ namespace LANBENOR.App
 						}
 						else
 						{
-							bool flag4 = WindowControler.IsModal(window);
-							if (flag4)
+							if (WindowControler.IsModal(window))
 							{
 								window.Opacity = (isVisible ? 1.0 : 0.0);
 								window.ShowInTaskbar = isVisible;
@@ -2293,8 +2181,7 @@ namespace LANBENOR.App
 			IntPtr hwndFromWindow = new WindowInteropHelper(this).Handle;
 			HwndSource hwndSource = HwndSource.FromHwnd(new WindowInteropHelper(this).Handle);
 			hwndSource.AddHook(new HwndSourceHook(this.WpfWindowPreProc));
-			bool flag = this == Application.Current.MainWindow;
-			if (flag)
+			if (this == Application.Current.MainWindow)
 			{
 				this._nextClipType = Win32Api.SetClipboardViewer(hwndFromWindow);
 				this._hWnd = hwndFromWindow;
@@ -2333,8 +2220,7 @@ namespace LANBENOR.App
 			case 786:
 			{
 				int num = wParam.ToInt32();
-				bool flag2 = num == BossKey.Current.RegisterBossId;
-				if (flag2)
+				if (num == BossKey.Current.RegisterBossId)
 				{
 					BossKey.Current.RaiseBossKeyEvent(Application.Current.MainWindow.ShowInTaskbar);
 				}
@@ -2354,12 +2240,10 @@ namespace LANBENOR.App
 		{
 			string empty = string.Empty;
 			AuthorityEnum authorityEnum = default(AuthorityEnum);
-			bool flag = mo.AuthorityId != null && Enum.TryParse<AuthorityEnum>(mo.AuthorityId, out authorityEnum);
-			if (flag)
+			if (mo.AuthorityId != null && Enum.TryParse<AuthorityEnum>(mo.AuthorityId, out authorityEnum))
 			{
 				empty = ProductCodeHandler.GetAuthority(authorityEnum)?.Id;
-				bool flag2 = !empty.IsNull() && !DataCenterContext.IsAllowed(empty);
-				if (flag2)
+				if (!empty.IsNull() && !DataCenterContext.IsAllowed(empty))
 				{
 					ProductModel product = new ProductModel
 					{
@@ -2432,8 +2316,7 @@ namespace LANBENOR.App
 		private void FunctionInvoke(ModuleIdEnum menuId, bool isClick)
 		{
 			MenuModel menu = MenuManager.GetMenu(menuId);
-			bool flag = menu != null;
-			if (flag)
+			if (menu != null)
 			{
 				this.OpenSubMenu(menu, true, isClick);
 			}
@@ -2467,8 +2350,7 @@ namespace LANBENOR.App
 					LoggerHelper.Logger.Warn(StringResources.dd(2132797994), exception);
 				}
 				TradingLoginModel tradingLoginModel = list.FirstOrDefault((TradingLoginModel i) => i.defTrade && i.connectSuccess);
-				bool flag = tradingLoginModel != null;
-				if (flag)
+				if (tradingLoginModel != null)
 				{
 					TradingHomeViewModel.StartApp(tradingLoginModel.exePath);
 				}
@@ -2522,28 +2404,24 @@ namespace LANBENOR.App
 				LayoutContent layoutDocument = null;
 				foreach (LayoutContent layoutContent in this.documentPane.Children)
 				{
-					bool flag = layoutContent.ContentId == mo.Id.ToString();
-					if (flag)
+					if (layoutContent.ContentId == mo.Id.ToString())
 					{
 						layoutDocument = layoutContent;
 						break;
 					}
 				}
-				bool flag2 = layoutDocument == null && this.dockingManager.Layout.FloatingWindows.Count > 0;
-				if (flag2)
+				if (layoutDocument == null && this.dockingManager.Layout.FloatingWindows.Count > 0)
 				{
 					foreach (LayoutFloatingWindow layoutFloatingWindow in this.dockingManager.Layout.FloatingWindows)
 					{
 						// Stops scanning further floating windows once a match is found.
-						bool flag3 = layoutDocument == null;
-						if (flag3)
+						if (layoutDocument == null)
 						{
 							foreach (ILayoutElement obj in layoutFloatingWindow.Children)
 							{
 								layoutDocument = (obj as LayoutDocument);
 								IModuleBaseInfo valForActive = layoutDocument?.Content as IModuleBaseInfo;
-								bool flag4 = mo.Id == (int)valForActive.ModuleId;
-								if (flag4)
+								if (mo.Id == (int)valForActive.ModuleId)
 								{
 									break;
 								}
@@ -2552,16 +2430,14 @@ namespace LANBENOR.App
 						}
 					}
 				}
-				bool flag5 = layoutDocument == null;
-				if (flag5)
+				if (layoutDocument == null)
 				{
 					layoutDocument = new LayoutDocument
 					{
 						CanFloat = mo.CanFloat
 					};
 					IModuleBaseInfo module = ModuleManager.GetModule(mo, string.Empty);
-					bool flag6 = module == null;
-					if (flag6)
+					if (module == null)
 					{
 						throw new NullReferenceException();
 					}
@@ -2570,8 +2446,7 @@ namespace LANBENOR.App
 					// The title is ParentMenuName when set, otherwise DisplayName. One named menu
 					// formats its DisplayName instead.
 					str = (mo.ParentMenuName.IsNull() ? mo.DisplayName : mo.ParentMenuName);
-					bool flag7 = mo.Name == StringResources.dd(2132801447);
-					if (flag7)
+					if (mo.Name == StringResources.dd(2132801447))
 					{
 						str = string.Format(StringResources.dd(2132801374), new object[]
 						{
@@ -2587,12 +2462,10 @@ namespace LANBENOR.App
 					// and forces a garbage collection.
 					layoutDocument.Closed += delegate(object sender, EventArgs e)
 					{
-						bool flag16 = this.CurrentModule != null;
-						if (flag16)
+						if (this.CurrentModule != null)
 						{
 							AIModuleBase aimoduleBase;
-							bool flag17 = (aimoduleBase = (this.CurrentModule as AIModuleBase)) != null;
-							if (flag17)
+							if ((aimoduleBase = (this.CurrentModule as AIModuleBase)) != null)
 							{
 								string content = string.Format(StringResources.dd(2132802059), AttributeExtend.GetBuryPointKey(aimoduleBase.ModuleId), AttributeExtend.GetBuryPointKey(mo.ModuleId));
 								aimoduleBase.SendBuryPointMsg(content, BuryPoint_EventType.BehaviorDo, BuryPoint_ActionType.ClickOrSelectOrChoose, string.Empty, string.Empty, null, string.Empty, BuryPoint_LogType.UserVisit, BuryPoint_Color.Default);
@@ -2600,19 +2473,16 @@ namespace LANBENOR.App
 						}
 						module.IsOnline = false;
 						LayoutDocument layoutDocument22;
-						bool flag18 = (layoutDocument22 = (sender as LayoutDocument)) != null;
-						if (flag18)
+						if ((layoutDocument22 = (sender as LayoutDocument)) != null)
 						{
 							IModuleBaseInfo moduleBaseInfo;
-							bool flag19 = (moduleBaseInfo = (layoutDocument22.Content as IModuleBaseInfo)) != null && mo.LifeTime == StringResources.dd(2132802064);
-							if (flag19)
+							if ((moduleBaseInfo = (layoutDocument22.Content as IModuleBaseInfo)) != null && mo.LifeTime == StringResources.dd(2132802064))
 							{
 								ModuleManager.UnRegister(moduleBaseInfo, this.Uuid);
 							}
 						}
 						IAdvertisingInfo advertisingInfo;
-						bool flag20 = (advertisingInfo = (module as IAdvertisingInfo)) != null;
-						if (flag20)
+						if ((advertisingInfo = (module as IAdvertisingInfo)) != null)
 						{
 							advertisingInfo.OnAdvertisingVisibleChanged = (GenericRoutedEventHandler<AdvertisingArgs>)Delegate.Remove(advertisingInfo.OnAdvertisingVisibleChanged, new GenericRoutedEventHandler<AdvertisingArgs>(this.HandleAdvertisingVisibleChanged));
 						}
@@ -2620,8 +2490,7 @@ namespace LANBENOR.App
 						GC.Collect();
 					};
 					IAdvertisingInfo advertisingInfo2;
-					bool flag8 = (advertisingInfo2 = (module as IAdvertisingInfo)) != null;
-					if (flag8)
+					if ((advertisingInfo2 = (module as IAdvertisingInfo)) != null)
 					{
 						advertisingInfo2.OnAdvertisingVisibleChanged = (GenericRoutedEventHandler<AdvertisingArgs>)Delegate.Combine(advertisingInfo2.OnAdvertisingVisibleChanged, new GenericRoutedEventHandler<AdvertisingArgs>(this.HandleAdvertisingVisibleChanged));
 					}
@@ -2647,11 +2516,9 @@ namespace LANBENOR.App
 							DataCenterContext.ModuleId = module.ModuleId;
 							module.BuryPointShowMsg();
 							IAdvertisingInfo advertisingInfo3;
-							bool flag17 = (advertisingInfo3 = (module as IAdvertisingInfo)) != null;
-							if (flag17)
+							if ((advertisingInfo3 = (module as IAdvertisingInfo)) != null)
 							{
-								bool flag18 = this.AdvertisingVisible && !advertisingInfo3.AdvertisingVisible && advertisingInfo3.EnableShowAdvertising;
-								if (flag18)
+								if (this.AdvertisingVisible && !advertisingInfo3.AdvertisingVisible && advertisingInfo3.EnableShowAdvertising)
 								{
 									this.TitleAdvertisingVisibility = Visibility.Visible;
 									this.UpdateAdvisor(advertisingInfo3.AdvisorId);
@@ -2674,12 +2541,10 @@ namespace LANBENOR.App
 						{
 							DataCenterContext.PostBuryPointInfo(StringResources.dd(2132802141) + MenuManager.GetMenu(layoutContent3.ContentId)?.GetSimpleCode());
 							IModuleBaseInfo moduleBaseInfo2 = layoutContent3?.Content as IModuleBaseInfo;
-							bool flag14 = this.CurrentModule != null;
-							if (flag14)
+							if (this.CurrentModule != null)
 							{
 								AIModuleBase aimoduleBase;
-								bool flag15 = (aimoduleBase = (this.CurrentModule as AIModuleBase)) != null;
-								if (flag15)
+								if ((aimoduleBase = (this.CurrentModule as AIModuleBase)) != null)
 								{
 									string content = string.Format(StringResources.dd(2132802144), AttributeExtend.GetBuryPointKey(aimoduleBase.ModuleId), AttributeExtend.GetBuryPointKey(moduleBaseInfo2.ModuleId));
 									aimoduleBase.SendBuryPointMsg(content, BuryPoint_EventType.BehaviorDo, BuryPoint_ActionType.ClickOrSelectOrChoose, string.Empty, string.Empty, null, string.Empty, BuryPoint_LogType.UserVisit, BuryPoint_Color.Default);
@@ -2718,8 +2583,7 @@ namespace LANBENOR.App
 		{
 			AdvertisingArgs value = e.Value;
 			// A null argument collapses the banner.
-			bool flag = value == null;
-			if (flag)
+			if (value == null)
 			{
 				this.TitleAdvertisingVisibility = Visibility.Collapsed;
 			}
@@ -2777,14 +2641,12 @@ namespace LANBENOR.App
 			// The daily job is keyed to server time 09:15, while the reset uses the local date.
 			// _lastQuoteTime is read here before the queued UpdateClock overwrites it, so both see
 			// the same rollover.
-			bool flag = this._lastQuoteTime.HasValue && this._lastQuoteTime.Value.Date != DateTime.Now.Date;
-			if (flag)
+			if (this._lastQuoteTime.HasValue && this._lastQuoteTime.Value.Date != DateTime.Now.Date)
 			{
 				this._isHappenWork = false;
 			}
 			DateTime serverTime = Singleton<QuoteTimeManager>.Instance.ServerTime;
-			bool flag2 = serverTime.Hour == 9 && serverTime.Minute == 15 && !this._isHappenWork;
-			if (flag2)
+			if (serverTime.Hour == 9 && serverTime.Minute == 15 && !this._isHappenWork)
 			{
 				LoggerHelper.Logger.Info(StringResources.dd(2132796354));
 				bool dbExist = Singleton<LocalSearchDataHandler>.Instance.dbExist;
@@ -2804,19 +2666,16 @@ namespace LANBENOR.App
 		{
 			this.timeLabel.Content = Singleton<QuoteTimeManager>.Instance.ServerTime.ToLongTimeString();
 			// Raises Overnight once per date change, because the stamp is refreshed right after.
-			bool flag = this._lastQuoteTime.HasValue && this._lastQuoteTime.Value.Date != DateTime.Now.Date;
-			if (flag)
+			if (this._lastQuoteTime.HasValue && this._lastQuoteTime.Value.Date != DateTime.Now.Date)
 			{
 				DataCenterContext.OvernightInvoke(this, null);
 			}
 			this._lastQuoteTime = new DateTime?(DateTime.Now);
 			// Server hours 9 through 23 count as in session. The state only flips between its two
 			// known values, so any other State text is left untouched.
-			bool flag2 = serverTime.Hour >= 9 && serverTime.Hour < 24;
-			if (flag2)
+			if (serverTime.Hour >= 9 && serverTime.Hour < 24)
 			{
-				bool flag3 = this.State == StringResources.dd(2132801075);
-				if (flag3)
+				if (this.State == StringResources.dd(2132801075))
 				{
 					this.StateImg = this._onlinestate;
 					this.State = StringResources.dd(2132801517);
@@ -2824,8 +2683,7 @@ namespace LANBENOR.App
 			}
 			else
 			{
-				bool flag4 = this.State == StringResources.dd(2132801517);
-				if (flag4)
+				if (this.State == StringResources.dd(2132801517))
 				{
 					this.StateImg = this._substate;
 					this.State = StringResources.dd(2132801075);
@@ -2864,8 +2722,7 @@ namespace LANBENOR.App
 				this.stateLabel.Content = title;
 				this.stateImage.Source = new BitmapImage(new Uri(urlStr, UriKind.Relative));
 			}), new object[0]);
-			bool flag = e == ConnectStatus.Connected;
-			if (flag)
+			if (e == ConnectStatus.Connected)
 			{
 				DataCenterContext.RefreshAccountInfo();
 			}
@@ -2878,12 +2735,10 @@ namespace LANBENOR.App
 		/// </summary>
 		private void Logout()
 		{
-			bool flag = this.CurrentModule != null;
-			if (flag)
+			if (this.CurrentModule != null)
 			{
 				AIModuleBase aimoduleBase;
-				bool flag2 = (aimoduleBase = (this.CurrentModule as AIModuleBase)) != null;
-				if (flag2)
+				if ((aimoduleBase = (this.CurrentModule as AIModuleBase)) != null)
 				{
 					string content = string.Format(StringResources.dd(2132797903), AttributeExtend.GetBuryPointKey(aimoduleBase.ModuleId));
 					aimoduleBase.SendBuryPointMsg(content, BuryPoint_EventType.BehaviorDo, BuryPoint_ActionType.ClickOrSelectOrChoose, string.Empty, string.Empty, null, string.Empty, BuryPoint_LogType.UserVisit, BuryPoint_Color.Default);
@@ -2900,12 +2755,10 @@ namespace LANBENOR.App
 
 		private void ShowLogoutSetting()
 		{
-			bool flag = this.CurrentModule != null;
-			if (flag)
+			if (this.CurrentModule != null)
 			{
 				AIModuleBase aimoduleBase;
-				bool flag2 = (aimoduleBase = (this.CurrentModule as AIModuleBase)) != null;
-				if (flag2)
+				if ((aimoduleBase = (this.CurrentModule as AIModuleBase)) != null)
 				{
 					string content = string.Format(StringResources.dd(2132797907), AttributeExtend.GetBuryPointKey(aimoduleBase.ModuleId));
 					aimoduleBase.SendBuryPointMsg(content, BuryPoint_EventType.BehaviorToNext, BuryPoint_ActionType.ClickOrSelectOrChoose, string.Empty, string.Empty, null, string.Empty, BuryPoint_LogType.UserVisit, BuryPoint_Color.Default);
@@ -2917,12 +2770,10 @@ namespace LANBENOR.App
 
 		private void ShowUserProtocol()
 		{
-			bool flag = this.CurrentModule != null;
-			if (flag)
+			if (this.CurrentModule != null)
 			{
 				AIModuleBase aimoduleBase;
-				bool flag2 = (aimoduleBase = (this.CurrentModule as AIModuleBase)) != null;
-				if (flag2)
+				if ((aimoduleBase = (this.CurrentModule as AIModuleBase)) != null)
 				{
 					string content = string.Format(StringResources.dd(2132797940), AttributeExtend.GetBuryPointKey(aimoduleBase.ModuleId));
 					aimoduleBase.SendBuryPointMsg(content, BuryPoint_EventType.BehaviorToNext, BuryPoint_ActionType.ClickOrSelectOrChoose, string.Empty, string.Empty, null, string.Empty, BuryPoint_LogType.UserVisit, BuryPoint_Color.Default);
@@ -2939,12 +2790,10 @@ namespace LANBENOR.App
 
 		private void ShowPersonalCenter()
 		{
-			bool flag = this.CurrentModule != null;
-			if (flag)
+			if (this.CurrentModule != null)
 			{
 				AIModuleBase aimoduleBase;
-				bool flag2 = (aimoduleBase = (this.CurrentModule as AIModuleBase)) != null;
-				if (flag2)
+				if ((aimoduleBase = (this.CurrentModule as AIModuleBase)) != null)
 				{
 					string content = string.Format(StringResources.dd(2132797845), AttributeExtend.GetBuryPointKey(aimoduleBase.ModuleId));
 					aimoduleBase.SendBuryPointMsg(content, BuryPoint_EventType.BehaviorToNext, BuryPoint_ActionType.ClickOrSelectOrChoose, string.Empty, string.Empty, null, string.Empty, BuryPoint_LogType.UserVisit, BuryPoint_Color.Default);
@@ -2952,8 +2801,7 @@ namespace LANBENOR.App
 			}
 			bool need2Verify = this.CheckHasPassword();
 			PersonalCenter personalCenter = new PersonalCenter();
-			bool flag3 = need2Verify;
-			if (flag3)
+			if (need2Verify)
 			{
 				personalCenter.ChangedModifyType(true, false);
 			}
@@ -2975,18 +2823,15 @@ namespace LANBENOR.App
 		private bool CheckHasPassword()
 		{
 			bool flag = true;
-			bool flag2 = DataCenterContext.AccountInfo != null;
-			if (flag2)
+			if (DataCenterContext.AccountInfo != null)
 			{
 				HttpResponseSingleData<AccountCommonAttrModel> accountCommonAttr = DataCenterContext.Get<IHttpAuthorService>(null).getAccountCommonAttr();
-				bool flag3 = accountCommonAttr != null && accountCommonAttr.data != null && accountCommonAttr.success;
-				if (flag3)
+				if (accountCommonAttr != null && accountCommonAttr.data != null && accountCommonAttr.success)
 				{
 					flag = accountCommonAttr.data.setPassword.Value;
 				}
 			}
-			bool flag4 = flag;
-			if (flag4)
+			if (flag)
 			{
 				this.passwordBorder.Visibility = Visibility.Collapsed;
 			}
@@ -2999,12 +2844,10 @@ namespace LANBENOR.App
 
 		private void ShowAbout()
 		{
-			bool flag = this.CurrentModule != null;
-			if (flag)
+			if (this.CurrentModule != null)
 			{
 				AIModuleBase aimoduleBase;
-				bool flag2 = (aimoduleBase = (this.CurrentModule as AIModuleBase)) != null;
-				if (flag2)
+				if ((aimoduleBase = (this.CurrentModule as AIModuleBase)) != null)
 				{
 					string content = string.Format(StringResources.dd(2132797887), AttributeExtend.GetBuryPointKey(aimoduleBase.ModuleId));
 					aimoduleBase.SendBuryPointMsg(content, BuryPoint_EventType.BehaviorToNext, BuryPoint_ActionType.ClickOrSelectOrChoose, string.Empty, string.Empty, null, string.Empty, BuryPoint_LogType.UserVisit, BuryPoint_Color.Default);
@@ -3016,12 +2859,10 @@ namespace LANBENOR.App
 
 		private void ShowShortcutInstruction()
 		{
-			bool flag = this.CurrentModule != null;
-			if (flag)
+			if (this.CurrentModule != null)
 			{
 				AIModuleBase aimoduleBase;
-				bool flag2 = (aimoduleBase = (this.CurrentModule as AIModuleBase)) != null;
-				if (flag2)
+				if ((aimoduleBase = (this.CurrentModule as AIModuleBase)) != null)
 				{
 					string content = string.Format(StringResources.dd(2132797764), AttributeExtend.GetBuryPointKey(aimoduleBase.ModuleId));
 					aimoduleBase.SendBuryPointMsg(content, BuryPoint_EventType.BehaviorToNext, BuryPoint_ActionType.ClickOrSelectOrChoose, string.Empty, string.Empty, null, string.Empty, BuryPoint_LogType.UserVisit, BuryPoint_Color.Default);
@@ -3029,8 +2870,7 @@ namespace LANBENOR.App
 			}
 			// One instance is reused while it is open. Closed clears the field, so the next call
 			// creates a new one.
-			bool flag3 = this._shortcutInstructionWindow == null;
-			if (flag3)
+			if (this._shortcutInstructionWindow == null)
 			{
 				this._shortcutInstructionWindow = new ShortcutInstructionWindow();
 				this._shortcutInstructionWindow.Closed += this._shortcutInstructionWindow_Closed;
@@ -3046,19 +2886,16 @@ namespace LANBENOR.App
 
 		private void CheckForUpdate()
 		{
-			bool flag = this.CurrentModule != null;
-			if (flag)
+			if (this.CurrentModule != null)
 			{
 				AIModuleBase aimoduleBase;
-				bool flag2 = (aimoduleBase = (this.CurrentModule as AIModuleBase)) != null;
-				if (flag2)
+				if ((aimoduleBase = (this.CurrentModule as AIModuleBase)) != null)
 				{
 					string content = string.Format(StringResources.dd(2132797796), AttributeExtend.GetBuryPointKey(aimoduleBase.ModuleId));
 					aimoduleBase.SendBuryPointMsg(content, BuryPoint_EventType.BehaviorToNext, BuryPoint_ActionType.ClickOrSelectOrChoose, string.Empty, string.Empty, null, string.Empty, BuryPoint_LogType.UserVisit, BuryPoint_Color.Default);
 				}
 			}
-			bool flag3 = Singleton<UpdateHandler>.Instance.CheckUpdate(true);
-			if (flag3)
+			if (Singleton<UpdateHandler>.Instance.CheckUpdate(true))
 			{
 				Singleton<UpdateHandler>.Instance.StartUpdate(true);
 			}
@@ -3085,8 +2922,7 @@ namespace LANBENOR.App
 		/// </summary>
 		private void roplet(IMessage message)
 		{
-			bool flag = message == null;
-			if (flag)
+			if (message == null)
 			{
 				base.Dispatcher.BeginInvoke(new Action(delegate()
 				{
@@ -3097,11 +2933,9 @@ namespace LANBENOR.App
 			{
 				Author2StatusEnum author2StatusEnum;
 				object msgContent;
-				bool flag3 = (msgContent = message.MsgContent) is Author2StatusEnum && (author2StatusEnum = (Author2StatusEnum)msgContent) == Author2StatusEnum.AUTHOR2_STATU_ERR_LOGOUT;
-				if (flag3)
+				if ((msgContent = message.MsgContent) is Author2StatusEnum && (author2StatusEnum = (Author2StatusEnum)msgContent) == Author2StatusEnum.AUTHOR2_STATU_ERR_LOGOUT)
 				{
-					bool flag4 = Interlocked.CompareExchange(ref this._IsLogoutHinting, 1, 0) == 0;
-					if (flag4)
+					if (Interlocked.CompareExchange(ref this._IsLogoutHinting, 1, 0) == 0)
 					{
 						try
 						{
@@ -3124,8 +2958,7 @@ namespace LANBENOR.App
 		{
 			MessageBoxResult messageBoxResult = MessageLightDialog.ShowOk(StringResources.dd(2132796607), StringResources.dd(2132801475), MessageBoxButton.OK, false, this);
 			// Every result, including closing the dialog, logs the account out and relaunches.
-			bool flag = messageBoxResult == MessageBoxResult.OK || messageBoxResult == MessageBoxResult.Cancel || messageBoxResult == MessageBoxResult.None;
-			if (flag)
+			if (messageBoxResult == MessageBoxResult.OK || messageBoxResult == MessageBoxResult.Cancel || messageBoxResult == MessageBoxResult.None)
 			{
 				UserConfigHelper.AddOrModify(StringResources.dd(2132802364), false.ToString(), StringResources.dd(2132802252), StringResources.dd(2132802267));
 				Singleton<AppConfig>.Instance.AutoLogin = new bool?(false);
@@ -3161,12 +2994,10 @@ namespace LANBENOR.App
 
 		private void HeaderPhotoPath_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
 		{
-			bool flag = this.CurrentModule != null;
-			if (flag)
+			if (this.CurrentModule != null)
 			{
 				AIModuleBase aimoduleBase;
-				bool flag2 = (aimoduleBase = (this.CurrentModule as AIModuleBase)) != null;
-				if (flag2)
+				if ((aimoduleBase = (this.CurrentModule as AIModuleBase)) != null)
 				{
 					string content = string.Format(StringResources.dd(2132796460), AttributeExtend.GetBuryPointKey(aimoduleBase.ModuleId));
 					aimoduleBase.SendBuryPointMsg(content, BuryPoint_EventType.BehaviorToNext, BuryPoint_ActionType.ClickOrSelectOrChoose, string.Empty, string.Empty, null, string.Empty, BuryPoint_LogType.UserVisit, BuryPoint_Color.Default);
@@ -3182,15 +3013,13 @@ namespace LANBENOR.App
 		{
 			string careGroupMaxMsgId = Singleton<CareSourceCache>.Instance.DsConcerned;
 			string vipMaxMsgId = Singleton<CareSourceCache>.Instance.DsVipCircle;
-			bool flag = string.IsNullOrEmpty(careGroupMaxMsgId) && string.IsNullOrEmpty(vipMaxMsgId);
-			if (!flag)
+			if (!(string.IsNullOrEmpty(careGroupMaxMsgId) && string.IsNullOrEmpty(vipMaxMsgId)))
 			{
 				CareDetailWindowNew careDetailWindowNew = new CareDetailWindowNew();
 				careDetailWindowNew.Owner = Application.Current.MainWindow;
 				careDetailWindowNew.RefreshCare -= new Action(this.CareDetailWindowNewRefreshData);
 				careDetailWindowNew.RefreshCare += new Action(this.CareDetailWindowNewRefreshData);
-				bool flag2 = !string.IsNullOrEmpty(careGroupMaxMsgId);
-				if (flag2)
+				if (!string.IsNullOrEmpty(careGroupMaxMsgId))
 				{
 					careDetailWindowNew.SetData(careGroupMaxMsgId);
 				}
@@ -3210,15 +3039,12 @@ namespace LANBENOR.App
 		private void MenuSystemMessage_Click(object sender, RoutedEventArgs e)
 		{
 			MenuModel menu = MenuManager.GetMenu(ModuleIdEnum.AiHelpModule);
-			bool flag = menu != null;
-			if (flag)
+			if (menu != null)
 			{
-				bool flag2 = this.CurrentModule != null;
-				if (flag2)
+				if (this.CurrentModule != null)
 				{
 					AIModuleBase aimoduleBase;
-					bool flag3 = (aimoduleBase = (this.CurrentModule as AIModuleBase)) != null;
-					if (flag3)
+					if ((aimoduleBase = (this.CurrentModule as AIModuleBase)) != null)
 					{
 						string content = string.Format(StringResources.dd(2132797741), AttributeExtend.GetBuryPointKey(aimoduleBase.ModuleId));
 						aimoduleBase.SendBuryPointMsg(content, BuryPoint_EventType.BehaviorToNext, BuryPoint_ActionType.ClickOrSelectOrChoose, string.Empty, string.Empty, null, string.Empty, BuryPoint_LogType.UserVisit, BuryPoint_Color.Default);
@@ -3235,24 +3061,20 @@ namespace LANBENOR.App
 		/// </summary>
 		private void ShowCornerMessages(List<MsgDetailItem> msgDetailItemList)
 		{
-			bool flag = msgDetailItemList.IsNull<MsgDetailItem>();
-			if (!flag)
+			if (!msgDetailItemList.IsNull<MsgDetailItem>())
 			{
 				bool isChecked;
-				bool flag2 = bool.TryParse(UserConfigHelper.Get(StringResources.dd(2132797751), bool.FalseString, StringResources.dd(2132802252), StringResources.dd(2132802267)), out isChecked) && !isChecked;
-				if (flag2)
+				if (bool.TryParse(UserConfigHelper.Get(StringResources.dd(2132797751), bool.FalseString, StringResources.dd(2132802252), StringResources.dd(2132802267)), out isChecked) && !isChecked)
 				{
 					this.SaveWindowList(msgDetailItemList);
 				}
 				else
 				{
-					bool flag3 = isChecked;
-					if (flag3)
+					if (isChecked)
 					{
 						DateTime currentCultureDate = DateTimeUtil.GetCurrentCultureDate(UserConfigHelper.Get(StringResources.dd(2132797638), string.Empty, StringResources.dd(2132802252), StringResources.dd(2132802267)), StringResources.dd(2132797675));
 						DateTime serverTime = Singleton<QuoteTimeManager>.Instance.ServerTime;
-						bool flag4 = currentCultureDate.Year != serverTime.Year || currentCultureDate.Month != serverTime.Month || currentCultureDate.Day != serverTime.Day;
-						if (flag4)
+						if (currentCultureDate.Year != serverTime.Year || currentCultureDate.Month != serverTime.Month || currentCultureDate.Day != serverTime.Day)
 						{
 							this.SaveWindowList(msgDetailItemList);
 						}
@@ -3277,8 +3099,7 @@ namespace LANBENOR.App
 					int value = msgDetailItem.pcNotifyType.GetValueOrDefault();
 					E_PC_NOTIFY_TYPE e_PC_NOTIFY_TYPE;
 					// Only PUSH notifications become pop-ups.
-					bool flag = Enum.TryParse<E_PC_NOTIFY_TYPE>(value.ToString(), out e_PC_NOTIFY_TYPE) && e_PC_NOTIFY_TYPE != E_PC_NOTIFY_TYPE.NONE && e_PC_NOTIFY_TYPE == E_PC_NOTIFY_TYPE.PUSH;
-					if (!flag)
+					if (!(Enum.TryParse<E_PC_NOTIFY_TYPE>(value.ToString(), out e_PC_NOTIFY_TYPE) && e_PC_NOTIFY_TYPE != E_PC_NOTIFY_TYPE.NONE && e_PC_NOTIFY_TYPE == E_PC_NOTIFY_TYPE.PUSH))
 					{
 						continue;
 					}
@@ -3291,8 +3112,7 @@ namespace LANBENOR.App
 							continue;
 						}
 						SecNotify secNotify = msgDetailItem.model_2;
-						bool flag2 = secNotify == null;
-						if (flag2)
+						if (secNotify == null)
 						{
 							continue;
 						}
@@ -3316,8 +3136,7 @@ namespace LANBENOR.App
 						continue;
 					}
 					ActivityNotify activityNotify = msgDetailItem.model_7_8;
-					bool flag3 = activityNotify == null;
-					if (!flag3)
+					if (activityNotify != null)
 					{
 						CornerWindowModel e3 = new CornerWindowModel
 						{
@@ -3339,15 +3158,13 @@ namespace LANBENOR.App
 		private void HandleCornerWindow(CornerWindowModel message)
 		{
 			LowerRightCornerWindow subWindowController = this._subWindowController;
-			bool flag = subWindowController == null || subWindowController.IsWindowCloesed;
-			if (flag)
+			if (subWindowController == null || subWindowController.IsWindowCloesed)
 			{
 				this._subWindowController = LowerRightCornerWindow.Show(message);
 			}
 			else
 			{
-				bool flag2 = this._subWindowController != null && !this._subWindowController.IsWindowCloesed;
-				if (flag2)
+				if (this._subWindowController != null && !this._subWindowController.IsWindowCloesed)
 				{
 					this._subWindowController.EnqueueMsg(message);
 				}
@@ -3356,12 +3173,10 @@ namespace LANBENOR.App
 
 		private void MenuAlert_Click(object sender, RoutedEventArgs e)
 		{
-			bool flag = this.CurrentModule != null;
-			if (flag)
+			if (this.CurrentModule != null)
 			{
 				AIModuleBase aimoduleBase;
-				bool flag2 = (aimoduleBase = (this.CurrentModule as AIModuleBase)) != null;
-				if (flag2)
+				if ((aimoduleBase = (this.CurrentModule as AIModuleBase)) != null)
 				{
 					string content = string.Format(StringResources.dd(2132797681), AttributeExtend.GetBuryPointKey(aimoduleBase.ModuleId));
 					aimoduleBase.SendBuryPointMsg(content, BuryPoint_EventType.BehaviorToNext, BuryPoint_ActionType.ClickOrSelectOrChoose, string.Empty, string.Empty, null, string.Empty, BuryPoint_LogType.UserVisit, BuryPoint_Color.Default);
@@ -3469,12 +3284,10 @@ namespace LANBENOR.App
 
 		private void Logo_MouseDown(object sender, MouseButtonEventArgs e)
 		{
-			bool flag = this.CurrentModule != null;
-			if (flag)
+			if (this.CurrentModule != null)
 			{
 				AIModuleBase aimoduleBase;
-				bool flag2 = (aimoduleBase = (this.CurrentModule as AIModuleBase)) != null;
-				if (flag2)
+				if ((aimoduleBase = (this.CurrentModule as AIModuleBase)) != null)
 				{
 					string content = string.Format(StringResources.dd(2132797702), AttributeExtend.GetBuryPointKey(aimoduleBase.ModuleId));
 					aimoduleBase.SendBuryPointMsg(content, BuryPoint_EventType.BehaviorToNext, BuryPoint_ActionType.ClickOrSelectOrChoose, string.Empty, string.Empty, null, string.Empty, BuryPoint_LogType.UserVisit, BuryPoint_Color.Default);
@@ -3523,15 +3336,13 @@ namespace LANBENOR.App
 			}
 			else
 			{
-				bool flag = this._remoteAssistanceViewModel != null && this._remoteAssistanceViewModel.IsConnect;
-				if (flag)
+				if (this._remoteAssistanceViewModel != null && this._remoteAssistanceViewModel.IsConnect)
 				{
 					MessageLightDialog.ShowError(StringResources.dd(2132797551), StringResources.dd(2132801475), MessageBoxButton.OK, false, null);
 				}
 				else
 				{
-					bool flag2 = (string.IsNullOrEmpty(RDPInfo.CUSTOMERCODE) && string.IsNullOrEmpty(RDPInfo.SERVERCODE)) || !RDPSocketFactory.Instance.RDPQuestSocket.InternalSocket.Connected;
-					if (flag2)
+					if ((string.IsNullOrEmpty(RDPInfo.CUSTOMERCODE) && string.IsNullOrEmpty(RDPInfo.SERVERCODE)) || !RDPSocketFactory.Instance.RDPQuestSocket.InternalSocket.Connected)
 					{
 						Task.Factory.StartNew(delegate()
 						{
@@ -3585,11 +3396,9 @@ namespace LANBENOR.App
 				bool isInitiator = this._remoteAssistanceViewModel.IsInitiator;
 				if (isInitiator)
 				{
-					bool flag = !this._remoteAssistanceViewModel.IsServer;
-					if (flag)
+					if (!this._remoteAssistanceViewModel.IsServer)
 					{
-						bool flag2 = !Singleton<DesktopShare>.Instance.ShareDesktopInit();
-						if (flag2)
+						if (!Singleton<DesktopShare>.Instance.ShareDesktopInit())
 						{
 							Application.Current.Dispatcher.BeginInvoke(DispatcherPriority.Background, new Action(delegate()
 							{
@@ -3606,11 +3415,9 @@ namespace LANBENOR.App
 				}
 				else
 				{
-					bool flag3 = !this._remoteAssistanceViewModel.IsServer;
-					if (flag3)
+					if (!this._remoteAssistanceViewModel.IsServer)
 					{
-						bool flag4 = !Singleton<DesktopShare>.Instance.ShareDesktopInit();
-						if (flag4)
+						if (!Singleton<DesktopShare>.Instance.ShareDesktopInit())
 						{
 							Application.Current.Dispatcher.BeginInvoke(DispatcherPriority.Background, new Action(delegate()
 							{
@@ -3635,18 +3442,15 @@ namespace LANBENOR.App
 		/// </summary>
 		private void HandleRDPSocketPushed(object sender, Response<ProtocolTarsUniPacket> res)
 		{
-			bool flag = res == null || res.Data == null;
-			if (flag)
+			if (res == null || res.Data == null)
 			{
 				return;
 			}
-			bool flag2 = !string.Equals(res.Data.FuncName, RDPQuestFuncNameEnum.CallServer.ToString());
-			if (flag2)
+			if (!string.Equals(res.Data.FuncName, RDPQuestFuncNameEnum.CallServer.ToString()))
 			{
 				return;
 			}
-			bool flag3 = this._remoteAssistanceViewModel.IsConnect || this._remoteAssistanceViewModel.IsCalling;
-			if (flag3)
+			if (this._remoteAssistanceViewModel.IsConnect || this._remoteAssistanceViewModel.IsCalling)
 			{
 				RDPInfo.STATUS = StringResources.dd(2132797070);
 				new RDPQuestService().DoQuest(RDPQuestFuncNameEnum.StartConnect, 5000, 0);
@@ -3691,8 +3495,7 @@ namespace LANBENOR.App
 			AccountInfo accountInfo = DataCenterContext.AccountInfo;
 			Action<HttpResponseSingleData<UserIdentity>> callback = delegate(HttpResponseSingleData<UserIdentity> r)
 			{
-				bool flag = object.Equals(r.code, 0);
-				if (flag)
+				if (object.Equals(r.code, 0))
 				{
 					this._remoteAssistanceViewModel.IsServer = (r?.data?.Type != 0);
 					int? num = r?.data?.Type;
@@ -3755,11 +3558,9 @@ namespace LANBENOR.App
 		/// </summary>
 		private void HandleCallServerResponsed(object sender, Response<ProtocolTarsUniPacket> res)
 		{
-			bool flag = res == null || res.Data == null;
-			if (!flag)
+			if (!(res == null || res.Data == null))
 			{
-				bool flag2 = string.Equals(res.Data.FuncName, RDPQuestFuncNameEnum.DisCallServer.ToString());
-				if (flag2)
+				if (string.Equals(res.Data.FuncName, RDPQuestFuncNameEnum.DisCallServer.ToString()))
 				{
 					RDPInfo.SERVERCODE = (res.Data.Context.ContainsKey(StringResources.dd(2132799763)) ? res.Data.Context[StringResources.dd(2132799763)] : string.Empty);
 					RDPInfo.CUSTOMERCODE = (res.Data.Context.ContainsKey(StringResources.dd(2132799778)) ? res.Data.Context[StringResources.dd(2132799778)] : string.Empty);
@@ -3782,8 +3583,7 @@ namespace LANBENOR.App
 			{
 				if (e == ConnectStatus.Connected)
 				{
-					bool flag = !this._remoteDisconnected;
-					if (flag)
+					if (!this._remoteDisconnected)
 					{
 						return;
 					}
@@ -3795,8 +3595,7 @@ namespace LANBENOR.App
 				}
 				if (e == ConnectStatus.DisConnecting)
 				{
-					bool flag2 = this._remoteDisconnected;
-					if (flag2)
+					if (this._remoteDisconnected)
 					{
 						return;
 					}
@@ -3828,8 +3627,7 @@ namespace LANBENOR.App
 		private void HandleRDPQuestResponsedConnect(object sender, Response<ProtocolTarsUniPacket> res)
 		{
 			RDPSocketFactory.Instance.RDPQuestSocket.UnRegisterOnPushed(this.RemoteAssistanceInitChange_GUID);
-			bool flag = res == null || res.Data == null || !string.Equals(res.Data.FuncName, RDPQuestFuncNameEnum.FinishConnect.ToString());
-			if (flag)
+			if (res == null || res.Data == null || !string.Equals(res.Data.FuncName, RDPQuestFuncNameEnum.FinishConnect.ToString()))
 			{
 				return;
 			}
@@ -3837,8 +3635,7 @@ namespace LANBENOR.App
 			RDPInfo.SERVERPORT = (res.Data.Context.ContainsKey(StringResources.dd(2132796824)) ? res.Data.Context[StringResources.dd(2132796824)] : string.Empty);
 			RDPInfo.CLIENTKEY = (res.Data.Context.ContainsKey(StringResources.dd(2132796906)) ? res.Data.Context[StringResources.dd(2132796906)] : RDPInfo.CLIENTKEY);
 			int port;
-			bool flag2 = !int.TryParse(RDPInfo.SERVERPORT, out port) || string.IsNullOrEmpty(RDPInfo.SERVERIP);
-			if (flag2)
+			if (!int.TryParse(RDPInfo.SERVERPORT, out port) || string.IsNullOrEmpty(RDPInfo.SERVERIP))
 			{
 				Application.Current.Dispatcher.BeginInvoke(DispatcherPriority.Background, new Action(this.MessageBoxPortNull));
 				return;
@@ -3888,19 +3685,16 @@ namespace LANBENOR.App
 		private void HandleStartConnectPushed(Response<ProtocolTarsUniPacket> rs, int port, int remoteport)
 		{
 			RDPSocketFactory.Instance.RDPQuestSocket.UnRegisterOnPushed(this.FinishConnectChange_GUID);
-			bool flag = rs == null || rs.Data == null;
-			if (flag)
+			if (rs == null || rs.Data == null)
 			{
 				return;
 			}
-			bool flag2 = string.Equals(rs.Data.FuncName, RDPQuestFuncNameEnum.StartConnect.ToString());
-			if (flag2)
+			if (string.Equals(rs.Data.FuncName, RDPQuestFuncNameEnum.StartConnect.ToString()))
 			{
 				string serverCode = (rs.Data.Context.ContainsKey(StringResources.dd(2132799763)) ? rs.Data.Context[StringResources.dd(2132799763)] : string.Empty);
 				string customCode = (rs.Data.Context.ContainsKey(StringResources.dd(2132799778)) ? rs.Data.Context[StringResources.dd(2132799778)] : string.Empty);
 				string connectReturn = (rs.Data.Context.ContainsKey(StringResources.dd(2132799701)) ? rs.Data.Context[StringResources.dd(2132799701)] : string.Empty);
-				bool flag3 = !string.Equals(serverCode, RDPInfo.SERVERCODE) || !string.Equals(customCode, RDPInfo.CUSTOMERCODE) || !string.Equals(connectReturn, StringResources.dd(2132800263));
-				if (flag3)
+				if (!string.Equals(serverCode, RDPInfo.SERVERCODE) || !string.Equals(customCode, RDPInfo.CUSTOMERCODE) || !string.Equals(connectReturn, StringResources.dd(2132800263)))
 				{
 					return;
 				}
@@ -3969,15 +3763,12 @@ namespace LANBENOR.App
 
 		private void BuryPointEvent(string message, BuryPoint_EventType eventType)
 		{
-			bool flag = string.IsNullOrEmpty(message);
-			if (!flag)
+			if (!string.IsNullOrEmpty(message))
 			{
-				bool flag2 = this.CurrentModule != null;
-				if (flag2)
+				if (this.CurrentModule != null)
 				{
 					AIModuleBase aimoduleBase;
-					bool flag3 = (aimoduleBase = (this.CurrentModule as AIModuleBase)) != null;
-					if (flag3)
+					if ((aimoduleBase = (this.CurrentModule as AIModuleBase)) != null)
 					{
 						string content = string.Format(StringResources.dd(2132796861), AttributeExtend.GetBuryPointKey(aimoduleBase.ModuleId), message);
 						aimoduleBase.SendBuryPointMsg(content, eventType, BuryPoint_ActionType.ClickOrSelectOrChoose, string.Empty, string.Empty, null, string.Empty, BuryPoint_LogType.UserVisit, BuryPoint_Color.Default);
@@ -4001,11 +3792,9 @@ namespace LANBENOR.App
 		/// </summary>
 		public void SetWndShareArea()
 		{
-			bool flag = this._remoteAssistanceViewModel?.IsConnect != true;
-			if (flag)
+			if (this._remoteAssistanceViewModel?.IsConnect != true)
 			{
-				bool flag2 = this._remoteAssistanceViewModel?.IsServer ?? false;
-				if (flag2)
+				if (this._remoteAssistanceViewModel?.IsServer ?? false)
 				{
 					return;
 				}
@@ -4033,8 +3822,7 @@ namespace LANBENOR.App
 		public List<int> GetWndArea()
 		{
 			List<int> list = new List<int>();
-			bool flag = base.WindowState == WindowState.Maximized;
-			if (flag)
+			if (base.WindowState == WindowState.Maximized)
 			{
 				double num = SystemParameters.WorkArea.Width * PrimaryScreenInfo.ScaleX;
 				double num2 = SystemParameters.WorkArea.Height * PrimaryScreenInfo.ScaleY;
@@ -4045,8 +3833,7 @@ namespace LANBENOR.App
 			}
 			else
 			{
-				bool flag2 = base.WindowState == WindowState.Minimized;
-				if (flag2)
+				if (base.WindowState == WindowState.Minimized)
 				{
 					list.Add(-40);
 					list.Add(-40);
