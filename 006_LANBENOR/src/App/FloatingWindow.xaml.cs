@@ -1242,8 +1242,7 @@ namespace LANBENOR.App
         private void DocumentPaneCloseCheck(CancelEventArgs e)
         {
             int? count = this.documentPane.Children?.Count;
-            bool flag = count <= 1;
-            if (flag)
+            if (count <= 1)
             {
                 var result = MessageLightDialog.ShowTip("将关闭产品主窗口，点击\"确定\"继续。", "提示", MessageBoxButton.YesNo, false, this);
                 if (result == MessageBoxResult.OK)
