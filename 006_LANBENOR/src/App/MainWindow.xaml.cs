@@ -726,8 +726,7 @@ namespace LANBENOR.App
 					LayoutContent layoutContent = null;
 					foreach (LayoutContent layoutContent2 in this.documentPane.Children)
 					{
-						bool isActive = layoutContent2.IsActive;
-						if (isActive)
+						if (layoutContent2.IsActive)
 						{
 							int item = this.documentPane.Children.IndexOf(layoutContent2);
 							if (item == this.documentPane.Children.Count - 1)
@@ -788,8 +787,7 @@ namespace LANBENOR.App
 			if (e.RefreshType == MsgCenterRefreshType.MaxMsg)
 			{
 				this.MsgCenterTipVisibility = Visibility.Visible;
-				bool toTray = this._toTray;
-				if (!toTray)
+				if (!this._toTray)
 				{
 					this.ShowCornerMessages(e.Item?.list);
 				}
@@ -1074,8 +1072,7 @@ namespace LANBENOR.App
 			// priority, behind pending layout and input.
 			Task.Run(delegate()
 			{
-				bool hasDisplayedTips = Singleton<UpdateHandler>.Instance.Updater.HasDisplayedTips;
-				if (!hasDisplayedTips)
+				if (!Singleton<UpdateHandler>.Instance.Updater.HasDisplayedTips)
 				{
 					Thread.Sleep(2000);
 					base.Dispatcher.BeginInvoke(DispatcherPriority.Background, new Action(this.UpdateTip));
@@ -1094,8 +1091,7 @@ namespace LANBENOR.App
 		/// </summary>
 		private void CheckFirstOpenFunctionVisible()
 		{
-			bool isWiondowLoaded = this._isWiondowLoaded;
-			if (isWiondowLoaded)
+			if (this._isWiondowLoaded)
 			{
 				ObservableCollection<MenuModel> menus = this.Menus;
 				MenuModel menuModel = (menus == null) ? null : menus.FirstOrDefault<MenuModel>();
@@ -1265,14 +1261,12 @@ namespace LANBENOR.App
 				}
 				else
 				{
-					bool showCloseNotifyEvent = this._showCloseNotifyEvent;
-					if (showCloseNotifyEvent)
+					if (this._showCloseNotifyEvent)
 					{
 						this.DisplaySaveKLSettingsTip();
 						CloseNotifyWindow closeNotifyWindow = new CloseNotifyWindow();
 						// A dialog result of false or null cancels the exit.
-						bool valueOrDefault = closeNotifyWindow.ShowDialog().GetValueOrDefault();
-						if (!valueOrDefault)
+						if (!closeNotifyWindow.ShowDialog().GetValueOrDefault())
 						{
 							e.Cancel = true;
 							return;
@@ -1298,8 +1292,7 @@ namespace LANBENOR.App
 		/// </summary>
 		private void DisplaySaveKLSettingsTip()
 		{
-			bool isChanged = Singleton<KLSettingsFactory>.Instance.IsChanged;
-			if (isChanged)
+			if (Singleton<KLSettingsFactory>.Instance.IsChanged)
 			{
 				MessageLightDialog messageLightDialog = new MessageLightDialog(StringResources.dd(2132798403), StringResources.dd(2132798352), MessageBoxButton.OKCancel, StringResources.dd(2132798369))
 				{
@@ -1390,8 +1383,7 @@ namespace LANBENOR.App
 				AIModuleBase aimoduleBase;
 				if ((aimoduleBase = (this.CurrentModule as AIModuleBase)) != null)
 				{
-					string text = e ? StringResources.dd(2132798327) : StringResources.dd(2132798306);
-					string content = string.Format(StringResources.dd(2132798218), AttributeExtend.GetBuryPointKey(aimoduleBase.ModuleId), text);
+					string content = string.Format(StringResources.dd(2132798218), AttributeExtend.GetBuryPointKey(aimoduleBase.ModuleId), e ? StringResources.dd(2132798327) : StringResources.dd(2132798306));
 					aimoduleBase.SendBuryPointMsg(content, BuryPoint_EventType.BehaviorDo, BuryPoint_ActionType.ClickOrSelectOrChoose, string.Empty, string.Empty, null, string.Empty, BuryPoint_LogType.UserVisit, BuryPoint_Color.Default);
 				}
 			}
@@ -1522,8 +1514,7 @@ namespace LANBENOR.App
 				AIModuleBase aimoduleBase;
 				if ((aimoduleBase = (this.CurrentModule as AIModuleBase)) != null)
 				{
-					string text = e.IsFreeze ? StringResources.dd(2132798165) : StringResources.dd(2132798145);
-					string content = string.Format(StringResources.dd(2132798265), AttributeExtend.GetBuryPointKey(aimoduleBase.ModuleId), text);
+					string content = string.Format(StringResources.dd(2132798265), AttributeExtend.GetBuryPointKey(aimoduleBase.ModuleId), e.IsFreeze ? StringResources.dd(2132798165) : StringResources.dd(2132798145));
 					aimoduleBase.SendBuryPointMsg(content, BuryPoint_EventType.BehaviorDo, BuryPoint_ActionType.ClickOrSelectOrChoose, string.Empty, string.Empty, null, string.Empty, BuryPoint_LogType.UserVisit, BuryPoint_Color.Default);
 				}
 			}
@@ -1577,8 +1568,7 @@ namespace LANBENOR.App
 		/// </summary>
 		private void MarketIndexBar_MouseMove(object sender, MouseEventArgs e)
 		{
-			bool isOpen = this.trendPopup.IsOpen;
-			if (isOpen)
+			if (this.trendPopup.IsOpen)
 			{
 				Point position = Mouse.GetPosition(this.marketIndexBar);
 				this.trendPopup.HorizontalOffset = position.X - 10.0;
@@ -1865,8 +1855,7 @@ namespace LANBENOR.App
 						}
 					};
 				}
-				bool isActive = layoutContent.IsActive;
-				if (!isActive)
+				if (!layoutContent.IsActive)
 				{
 					layoutContent.IsActive = true;
 					Singleton<CrosslinkManager>.Instance.InitializeCompleted((IModuleBaseInfo)layoutContent.Content);
@@ -1927,8 +1916,7 @@ namespace LANBENOR.App
 			}
 			else
 			{
-				bool immediateExit = Singleton<AppConfig>.Instance.ImmediateExit;
-				if (immediateExit)
+				if (Singleton<AppConfig>.Instance.ImmediateExit)
 				{
 					base.Close();
 				}
@@ -2219,8 +2207,7 @@ namespace LANBENOR.App
 				break;
 			case 786:
 			{
-				int num = wParam.ToInt32();
-				if (num == BossKey.Current.RegisterBossId)
+				if (wParam.ToInt32() == BossKey.Current.RegisterBossId)
 				{
 					BossKey.Current.RaiseBossKeyEvent(Application.Current.MainWindow.ShowInTaskbar);
 				}
@@ -2282,8 +2269,7 @@ namespace LANBENOR.App
 
 		private void OpenFunctionInvoke(MenuModel mo, bool isClick)
 		{
-			ModuleIdEnum brevityCode = mo.ModuleId;
-			switch (brevityCode)
+			switch (mo.ModuleId)
 			{
 			case ModuleIdEnum.FirstBreaked:
 			{
@@ -2324,8 +2310,7 @@ namespace LANBENOR.App
 
 		private void OpenMenu(MenuModel mo)
 		{
-			ModuleIdEnum brevityCode = mo.ModuleId;
-			switch (brevityCode)
+			switch (mo.ModuleId)
 			{
 			case ModuleIdEnum.Tool_Formula:
 				FormulaEditorHandle.Show(null);
@@ -2589,8 +2574,7 @@ namespace LANBENOR.App
 			}
 			else
 			{
-				bool isVisible = value.IsVisible;
-				if (isVisible)
+				if (value.IsVisible)
 				{
 					this.TitleAdvertisingVisibility = Visibility.Visible;
 					this.UpdateAdvisor(value.Key);
@@ -2649,8 +2633,7 @@ namespace LANBENOR.App
 			if (serverTime.Hour == 9 && serverTime.Minute == 15 && !this._isHappenWork)
 			{
 				LoggerHelper.Logger.Info(StringResources.dd(2132796354));
-				bool dbExist = Singleton<LocalSearchDataHandler>.Instance.dbExist;
-				if (dbExist)
+				if (Singleton<LocalSearchDataHandler>.Instance.dbExist)
 				{
 					Task.Run(new Action(this.UpdateLocalSearchData)).ContinueWith(new Action<Task>(this.LocalSearchDataUpdated));
 				}
@@ -3106,8 +3089,7 @@ namespace LANBENOR.App
 					int classId = msgDetailItem.classId;
 					if (classId == 2)
 					{
-						bool valueOrDefault = newsMsgNotifyisChecked.GetValueOrDefault();
-						if (!valueOrDefault)
+						if (!newsMsgNotifyisChecked.GetValueOrDefault())
 						{
 							continue;
 						}
@@ -3329,8 +3311,7 @@ namespace LANBENOR.App
 		/// </summary>
 		private void ShowRemoteAssistance()
 		{
-			bool remoteDisconnected = this._remoteDisconnected;
-			if (remoteDisconnected)
+			if (this._remoteDisconnected)
 			{
 				MessageLightDialog.ShowError(StringResources.dd(2132797628), StringResources.dd(2132801475), MessageBoxButton.OK, false, null);
 			}
@@ -3388,13 +3369,11 @@ namespace LANBENOR.App
 		/// </summary>
 		private void RemoteAssistanceInit()
 		{
-			bool isConnect = this._remoteAssistanceViewModel.IsConnect;
-			if (isConnect)
+			if (this._remoteAssistanceViewModel.IsConnect)
 			{
 				// Registered before the request is sent, so the reply cannot arrive unhandled.
 				RDPSocketFactory.Instance.RDPQuestSocket.RegisterOnPushed(this.RemoteAssistanceInitChange_GUID, new EventHandler<Response<ProtocolTarsUniPacket>>(this.HandleRDPQuestResponsedConnect));
-				bool isInitiator = this._remoteAssistanceViewModel.IsInitiator;
-				if (isInitiator)
+				if (this._remoteAssistanceViewModel.IsInitiator)
 				{
 					if (!this._remoteAssistanceViewModel.IsServer)
 					{
@@ -3516,8 +3495,7 @@ namespace LANBENOR.App
 			this._remoteAssistanceViewModel.UserGroup = (this._remoteAssistanceViewModel.IsServer ? string.Empty : accountInfo.sPhoneNum);
 			this._remoteAssistanceViewModel.UserName = accountInfo.sUserName;
 			this._remoteAssistanceViewModel.UserInfo = accountInfo;
-			bool isServer = this._remoteAssistanceViewModel.IsServer;
-			if (isServer)
+			if (this._remoteAssistanceViewModel.IsServer)
 			{
 				this._remoteAssistanceViewModel.Server = accountInfo.sUserName;
 			}
@@ -3643,8 +3621,7 @@ namespace LANBENOR.App
 			XElement xelement = XElement.Parse(RDPInfo.CLIENTKEY);
 			XContainer container = (xelement.LastNode as XContainer).LastNode as XContainer;
 			this._remoteHelper = new RemoteHelper();
-			bool isServer = this._remoteAssistanceViewModel.IsServer;
-			if (isServer)
+			if (this._remoteAssistanceViewModel.IsServer)
 			{
 				// The staff side replaces those entries with one element carrying port 12345 and
 				// the local IP. The initiator listens at once; the answerer waits for a matching
@@ -3657,8 +3634,7 @@ namespace LANBENOR.App
 					new XAttribute(StringResources.dd(2132801900), RDPSocketFactory.LocalIP)
 				}));
 				RDPInfo.CLIENTKEY = xelement.ToString();
-				bool isInitiator = this._remoteAssistanceViewModel.IsInitiator;
-				if (isInitiator)
+				if (this._remoteAssistanceViewModel.IsInitiator)
 				{
 					this._remoteHelper.Listen(RDPInfo.SERVERIP, port, RDPSocketFactory.LocalIP.ToString(), remoteport);
 					base.Dispatcher.BeginInvoke(new Action(this.ShowDesktopViewer), new object[0]);
