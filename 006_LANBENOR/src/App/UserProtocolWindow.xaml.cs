@@ -21,8 +21,7 @@ namespace LANBENOR.App {
 			var stream = Assembly.GetExecutingAssembly().GetResourceStream("Resources/用户协议.txt");
 			byte[] data = new byte[stream.Length];
 			stream.Read(data, 0, (int)stream.Length);
-			string str = Encoding.UTF8.GetString(data, 0, data.Length);
-			textBlock.Text = str;
+			textBlock.Text = Encoding.UTF8.GetString(data, 0, data.Length);
 		}
 	}
 }

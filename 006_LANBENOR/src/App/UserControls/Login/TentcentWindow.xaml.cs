@@ -99,8 +99,7 @@ namespace LANBENOR.App.UserControls.Login
                 {
                     this.Dispatcher.Invoke(InitHeight);
                     // The main frame's text is taken as the JSON result.
-                    string value = await browser.GetBrowser().MainFrame.GetTextAsync();
-                    string strText = value;
+                    string strText = await browser.GetBrowser().MainFrame.GetTextAsync();
                     this.Dispatcher.Invoke(() =>
                     {
                         CodeMdl = Utility.JsonHelper.FromJson<TentcentResultModel>(strText);
