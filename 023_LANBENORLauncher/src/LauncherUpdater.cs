@@ -19,7 +19,7 @@ namespace LANBENOR.Launcher
         {
             ServerAddress = CoreConfig.CurrentAppVersion == AppNameEnum.Base
                 ? new ServerAddressInfoLORREREN(Environment)
-                : (ServerAddressInfo)new ServerAddressInfoGARTAVIA(Environment);
+                : new ServerAddressInfoGARTAVIA(Environment);
         }
     }
 }

@@ -289,7 +289,7 @@ namespace LANBENOR.App
                 // both keys sends two. The send is deferred through the dispatcher, so
                 // LayoutContent.Content is read when the post runs, not now.
                 if (dictionary.TryGetValue("card", out ModuleIdEnum firstModuleId))
-                    Dispatcher.BeginInvoke((Action)(() =>
+                    Dispatcher.BeginInvoke(() =>
                     {
                         var angleModel = new MMsgContent(new AppModel()
                         {
@@ -299,9 +299,9 @@ namespace LANBENOR.App
                             ModuleId = null
                         }, SenderType.MainMenu, null, null);
                         Singleton<CrosslinkManager>.Instance.Send(LayoutContent.Content as AIModuleBase, ModuleIdEnum.AngleModule, angleModel, false, null, null);
-                    }));
+                    });
                 if (dictionary.TryGetValue("ipTV", out secondModuleId))
-                    Dispatcher.BeginInvoke((Action)(() =>
+                    Dispatcher.BeginInvoke(() =>
                     {
                         var angleModel = new MMsgContent(new AppModel()
                         {
@@ -311,7 +311,7 @@ namespace LANBENOR.App
                             ModuleId = null
                         }, SenderType.MainMenu, null, null);
                         Singleton<CrosslinkManager>.Instance.Send(LayoutContent.Content as AIModuleBase, ModuleIdEnum.AngleModule, angleModel, false, null, null);
-                    }));
+                    });
             }
             var activeOrderOperate = msg.MsgContent as string;
             LayoutContent layoutContent;

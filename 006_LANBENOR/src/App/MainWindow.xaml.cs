@@ -1303,7 +1303,7 @@ namespace LANBENOR.App
 				};
 				messageLightDialog.SetResourceReference(DialogLight.TitleTemplateProperty, StringResources.dd(2132798391));
 				messageLightDialog.FontSize = 14.0;
-				((BaseDialog)messageLightDialog).ShowDialog();
+				messageLightDialog.ShowDialog();
 				if (messageLightDialog.MessageBoxResult == MessageBoxResult.OK)
 				{
 					Singleton<KLSettingsFactory>.Instance.StoreData(new Action(this.SaveKLSettingsSuccess), ActionStatus.User);

@@ -142,7 +142,7 @@ namespace LANBENOR.App
                 target.Render(this.SignatureCanvas);
 
                 PngBitmapEncoder png = new PngBitmapEncoder();
-                png.Frames.Add(BitmapFrame.Create((BitmapSource)target));
+                png.Frames.Add(BitmapFrame.Create(target));
                 MemoryStream ms = null;
                 ms = new System.IO.MemoryStream();
                 png.Save(ms);
