@@ -133,11 +133,11 @@ namespace LANBENOR.App.UserControls.Login
         #region 获取二维码token
         private void GetToken()
         {
-            // Stops any earlier poll so only one timer calls FindAccountId. Change(-1, -1) halts
+            // Stops any earlier poll so only one timer calls FindAccountId. Change(Timeout.Infinite, Timeout.Infinite) halts
             // further callbacks before Dispose.
             if (timer != null)
             {
-                timer.Change(-1, -1);
+                timer.Change(Timeout.Infinite, Timeout.Infinite);
                 timer.Dispose();
                 timer = null;
             }
@@ -174,7 +174,7 @@ namespace LANBENOR.App.UserControls.Login
 
                 if (timer != null)
                 {
-                    timer.Change(-1, -1);
+                    timer.Change(Timeout.Infinite, Timeout.Infinite);
                     timer.Dispose();
                     timer = null;
                 }
@@ -204,7 +204,7 @@ namespace LANBENOR.App.UserControls.Login
                                 Timer successTimer = Interlocked.Exchange(ref timer, null);
                                 if (successTimer != null)
                                 {
-                                    successTimer.Change(-1, -1);
+                                    successTimer.Change(Timeout.Infinite, Timeout.Infinite);
                                     successTimer.Dispose();
                                     this.Dispatcher.Invoke(() => SetLoginSeccess(scanAccountRsp));
                                     LoggerHelper.DefaultLogger.Info("扫码登陆 成功");
@@ -219,7 +219,7 @@ namespace LANBENOR.App.UserControls.Login
                             Timer bindTimer = Interlocked.Exchange(ref timer, null);
                             if (bindTimer != null)
                             {
-                                bindTimer.Change(-1, -1);
+                                bindTimer.Change(Timeout.Infinite, Timeout.Infinite);
                                 bindTimer.Dispose();
                             }
                             LoggerHelper.DefaultLogger.Error("没有绑定扫码账号 requestToken ：" + _token);
@@ -234,7 +234,7 @@ namespace LANBENOR.App.UserControls.Login
                     Timer failTimer = Interlocked.Exchange(ref timer, null);
                     if (failTimer != null)
                     {
-                        failTimer.Change(-1, -1);
+                        failTimer.Change(Timeout.Infinite, Timeout.Infinite);
                         failTimer.Dispose();
                     }
                 }
