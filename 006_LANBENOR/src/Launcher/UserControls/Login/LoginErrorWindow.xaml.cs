@@ -167,8 +167,8 @@ namespace LANBENOR.Launcher.UserControls.Login
         /// </summary>
         private void Window_Loaded(object sender, RoutedEventArgs e)
         {
-            var __button = VisualTreeOper.GetChildObjects<Button>(this, "PART_CLOSE_BTN");
-            __button[0].Click += Login_Window_Close;
+            var closeButtons = VisualTreeOper.GetChildObjects<Button>(this, "PART_CLOSE_BTN");
+            closeButtons[0].Click += Login_Window_Close;
         }
         /// <summary>
         /// Records a × event for the same type, text and code checks as a click, but leaves
