@@ -387,7 +387,7 @@ namespace LANBENOR.Modules.SelfSelectedStock
             var quoteGrid = this.quoteGrid;
             var quoteSelected = quoteGrid.SelectedItems.Cast<MQuote>().ToList();
 
-            var quoteOriginal = ((ItemsControl)quoteGrid.dgQuote).ItemsSource.Cast<MQuote>().ToList();
+            var quoteOriginal = quoteGrid.dgQuote.ItemsSource.Cast<MQuote>().ToList();
 
             return new Tuple<List<MQuote>, List<MQuote>>(quoteSelected, quoteOriginal);
         }
@@ -404,8 +404,8 @@ namespace LANBENOR.Modules.SelfSelectedStock
             // pinning and the chart use this order.
             if (quotes.Count > 1)
             {
-                var startIndex = ((ItemsControl)quoteGrid.dgQuote).Items.IndexOf(quotes.FirstOrDefault());
-                var endIndex = ((ItemsControl)quoteGrid.dgQuote).Items.IndexOf(quotes.LastOrDefault());
+                var startIndex = quoteGrid.dgQuote.Items.IndexOf(quotes.FirstOrDefault());
+                var endIndex = quoteGrid.dgQuote.Items.IndexOf(quotes.LastOrDefault());
                 if (endIndex < startIndex)
                 {
                     quotes.Reverse();
@@ -446,7 +446,7 @@ namespace LANBENOR.Modules.SelfSelectedStock
                 groupAIQuoteGrid.Update(quotes, optEnum, groupInfo);
 
                 //移除item后，刷新股票数目
-                _MQuotes = ((ItemsControl)groupAIQuoteGrid.dgQuote).ItemsSource?.Cast<MQuote>().ToList();
+                _MQuotes = groupAIQuoteGrid.dgQuote.ItemsSource?.Cast<MQuote>().ToList();
                 countRun.Text = _MQuotes?.Count.ToString();
 
                 //没有自选股股票的提示语
@@ -523,7 +523,7 @@ namespace LANBENOR.Modules.SelfSelectedStock
             // panel is laid out before listeners react.
             if (isSelectedFirst && lists.Count == 0)
             {
-                Dispatcher.BeginInvoke(DispatcherPriority.Render, (Action)SelectDefaultQuote);
+                Dispatcher.BeginInvoke(DispatcherPriority.Render, SelectDefaultQuote);
             }
         }
 
@@ -582,7 +582,7 @@ namespace LANBENOR.Modules.SelfSelectedStock
         {
             if (rsp.Data != null && rsp.ErrorCode == 0)
             {
-                this.Dispatcher.BeginInvoke((Action)(() =>
+                this.Dispatcher.BeginInvoke(() =>
                 {
                     float nPriceAdd = 0;   //散差和
                     rsp.Data?.vNFQuoteSortDesc?.ForEach(t =>
@@ -622,7 +622,7 @@ namespace LANBENOR.Modules.SelfSelectedStock
                             changeBlock.Foreground = ConvertConst.downColor;
                         }
                     }
-                }));
+                });
             }
         }
 

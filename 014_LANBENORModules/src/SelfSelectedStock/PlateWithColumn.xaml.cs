@@ -203,7 +203,7 @@ namespace LANBENOR.Modules.SelfSelectedStock
             _pageIndex = 1;
             _pageSize = 4;
             // Indicator entries are left out of the default group's list.
-            var groupData = (List<ProSecInfo>)DataCenterContext.Get<IBaseData>().SelfSelectedStock?.vProSecInfo?.Where(item => item.StockType != E_SEC_TYPE.E_ST_INDEX).ToList();
+            var groupData = DataCenterContext.Get<IBaseData>().SelfSelectedStock?.vProSecInfo?.Where(item => item.StockType != E_SEC_TYPE.E_ST_INDEX).ToList();
             var groupList = DataCenterContext.Get<IBaseData>().SelfSelectedStock?.vGroupInfo?.Where(g => g.isDel == false).OrderByDescending(g => g.iOrder).ToList();
             #region 初始化板块
             if (groupData != null && groupList != null)
