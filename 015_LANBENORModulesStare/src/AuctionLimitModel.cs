@@ -290,7 +290,7 @@ namespace LANBENOR.Modules.Stare
             // iTpFlag sets the rounding digits for the change percentage, but the text is still
             // formatted with two decimals. For example, fNow 11 and fClose 10 give "10.00%".
             // Math.Round accepts only 0 to 15 digits.
-            int digist = (int)quote.iTpFlag;
+            int digist = quote.iTpFlag;
             // In the INIT status a zero volume ratio is shown as "0.00". In any other status a
             // zero ratio is shown as "--".
             this.VolumeRate = quote.eSecStatus != (int)E_SEC_STATUS.E_SS_INIT && quote.fVolumeRatio == 0 ? "--" : ((float)Math.Round((double)quote.fVolumeRatio, 2)).ToString("f2");
@@ -323,7 +323,7 @@ namespace LANBENOR.Modules.Stare
         public void SetData(NFQuoteSortDesc quote)
         {
             decimal result = 0.00m;
-            var digist = (int)quote.iTpFlag;
+            var digist = quote.iTpFlag;
             var sealList = quote.fSealListRatio;
             // If the float's text form uses exponent notation, such as "1E-05", it is parsed with
             // NumberStyles.Float so the exponent is accepted.

@@ -78,7 +78,7 @@ namespace LANBENOR.Modules.Stare
                 // Waits on a pool thread, not the UI thread. It reloads only if no index quote is
                 // loaded yet.
                 Thread.Sleep(5000);
-                this.Dispatcher.BeginInvoke((Action)(
+                this.Dispatcher.BeginInvoke(
                 () =>
                 {
                     if (this.kLineChart.BaseStockInfo == null)
@@ -123,7 +123,7 @@ namespace LANBENOR.Modules.Stare
                             this.GetQuote("sh000001");
                         }
                     }
-                }));
+                });
                 
                 });
                 ThreadPoolManager.QueueWorkItem(action);

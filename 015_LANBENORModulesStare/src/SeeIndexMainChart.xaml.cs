@@ -378,7 +378,7 @@ namespace LANBENOR.Modules.Stare
             {
                 // Replace any item with the same timestamp. If one existed, the update is treated
                 // as a change to the latest item instead of an append.
-                var count = collectionItems.RemoveAll(t => t is StockItem && (t as StockItem).Date == e.StockItem.Date);
+                var count = collectionItems.RemoveAll(t => t is StockItem && t.Date == e.StockItem.Date);
                 collectionItems.Add(e.StockItem);
                 if (count > 0)
                     e.UpdateType = KlineUpdataType.DataUpdata;
@@ -387,7 +387,7 @@ namespace LANBENOR.Modules.Stare
             }
             else if (e.UpdateType == KlineUpdataType.DataUpdata)
             {
-                collectionItems.RemoveAll(d => (d as BaseChartItem).Date == e.ItemTime);
+                collectionItems.RemoveAll(d => d.Date == e.ItemTime);
                 collectionItems.Add(e.StockItem);
             }
             if (e.UpdateType == KlineUpdataType.DateUpdata)

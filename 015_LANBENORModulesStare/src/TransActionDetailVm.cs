@@ -190,9 +190,9 @@ namespace LANBENOR.Modules.Stare
             if (StartOrPause)
             {
                 //开始状态，只需更新推送的
-                _dispatcher.BeginInvoke((Action)(() =>
+                _dispatcher.BeginInvoke(() =>
                 {
-                }));
+                });
             }
             else
             {
@@ -342,11 +342,11 @@ namespace LANBENOR.Modules.Stare
         {
             // A ratio of 0 returns "--". The || order means value / ratio is never evaluated with
             // a zero ratio.
-            if (!Enum.TryParse(eMonitorType, out E_MONITOR_TYPE _type) || ratio == 0 || (double.IsNaN((double)(value / ratio))))
+            if (!Enum.TryParse(eMonitorType, out E_MONITOR_TYPE _type) || ratio == 0 || (double.IsNaN(value / ratio)))
             {
                 LoggerHelper.Logger.Debug("出现Nan的情况，eMonitorType=" + eMonitorType);
-                if (ratio == 0 || (double.IsNaN((double)(value / ratio)))) return "--";   //出现nan的情况
-                return ((double)value / (double)ratio * 100).ToString("F2");
+                if (ratio == 0 || (double.IsNaN(value / ratio))) return "--";   //出现nan的情况
+                return ((double)value / ratio * 100).ToString("F2");
             }
 
             switch (_type)
@@ -361,9 +361,9 @@ namespace LANBENOR.Modules.Stare
                 case E_MONITOR_TYPE.SUSPENSION_BACK:
                 case E_MONITOR_TYPE.BIG_BUY_IN:
                 case E_MONITOR_TYPE.BIG_BUY_OUT:
-                    // value / ratio here is long division and truncates before the cast; for
+                    // value / ratio here is long division and truncates before it becomes a double; for
                     // example, 12345 / 100 gives 123.
-                    return NumberExtensions.ToRMBUnitNumber((double)(value / ratio), true, false, true);
+                    return NumberExtensions.ToRMBUnitNumber(value / ratio, true, false, true);
 
                 case E_MONITOR_TYPE.SPEED_RISE_1_MINUTE:
                 case E_MONITOR_TYPE.SPEED_RISE_3_MINUTE:
@@ -383,28 +383,28 @@ namespace LANBENOR.Modules.Stare
                 case E_MONITOR_TYPE.BK_ORDER_BUY:
                 case E_MONITOR_TYPE.BK_ORDER_SELL:
                     // For example, value 523 with ratio 10000 gives "5.23%".
-                    return ((double)value / (double)ratio * 100).ToString("F2") + "%";
+                    return ((double)value / ratio * 100).ToString("F2") + "%";
 
                 case E_MONITOR_TYPE.BIG_ORDER_BUY:
                 case E_MONITOR_TYPE.BIG_ORDER_SELL:
                 case E_MONITOR_TYPE.DETAIL_ORDER_BUY:
                 case E_MONITOR_TYPE.DETAIL_ORDER_SELL:
-                    return (NumberExtensions.ConvertToChineseUnitNumber((double)value / (double)ratio)) + "股";
+                    return (NumberExtensions.ConvertToChineseUnitNumber((double)value / ratio)) + "股";
 
                 case E_MONITOR_TYPE.VOLUME_TIMES:
                 case E_MONITOR_TYPE.HALF_HOUR_VOLUME_TIMES:
                     // Shown as a plain multiple: 250 / 100 gives "2.50".
-                    return ((double)value / (double)ratio).ToString("F2");
+                    return ((double)value / ratio).ToString("F2");
 
                 case E_MONITOR_TYPE.BK_ON_5_DAY:
                 case E_MONITOR_TYPE.BK_ON_10_DAY:
                 case E_MONITOR_TYPE.BK_ON_30_DAY:
                 case E_MONITOR_TYPE.BK_ON_120_DAY:
-                    return (NumberExtensions.ConvertToChineseUnitNumber((double)value / (double)ratio)) + "股";
+                    return (NumberExtensions.ConvertToChineseUnitNumber((double)value / ratio)) + "股";
 
                 default:
                     // The same arithmetic as the percent cases, but with no "%" sign.
-                    return ((double)value / (double)ratio * 100).ToString("F2");
+                    return ((double)value / ratio * 100).ToString("F2");
             }
         }
 

@@ -169,7 +169,7 @@ namespace LANBENOR.Modules.Stare
                     var quoteLit = new List<MQuote>();
                     // Every item in ItemsSource must be a ShortWizardViewModel; Cast throws
                     // InvalidCastException on any other type.
-                    foreach (var item in ((IEnumerable) ztListBox.ItemsSource).Cast<ShortWizardViewModel>().ToList())
+                    foreach (var item in ztListBox.ItemsSource.Cast<ShortWizardViewModel>().ToList())
                     {
                         quoteLit.Add(new MQuote()
                         {
