@@ -16,51 +16,51 @@ namespace LANBENOR.Model
         /// <summary>
         /// 已报。
         /// </summary>
-        ExecType_New = ((int)OrderStatus.OrderStatus_New),
+        ExecType_New = OrderStatus.OrderStatus_New,
 
         /// <summary>
         /// 已撤。
         /// </summary>
-        ExecType_Canceled = ((int)OrderStatus.OrderStatus_Canceled),
+        ExecType_Canceled = OrderStatus.OrderStatus_Canceled,
 
         /// <summary>
         /// 待撤。
         /// </summary>
-        ExecType_PendingCancel = ((int)OrderStatus.OrderStatus_PendingCancel),
+        ExecType_PendingCancel = OrderStatus.OrderStatus_PendingCancel,
 
         /// <summary>
         /// 已拒绝。
         /// </summary>
-        ExecType_Rejected = ((int)OrderStatus.OrderStatus_Rejected),
+        ExecType_Rejected = OrderStatus.OrderStatus_Rejected,
 
         /// <summary>
         /// （停牌）未报。
         /// </summary>
-        ExecType_Suspended = ((int)OrderStatus.OrderStatus_Suspended),
+        ExecType_Suspended = OrderStatus.OrderStatus_Suspended,
 
         /// <summary>
         /// 待报。
         /// </summary>
-        ExecType_PendingNew = ((int)OrderStatus.OrderStatus_PendingNew),
+        ExecType_PendingNew = OrderStatus.OrderStatus_PendingNew,
 
         /// <summary>
         /// 已过期。
         /// </summary>
-        ExecType_Expired = ((int)OrderStatus.OrderStatus_Expired),
+        ExecType_Expired = OrderStatus.OrderStatus_Expired,
 
         /// <summary>
         /// 成交。
         /// </summary>
-        ExecType_Trade = (3 + (int)OrderStatus.OrderStatus_Expired),
+        ExecType_Trade = (3 + OrderStatus.OrderStatus_Expired),
 
         /// <summary>
         /// 委托状态。
         /// </summary>
-        ExecType_OrderStatus = (6 + (int)OrderStatus.OrderStatus_Expired),
+        ExecType_OrderStatus = (6 + OrderStatus.OrderStatus_Expired),
 
         /// <summary>
         /// 撤单被拒绝。
         /// </summary>
-        ExecType_CancelRejected = (7 + (int)OrderStatus.OrderStatus_Expired),
+        ExecType_CancelRejected = (7 + OrderStatus.OrderStatus_Expired),
 	}
 }

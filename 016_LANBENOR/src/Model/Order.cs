@@ -297,44 +297,44 @@ namespace LANBENOR.Model
 		{
 			// Fields start as string.Empty or zero, and that is the value handed to Read. A record
 			// filled in before ReadFrom passes its own values instead.
-			this.strategy_id = (string)_is.Read(this.strategy_id, 0, true);
-			this.account_id = (string)_is.Read(this.account_id, 1, true);
-			this.account_name = (string)_is.Read(this.account_name, 2, true);
-			this.cl_ord_id = (string)_is.Read(this.cl_ord_id, 3, true);
-			this.order_id = (string)_is.Read(this.order_id, 4, true);
-			this.ex_ord_id = (string)_is.Read(this.ex_ord_id, 5, true);
-			this.symbol = (string)_is.Read(this.symbol, 6, true);
+			this.strategy_id = _is.Read(this.strategy_id, 0, true);
+			this.account_id = _is.Read(this.account_id, 1, true);
+			this.account_name = _is.Read(this.account_name, 2, true);
+			this.cl_ord_id = _is.Read(this.cl_ord_id, 3, true);
+			this.order_id = _is.Read(this.order_id, 4, true);
+			this.ex_ord_id = _is.Read(this.ex_ord_id, 5, true);
+			this.symbol = _is.Read(this.symbol, 6, true);
 			// The cast must match the declared type exactly. Read returns object, so unboxing an
 			// int as a long, or the reverse, throws at run time.
-			this.side = (int)_is.Read(this.side, 7, true);
-			this.position_effect = (int)_is.Read(this.position_effect, 8, true);
-			this.position_side = (int)_is.Read(this.position_side, 9, true);
-			this.order_type = (int)_is.Read(this.order_type, 10, true);
-			this.order_duration = (int)_is.Read(this.order_duration, 11, true);
-			this.order_qualifier = (int)_is.Read(this.order_qualifier, 12, true);
-			this.order_src = (int)_is.Read(this.order_src, 13, true);
-			this.status = (int)_is.Read(this.status, 14, true);
-			this.ord_rej_reason = (int)_is.Read(this.ord_rej_reason, 15, true);
+			this.side = _is.Read(this.side, 7, true);
+			this.position_effect = _is.Read(this.position_effect, 8, true);
+			this.position_side = _is.Read(this.position_side, 9, true);
+			this.order_type = _is.Read(this.order_type, 10, true);
+			this.order_duration = _is.Read(this.order_duration, 11, true);
+			this.order_qualifier = _is.Read(this.order_qualifier, 12, true);
+			this.order_src = _is.Read(this.order_src, 13, true);
+			this.status = _is.Read(this.status, 14, true);
+			this.ord_rej_reason = _is.Read(this.ord_rej_reason, 15, true);
 			// ord_rej_reason_detail sits between the int tags and the double tags. Its string cast
 			// must stay with tag 16.
-			this.ord_rej_reason_detail = (string)_is.Read(this.ord_rej_reason_detail, 16, true);
+			this.ord_rej_reason_detail = _is.Read(this.ord_rej_reason_detail, 16, true);
 			this.price = (double)_is.Read(this.price, 17, true);
 			this.stop_price = (double)_is.Read(this.stop_price, 18, true);
-			this.order_style = (int)_is.Read(this.order_style, 19, true);
-			this.volume = (long)_is.Read(this.volume, 20, true);
+			this.order_style = _is.Read(this.order_style, 19, true);
+			this.volume = _is.Read(this.volume, 20, true);
 			this.value = (double)_is.Read(this.value, 21, true);
 			this.percent = (double)_is.Read(this.percent, 22, true);
-			this.target_volume = (long)_is.Read(this.target_volume, 23, true);
+			this.target_volume = _is.Read(this.target_volume, 23, true);
 			this.target_value = (double)_is.Read(this.target_value, 24, true);
 			this.target_percent = (double)_is.Read(this.target_percent, 25, true);
-			this.filled_volume = (long)_is.Read(this.filled_volume, 26, true);
+			this.filled_volume = _is.Read(this.filled_volume, 26, true);
 			this.filled_vwap = (double)_is.Read(this.filled_vwap, 27, true);
 			this.filled_amount = (double)_is.Read(this.filled_amount, 28, true);
 			this.filled_commission = (double)_is.Read(this.filled_commission, 29, true);
-			this.created_at = (long)_is.Read(this.created_at, 30, true);
+			this.created_at = _is.Read(this.created_at, 30, true);
 			// Every field in Order is read with the third argument true. In the query records some
 			// tags pass false instead.
-			this.updated_at = (long)_is.Read(this.updated_at, 31, true);
+			this.updated_at = _is.Read(this.updated_at, 31, true);
 		}
 
 		/// <summary>

@@ -222,30 +222,30 @@ namespace LANBENOR.Model
 		/// </summary>
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			this.account_id = (string)_is.Read(this.account_id, 0, true);
-			this.account_name = (string)_is.Read(this.account_name, 1, true);
-			this.symbol = (string)_is.Read(this.symbol, 2, true);
-			this.side = (int)_is.Read(this.side, 3, true);
-			this.volume = (long)_is.Read(this.volume, 4, true);
-			this.volume_today = (long)_is.Read(this.volume_today, 5, true);
+			this.account_id = _is.Read(this.account_id, 0, true);
+			this.account_name = _is.Read(this.account_name, 1, true);
+			this.symbol = _is.Read(this.symbol, 2, true);
+			this.side = _is.Read(this.side, 3, true);
+			this.volume = _is.Read(this.volume, 4, true);
+			this.volume_today = _is.Read(this.volume_today, 5, true);
 			this.vwap = (double)_is.Read(this.vwap, 6, true);
 			this.amount = (double)_is.Read(this.amount, 7, true);
 			this.price = (double)_is.Read(this.price, 8, true);
 			this.fpnl = (double)_is.Read(this.fpnl, 9, true);
 			this.cost = (double)_is.Read(this.cost, 10, true);
-			this.order_frozen = (long)_is.Read(this.order_frozen, 11, true);
-			this.order_frozen_today = (long)_is.Read(this.order_frozen_today, 12, true);
-			this.available = (long)_is.Read(this.available, 13, true);
-			this.available_today = (long)_is.Read(this.available_today, 14, true);
+			this.order_frozen = _is.Read(this.order_frozen, 11, true);
+			this.order_frozen_today = _is.Read(this.order_frozen_today, 12, true);
+			this.available = _is.Read(this.available, 13, true);
+			this.available_today = _is.Read(this.available_today, 14, true);
 			this.last_price = (double)_is.Read(this.last_price, 15, true);
-			this.last_volume = (long)_is.Read(this.last_volume, 16, true);
-			this.last_inout = (long)_is.Read(this.last_inout, 17, true);
-			this.change_reason = (int)_is.Read(this.change_reason, 18, true);
-			this.change_event_id = (string)_is.Read(this.change_event_id, 19, true);
+			this.last_volume = _is.Read(this.last_volume, 16, true);
+			this.last_inout = _is.Read(this.last_inout, 17, true);
+			this.change_reason = _is.Read(this.change_reason, 18, true);
+			this.change_event_id = _is.Read(this.change_event_id, 19, true);
 			// has_dividend must be cast to int. Casting it to bool would fail on the boxed int.
-			this.has_dividend = (int)_is.Read(this.has_dividend, 20, true);
-			this.created_at = (long)_is.Read(this.created_at, 21, true);
-			this.updated_at = (long)_is.Read(this.updated_at, 22, true);
+			this.has_dividend = _is.Read(this.has_dividend, 20, true);
+			this.created_at = _is.Read(this.created_at, 21, true);
+			this.updated_at = _is.Read(this.updated_at, 22, true);
 		}
 
 		/// <summary>

@@ -122,19 +122,19 @@ namespace LANBENOR.Model
 		/// </summary>
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			this.iReqID = (int)_is.Read(this.iReqID, 0, true);
-			this.eMethod = (int)_is.Read(this.eMethod, 1, true);
-			this.eklineType = (int)_is.Read(this.eklineType, 2, true);
-			this.sSecurity = (string)_is.Read(this.sSecurity, 3, true);
-			this.lFrom = (long)_is.Read(this.lFrom, 4, true);
-			this.lTo = (long)_is.Read(this.lTo, 5, true);
-			this.bCompress = (bool)_is.Read(this.bCompress, 6, false);
-			this.sUser = (string)_is.Read(this.sUser, 7, true);
-			this.vcData = (byte[])_is.Read(this.vcData, 8, true);
+			this.iReqID = _is.Read(this.iReqID, 0, true);
+			this.eMethod = _is.Read(this.eMethod, 1, true);
+			this.eklineType = _is.Read(this.eklineType, 2, true);
+			this.sSecurity = _is.Read(this.sSecurity, 3, true);
+			this.lFrom = _is.Read(this.lFrom, 4, true);
+			this.lTo = _is.Read(this.lTo, 5, true);
+			this.bCompress = _is.Read(this.bCompress, 6, false);
+			this.sUser = _is.Read(this.sUser, 7, true);
+			this.vcData = _is.Read(this.vcData, 8, true);
 			// The null default of vcBar is what gets passed to Read here, and the result is cast
 			// to List<Bar>.
-			this.vcBar = (List<Bar>)_is.Read(this.vcBar, 9, false);
-			this.adjust = (int)_is.Read(this.adjust, 10, true);
+			this.vcBar = _is.Read(this.vcBar, 9, false);
+			this.adjust = _is.Read(this.adjust, 10, true);
 		}
 
 		public override void Display(StringBuilder _os, int _level)

@@ -95,14 +95,14 @@ namespace LANBENOR.Model
 		/// </summary>
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			this.iReqID = (int)_is.Read(this.iReqID, 0, true);
-			this.eMethod = (int)_is.Read(this.eMethod, 1, true);
-			this.sUser = (string)_is.Read(this.sUser, 2, true);
-			this.sStrategyId = (string)_is.Read(this.sStrategyId, 3, true);
-			this.vcBackresult = (List<BackResult>)_is.Read(this.vcBackresult, 4, false);
-			this.bRelpace = (bool)_is.Read(this.bRelpace, 5, true);
-			this.bCompress = (bool)_is.Read(this.bCompress, 6, false);
-			this.lTime = (long)_is.Read(this.lTime, 7, true);
+			this.iReqID = _is.Read(this.iReqID, 0, true);
+			this.eMethod = _is.Read(this.eMethod, 1, true);
+			this.sUser = _is.Read(this.sUser, 2, true);
+			this.sStrategyId = _is.Read(this.sStrategyId, 3, true);
+			this.vcBackresult = _is.Read(this.vcBackresult, 4, false);
+			this.bRelpace = _is.Read(this.bRelpace, 5, true);
+			this.bCompress = _is.Read(this.bCompress, 6, false);
+			this.lTime = _is.Read(this.lTime, 7, true);
 		}
 
 		public override void Display(StringBuilder _os, int _level)

@@ -139,21 +139,21 @@ namespace LANBENOR.Model
 		/// </summary>
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			this.iReqID = (int)_is.Read(this.iReqID, 0, true);
-			this.sUser = (string)_is.Read(this.sUser, 1, true);
-			this.eklineType = (int)_is.Read(this.eklineType, 2, true);
-			this.sSecurity = (string)_is.Read(this.sSecurity, 3, true);
-			this.lFrom = (long)_is.Read(this.lFrom, 4, true);
-			this.lTo = (long)_is.Read(this.lTo, 5, true);
-			this.bCompress = (bool)_is.Read(this.bCompress, 6, false);
-			this.bNeedGet = (bool)_is.Read(this.bNeedGet, 7, true);
-			this.eStatus = (int)_is.Read(this.eStatus, 8, true);
-			this.vcData = (byte[])_is.Read(this.vcData, 9, false);
-			this.lFrom2 = (long)_is.Read(this.lFrom2, 10, true);
-			this.lTo2 = (long)_is.Read(this.lTo2, 11, true);
+			this.iReqID = _is.Read(this.iReqID, 0, true);
+			this.sUser = _is.Read(this.sUser, 1, true);
+			this.eklineType = _is.Read(this.eklineType, 2, true);
+			this.sSecurity = _is.Read(this.sSecurity, 3, true);
+			this.lFrom = _is.Read(this.lFrom, 4, true);
+			this.lTo = _is.Read(this.lTo, 5, true);
+			this.bCompress = _is.Read(this.bCompress, 6, false);
+			this.bNeedGet = _is.Read(this.bNeedGet, 7, true);
+			this.eStatus = _is.Read(this.eStatus, 8, true);
+			this.vcData = _is.Read(this.vcData, 9, false);
+			this.lFrom2 = _is.Read(this.lFrom2, 10, true);
+			this.lTo2 = _is.Read(this.lTo2, 11, true);
 			// vcBar is tag 12 here but tag 9 in QueryReq. Tag numbers are per record and do not
 			// carry over between records.
-			this.vcBar = (List<Bar>)_is.Read(this.vcBar, 12, false);
+			this.vcBar = _is.Read(this.vcBar, 12, false);
 		}
 
 		public override void Display(StringBuilder _os, int _level)

@@ -84,14 +84,14 @@ namespace LANBENOR.Model
 		/// </summary>
 		public override void ReadFrom(ProtocolDecodeStream _is)
 		{
-			this.iReqID = (int)_is.Read(this.iReqID, 0, true);
-			this.sUser = (string)_is.Read(this.sUser, 1, true);
-			this.sStrategyId = (string)_is.Read(this.sStrategyId, 2, true);
+			this.iReqID = _is.Read(this.iReqID, 0, true);
+			this.sUser = _is.Read(this.sUser, 1, true);
+			this.sStrategyId = _is.Read(this.sStrategyId, 2, true);
 			// The list field starts null, and that null is passed to Read for tag 3.
-			this.vcBackresult = (List<BackResult>)_is.Read(this.vcBackresult, 3, false);
-			this.sMsg = (string)_is.Read(this.sMsg, 4, true);
-			this.iStatus = (int)_is.Read(this.iStatus, 5, true);
-			this.bCompress = (bool)_is.Read(this.bCompress, 6, true);
+			this.vcBackresult = _is.Read(this.vcBackresult, 3, false);
+			this.sMsg = _is.Read(this.sMsg, 4, true);
+			this.iStatus = _is.Read(this.iStatus, 5, true);
+			this.bCompress = _is.Read(this.bCompress, 6, true);
 		}
 
 		public override void Display(StringBuilder _os, int _level)
