@@ -184,7 +184,7 @@ namespace LANBENOR.RDP
                     return;
                 }
             }
-            this.Dispatcher.BeginInvoke((Action)doTaskDo);
+            this.Dispatcher.BeginInvoke(doTaskDo);
             LoggerHelper.DefaultLogger.Info("InviteRemoteDialog超时，结束后台任务");
         }
 

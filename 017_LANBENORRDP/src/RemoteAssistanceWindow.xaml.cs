@@ -111,7 +111,7 @@ namespace LANBENOR.RDP
                 this._Count = 0;
                 // Drops the reply handler so a late answer from the peer is ignored.
                 RDPSocketFactory.Instance.RDPQuestSocket.UnRegisterOnPushed(ConnectReg);
-                this.Dispatcher.BeginInvoke((Action)delegate ()
+                this.Dispatcher.BeginInvoke(delegate ()
                 {
                     this._RemoteAssistanceVM.IsConnect = false;
                     this._RemoteAssistanceVM.IsCalling = false;
@@ -206,7 +206,7 @@ namespace LANBENOR.RDP
 
             // UI updates run on the Dispatcher. The count is reset before the timer starts, so the
             // receiver also gets 180 seconds to answer.
-            this.Dispatcher.BeginInvoke((Action)delegate ()
+            this.Dispatcher.BeginInvoke(delegate ()
             {
                 this._RemoteAssistanceVM.CustomerCode = RDPInfo.CUSTOMERCODE;
                 this._RemoteAssistanceVM.ServerCode = RDPInfo.SERVERCODE;
@@ -243,7 +243,7 @@ namespace LANBENOR.RDP
                 {
                     return;
                 }
-                Application.Current.Dispatcher.BeginInvoke(DispatcherPriority.Background, (Action)delegate ()
+                Application.Current.Dispatcher.BeginInvoke(DispatcherPriority.Background, delegate ()
                 {
                     this._RemoteAssistanceVM.IsConnect = false;
                     this._RemoteAssistanceVM.IsCalling = false;
@@ -366,7 +366,7 @@ namespace LANBENOR.RDP
                     this._RemoteAssistanceVM.Role = 5000;
                 }
                 this._RdpQuestService.DoQuest(RDPQuestFuncNameEnum.code, 5000);
-                this.Dispatcher.BeginInvoke((Action)delegate ()
+                this.Dispatcher.BeginInvoke(delegate ()
                 {
                     this.StartButton.IsEnabled = true;
                 });
@@ -527,7 +527,7 @@ namespace LANBENOR.RDP
             this._RemoteAssistanceVM.ConnectError = CommonStrings.RDP_ReconnectMsgText;
             this._RdpQuestService = new RDPQuestService();
             RDPSocketFactory.Instance.RDPQuestSocket.RegisterOnPushed(RDPSocketFactory.Instance.RDPRequstToken, OnSSProtocol);
-            Application.Current.Dispatcher.BeginInvoke(DispatcherPriority.Background, (Action)delegate ()
+            Application.Current.Dispatcher.BeginInvoke(DispatcherPriority.Background, delegate ()
             {
                 this._RdpQuestService.DoQuest(RDPQuestFuncNameEnum.help, 5000);
                 LoggerHelper.DefaultLogger.Info("【重连发起】");
@@ -538,7 +538,7 @@ namespace LANBENOR.RDP
         {
             // Runs on the UI thread. A pending request is dropped, and refresh and connect are
             // ignored until Reconnect.
-            Application.Current.Dispatcher.BeginInvoke(DispatcherPriority.Background, (Action)delegate ()
+            Application.Current.Dispatcher.BeginInvoke(DispatcherPriority.Background, delegate ()
             {
                 if (this._RemoteAssistanceVM.IsCalling)
                 {
