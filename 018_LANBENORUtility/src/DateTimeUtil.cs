@@ -185,7 +185,7 @@ namespace LANBENOR.Utility
         public static DateTime? ToDateTime(this string text)
         {
             DateTime result;
-            return !string.IsNullOrEmpty(text) && DateTime.TryParse(text, out result) ? result : (DateTime?)null;
+            return !string.IsNullOrEmpty(text) && DateTime.TryParse(text, out result) ? result : null;
         }
 
         /// <summary>
