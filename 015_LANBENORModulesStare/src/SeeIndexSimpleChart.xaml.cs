@@ -352,7 +352,7 @@ namespace LANBENOR.Modules.Stare
             klineData = new List<StockItem>(kItemCol);
             CollectionId itemCollection = new CollectionId(secQuote.sDtSecCode, (int)E_K_LINE_TYPE.KLINE_TREND_NORMAL, secQuote.sSecName, null, null, secQuote.sDtSecCode);
             IPen trendPen = DrawingObjectFactory.CreatePen(BaseIndexWrapper.TrendPriceBrush, 1.0);
-            if(secQuote != null && secQuote.eSecStatus == 1)
+            if(secQuote != null && secQuote.eSecStatus == (int)E_SEC_STATUS.E_SS_SUSPENDED)
                 trendPen = DrawingObjectFactory.CreatePen(BaseIndexWrapper.TrendEqualBrush, 1.0);
             
             SymmetricChartItemCollection chColl = new SymmetricChartItemCollection(itemCollection, klineData, trendPen, BaseIndexWrapper.FillBrush, SymmetricFactory.CNSetting, E_MULTI_DAY_TIME.MULTI_DAY_NONE, secQuote);

@@ -229,7 +229,7 @@ namespace LANBENOR.Modules.Stare
             IPen upDownLinePen = DrawingObjectFactory.CreatePen(Brushes.White, 1);
             // Status 1 draws the line with TrendEqualBrush; every other status keeps the white
             // pen.
-            if (m_objQuote != null && m_objQuote.eSecStatus == 1)
+            if (m_objQuote != null && m_objQuote.eSecStatus == (int)E_SEC_STATUS.E_SS_SUSPENDED)
             {
                 // 涨跌颜色
                 upDownLinePen = DrawingObjectFactory.CreatePen(BaseIndexWrapper.TrendEqualBrush, 1);
