@@ -40,7 +40,7 @@ namespace LANBENOR.QuantCore
             {
                 Send<QueryReqBackResult, QueryRspBackResult>(new QueryReqBackResult()
                 {
-                    eMethod = 5,
+                    eMethod = (int)E_REQ_TYPE.E_QRY_HISBACKRESULT,
                     sUser = CommunicationContext.Instance.Token,
                     sStrategyId = strategyId,
                     bRelpace =  false,
@@ -55,7 +55,7 @@ namespace LANBENOR.QuantCore
         {
             Send<QueryReqBackResult, QueryRspBackResult>(new QueryReqBackResult()
             {
-                eMethod = 5,
+                eMethod = (int)E_REQ_TYPE.E_QRY_HISBACKRESULT,
                 sUser = CommunicationContext.Instance.Token,
                 sStrategyId = strategyId,
                 bRelpace = false,
@@ -66,7 +66,7 @@ namespace LANBENOR.QuantCore
         {
             Send<QueryReqBackResult, QueryRspBackResult>(new QueryReqBackResult()
             {
-                eMethod = 6,
+                eMethod = (int)E_REQ_TYPE.E_DEL_HISBACKRESULT,
                 sUser = CommunicationContext.Instance.Token,
                 sStrategyId = strategyId,
                 bRelpace = false,
