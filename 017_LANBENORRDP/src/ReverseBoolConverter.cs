@@ -12,8 +12,7 @@ namespace LANBENOR.RDP
         {
             if (value is bool)
             {
-                bool retval = (bool)value;
-                return !retval;
+                return !(bool)value;
             }
             return false;
         }
@@ -22,8 +21,7 @@ namespace LANBENOR.RDP
         {
             if (value is bool)
             {
-                bool retval = (bool)value;
-                return !retval;
+                return !(bool)value;
             }
             return false;
         }
