@@ -787,8 +787,7 @@ namespace LANBENOR.Utility
         {
             // Every part of the pattern is optional, so "", "+", "-" and "." also match. \d also
             // accepts non-ASCII Unicode digits.
-            Match m = Regex.Match(s, @"^[+-]?\d*[.]?\d*$");
-            return m.Success;
+            return Regex.Match(s, @"^[+-]?\d*[.]?\d*$").Success;
         }
 
         /// <summary>
