@@ -466,8 +466,7 @@ namespace LANBENOR.Modules.SelfSelectedStock
 
         private bool ContainContent(string secCode)
         {
-            var temp = DataCenterContext.Get<IBaseData>().SelfSelectedStock.vProSecInfo.Find(t => t.sDtSecCode == secCode && !t.isDel);
-            return (temp != null);
+            return (DataCenterContext.Get<IBaseData>().SelfSelectedStock.vProSecInfo.Find(t => t.sDtSecCode == secCode && !t.isDel) != null);
         }
 
         /// <summary>
