@@ -492,8 +492,7 @@ namespace LANBENOR.Modules.Stare
                     // happens.
                     if (Enum.TryParse(sec_code, out SEC_QUOTE_PCSORT_SET sortSet))
                     {
-                        var value = this.aiQuoteGridDefault.SortedColumn;
-                        int sortDir = value?.SortDirection == ListSortDirection.Ascending ? 1 : 0;
+                        int sortDir = this.aiQuoteGridDefault.SortedColumn?.SortDirection == ListSortDirection.Ascending ? 1 : 0;
                         SEC_QUOTE_PCSORT_FIELD setType = SEC_QUOTE_PCSORT_FIELD.SectorFieldRisePercent;
                         if (Enum.TryParse(this.aiQuoteGridDefault.SortedColumn == null ? setType.ToString() : this.aiQuoteGridDefault.SortedColumn.SortMemberPath, out setType))
                         {
@@ -525,8 +524,7 @@ namespace LANBENOR.Modules.Stare
                 // is 1, otherwise 0.
                 case E_SEC_TYPE.STYPE_PLATE:
                     //沪深
-                    var value2 = this.aiQuoteGridDefault.SortedColumn;
-                    int sortDir2 = value2?.SortDirection == ListSortDirection.Ascending ? 1 : 0;
+                    int sortDir2 = this.aiQuoteGridDefault.SortedColumn?.SortDirection == ListSortDirection.Ascending ? 1 : 0;
                     SEC_QUOTE_PCSORT_FIELD setType2 = SEC_QUOTE_PCSORT_FIELD.SectorFieldRisePercent;
                     if (Enum.TryParse(this.aiQuoteGridDefault.SortedColumn == null ? setType2.ToString() : this.aiQuoteGridDefault.SortedColumn.SortMemberPath, out setType2))
                     {
