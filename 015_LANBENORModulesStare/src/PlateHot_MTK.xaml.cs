@@ -134,56 +134,56 @@ namespace LANBENOR.Modules.Stare
             // Returns true when the item fails either test; an mtk_Single of 0 or an empty
             // mt_Single turns that test off. Example: with mtk_Single 0 and mt_Single empty, every
             // item gives false.
-            bool flag1 = false;
-            bool flag2 = false;
+            bool mtkMatches = false;
+            bool mtMatches = false;
 
             if (mtk_Single == 0)
             {
-                flag1 = true;
+                mtkMatches = true;
             }
             else if (itemEquity.iMTKSingle == mtk_Single)
             {
-                flag1 = true;
+                mtkMatches = true;
             }
 
             if (mt_Single == "")
             {
-                flag2 = true;
+                mtMatches = true;
             }
             else if (itemEquity.MT_Single.Equals(mt_Single))
             {
-                flag2 = true;
+                mtMatches = true;
             }
 
-            return !(flag1 && flag2);
+            return !(mtkMatches && mtMatches);
         }
 
         //产业关键字过滤
         bool FilterSearch2(MQuote itemEquity)
         {
             // Same rule as FilterSearch, using mtk_Single2 and mt_Single2.
-            bool flag1 = false;
-            bool flag2 = false;
+            bool mtkMatches = false;
+            bool mtMatches = false;
 
             if (mtk_Single2 == 0)
             {
-                flag1 = true;
+                mtkMatches = true;
             }
             else if (itemEquity.iMTKSingle == mtk_Single2)
             {
-                flag1 = true;
+                mtkMatches = true;
             }
 
             if (mt_Single2 == "")
             {
-                flag2 = true;
+                mtMatches = true;
             }
             else if (itemEquity.MT_Single.Equals(mt_Single2))
             {
-                flag2 = true;
+                mtMatches = true;
             }
 
-            return !(flag1 && flag2);
+            return !(mtkMatches && mtMatches);
         }
 
         private void MTKControl_AppliedTemplate()
