@@ -22,8 +22,8 @@ namespace LANBENOR.Modules.SelfSelectedStock
         private MQuote _curr;
         private List<MQuote> _vMQuote;
         private string _selfGroupGuid = string.Empty;
-        private UIElement s1;
-        private UIElement s2;
+        private UIElement _selfStock;
+        private UIElement _parent;
         private List<GroupInfo> _pVGroupInfo;//当前自选板块分组列表
         private int _pageIndex = 1;
         private int _pageSize = 4;
@@ -191,8 +191,8 @@ namespace LANBENOR.Modules.SelfSelectedStock
             // null so that late updates return early.
             data.SelfStockUpdated += OnSelfStockUpdated;
 
-            s1 = selfStock;
-            s2 = parent;
+            _selfStock = selfStock;
+            _parent = parent;
 
             InitQuote();
         }
