@@ -92,7 +92,7 @@ namespace LANBENOR.DataCenter
 				// only the already removed dictionary.
 				value.Values?.ToList()?.ForEach(delegate(IChartDataLoader x)
 				{
-					((IDisposable)x).Dispose();
+					x.Dispose();
 				});
 				QuoteCore.UnSubscribe(stockCode, value, OnQuoteCallBack, QuoteLevel.Basic);
 				LoggerHelper.Logger.Info("退订" + stockCode + "获得数据");
@@ -112,7 +112,7 @@ namespace LANBENOR.DataCenter
 			{
 				value.Values?.ToList()?.ForEach(delegate(IChartDataLoader x)
 				{
-					((IDisposable)x).Dispose();
+					x.Dispose();
 				});
 				LoggerHelper.Logger.Info("删除" + stockCode + "HistoryTrend");
 			}

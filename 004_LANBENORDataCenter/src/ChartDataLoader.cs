@@ -449,7 +449,7 @@ namespace LANBENOR.DataCenter
             if (!canHandle)
             {
 
-                QuoteTimeManager.Instance.CheckInCallauctionTime((int)quote.iTime, quote.MarketNo);
+                QuoteTimeManager.Instance.CheckInCallauctionTime(quote.iTime, quote.MarketNo);
                 canHandle = QuoteTimeManager.Instance.CheckInTradingTime(quote.iTime, quote.MarketNo, NeedDrawKCAfter() ? this.StockCode : null, true);
 
             }

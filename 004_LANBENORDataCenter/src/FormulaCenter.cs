@@ -32,7 +32,7 @@ namespace LANBENOR.DataCenter {
                     appointment = 100.00;
                 }
                 else {
-                    appointment = Math.Round(((double) diffVal / (double) (sellsum + buysum)) * 100.00, 2);
+                    appointment = Math.Round((diffVal / (double) (sellsum + buysum)) * 100.00, 2);
                 }
                 float buyAmount = 0, sellAmount = 0;
                 if (calAmount) {

@@ -181,7 +181,7 @@ namespace LANBENOR.DataCenter
             indexInfo = indexInfo ?? AllCustomIndicators?.FirstOrDefault(p => p.IndexName == indexName);
             // Returns a clone so callers can edit the result without changing the shared lists;
             // returns null when the name is not found.
-            return indexInfo?.Clone() as IndexInfo;
+            return indexInfo?.Clone();
         }
 
         #region Private

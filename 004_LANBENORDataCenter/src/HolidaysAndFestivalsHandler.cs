@@ -212,7 +212,7 @@ namespace LANBENOR.DataCenter
             var holidayRsp = DataCenterContext.Get<DataCenter.Service.IQuoteService>(null).GetHoliDay(holidayReq);
             // A failed or null response leaves only the weekends in the list, and the year stays
             // cached that way.
-            if ((object)holidayRsp != null && holidayRsp.ErrorCode == 0)
+            if (holidayRsp != null && holidayRsp.ErrorCode == 0)
             {
                 holidayRsp.Data.vHoliDay?.ForEach(h =>
                 {
@@ -253,7 +253,7 @@ namespace LANBENOR.DataCenter
                 iYear = year,
             };
             var holidayRsp = DataCenterContext.Get<DataCenter.Service.IQuoteService>(null).GetHoliDayByConf(holidayReq);
-            if ((object)holidayRsp != null && holidayRsp.ErrorCode == 0)
+            if (holidayRsp != null && holidayRsp.ErrorCode == 0)
             {
                 holidayRsp.Data.vHoliDay?.ForEach(h =>
                 {

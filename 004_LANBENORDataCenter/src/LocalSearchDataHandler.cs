@@ -359,7 +359,7 @@ namespace LANBENOR.DataCenter
             {
                 string rawSql = MakeSQLExpressWithFirst("StockCodeIndex", $"'{EscapeSql(keyword)}'", $"'{EscapeSql(AsciiUtil.dbc2sbcCase(keyword))}'", $"'{EscapeSql(AsciiUtil.sbc2dbcCase(keyword))}'");
                 string sql = "SELECT * FROM TCodeInfo  WHERE " + rawSql + "limit " + limit;
-                return (List<TCodeInfo>)DataCenterContext.Get<IGlobalLocalDataService>().QueryTable<TCodeInfo>(sql);
+                return DataCenterContext.Get<IGlobalLocalDataService>().QueryTable<TCodeInfo>(sql);
             }
             else
             {
@@ -376,7 +376,7 @@ namespace LANBENOR.DataCenter
                 string rawSql = @"SELECT * FROM TCodeInfo  WHERE StockCodeIndex = @01 UNION SELECT * FROM TCodeInfo  WHERE StockSpellCodeIndex = @02 ";
                 rawSql = BindKeywords(rawSql, keyword, keyword);
                 string sql = MakeSQLExpress(rawSql, keyword, limit);
-                return (List<TCodeInfo>)DataCenterContext.Get<IGlobalLocalDataService>().QueryTable<TCodeInfo>(sql);
+                return DataCenterContext.Get<IGlobalLocalDataService>().QueryTable<TCodeInfo>(sql);
             }
             else
             {
@@ -394,7 +394,7 @@ namespace LANBENOR.DataCenter
                 // also finds upper-case index values. UNION removes rows found by both branches.
                 rawSql = BindKeywords(rawSql, keyword, keyword.ToUpper());
                 string sql = MakeSQLExpress(rawSql, keyword, limit);
-                return (List<TCodeInfo>)DataCenterContext.Get<IGlobalLocalDataService>().QueryTable<TCodeInfo>(sql);
+                return DataCenterContext.Get<IGlobalLocalDataService>().QueryTable<TCodeInfo>(sql);
             }
             else
             {
@@ -411,7 +411,7 @@ namespace LANBENOR.DataCenter
                 string rawSql = (@"SELECT * FROM TCodeInfo  WHERE StockSpellIndex like '%' || @01 || '%'  UNION SELECT * FROM TCodeInfo  WHERE StockSpellIndex like '%' || @02 || '%' ");
                 rawSql = BindKeywords(rawSql, keyword, keyword.ToUpper());
                 string sql = MakeSQLExpress(rawSql, keyword, limit);
-                return (List<TCodeInfo>)DataCenterContext.Get<IGlobalLocalDataService>().QueryTable<TCodeInfo>(sql);
+                return DataCenterContext.Get<IGlobalLocalDataService>().QueryTable<TCodeInfo>(sql);
             }
             else
             {
@@ -427,7 +427,7 @@ namespace LANBENOR.DataCenter
                 string rawSql = (@"SELECT * FROM TCodeInfo  WHERE StockNameIndex = @01 UNION SELECT * FROM TCodeInfo  WHERE StockNameIndex = @02 ");
                 rawSql = BindKeywords(rawSql, keyword, keyword.ToUpper());
                 string sql = MakeSQLExpress(rawSql, keyword, limit);
-                return (List<TCodeInfo>)DataCenterContext.Get<IGlobalLocalDataService>().QueryTable<TCodeInfo>(sql);
+                return DataCenterContext.Get<IGlobalLocalDataService>().QueryTable<TCodeInfo>(sql);
             }
             else
             {
@@ -442,7 +442,7 @@ namespace LANBENOR.DataCenter
                 string rawSql = (@"SELECT * FROM TCodeInfo  WHERE StockNameIndex like '%' || @01 || '%'  UNION SELECT * FROM TCodeInfo  WHERE StockNameIndex like '%' || @02 || '%' ");
                 rawSql = BindKeywords(rawSql, keyword, keyword.ToUpper());
                 string sql = MakeSQLExpress(rawSql, keyword, limit);
-                return (List<TCodeInfo>)DataCenterContext.Get<IGlobalLocalDataService>().QueryTable<TCodeInfo>(sql);
+                return DataCenterContext.Get<IGlobalLocalDataService>().QueryTable<TCodeInfo>(sql);
             }
             else
             {
@@ -458,7 +458,7 @@ namespace LANBENOR.DataCenter
                 string rawSql = (@"SELECT * FROM TCodeInfo  WHERE StockNameHistoryIndex = @01    UNION SELECT * FROM TCodeInfo  WHERE StockNameHistoryIndex =@02 ");
                 rawSql = BindKeywords(rawSql, keyword, keyword.ToUpper());
                 string sql = MakeSQLExpress(rawSql, keyword, limit);
-                return (List<TCodeInfo>)DataCenterContext.Get<IGlobalLocalDataService>().QueryTable<TCodeInfo>(sql);
+                return DataCenterContext.Get<IGlobalLocalDataService>().QueryTable<TCodeInfo>(sql);
             }
             else
             {
@@ -473,7 +473,7 @@ namespace LANBENOR.DataCenter
                 string rawSql = (@"SELECT * FROM TCodeInfo  WHERE StockNameHistoryIndex like '%' || @01 || '%'   UNION SELECT * FROM TCodeInfo  WHERE StockNameHistoryIndex like '%' || @02 || '%'  ");
                 rawSql = BindKeywords(rawSql, keyword, keyword.ToUpper());
                 string sql = MakeSQLExpress(rawSql, keyword, limit);
-                return (List<TCodeInfo>)DataCenterContext.Get<IGlobalLocalDataService>().QueryTable<TCodeInfo>(sql);
+                return DataCenterContext.Get<IGlobalLocalDataService>().QueryTable<TCodeInfo>(sql);
             }
             else
             {
@@ -489,7 +489,7 @@ namespace LANBENOR.DataCenter
                 string rawSql = (@"SELECT * FROM TCodeInfo  WHERE StockSpellNameIndex = @01 UNION SELECT * FROM TCodeInfo  WHERE StockSpellNameIndex=@02 ");
                 rawSql = BindKeywords(rawSql, keyword, keyword.ToUpper());
                 string sql = MakeSQLExpress(rawSql, keyword, limit);
-                return (List<TCodeInfo>)DataCenterContext.Get<IGlobalLocalDataService>().QueryTable<TCodeInfo>(sql);
+                return DataCenterContext.Get<IGlobalLocalDataService>().QueryTable<TCodeInfo>(sql);
             }
             else
             {
@@ -504,7 +504,7 @@ namespace LANBENOR.DataCenter
                 string rawSql = (@"SELECT * FROM TCodeInfo  WHERE StockSpellNameIndex like '%' || @01 || '%'  UNION SELECT * FROM TCodeInfo  WHERE StockSpellNameIndex like '%' || @02 || '%'   ");
                 rawSql = BindKeywords(rawSql, keyword, keyword.ToUpper());
                 string sql = MakeSQLExpress(rawSql, keyword, limit);
-                return (List<TCodeInfo>)DataCenterContext.Get<IGlobalLocalDataService>().QueryTable<TCodeInfo>(sql);
+                return DataCenterContext.Get<IGlobalLocalDataService>().QueryTable<TCodeInfo>(sql);
             }
             else
             {

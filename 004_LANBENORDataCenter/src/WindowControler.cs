@@ -111,10 +111,10 @@ namespace LANBENOR.DataCenter
             {
                 // The view switch is deferred to the dispatcher at Render priority, not run inside
                 // the Activated handler.
-                Application.Current?.Dispatcher.BeginInvoke(DispatcherPriority.Render, (Action)(() =>
+                Application.Current?.Dispatcher.BeginInvoke(DispatcherPriority.Render, () =>
                 {
                     ActiveViews.ViewActiveContext.ShowView(vm.Uuid);
-                }));
+                });
             }
         }
 

@@ -467,7 +467,7 @@ namespace LANBENOR.DataCenter.Service
             where TRsp : ProtocolStruct, new()
         {
             return level == QuoteLevel.Level2
-                ? (BaseServiceRequest<TReq, TRsp>)new L2QuoteRequest<TReq, TRsp>(servant, func)
+                ? new L2QuoteRequest<TReq, TRsp>(servant, func)
                 : new QuoteRequest<TReq, TRsp>(servant, func);
         }
     }
