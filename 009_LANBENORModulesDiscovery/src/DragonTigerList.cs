@@ -614,14 +614,14 @@ namespace LANBENOR.Modules.Discovery
                 DateTime endDateTime = Convert.ToDateTime(this.EndDate);
                 var sList = Singleton<HolidaysAndFestivalsHandler>.Instance.GetDateList(startDateTime, endDateTime);
                 // Blackout dates belong to the DatePicker, so they are added on the UI thread.
-                this.Dispatcher.BeginInvoke((Action)(() =>
+                this.Dispatcher.BeginInvoke(() =>
                 {
                     sList?.ForEach(t =>
                     {
                         //当前日期到起始日期间隔全部屏蔽,除去周末,节假日
                         this.dtStart.BlackoutDates.Add(new CalendarDateRange(t));
                     });
-                }));
+                });
             }
         }
 
@@ -651,7 +651,7 @@ namespace LANBENOR.Modules.Discovery
                         mLHBStock.SetData(a);
                         tempAddData.Add(mLHBStock);
                     });
-                    this.Dispatcher.BeginInvoke((Action)(() =>
+                    this.Dispatcher.BeginInvoke(() =>
                     {
                         List<MQuote> tempQuotes = new List<MQuote>();
                         foreach (var mLHBStock in tempAddData)
@@ -691,7 +691,7 @@ namespace LANBENOR.Modules.Discovery
                             this.brdTrackTitle.Visibility = Visibility.Hidden;
                         }
 
-                    }));
+                    });
 
                 }
             });
@@ -728,7 +728,7 @@ namespace LANBENOR.Modules.Discovery
                 {
                     tempDates.Add(new MComboBoxItem() { Display = a, Value = a });
                 });
-                this.Dispatcher.BeginInvoke((Action)(() =>
+                this.Dispatcher.BeginInvoke(() =>
                 {
                     ComboDataSource.UpdateEx(tempDates);
                     if (ComboDataSource.Count > 0)
@@ -739,7 +739,7 @@ namespace LANBENOR.Modules.Discovery
                         // detail is loaded.
                         this.cb_Sek.SelectedValue = Convert.ToDateTime(this.SelectedDate).ToString("yyyy-MM-dd");
                     }
-                }));
+                });
             }
         }
 
@@ -766,7 +766,7 @@ namespace LANBENOR.Modules.Discovery
         /// <param name="result"></param>
         private void DataHandle(MLHBStock mLHBStock, Response<LHBStockDetailExtRsp> result)
         {
-            this.Dispatcher.BeginInvoke((Action)(() =>
+            this.Dispatcher.BeginInvoke(() =>
             {
                 // The response is stored so that switching the reason radio button can redraw from
                 // it without a new request.
@@ -774,7 +774,7 @@ namespace LANBENOR.Modules.Discovery
                 this.StockName = mLHBStock.StockName;
                 //按当前选中的上榜原因加载
                 LoadFinancingDetailLeftData(this.rbtnSoldType.IsChecked == true ? E_LHB_REASON_TYPE.abnormal_turnover : E_LHB_REASON_TYPE.close_by_nums, result);
-            }));
+            });
         }
 
         /// <summary>
@@ -835,11 +835,11 @@ namespace LANBENOR.Modules.Discovery
                 });
                 // The bound collections are refreshed through the dispatcher, after the header
                 // properties above have been set.
-                this.Dispatcher.BeginInvoke((Action)(() =>
+                this.Dispatcher.BeginInvoke(() =>
                 {
                     this.BuyDataSource.UpdateEx(tempBuyDepartmentDetail);
                     this.SellDataSource.UpdateEx(tempSellDepartmentDetail);
-                }));
+                });
             }
         }
         #endregion
@@ -921,10 +921,10 @@ namespace LANBENOR.Modules.Discovery
                 // replays ingJson whenever the page finishes loading. It must be assigned before
                 // RefreshToMonitor is queued.
                 ingJson = rootMind.JsonSerialize().Replace(JsContent.MindJsonSource1, JsContent.MindJsonTarget1).Replace(JsContent.MindJsonSource2, JsContent.MindJsonTarget2);
-                this.Dispatcher.BeginInvoke((Action)(() =>
+                this.Dispatcher.BeginInvoke(() =>
                 {
                     RefreshToMonitor();
-                }));
+                });
             }
         }
 
@@ -1042,7 +1042,7 @@ namespace LANBENOR.Modules.Discovery
         {
             // Calls from the page arrive outside the UI thread, so the WPF window is created and
             // shown through the dispatcher.
-            Dispatcher.BeginInvoke((Action)(() =>
+            Dispatcher.BeginInvoke(() =>
             {
                 switch (message.Item1)
                 {
@@ -1068,7 +1068,7 @@ namespace LANBENOR.Modules.Discovery
                     default:
                         break;
                 }
-            }));
+            });
 
         }
 

@@ -28,7 +28,7 @@ namespace LANBENOR.Modules.Discovery
         protected override void WndProc(ref Message m)
         {
             // Message 20 is dropped here without reaching the base handler.
-            if ((long)m.Msg == 20L)
+            if (m.Msg == 20L)
                 return;
             base.WndProc(ref m);
         }

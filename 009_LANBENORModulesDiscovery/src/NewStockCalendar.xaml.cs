@@ -309,7 +309,7 @@ namespace LANBENOR.Modules.Discovery
         {
             // Messages that are not MMsgContent, or whose watch list is empty, are ignored. Others
             // are republished as a NewStock menu click, using the quote's menu id and action type.
-            this.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.Render, (Action)(() =>
+            this.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.Render, () =>
             {
                 var mg = msg as MMsgContent;
                 if (mg == null)
@@ -329,7 +329,7 @@ namespace LANBENOR.Modules.Discovery
                     ActionType = mg.Quote.ActionType
                 };
                 EventAggregator.PublishMenuClick(ModuleIdEnum.NewStock, m);
-            }));
+            });
         }
 
         #region Http

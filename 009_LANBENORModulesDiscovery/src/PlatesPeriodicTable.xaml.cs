@@ -211,7 +211,7 @@ namespace LANBENOR.Modules.Discovery
 
             DataCenterContext.Get<IStockLimitService>().GetHotBlock(hotBlockReq, (result) =>
             {
-                this.Dispatcher.BeginInvoke((Action)(() =>
+                this.Dispatcher.BeginInvoke(() =>
                 {
                     if (result.Code == E_SERV_STATUS_TYPE.SRV_ST_SUCCESS && result.Data != null)
                     {
@@ -318,7 +318,7 @@ namespace LANBENOR.Modules.Discovery
                             }
                         }
                     }
-                }));
+                });
             });
         }
 
@@ -339,7 +339,7 @@ namespace LANBENOR.Modules.Discovery
 
             DataCenterContext.Get<IStockLimitService>().GetTopBlock(req, (result) =>
             {
-                this.Dispatcher.BeginInvoke((Action)(() =>
+                this.Dispatcher.BeginInvoke(() =>
                 {
                     if (result.Code == E_SERV_STATUS_TYPE.SRV_ST_SUCCESS && result.Data != null)
                     {
@@ -410,7 +410,7 @@ namespace LANBENOR.Modules.Discovery
                         this.Dictionary_TopsThree.Clear();
                         if (null != this.TopBlockGroupSource) this.TopBlockGroupSource.Clear();
                     }
-                }));
+                });
             });
         }
 

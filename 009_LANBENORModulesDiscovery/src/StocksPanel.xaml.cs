@@ -129,7 +129,7 @@ namespace LANBENOR.Modules.Discovery
                 int each = txtList.Count - count;
                 for (int i = 0; i < each; i++)
                 {
-                    TextBlock tb = txtList.Last() as TextBlock;
+                    TextBlock tb = txtList.Last();
                     tb.PreviewMouseDown -= QuoteNameMouseDown;
                     m_Panel.Children.Remove(tb);
                     txtList.Remove(tb);
