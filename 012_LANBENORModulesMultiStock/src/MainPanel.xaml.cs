@@ -61,7 +61,7 @@ namespace LANBENOR.Modules.MultiStock
                 {
                     // After the second data socket connects, the refresh runs on the pool thread,
                     // then waits 5 seconds and refreshes visible charts on the UI thread.
-                    ThreadPoolManager.QueueWorkItem((Amib.Threading.Action)RefreshRealKlineInfo);
+                    ThreadPoolManager.QueueWorkItem(RefreshRealKlineInfo);
                 }
             }
         }
