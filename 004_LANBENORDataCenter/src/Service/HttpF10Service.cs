@@ -45,8 +45,7 @@ namespace LANBENOR.DataCenter.Service
             {
                 // The work item's return value becomes result.Result. Its static type is object,
                 // so the completion delegate below has to cast it back.
-                LANBENOR.Core.HttpResponseSingleData<LANBENOR.Model.HttpModel.IndicatorsInfo> httpResponseSingleData = base.GetApiData<LANBENOR.Model.HttpModel.IndicatorsInfo>(name, reqUrl, 10000, mockApiUrl, LANBENOR.Core.HttpF10.API_AIS_PREFIX);
-                return httpResponseSingleData;
+                return base.GetApiData<LANBENOR.Model.HttpModel.IndicatorsInfo>(name, reqUrl, 10000, mockApiUrl, LANBENOR.Core.HttpF10.API_AIS_PREFIX);
             }, null, delegate (IWorkItemResult result)
             {
                 // This completion delegate runs after the work item ends, not on the thread that
@@ -91,8 +90,7 @@ namespace LANBENOR.DataCenter.Service
             }
             ThreadPoolManager.GetThreadPoolWorkItemsGroup("GetLargerTradeInfos", 1).QueueWorkItem(delegate (object obj)
             {
-                LANBENOR.Core.HttpResponseSingleData<LANBENOR.Model.HttpModel.LargerTradeInfosList> httpResponseSingleData = base.GetApiData<LANBENOR.Model.HttpModel.LargerTradeInfosList>(name, reqUrl, 10000, mockApiUrl, LANBENOR.Core.HttpF10.API_AIS_PREFIX);
-                return httpResponseSingleData;
+                return base.GetApiData<LANBENOR.Model.HttpModel.LargerTradeInfosList>(name, reqUrl, 10000, mockApiUrl, LANBENOR.Core.HttpF10.API_AIS_PREFIX);
             }, null, delegate (IWorkItemResult result)
             {
                 if (result.Exception == null)
@@ -124,8 +122,7 @@ namespace LANBENOR.DataCenter.Service
             // concurrency value. Renaming either one changes which requests queue together.
             ThreadPoolManager.GetThreadPoolWorkItemsGroup("GetTopTenShareholders", 1).QueueWorkItem(delegate (object obj)
             {
-                LANBENOR.Core.HttpResponseSingleData<LANBENOR.Model.HttpModel.TopTenShareholdersEndDate> httpResponseSingleData = base.GetApiData<LANBENOR.Model.HttpModel.TopTenShareholdersEndDate>(name, reqUrl, 10000, mockApiUrl, LANBENOR.Core.HttpF10.API_AIS_PREFIX);
-                return httpResponseSingleData;
+                return base.GetApiData<LANBENOR.Model.HttpModel.TopTenShareholdersEndDate>(name, reqUrl, 10000, mockApiUrl, LANBENOR.Core.HttpF10.API_AIS_PREFIX);
             }, null, delegate (IWorkItemResult result)
             {
                 if (result.Exception == null)
@@ -168,8 +165,7 @@ namespace LANBENOR.DataCenter.Service
             // one after another.
             ThreadPoolManager.GetThreadPoolWorkItemsGroup("GetTopTenShareholders", 5).QueueWorkItem(delegate (object obj)
             {
-                LANBENOR.Core.HttpResponseSingleData<LANBENOR.Model.HttpModel.TopTenShareholders> httpResponseSingleData = base.GetApiData<LANBENOR.Model.HttpModel.TopTenShareholders>(name, reqUrl, 10000, mockApiUrl, LANBENOR.Core.HttpF10.API_AIS_PREFIX);
-                return httpResponseSingleData;
+                return base.GetApiData<LANBENOR.Model.HttpModel.TopTenShareholders>(name, reqUrl, 10000, mockApiUrl, LANBENOR.Core.HttpF10.API_AIS_PREFIX);
             }, null, delegate (IWorkItemResult result)
             {
                 if (result.Exception == null)
@@ -201,8 +197,7 @@ namespace LANBENOR.DataCenter.Service
             // detail loads use the same concurrency of 5.
             ThreadPoolManager.GetThreadPoolWorkItemsGroup("GetTopTenTradableShareholdersReportDate", 5).QueueWorkItem(delegate (object obj)
             {
-                LANBENOR.Core.HttpResponseSingleData<LANBENOR.Model.HttpModel.TopTenShareholdersEndDate> httpResponseSingleData = base.GetApiData<LANBENOR.Model.HttpModel.TopTenShareholdersEndDate>(name, reqUrl, 10000, mockApiUrl, LANBENOR.Core.HttpF10.API_AIS_PREFIX);
-                return httpResponseSingleData;
+                return base.GetApiData<LANBENOR.Model.HttpModel.TopTenShareholdersEndDate>(name, reqUrl, 10000, mockApiUrl, LANBENOR.Core.HttpF10.API_AIS_PREFIX);
             }, null, delegate (IWorkItemResult result)
             {
                 if (result.Exception == null)
@@ -244,8 +239,7 @@ namespace LANBENOR.DataCenter.Service
             // This reuses the group name of the report-date lookup, not a name of its own.
             ThreadPoolManager.GetThreadPoolWorkItemsGroup("GetTopTenTradableShareholdersReportDate", 5).QueueWorkItem(delegate (object obj)
             {
-                LANBENOR.Core.HttpResponseSingleData<LANBENOR.Model.HttpModel.TopTenShareholders> httpResponseSingleData = base.GetApiData<LANBENOR.Model.HttpModel.TopTenShareholders>(name, reqUrl, 10000, mockApiUrl, LANBENOR.Core.HttpF10.API_AIS_PREFIX);
-                return httpResponseSingleData;
+                return base.GetApiData<LANBENOR.Model.HttpModel.TopTenShareholders>(name, reqUrl, 10000, mockApiUrl, LANBENOR.Core.HttpF10.API_AIS_PREFIX);
             }, null, delegate (IWorkItemResult result)
             {
                 if (result.Exception == null)
@@ -275,8 +269,7 @@ namespace LANBENOR.DataCenter.Service
             }
             ThreadPoolManager.GetThreadPoolWorkItemsGroup("GetCompanyProfileDto", 1).QueueWorkItem(delegate (object obj)
             {
-                LANBENOR.Core.HttpResponseSingleData<LANBENOR.Model.HttpModel.CompanyProfileDto> httpResponseSingleData = base.GetApiData<LANBENOR.Model.HttpModel.CompanyProfileDto>(name, reqUrl, 10000, mockApiUrl, LANBENOR.Core.HttpF10.API_AIS_PREFIX);
-                return httpResponseSingleData;
+                return base.GetApiData<LANBENOR.Model.HttpModel.CompanyProfileDto>(name, reqUrl, 10000, mockApiUrl, LANBENOR.Core.HttpF10.API_AIS_PREFIX);
             }, null, delegate (IWorkItemResult result)
             {
                 if (result.Exception == null)
@@ -314,8 +307,7 @@ namespace LANBENOR.DataCenter.Service
             }
             ThreadPoolManager.GetThreadPoolWorkItemsGroup("GetReportDate", 1).QueueWorkItem(delegate (object obj)
             {
-                LANBENOR.Core.HttpResponseSingleData<LANBENOR.Model.HttpModel.ReportDate> httpResponseSingleData = base.GetApiData<LANBENOR.Model.HttpModel.ReportDate>(name, reqUrl, 10000, mockApiUrl, LANBENOR.Core.HttpF10.API_AIS_PREFIX);
-                return httpResponseSingleData;
+                return base.GetApiData<LANBENOR.Model.HttpModel.ReportDate>(name, reqUrl, 10000, mockApiUrl, LANBENOR.Core.HttpF10.API_AIS_PREFIX);
             }, null, delegate (IWorkItemResult result)
             {
                 if (result.Exception == null)
@@ -352,8 +344,7 @@ namespace LANBENOR.DataCenter.Service
             }
             ThreadPoolManager.GetThreadPoolWorkItemsGroup("GetMainIndicator", 1).QueueWorkItem(delegate (object obj)
             {
-                LANBENOR.Core.HttpResponseSingleData<LANBENOR.Model.HttpModel.MainIndicator> httpResponseSingleData = base.GetApiData<LANBENOR.Model.HttpModel.MainIndicator>(name, reqUrl, 10000, mockApiUrl, LANBENOR.Core.HttpF10.API_AIS_PREFIX);
-                return httpResponseSingleData;
+                return base.GetApiData<LANBENOR.Model.HttpModel.MainIndicator>(name, reqUrl, 10000, mockApiUrl, LANBENOR.Core.HttpF10.API_AIS_PREFIX);
             }, null, delegate (IWorkItemResult result)
             {
                 if (result.Exception == null)
@@ -391,8 +382,7 @@ namespace LANBENOR.DataCenter.Service
             }
             ThreadPoolManager.GetThreadPoolWorkItemsGroup("GetAssetsAndLiabilities", 1).QueueWorkItem(delegate (object obj)
             {
-                LANBENOR.Core.HttpResponseSingleData<LANBENOR.Model.HttpModel.AssetsAndLiabilities> httpResponseSingleData = base.GetApiData<LANBENOR.Model.HttpModel.AssetsAndLiabilities>(name, reqUrl, 10000, mockApiUrl, LANBENOR.Core.HttpF10.API_AIS_PREFIX);
-                return httpResponseSingleData;
+                return base.GetApiData<LANBENOR.Model.HttpModel.AssetsAndLiabilities>(name, reqUrl, 10000, mockApiUrl, LANBENOR.Core.HttpF10.API_AIS_PREFIX);
             }, null, delegate (IWorkItemResult result)
             {
                 if (result.Exception == null)
@@ -428,8 +418,7 @@ namespace LANBENOR.DataCenter.Service
             }
             ThreadPoolManager.GetThreadPoolWorkItemsGroup("GetIncomeStatement", 1).QueueWorkItem(delegate (object obj)
             {
-                LANBENOR.Core.HttpResponseSingleData<LANBENOR.Model.HttpModel.IncomeStatementData> httpResponseSingleData = base.GetApiData<LANBENOR.Model.HttpModel.IncomeStatementData>(name, reqUrl, 10000, mockApiUrl, LANBENOR.Core.HttpF10.API_AIS_PREFIX);
-                return httpResponseSingleData;
+                return base.GetApiData<LANBENOR.Model.HttpModel.IncomeStatementData>(name, reqUrl, 10000, mockApiUrl, LANBENOR.Core.HttpF10.API_AIS_PREFIX);
             }, null, delegate (IWorkItemResult result)
             {
                 if (result.Exception == null)
@@ -465,8 +454,7 @@ namespace LANBENOR.DataCenter.Service
             }
             ThreadPoolManager.GetThreadPoolWorkItemsGroup("GetCashFlow", 1).QueueWorkItem(delegate (object obj)
             {
-                LANBENOR.Core.HttpResponseSingleData<LANBENOR.Model.HttpModel.CashFlowData> httpResponseSingleData = base.GetApiData<LANBENOR.Model.HttpModel.CashFlowData>(name, reqUrl, 10000, mockApiUrl, LANBENOR.Core.HttpF10.API_AIS_PREFIX);
-                return httpResponseSingleData;
+                return base.GetApiData<LANBENOR.Model.HttpModel.CashFlowData>(name, reqUrl, 10000, mockApiUrl, LANBENOR.Core.HttpF10.API_AIS_PREFIX);
             }, null, delegate (IWorkItemResult result)
             {
                 if (result.Exception == null)
@@ -495,8 +483,7 @@ namespace LANBENOR.DataCenter.Service
             }
             ThreadPoolManager.GetThreadPoolWorkItemsGroup("GetDividendSituation", 1).QueueWorkItem(delegate (object obj)
             {
-                LANBENOR.Core.HttpResponseSingleData<LANBENOR.Model.HttpModel.DividendSituationData> httpResponseSingleData = base.GetApiData<LANBENOR.Model.HttpModel.DividendSituationData>(name, reqUrl, 10000, mockApiUrl, LANBENOR.Core.HttpF10.API_AIS_PREFIX);
-                return httpResponseSingleData;
+                return base.GetApiData<LANBENOR.Model.HttpModel.DividendSituationData>(name, reqUrl, 10000, mockApiUrl, LANBENOR.Core.HttpF10.API_AIS_PREFIX);
             }, null, delegate (IWorkItemResult result)
             {
                 if (result.Exception == null)
@@ -528,8 +515,7 @@ namespace LANBENOR.DataCenter.Service
             // the trade-market, trend and K-line requests that share that name.
             ThreadPoolManager.GetThreadPoolWorkItemsGroup("GetTrademarketTop", 1).QueueWorkItem(delegate (object obj)
             {
-                LANBENOR.Core.HttpResponseSingleData<LANBENOR.Model.HttpModel.IndustryInfo> httpResponseSingleData = base.GetApiData<LANBENOR.Model.HttpModel.IndustryInfo>(name, reqUrl, 10000, mockApiUrl, LANBENOR.Core.HttpF10.API_AIS_PREFIX);
-                return httpResponseSingleData;
+                return base.GetApiData<LANBENOR.Model.HttpModel.IndustryInfo>(name, reqUrl, 10000, mockApiUrl, LANBENOR.Core.HttpF10.API_AIS_PREFIX);
             }, null, delegate (IWorkItemResult result)
             {
                 if (result.Exception == null)
@@ -559,8 +545,7 @@ namespace LANBENOR.DataCenter.Service
             }
             ThreadPoolManager.GetThreadPoolWorkItemsGroup("GetMainCompositionDtoReportDate", 1).QueueWorkItem(delegate (object obj)
             {
-                LANBENOR.Core.HttpResponseSingleData<LANBENOR.Core.SingleData<LANBENOR.Model.HttpModel.ReportDateRowsItem>> httpResponseSingleData = base.GetApiData<LANBENOR.Core.SingleData<LANBENOR.Model.HttpModel.ReportDateRowsItem>>(name, reqUrl, 10000, mockApiUrl, LANBENOR.Core.HttpF10.API_AIS_PREFIX);
-                return httpResponseSingleData;
+                return base.GetApiData<LANBENOR.Core.SingleData<LANBENOR.Model.HttpModel.ReportDateRowsItem>>(name, reqUrl, 10000, mockApiUrl, LANBENOR.Core.HttpF10.API_AIS_PREFIX);
             }, null, delegate (IWorkItemResult result)
             {
                 if (result.Exception == null)
@@ -597,8 +582,7 @@ namespace LANBENOR.DataCenter.Service
             }
             ThreadPoolManager.GetThreadPoolWorkItemsGroup("GetMainCompositionDto", 1).QueueWorkItem(delegate (object obj)
             {
-                LANBENOR.Core.HttpResponseSingleData<LANBENOR.Core.SingleData<LANBENOR.Model.HttpModel.MainCompositionDto>> httpResponseSingleData = base.GetApiData<LANBENOR.Core.SingleData<LANBENOR.Model.HttpModel.MainCompositionDto>>(name, reqUrl, 10000, mockApiUrl, LANBENOR.Core.HttpF10.API_AIS_PREFIX);
-                return httpResponseSingleData;
+                return base.GetApiData<LANBENOR.Core.SingleData<LANBENOR.Model.HttpModel.MainCompositionDto>>(name, reqUrl, 10000, mockApiUrl, LANBENOR.Core.HttpF10.API_AIS_PREFIX);
             }, null, delegate (IWorkItemResult result)
             {
                 if (result.Exception == null)
@@ -741,8 +725,7 @@ namespace LANBENOR.DataCenter.Service
             }
             ThreadPoolManager.GetThreadPoolWorkItemsGroup("GetTrademarketTop", 1).QueueWorkItem(delegate (object obj)
             {
-                LANBENOR.Core.HttpResponseSingleData<LANBENOR.Model.HttpModel.TrademarketGlanceData> httpResponseSingleData = base.GetApiData<LANBENOR.Model.HttpModel.TrademarketGlanceData>(name, string.Empty, 10000, mockApiUrl, LANBENOR.Core.HttpF10.API_AIS_PREFIX);
-                return httpResponseSingleData;
+                return base.GetApiData<LANBENOR.Model.HttpModel.TrademarketGlanceData>(name, string.Empty, 10000, mockApiUrl, LANBENOR.Core.HttpF10.API_AIS_PREFIX);
             }, null, delegate (IWorkItemResult result)
             {
                 if (result.Exception == null)
@@ -774,8 +757,7 @@ namespace LANBENOR.DataCenter.Service
             {
                 // This overload takes a trailing null argument, which selects the list-returning
                 // GetApiData rather than the single-data one.
-                LANBENOR.Core.HttpResponse<LANBENOR.Model.HttpModel.TrademarketTopItem> httpResponseSingleData = base.GetApiData<LANBENOR.Model.HttpModel.TrademarketTopItem>(name, reqUrl, 10000, mockApiUrl, LANBENOR.Core.HttpF10.API_AIS_PREFIX, null);
-                return httpResponseSingleData;
+                return base.GetApiData<LANBENOR.Model.HttpModel.TrademarketTopItem>(name, reqUrl, 10000, mockApiUrl, LANBENOR.Core.HttpF10.API_AIS_PREFIX, null);
             }, null, delegate (IWorkItemResult result)
             {
                 if (result.Exception == null)
@@ -805,8 +787,7 @@ namespace LANBENOR.DataCenter.Service
             }
             ThreadPoolManager.GetThreadPoolWorkItemsGroup("GetTrademarketTop", 1).QueueWorkItem(delegate (object obj)
             {
-                LANBENOR.Core.HttpResponse<LANBENOR.Model.HttpModel.StockTrendItem> httpResponseSingleData = base.GetApiData<LANBENOR.Model.HttpModel.StockTrendItem>(name, reqUrl, 10000, mockApiUrl, LANBENOR.Core.HttpF10.API_AIS_PREFIX, null);
-                return httpResponseSingleData;
+                return base.GetApiData<LANBENOR.Model.HttpModel.StockTrendItem>(name, reqUrl, 10000, mockApiUrl, LANBENOR.Core.HttpF10.API_AIS_PREFIX, null);
             }, null, delegate (IWorkItemResult result)
             {
                 if (result.Exception == null)
@@ -844,8 +825,7 @@ namespace LANBENOR.DataCenter.Service
             }
             ThreadPoolManager.GetThreadPoolWorkItemsGroup("GetTrademarketTop", 1).QueueWorkItem(delegate (object obj)
             {
-                LANBENOR.Core.HttpResponse<LANBENOR.Model.HttpModel.StockTrendItem> httpResponseSingleData = base.GetApiData<LANBENOR.Model.HttpModel.StockTrendItem>(name, reqUrl, 10000, mockApiUrl, LANBENOR.Core.HttpF10.API_AIS_PREFIX, null);
-                return httpResponseSingleData;
+                return base.GetApiData<LANBENOR.Model.HttpModel.StockTrendItem>(name, reqUrl, 10000, mockApiUrl, LANBENOR.Core.HttpF10.API_AIS_PREFIX, null);
             }, null, delegate (IWorkItemResult result)
             {
                 if (result.Exception == null)
@@ -1052,8 +1032,7 @@ namespace LANBENOR.DataCenter.Service
             }
             ThreadPoolManager.GetThreadPoolWorkItemsGroup("GetNumberOfShareholders", 1).QueueWorkItem(delegate (object obj)
             {
-                LANBENOR.Core.HttpResponseSingleData<LANBENOR.Core.SingleData<LANBENOR.Model.HttpModel.NumberOfShareholders>> httpResponseSingleData = base.GetApiData<LANBENOR.Core.SingleData<LANBENOR.Model.HttpModel.NumberOfShareholders>>(name, reqUrl, 10000, mockApiUrl, LANBENOR.Core.HttpF10.API_AIS_PREFIX);
-                return httpResponseSingleData;
+                return base.GetApiData<LANBENOR.Core.SingleData<LANBENOR.Model.HttpModel.NumberOfShareholders>>(name, reqUrl, 10000, mockApiUrl, LANBENOR.Core.HttpF10.API_AIS_PREFIX);
             }, null, delegate (IWorkItemResult result)
             {
                 if (result.Exception == null)
@@ -1083,8 +1062,7 @@ namespace LANBENOR.DataCenter.Service
             }
             ThreadPoolManager.GetThreadPoolWorkItemsGroup("GetLiftingRestrictedShares", 1).QueueWorkItem(delegate (object obj)
             {
-                LANBENOR.Core.HttpResponse<LANBENOR.Model.HttpModel.LiftingRestrictedShares> httpResponseSingleData = base.GetApiData<LANBENOR.Model.HttpModel.LiftingRestrictedShares>(name, reqUrl, 10000, mockApiUrl, LANBENOR.Core.HttpF10.API_AIS_PREFIX, null);
-                return httpResponseSingleData;
+                return base.GetApiData<LANBENOR.Model.HttpModel.LiftingRestrictedShares>(name, reqUrl, 10000, mockApiUrl, LANBENOR.Core.HttpF10.API_AIS_PREFIX, null);
             }, null, delegate (IWorkItemResult result)
             {
                 if (result.Exception == null)
