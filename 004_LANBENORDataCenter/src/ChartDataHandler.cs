@@ -380,8 +380,7 @@ namespace LANBENOR.DataCenter
 			CodeDividendInfoReq codeDividendInfoReq = new CodeDividendInfoReq();
 			// The market code depends only on whether the security is on the Shanghai market;
 			// every other market takes the second value.
-			int num = ((ComponetConvert.GetMarketType(secCode) == E_MARKET_TYPE.E_MARKET_TYPE_SH) ? 257 : 258);
-			codeDividendInfoReq.iMarket = num;
+			codeDividendInfoReq.iMarket = ((ComponetConvert.GetMarketType(secCode) == E_MARKET_TYPE.E_MARKET_TYPE_SH) ? 257 : 258);
 			codeDividendInfoReq.sCode = ComponetConvert.GetStockCode(secCode);
 			// A begin date of zero requests the full history up to today.
 			codeDividendInfoReq.iBeginDate = 0L;
