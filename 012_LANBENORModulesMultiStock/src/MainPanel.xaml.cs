@@ -437,8 +437,7 @@ namespace LANBENOR.Modules.MultiStock
                     RadioButton btn = stackPanel.Children[i] as RadioButton;
                     if (btn != null)
                     {
-                        var flag = btn.IsChecked;
-                        if (flag == true)
+                        if (btn.IsChecked == true)
                         {
                             // Left and Right wrap around the ends of the child list. Up and Down
                             // move by one row of Columns and wrap by adding or subtracting the
@@ -465,8 +464,7 @@ namespace LANBENOR.Modules.MultiStock
                     RadioButton btn = stackPanel.Children[i] as RadioButton;
                     if (btn != null)
                     {
-                        var flag = btn.IsChecked;
-                        if (flag == true)
+                        if (btn.IsChecked == true)
                         {
                             var index = i == 0 ? (count - 1) : i - 1;
                             var nextRadioButton = stackPanel.Children[index] as RadioButton;
@@ -490,8 +488,7 @@ namespace LANBENOR.Modules.MultiStock
                     RadioButton btn = stackPanel.Children[i] as RadioButton;
                     if (btn != null)
                     {
-                        var flag = btn.IsChecked;
-                        if (flag == true)
+                        if (btn.IsChecked == true)
                         {
                             var index = i + columns;
                             if (index >= count)
@@ -519,8 +516,7 @@ namespace LANBENOR.Modules.MultiStock
                     RadioButton btn = stackPanel.Children[i] as RadioButton;
                     if (btn != null)
                     {
-                        var flag = btn.IsChecked;
-                        if (flag == true)
+                        if (btn.IsChecked == true)
                         {
                             // Up from child 1 in a 3×3 grid gives -2+9=7, the same column in the
                             // bottom row.
