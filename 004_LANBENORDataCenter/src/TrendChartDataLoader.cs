@@ -870,7 +870,7 @@ namespace LANBENOR.DataCenter
                 }
             }
 
-            if (secQuote.StockType == E_SEC_TYPE.Index || secQuote.eSecStatus == 1)//指数专用，叠加的分时图需要特殊处理（加0后分时图就不会异常了）|| 停牌需要保证分时延续
+            if (secQuote.StockType == E_SEC_TYPE.Index || secQuote.eSecStatus == (int)E_SEC_STATUS.E_SS_SUSPENDED)//指数专用，叠加的分时图需要特殊处理（加0后分时图就不会异常了）|| 停牌需要保证分时延续
             {
                 if (secQuote.fAverageprice == 0)
                 {
