@@ -859,7 +859,7 @@ namespace LANBENOR.DataCenter
         {
             if (market == 1 || market == 0)
             {
-                if (stockType == 7 )
+                if (stockType == (int)E_SEC_TYPE.E_ST_KC )
                     return true;
             }
             return false;
