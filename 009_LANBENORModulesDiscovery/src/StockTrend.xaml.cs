@@ -270,7 +270,7 @@ namespace LANBENOR.Modules.Discovery
         {
             m_KeyboardBox.Text = string.Empty;
             m_KeyboardPopup.IsOpen = false;
-            m_ViewModel.InitStock(eventArg.StockInfo.sDtSecCode);
+            m_ViewModel.InitStock(eventArg.StockInfo?.sDtSecCode);
             //赋值输入信息
             if (eventArg.StockInfo != null)
             {
