@@ -373,11 +373,10 @@ namespace LANBENOR.Modules.QuantPlatform
         {
             if (e != null && e.CurrentItems != null)
             {
-                // FirstOrDefault returns null on an empty CurrentItems, and tempcc.Item is then
-                // read from it.
+                // FirstOrDefault returns null on an empty CurrentItems, which leaves the tooltip as it is.
                 CurrentChartItem tempcc = e.CurrentItems.FirstOrDefault();//获取当前缩放柱形Item
 
-                if (tempcc.Item != null)
+                if (tempcc?.Item != null)
                 {
                     this.availTendencyToolTip.Visibility = Visibility.Visible;
 
