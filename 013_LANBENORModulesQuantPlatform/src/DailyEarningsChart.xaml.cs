@@ -354,7 +354,7 @@ namespace LANBENOR.Modules.QuantPlatform
             if (e != null && e.CurrentItems != null)
             {
                 CurrentChartItem current = e.CurrentItems.FirstOrDefault();
-                if (current.Item != null)
+                if (current?.Item != null)
                 {
                     ToolTipArea.Visibility = Visibility.Visible;
                     timeStr = current.Item.Date.ToString("MM-dd hh:mm");

@@ -81,9 +81,9 @@ namespace LANBENOR.Modules.QuantPlatform
             // Only the first cursor item feeds the tooltip. Its Volumn holds the strategy return
             // and its Turnover holds the benchmark return, both set in CreateChart.
             var firstCursor = e.CurrentItems.FirstOrDefault();
-            // FirstOrDefault on an empty list gives a default value, so Item is checked before any
-            // field is read.
-            if (firstCursor.Item == null)
+            // FirstOrDefault on an empty list gives null, so the item and its Item are checked
+            // before any field is read.
+            if (firstCursor?.Item == null)
             {
                 return;
             }

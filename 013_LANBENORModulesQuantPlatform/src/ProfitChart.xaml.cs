@@ -168,9 +168,8 @@ namespace LANBENOR.Modules.QuantPlatform
             if (e != null && e.CurrentItems != null)
             {
                 CurrentChartItem item = e.CurrentItems.FirstOrDefault();
-                // FirstOrDefault returns null on an empty list, and item.Item would then throw;
-                // this relies on CurrentItems holding at least one entry.
-                if (item.Item != null)
+                // FirstOrDefault returns null on an empty list, which leaves the tooltip as it is.
+                if (item?.Item != null)
                 {
                     pupopTooltipAvailTendency.Visibility = Visibility.Visible;
                     TooltipModel.timeStr = item.Item.Date.ToString("yyyy-MM-dd");
