@@ -5,7 +5,7 @@ using LANBENOR.Model;
 namespace LANBENOR.FormulaEngine
 {
     /// <summary>
-    /// For each bar, counts how many bars remain after it up to the last bar.
+    /// For each bar, counts the bars from the argument's first valid bar up to and including it.
     /// </summary>
     public class ExpBARSCOUNT : BaseExpUnaryBusiness, ICalcValue
     {
@@ -21,10 +21,10 @@ namespace LANBENOR.FormulaEngine
             {
                 if (TResults != null && TResults.Count > 0)
                 {
-                    // Returns the value of the first non-empty bar. If every bar is empty,
-                    // FirstOrDefault yields null and 0 is returned.
-                    var first = TResults.FirstOrDefault(t => t.IsEmptyItem == false);
-                    return first != null ? first.Value : 0;
+                    // Returns the value of the last non-empty bar, the whole count. If every bar is
+                    // empty, LastOrDefault yields null and 0 is returned.
+                    var last = TResults.LastOrDefault(t => t.IsEmptyItem == false);
+                    return last != null ? last.Value : 0;
                 }
 
                 return 0;
@@ -81,8 +81,8 @@ namespace LANBENOR.FormulaEngine
                 }
                 else
                 {
-                    // For example, with 5 bars, i=0 gives 4 and the last bar gives 0.
-                    item.Value = _sourceCount - i - 1;
+                    // For example, with 5 bars and none empty, i=0 gives 1 and the last bar gives 5.
+                    item.Value = i - Left.Results.FindIndex(t => t.IsEmptyItem == false) + 1;
                 }
 
                 result.Add(item);

@@ -182,6 +182,24 @@ namespace LANBENOR.Tests
         }
 
         [Fact]
+        public void BarsCount_CountsTheBarsFromTheFirstValidOneUpToEachBar()
+        {
+            var response = Run("T12", "N:BARSCOUNT(CLOSE);M:BARSCOUNT(MA(CLOSE,3));");
+
+            Assert.True(response.ErrorCode == 0, response.ErrorMsg);
+            Assert.Equal(new double[] { 1, 2, 3, 4, 5, 6, 7, 8 }, Values(response.Data.Lines[0]));
+            // the 3-bar average starts on bar 2, and so does its count
+            var m = response.Data.Lines[1].StockItems;
+            Assert.True(m[0].IsEmptyItem && m[1].IsEmptyItem);
+            Assert.Equal(new double[] { 1, 2, 3, 4, 5, 6 }, m.Skip(2).Select(s => s.Value).ToArray());
+
+            // as a period it is the whole count: the average of every close, at the last bar
+            var all = Run("T13", "A:MA(CLOSE,BARSCOUNT(CLOSE));");
+            Assert.True(all.ErrorCode == 0, all.ErrorMsg);
+            Assert.Equal(Closes.Average(), Values(Assert.Single(all.Data.Lines))[7], 6);
+        }
+
+        [Fact]
         public void SyntaxError_ReportsParseErrorWithPosition()
         {
             var log = new MemoryTarget { Layout = "${message}" };
