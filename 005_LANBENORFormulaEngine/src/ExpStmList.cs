@@ -49,33 +49,33 @@ namespace LANBENOR.FormulaEngine
         }
 
         /// <summary>
-        /// Each call replaces Items with a new list, so a nested call rebinds Items while the outer
-        /// call is still adding. The returned list is what the caller appends.
+        /// Flattens exp into a list of its own, leaving Items alone. The returned list is what the
+        /// caller appends.
         /// </summary>
         public List<IExpBase> Analyze(ExpStmList exp)
         {
-            this.SetList(new List<IExpBase>());
+            var items = new List<IExpBase>();
             if (exp == null)
                 return new List<IExpBase>();
             var leftExp = exp.Left as ExpStmList;
             if (leftExp != null)
             {
-                this.Items.AddRange(this.Analyze(leftExp));
+                items.AddRange(this.Analyze(leftExp));
             }
             else
             {
-                this.Items.Add(exp.Left);
+                items.Add(exp.Left);
             }
             var rightExp = exp.Right as ExpStmList;
             if (rightExp != null)
             {
-                this.Items.AddRange(this.Analyze(rightExp));
+                items.AddRange(this.Analyze(rightExp));
             }
             else
             {
-                this.Items.Add(exp.Right);
+                items.Add(exp.Right);
             }
-            return this.Items;
+            return items;
         }
 
         /// <summary>

@@ -200,6 +200,18 @@ namespace LANBENOR.Tests
         }
 
         [Fact]
+        public void StatementList_NestedOnTheRight_KeepsEveryStatementInOrder()
+        {
+            var parser = new FormulaParser();
+            IExpBase a = ValueFactory.CreateValue(1.0), b = ValueFactory.CreateValue(2.0), c = ValueFactory.CreateValue(3.0), d = ValueFactory.CreateValue(4.0);
+            var list = new ExpStmList(new ExpStmList(a, b, parser), new ExpStmList(c, d, parser), parser);
+
+            list.Analyze();
+
+            Assert.Equal(new[] { a, b, c, d }, list.Items);
+        }
+
+        [Fact]
         public void SyntaxError_ReportsParseErrorWithPosition()
         {
             var log = new MemoryTarget { Layout = "${message}" };
