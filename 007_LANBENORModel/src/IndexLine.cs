@@ -180,7 +180,7 @@ namespace LANBENOR.Model
         #endregion
 
         /// <summary>
-        /// Copies every setting except Unit, so the copy's Unit is null.
+        /// Copies every setting, Unit included.
         /// </summary>
         public IndexLine Clone()
         {
@@ -190,6 +190,7 @@ namespace LANBENOR.Model
             newResult.LineType = LineType;
             newResult.LineWidth = LineWidth;
             newResult.DecimalPlace = DecimalPlace;
+            newResult.Unit = Unit;
             newResult.IsHardCoded = IsHardCoded;
             return newResult;
         }

@@ -139,5 +139,12 @@ namespace LANBENOR.Tests
             Assert.Equal(new[] { "cjdl", "zjdl" }, "长江电力".GetFirstPinyin());
             Assert.Equal(new[] { "payxA", "payhA" }, "平安银行A".GetFirstPinyin()); // a character not in the table stays as it is
         }
+
+        [Fact]
+        public void Cloned_indicator_line_keeps_its_unit()
+        {
+            IndexLine line = new IndexLine { LineName = "VOL", LineColor = "COLORRED", Unit = "手" };
+            Assert.Equal("手", line.Clone().Unit);
+        }
     }
 }
