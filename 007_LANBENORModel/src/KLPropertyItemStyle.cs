@@ -20,8 +20,8 @@ namespace LANBENOR.Model
             this.IsBigChart = true;
             this.PropertyName = KLPropertyEnum.KLineItemStyle;
             this.PropertyValue = E_StockItemStyle.Candle;
-            // The JSON text written by the PropertyValue setter is replaced by the bare enum name.
-            this.PropertyValueStr = E_StockItemStyle.Candle.ToString();
+            // The text keeps the JSON form the PropertyValue setter writes, so it parses back.
+            this.PropertyValueStr = Newtonsoft.Json.JsonConvert.SerializeObject(E_StockItemStyle.Candle);
         }
     }
 }

@@ -146,5 +146,12 @@ namespace LANBENOR.Tests
             IndexLine line = new IndexLine { LineName = "VOL", LineColor = "COLORRED", Unit = "手" };
             Assert.Equal("手", line.Clone().Unit);
         }
+
+        [Fact]
+        public void Default_item_style_setting_reads_back_after_being_copied_like_a_stored_row()
+        {
+            KLPropertyItemStyle copy = (KLPropertyItemStyle)new KLPropertyItemStyle().GenerateObject();
+            Assert.Equal(E_StockItemStyle.Candle, copy.PropertyValue);
+        }
     }
 }
