@@ -30,13 +30,12 @@ namespace LANBENOR.Model
         ID_CYC_KEY_Z = 6015,            //自定义目标日期       Z
         ID_CYC_KEY_A = 6016,            //全仓买入                A
         /// <summary>
-        /// D shares 6016 with A. A switch with a case for each would not compile, and Enum.GetName
-        /// or ToString on 6016 returns only one of the two names.
+        /// D has an id of its own, apart from A's 6016, so a handler can tell the two actions apart.
         /// </summary>
-        ID_CYC_KEY_D = 6016,            //买持平仓               D
+        ID_CYC_KEY_D = 6023,            //买持平仓               D
         /// <summary>
         /// From here on, each id is one lower than the key beside it would suggest, because D
-        /// reuses 6016 instead of taking the next number.
+        /// takes the first free number after these, 6023, instead of the next one.
         /// </summary>
         ID_CYC_KEY_Q = 6017,            //穿越到下一个交易日 Q
         ID_CYC_KEY_Y = 6018,            //跳到下一个月           Y

@@ -153,5 +153,11 @@ namespace LANBENOR.Tests
             KLPropertyItemStyle copy = (KLPropertyItemStyle)new KLPropertyItemStyle().GenerateObject();
             Assert.Equal(E_StockItemStyle.Candle, copy.PropertyValue);
         }
+
+        [Fact]
+        public void Hold_and_full_buy_shortcuts_have_their_own_ids()
+        {
+            Assert.NotEqual(ShortCutKeyManager.ID_CYC_KEY_A, ShortCutKeyManager.ID_CYC_KEY_D);
+        }
     }
 }
