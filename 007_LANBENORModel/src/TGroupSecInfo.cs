@@ -102,10 +102,11 @@ namespace LANBENOR.Model
         /// </summary>
         private E_SEC_TYPE _stockType;
         /// <summary>
-        /// Private and has no SugarColumn attribute, so the security type is not one of the mapped
-        /// columns, yet it is still copied in and out by the methods below.
+        /// A mapped column like the fields above, so the security type is stored with the row and
+        /// comes back through GenerateGroupInfo. Rows saved before it existed read the default.
         /// </summary>
-        private E_SEC_TYPE StockType
+        [SugarColumn(IsNullable = true)]
+        public E_SEC_TYPE StockType
         {
             get
             {
@@ -168,8 +169,7 @@ namespace LANBENOR.Model
             gsf.MarketNo = this.MarketNo;
             gsf.sDtSecCode = this.sDtSecCode;
             gsf.StockCode = this.StockCode;
-            // The security type comes from the private property, so it holds a value only if set
-            // in this process through SetData.
+            // The security type comes from its stored column.
             gsf.StockType = this.StockType;
 
             return new Tuple<GroupInfo, GroupSecInfo>(gf, gsf);

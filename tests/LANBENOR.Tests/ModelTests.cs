@@ -159,5 +159,20 @@ namespace LANBENOR.Tests
         {
             Assert.NotEqual(ShortCutKeyManager.ID_CYC_KEY_A, ShortCutKeyManager.ID_CYC_KEY_D);
         }
+
+        [Fact]
+        public void Watchlist_group_saved_to_the_database_keeps_each_security_type()
+        {
+            GroupInfo group = new GroupInfo { sGroupName = "自选", vGroupSecInfo = new List<GroupSecInfo>
+            {
+                new GroupSecInfo { StockCode = "510300", sDtSecCode = "0101510300", StockType = E_SEC_TYPE.E_ST_FUND },
+            } };
+            using SqlSugar.SqlSugarClient db = new SqlSugar.SqlSugarClient(new SqlSugar.ConnectionConfig { ConnectionString = "Data Source=:memory:", DbType = SqlSugar.DbType.Sqlite });
+            db.CodeFirst.InitTables(typeof(TGroupSecInfo));
+            db.Insertable(TGroupSecInfo.SetData(group)).ExecuteCommand();
+
+            GroupSecInfo back = db.Queryable<TGroupSecInfo>().ToList().Single().GenerateGroupInfo().Item2;
+            Assert.Equal(("510300", E_SEC_TYPE.E_ST_FUND), (back.StockCode, back.StockType));
+        }
     }
 }
