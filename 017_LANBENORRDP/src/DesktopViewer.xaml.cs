@@ -3,6 +3,7 @@ using AxRDPCOMAPILib;
 using RDPCOMAPILib;
 using System;
 using System.ComponentModel;
+using System.Configuration;
 using System.Windows;
 using System.Windows.Forms;
 
@@ -52,7 +53,7 @@ namespace LANBENOR.RDP
             try
             {
                 axRDPViewer.SmartSizing = true;
-                axRDPViewer.Connect(ConnectString, "Administrator", "1qaz@WSX");
+                axRDPViewer.Connect(ConnectString, "Administrator", ConfigurationManager.AppSettings["RdpViewerPassword"]);
             }
             catch (Exception ex)
             {
