@@ -78,6 +78,8 @@ namespace LANBENOR.QuantCore
 
         private int processId = -1;
 
+        private bool isStopped;
+
         #endregion
 
         #region public event 
@@ -135,6 +137,7 @@ namespace LANBENOR.QuantCore
             // Registration is keyed by StrategyId and happens before the process starts, so pushes
             // for this id that arrive as soon as the script starts already reach OnResponsed.
             Singleton<CommunicationContext>.Instance.RegisterOnResponsed(this.StrategyId, this.OnResponsed);
+            this.isStopped = false;
             this.StartPythonRuntime(this.FilePath, Singleton<CommunicationContext>.Instance.CreateStrategyStartParams(this.StrategyId, runParams));
         }
 
@@ -144,7 +147,9 @@ namespace LANBENOR.QuantCore
         public void Stop(bool invokeStopEvent = true)
         {
             // The process is stopped before the callback is unregistered. Pass false to skip
-            // CloseEvent; StopService does this for every cached strategy.
+            // CloseEvent; StopService does this for every cached strategy. The run's continuation
+            // then raises no CloseEvent of its own.
+            this.isStopped = true;
             this.StopPythonRuntime(invokeStopEvent);
 
             Singleton<CommunicationContext>.Instance.UnRegisterOnResponsed(this.StrategyId);
@@ -257,8 +262,8 @@ namespace LANBENOR.QuantCore
                 this.ProcessObj.ErrorDataReceived += this.ProcessObj_ErrorDataReceived;
 
                 // The parameterless overload blocks a pool thread in WaitForExit. The continuation
-                // runs when the script exits, when it is killed, or when Start throws, so
-                // CloseEvent fires in each case.
+                // runs when the script exits, when it is killed, or when Start throws; CloseEvent
+                // fires from it in each case except a kill by Stop, which raises its own or none.
                 Task.Factory.StartNew(this.StartPythonRuntime).ContinueWith(this.OnTaskCompleted);
             }
             catch (Exception ex)
@@ -304,7 +309,7 @@ namespace LANBENOR.QuantCore
             try
             {
                 // Kill and Dispose run only while the process is still alive. Stop also ends
-                // WaitForExit, so OnTaskCompleted then calls this again with true.
+                // WaitForExit, so OnTaskCompleted then calls this again with false.
                 if (this.ProcessObj != null && !this.ProcessObj.HasExited)
                 {
                     this.ProcessObj?.Kill();
@@ -349,8 +354,9 @@ namespace LANBENOR.QuantCore
         /// <param name="task"></param>
         private void OnTaskCompleted(Task task)
         {
-            // This also runs on a normal exit, so CloseEvent is raised whenever the script ends.
-            this.StopPythonRuntime(true);
+            // This also runs on a normal exit, so CloseEvent is raised whenever the script ends,
+            // unless Stop ended it.
+            this.StopPythonRuntime(!this.isStopped);
         }
 
         #endregion
