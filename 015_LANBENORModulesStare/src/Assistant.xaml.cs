@@ -459,8 +459,8 @@ namespace LANBENOR.Modules.Stare
         }
 
         /// <summary>
-        /// The chart receives the answer's list with the current templateId; a failed response leaves
-        /// the chart unchanged.
+        /// The chart receives the answer's list with the current templateId; a failed response gives
+        /// it null, so no earlier data stays on screen.
         /// </summary>
         private void OnFindPlateRequestCallBack(Response<UnusualDetailRsp> result)
         {
@@ -470,6 +470,10 @@ namespace LANBENOR.Modules.Stare
                 {
                     ms.UpdateData(result.Data.vUnusualDetailInfo, templateId);
                 }));
+            }
+            else
+            {
+                Dispatcher.BeginInvoke(new Action(OnFindPlateRequestError));
             }
         }
 
