@@ -32,7 +32,7 @@ namespace LANBENOR.Modules.Stare
         /// <summary>
         /// 避免数据重复
         /// </summary>
-        private Dictionary<int, string> list;
+        private ConcurrentDictionary<int, string> list;
 
         private ObservableCollection<ModelTemp> datasource;
 
@@ -51,7 +51,7 @@ namespace LANBENOR.Modules.Stare
             this.timer = new TimerThread(60000, Request);
 
             DataSource = new ObservableCollection<ModelTemp>();
-            list = new Dictionary<int, string>();
+            list = new ConcurrentDictionary<int, string>();
         }
 
         public void InitData()
@@ -230,7 +230,8 @@ namespace LANBENOR.Modules.Stare
 
         /// <summary>
         /// Rows are built on the calling thread and added to DataSource only on the dispatcher.
-        /// They are appended after any existing rows.
+        /// They are appended after any existing rows; a topic already listed (same id) is skipped,
+        /// so the minute refresh adds only new topics.
         /// </summary>
         private void GetData(LANBENOR.Model.HttpModel.TopicListModel data)
         {
@@ -246,6 +247,10 @@ namespace LANBENOR.Modules.Stare
                     List<string> subStock = new List<string>();
                     foreach (var item in data.data)
                     {
+                        if (!list.TryAdd(item.id, item.title))
+                        {
+                            continue;
+                        }
                         model = new ModelTemp
                         {
                             PlateName = item.plateName,
@@ -319,7 +324,7 @@ namespace LANBENOR.Modules.Stare
                     foreach (var item in data.data)
                     {
                         // Items whose id is already a key in list are skipped.
-                        if (!list.ContainsKey(item.id))
+                        if (list.TryAdd(item.id, item.title))
                         {
                             model = new ModelTemp
                             {
