@@ -2,8 +2,10 @@ using LANBENOR.ControlsLibrary;
 using LANBENOR.DataCenter;
 using LANBENOR.DataCenter.Handler;
 using LANBENOR.Model;
+using LANBENOR.Model.HttpModel;
 using LANBENOR.Utility;
 using System;
+using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 
@@ -23,6 +25,8 @@ namespace LANBENOR.Modules.StockSelection
         /// Gets or sets a value indicating whether enable show advertising.
         /// </summary>
         public bool EnableShowAdvertising { get; set; } = true;
+
+        private EventHandler<List<ProductPermission>> permissionUpdated;
 
         /// <summary>
         /// Initializes a new instance of the <see cref="StockSelectMT"/> class.
@@ -46,7 +50,7 @@ namespace LANBENOR.Modules.StockSelection
 
             // Rebuilds the layout when permissions change; a non-null product list without
             // WealthMT or Master leaves the current layout untouched.
-            PermissionManager.Instance.PermissionUpdated += (s, prod) =>
+            this.permissionUpdated = (s, prod) =>
             {
                 if (!prod.IsNull())
                 {
@@ -69,12 +73,17 @@ namespace LANBENOR.Modules.StockSelection
                     SetAuthority(moduleId);
                 }), System.Windows.Threading.DispatcherPriority.Background);
             };
+            PermissionManager.Instance.PermissionUpdated += this.permissionUpdated;
 
             ModuleClosed += StockSelectMT_ModuleClosed;
         }
 
         private void StockSelectMT_ModuleClosed(object sender, RoutedEventArgs e)
         {
+            // The manager outlives the module, so its handler is removed here; a closed module
+            // no longer rebuilds its layout nor is kept alive by it.
+            PermissionManager.Instance.PermissionUpdated -= this.permissionUpdated;
+
             // Only the two-tab layout hosts the stock-chance page inside a tab; the single-page
             // layout is not touched here.
             var topControl = MainGrid.GetVisualChild<ContentTabControl>();
