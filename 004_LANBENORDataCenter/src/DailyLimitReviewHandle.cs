@@ -85,14 +85,14 @@ namespace LANBENOR.DataCenter
                 {
                     var model = new DailyLimitReviewModel();
                     model = model.PareseModel(result.Content);
-                    // An empty result still goes through UpdateKlineSource, with null.
+                    // An empty result still goes through UpdateKlineSource, with an empty list.
                     if (model.data.Count > 0)
                     {
                         UpdateKlineSource(code, model.data);
                     }
                     else
                     {
-                        UpdateKlineSource(code, null);
+                        UpdateKlineSource(code, new List<DailyLimitReviewItem>());
                     }
                 }
             });
@@ -309,7 +309,7 @@ namespace LANBENOR.DataCenter
 
         /// <summary>
         /// A null item makes AddRange throw after the dictionary already holds null for the code.
-        /// GetData passes null when the data is empty.
+        /// GetData passes an empty list when the data is empty.
         /// </summary>
         public void UpdateKlineSource(string code, List<DailyLimitReviewItem> item)
         {

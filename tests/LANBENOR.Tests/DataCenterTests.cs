@@ -1,9 +1,11 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using LANBENOR.Core;
 using LANBENOR.Core.CustomSockets;
 using LANBENOR.DataCenter;
 using LANBENOR.DataCenter.Service;
@@ -54,6 +56,52 @@ namespace LANBENOR.Tests
             Assert.Equal(new[] { "600000" }, search.FindStockList("600000").Select(x => x.sCode).ToArray());
             Assert.Equal(new[] { "000001" }, search.FindStockList("payh").Select(x => x.sCode).ToArray());
             Assert.Empty(search.FindStockList("QQQQ"));
+        }
+
+        [Fact]
+        public void DailyLimitReview_EmptyReply_CachesNoRowsAndNotifies()
+        {
+            var previous = DataCenterContext.Get<IHttpDailyLimitReviewService>();
+            var service = new FakeDailyLimitReviewService { KlineReply = "{\"code\":0,\"data\":[]}" };
+            ContainerContext.RegisterInstance<IHttpDailyLimitReviewService>(service);
+            var handle = new DailyLimitReviewHandle();
+            try
+            {
+                string notified = null;
+                handle.DailyLimitReviewAction += (code, items) => notified = code;
+
+                handle.GetData("0101600519");
+
+                Assert.Equal("0101600519", notified);
+                Assert.True(handle.CheckIsRequest("0101600519"));
+                Assert.Empty(handle.GetDailyLimit("0101600519"));
+                Assert.Empty(handle.KLineDailyLimitData);
+            }
+            finally
+            {
+                handle.Dispose();
+                ContainerContext.RegisterInstance(previous);
+            }
+        }
+
+        /// <summary>
+        /// Answers the K-line review at once with KlineReply and records each marker range asked for.
+        /// </summary>
+        private sealed class FakeDailyLimitReviewService : IHttpDailyLimitReviewService
+        {
+            public string KlineReply;
+            public readonly ConcurrentQueue<string> MineRanges = new ConcurrentQueue<string>();
+
+            public void PostDailyLimitReviewKline(BaseRequestModel<string> stockCode, Action<BaseRequestModel<string>> callBack = null) => callBack?.Invoke(new BaseRequestModel<string>(KlineReply, 1));
+            public void PostDailyLimitReviewTrendAsync(string stockCode, Action<string> callBack = null) => callBack?.Invoke(null);
+            public string PostDailyLimitReviewTrend(string stockCode) => null;
+            public void GetRealTimeLimitData(string stockCode, Action<HttpResponseSingleData<RealTimeLimitData>> callBack = null) => callBack?.Invoke(null);
+            public void PostInformationMineKline(BaseRequestModel<string> stockCode, string startDate, string endDate, Action<BaseRequestModel<string>> callBack = null) => MineRanges.Enqueue(startDate + "-" + endDate);
+            public string GetInformationMineKline(string stockCode, string startDate, string endDate)
+            {
+                MineRanges.Enqueue(startDate + "-" + endDate);
+                return null;
+            }
         }
     }
 }
