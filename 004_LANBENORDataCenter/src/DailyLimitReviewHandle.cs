@@ -174,9 +174,9 @@ namespace LANBENOR.DataCenter
                     
                     if(yearNum % 24 == 0)
                     {
-                        // Inside this branch yearNum % 24 is 0, so the loop bound is -1 and the
-                        // body never runs.
-                        for (int i = 0; i < yearNum % 24-1; i++)
+                        // Inside this branch the span is a whole number of two-year slices. For
+                        // example, 48 months makes 2 slices covering exactly the 4 years.
+                        for (int i = 0; i < yearNum / 24; i++)
                         {
                             var time = mInfomationMineKlineEndTime.AddYears(-2);
                             requestStartTimeDict.AddOrUpdate(code, time, (a, b) => time);

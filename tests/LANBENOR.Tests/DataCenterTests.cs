@@ -84,6 +84,27 @@ namespace LANBENOR.Tests
             }
         }
 
+        [Fact]
+        public void DailyLimitReview_FourYearChart_FetchesMarkersInTwoYearSlices()
+        {
+            var previous = DataCenterContext.Get<IHttpDailyLimitReviewService>();
+            var service = new FakeDailyLimitReviewService();
+            ContainerContext.RegisterInstance<IHttpDailyLimitReviewService>(service);
+            var handle = new DailyLimitReviewHandle();
+            try
+            {
+                handle.SetDataByKlineChart("0001000858", new DateTime(2020, 3, 1), new DateTime(2024, 3, 1));
+
+                Assert.True(SpinWait.SpinUntil(() => service.MineRanges.Count >= 2, TimeSpan.FromSeconds(10)), "no marker data was fetched");
+                Assert.Equal(new[] { "20220301-20240301", "20200301-20220301" }, service.MineRanges.ToArray());
+            }
+            finally
+            {
+                handle.Dispose();
+                ContainerContext.RegisterInstance(previous);
+            }
+        }
+
         /// <summary>
         /// Answers the K-line review at once with KlineReply and records each marker range asked for.
         /// </summary>
