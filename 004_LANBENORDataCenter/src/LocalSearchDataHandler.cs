@@ -617,7 +617,7 @@ namespace LANBENOR.DataCenter
             source = System.Text.RegularExpressions.Regex.Replace(source, "[责任]", string.Empty, RegexOptions.IgnoreCase);
             // These classes replace each matching single character with the whole replacement
             // string, so the result can be longer than the input.
-            source = System.Text.RegularExpressions.Regex.Replace(source, "[端一ロ因素Szse]", "恒生电子国际", RegexOptions.IgnoreCase);
+            source = System.Text.RegularExpressions.Regex.Replace(source, "[端一ロ因素]", "恒生电子国际", RegexOptions.IgnoreCase);
             source = System.Text.RegularExpressions.Regex.Replace(source, "[端一ロ因素]", "恒生电子国际", RegexOptions.IgnoreCase);
             source = System.Text.RegularExpressions.Regex.Replace(source, "[端一信息端一國際]", "恒生电子国际", RegexOptions.IgnoreCase);
             return source;

@@ -105,6 +105,18 @@ namespace LANBENOR.Tests
             }
         }
 
+        [Fact]
+        public void LocalSearch_FindsByPinyinInitialsHoldingSZOrE()
+        {
+            DataCenterContext.Get<IGlobalLocalDataService>().InsertTable(new List<TCodeInfo>
+            {
+                new TCodeInfo { sCode = "601318", sName = "中国平安", sSpell = "ZGPA", StockCodeIndex = "601318", StockSpellIndex = "ZGPA", StockNameIndex = "中国平安" },
+            });
+            var search = new LocalSearchDataHandler { dbExist = true };
+
+            Assert.Equal(new[] { "601318" }, search.FindStockList("zgpa").Select(x => x.sCode).ToArray());
+        }
+
         /// <summary>
         /// Answers the K-line review at once with KlineReply and records each marker range asked for.
         /// </summary>
