@@ -117,6 +117,21 @@ namespace LANBENOR.Tests
             Assert.Equal(new[] { "601318" }, search.FindStockList("zgpa").Select(x => x.sCode).ToArray());
         }
 
+        [Fact]
+        public void FinanceReportDates_AnswerTheStocksDatesUnderTheRequestSign()
+        {
+            // The finance page asks (code, report kind, request id, mode) and keeps only an answer signed with its request id.
+            ServerConfigHandler.Instance.LoadServiceAddresses();
+            var sign = Guid.NewGuid().ToString("N");
+            HttpResponseSingleData<LANBENOR.Model.HttpModel.ReportDate> answer = null;
+            var answered = new ManualResetEventSlim();
+            DataCenterContext.Get<IHttpF10Service>().GetReportDate("0101600519", 1, sign, 1, r => { answer = r; answered.Set(); });
+
+            Assert.True(answered.Wait(TimeSpan.FromSeconds(20)), "no answer for the report dates");
+            Assert.Equal(sign, answer.sign);
+            Assert.Equal(new[] { "2024-03-31", "2023-12-31" }, answer.data.rows.Select(r => r.reportdate).ToArray());
+        }
+
         /// <summary>
         /// Answers the K-line review at once with KlineReply and records each marker range asked for.
         /// </summary>

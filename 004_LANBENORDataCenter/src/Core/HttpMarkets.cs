@@ -55,19 +55,19 @@ namespace LANBENOR.Core
         public const string AisUrlLiftingRestrictedSharesFormat = "liftingRestrictedShares?stockCode=";
 
         public const string AisUrlMainCompositionDtoName = "MainCompositionDto";
-        public const string AisUrlMainCompositionDtoFormat = "mainCompositionDto?stockCode={0}&uId={1}&reportType={2}&reportDate={3}";
+        public const string AisUrlMainCompositionDtoFormat = "mainCompositionDto?stockCode={0}&reportDate={1}&reportType={2}&uId={3}";
 
         public const string AisUrlMainCompositionDtoReportDateName = "MainCompositionDtoReportDate";
         public const string AisUrlMainCompositionDtoReportDateFormat = "mainCompositionDtoReportDate?stockCode=";
 
         public const string AisUrlMainIndicatorName = "MainIndicator";
-        public const string AisUrlMainIndicatorFormat = "mainIndicator?stockCode={0}&reportType={1}&uId={2}&reportDate={3}";
+        public const string AisUrlMainIndicatorFormat = "mainIndicator?stockCode={0}&reportType={1}&reportDate={2}&uId={3}";
 
         public const string AisUrlNumberOfShareholdersName = "NumberOfShareholders";
         public const string AisUrlNumberOfShareholdersFormat = "numberOfShareholders?stockCode=";
 
         public const string AisUrlReportDateName = "ReportDate";
-        public const string AisUrlReportDateFormat = "reportDate?uId={0}&tradeDateMode={1}&reportType={2}&stockCode={3}";
+        public const string AisUrlReportDateFormat = "reportDate?stockCode={0}&tradeDateMode={1}&reportType={2}&uId={3}";
 
         public const string AisUrlShareTransferName = "ShareTransfer";
         public const string AisUrlShareTransferFormat = "shareTransfer?";
