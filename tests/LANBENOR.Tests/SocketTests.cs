@@ -1,4 +1,5 @@
-// Sockets (003 BaseSocketClient): a connect that completes, a server that closes the connection, a callback that throws.
+// Sockets (003 BaseSocketClient): a connect that completes, a server that closes the connection, a callback that throws,
+// a packet split across reads.
 using System;
 using System.Net;
 using System.Net.Sockets;
@@ -66,6 +67,44 @@ namespace LANBENOR.Tests
                     server.Result.GetStream().Write(bytes, 0, bytes.Length);
                 }
                 Assert.True(replied.Wait(TimeSpan.FromSeconds(10)), "nothing received after the throwing callback");
+                server.Result.Close();
+            }
+            finally
+            {
+                client.Disconnect(true);
+                listener.Stop();
+            }
+        }
+
+        [Fact]
+        public void PacketSplitAcrossReads_ContinuationJoinsTheHeldStart()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var client = new BaseSocketClient("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port, "split");
+            var first = new ManualResetEventSlim();
+            var second = new ManualResetEventSlim();
+            client.RegisterOnResponsed(5, (s, r) => first.Set());
+            client.RegisterOnResponsed(7, (s, r) => second.Set());
+            try
+            {
+                var server = listener.AcceptTcpClientAsync();
+                client.ConnectAsync();
+                Assert.True(server.Wait(TimeSpan.FromSeconds(10)), "the client did not connect");
+                var packet = new ProtocolUniPacket { RequestId = 5, ServantName = "s", FuncName = "f", Compress = 0 };
+                packet.Put(string.Empty, 0);
+                byte[] five = packet.Encode();
+                packet.RequestId = 7;
+                byte[] seven = packet.Encode();
+                // Reply 5 whole and reply 7 but for its last two bytes, then, once reply 5 is handled, those two bytes.
+                byte[] start = new byte[five.Length + seven.Length - 2];
+                five.CopyTo(start, 0);
+                Array.Copy(seven, 0, start, five.Length, seven.Length - 2);
+                var stream = server.Result.GetStream();
+                stream.Write(start, 0, start.Length);
+                Assert.True(first.Wait(TimeSpan.FromSeconds(10)), "reply 5 not received");
+                stream.Write(seven, seven.Length - 2, 2);
+                Assert.True(second.Wait(TimeSpan.FromSeconds(10)), "reply 7, split across two reads, not received");
                 server.Result.Close();
             }
             finally

@@ -485,6 +485,13 @@ namespace LANBENOR.Core.CustomSockets {
         /// </summary>
         /// <param name="bytes"></param>
         private void ReceivedBytes(byte[] bytes) {
+            // While the merge buffer holds the start of a split packet, a chunk continues it: its
+            // first bytes are no header of their own.
+            if (m_queryBuffer.ReadableBytes() > 0) {
+                TryMerge(bytes);
+                return;
+            }
+
             if (bytes.Length < 4) {
                 LoggerHelper.SocketLogger.Error(string.Format("From {0} : Received Package Error : {1}", Name, bytes.Length));
                 TryDisconnectAndReconnect();
@@ -499,8 +506,8 @@ namespace LANBENOR.Core.CustomSockets {
             Array.Reverse(headBytes);
 
             int length = BitConverter.ToInt32(headBytes, 0);
-            // A zero, negative or too-large length means this chunk is the start or middle of a
-            // split packet, so it goes to the merge buffer.
+            // A zero, negative or too-large length means this chunk is the start of a split packet,
+            // so it goes to the merge buffer.
             if (length <= 0 || length > bytes.Length) {
                 TryMerge(bytes);
             } else if (length == bytes.Length) {
