@@ -1,8 +1,10 @@
 // Sockets (003 BaseSocketClient): a connect that completes, a server that closes the connection, a callback that throws,
-// a packet split across reads.
+// sends that finish at once, a packet split across reads.
 using System;
+using System.Collections.Generic;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 using LANBENOR.Core.CustomSockets;
 using LANBENOR.Core.Protocol;
@@ -67,6 +69,32 @@ namespace LANBENOR.Tests
                     server.Result.GetStream().Write(bytes, 0, bytes.Length);
                 }
                 Assert.True(replied.Wait(TimeSpan.FromSeconds(10)), "nothing received after the throwing callback");
+                server.Result.Close();
+            }
+            finally
+            {
+                client.Disconnect(true);
+                listener.Stop();
+            }
+        }
+
+        [Fact]
+        public void SendsThatFinishAtOnce_ReuseTheirArgs()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var client = new BaseSocketClient("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port, "sending");
+            try
+            {
+                var server = listener.AcceptTcpClientAsync();
+                client.ConnectAsync();
+                Assert.True(server.Wait(TimeSpan.FromSeconds(10)), "the client did not connect");
+                Assert.True(SpinWait.SpinUntil(() => client.ConnectStatus == ConnectStatus.Connected, TimeSpan.FromSeconds(10)), "status " + client.ConnectStatus);
+                // Small sends on loopback finish at once (no Completed event): each must free its args for the next.
+                for (int i = 1; i <= 20; i++)
+                    client.SendAsync(new byte[] { 0, 0, 0, 5, (byte)i }, i);
+                var pool = (List<UsefulSocketAsyncEventArgs>)typeof(BaseSocketClient).GetField("_allArgs", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(client);
+                Assert.True(pool.Count <= 2, pool.Count + " args for 20 sends one after another");
                 server.Result.Close();
             }
             finally

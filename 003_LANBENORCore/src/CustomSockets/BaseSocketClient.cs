@@ -379,15 +379,15 @@ namespace LANBENOR.Core.CustomSockets {
         /// </summary>
         /// <param name="sendBuffer"></param>
         public void SendAsync(byte[] sendBuffer, int requestId) {
+            UsefulSocketAsyncEventArgs saea = null;
             try {
                 if (sendBuffer == null || sendBuffer.Length == 0) {
                     return;
                 }
 
                 //寻找一个没有被使用过的请求，并设置需要发送的数据以及回话ID
-                UsefulSocketAsyncEventArgs saea;
                 // The pool is locked so two senders cannot claim the same idle args. The flag is
-                // cleared in Completed_Send.
+                // cleared in Completed_Send, or below when the send finished at once or threw.
                 lock (_allArgs) {
                     saea = _allArgs.Find(_=>!_.IsUsing);
                     if (saea == null) {
@@ -411,8 +411,12 @@ namespace LANBENOR.Core.CustomSockets {
                         LoggerHelper.SocketLogger.WarnFormat(@"出现其他异常错误{0}，睡觉前{1}，2秒后重连", saea.SocketError, Name);
                         TryDisconnectAndReconnect();
                     }
+                    saea.IsUsing = false;
                 }
             } catch (Exception ex) {
+                if (saea != null) {
+                    saea.IsUsing = false;
+                }
                 LoggerHelper.SocketLogger.Error(ex);
             }
         }
