@@ -19,7 +19,7 @@ namespace LANBENOR.Utility
                     return _copyValue(source, table);
                 }
                 var target = FormatterServices.GetUninitializedObject(type);
-                table[new HashkeyPair(source.GetHashCode(), type.TypeHandle)] = target;
+                table[new HashkeyPair(source, type.TypeHandle)] = target;
                 foreach (var field in fields)
                 {
                     field.SetValue(target, _copyValue(field.GetValue(source), table));
@@ -55,7 +55,7 @@ namespace LANBENOR.Utility
             var type = value.GetType();
             if (type.IsArray)
             {
-                var key = new HashkeyPair(value.GetHashCode(), type.TypeHandle);
+                var key = new HashkeyPair(value, type.TypeHandle);
                 object known;
                 if (table.TryGetValue(key, out known))
                 {

@@ -2,24 +2,31 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 
 namespace LANBENOR.Utility
 {
     public static partial class ObjectCopy
     {
         /// <summary>
-        /// This is the visit key. Two objects of the same runtime type with equal GetHashCode share
-        /// one entry, so distinct objects whose override returns the same hash map to one copy.
+        /// This is the visit key: the source object itself, compared by reference, so distinct
+        /// objects never share one copy, whatever their own Equals and GetHashCode say.
         /// </summary>
-        private struct HashkeyPair
+        private struct HashkeyPair : IEquatable<HashkeyPair>
         {
-            private int _hashCode;
+            private object _source;
             RuntimeTypeHandle _handle;
-            public HashkeyPair(int hashcode, RuntimeTypeHandle handle)
+            public HashkeyPair(object source, RuntimeTypeHandle handle)
             {
-                _hashCode = hashcode;
+                _source = source;
                 _handle = handle;
             }
+
+            public bool Equals(HashkeyPair other) => ReferenceEquals(_source, other._source);
+
+            public override bool Equals(object obj) => obj is HashkeyPair other && Equals(other);
+
+            public override int GetHashCode() => RuntimeHelpers.GetHashCode(_source);
         }
 
         /// <summary>
@@ -57,7 +64,7 @@ namespace LANBENOR.Utility
             var type = source.GetType();
             Func<object, Dictionary<HashkeyPair, object>, object> fillFunc;
            
-            var hashKey = new HashkeyPair(source.GetHashCode(), type.TypeHandle);
+            var hashKey = new HashkeyPair(source, type.TypeHandle);
             object target;
             // A source already recorded in hashTable returns the recorded object instead of being
             // filled again.
@@ -107,7 +114,7 @@ namespace LANBENOR.Utility
                 throw new Exception("the type of source and target is different");
             }
             var hashTable = new Dictionary<HashkeyPair, object>();
-            var hashKey = new HashkeyPair(source.GetHashCode(), type.TypeHandle);
+            var hashKey = new HashkeyPair(source, type.TypeHandle);
             // source is registered before filling, so during this call its key maps to source
             // itself.
             hashTable.Add(hashKey, source);

@@ -5,11 +5,12 @@ using System.IO;
 using LANBENOR.ChartControls;
 using LANBENOR.ChartControls.ToolsBar;
 using LANBENOR.Model;
+using LANBENOR.Utility;
 using Xunit;
 
 namespace LANBENOR.Tests
 {
-    /// <summary>The chart's default formulas, DefaultAlgorithm and intraday time axes (no WPF type is touched).</summary>
+    /// <summary>The chart's default formulas, DefaultAlgorithm, intraday time axes and copied line ids (no WPF type is touched).</summary>
     public class ChartTests
     {
         private static readonly double[] Closes = { 10, 11, 10.5, 12, 11.5, 13, 12.5, 14, 13, 15 };
@@ -221,6 +222,15 @@ namespace LANBENOR.Tests
             {
                 File.Delete(store.DbPath);
             }
+        }
+
+        [Fact]
+        public void Copy_keeps_two_line_ids_that_share_a_display_id_apart()
+        {
+            // CollectionId hashes by DisplayId: the MA line of two panes has equal hash codes but is two objects.
+            var ids = new List<CollectionId> { new CollectionId("MA", displayName: "MA5"), new CollectionId("MA", displayName: "MA10") };
+            var copy = ids.ToObjectCopy();
+            Assert.Equal(new[] { "MA5", "MA10" }, copy.Select(c => c.Name));
         }
     }
 }
