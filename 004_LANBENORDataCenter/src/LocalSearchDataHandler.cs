@@ -595,31 +595,31 @@ namespace LANBENOR.DataCenter
         }
         
         /// <summary>
-        /// Each bracketed pattern is a character class. It removes every occurrence of any single
-        /// listed character anywhere in the input, not the whole word. IgnoreCase also applies to
-        /// the Latin letters inside a class. A null source throws on the first Replace.
+        /// Each pattern is a whole word (or an alternation of words), removed or replaced wherever
+        /// it stands; a single character of it standing alone stays, so 科 in 中科信息 is kept.
+        /// A null source throws on the first Replace.
         /// </summary>
         private string TrimTail(string source)
         {
             // String.Replace is literal, so only the dollar sign itself is removed.
             source=  source.Replace("$", string.Empty);
-            source = System.Text.RegularExpressions.Regex.Replace(source, "[端一品一|端一一科技]", string.Empty, RegexOptions.IgnoreCase);
-            source = System.Text.RegularExpressions.Regex.Replace(source, "[端一品一]", string.Empty, RegexOptions.IgnoreCase);
-            source = System.Text.RegularExpressions.Regex.Replace(source, "[端一一科技]", string.Empty, RegexOptions.IgnoreCase);
-            source = System.Text.RegularExpressions.Regex.Replace(source, "[端一]", string.Empty, RegexOptions.IgnoreCase);
-            source = System.Text.RegularExpressions.Regex.Replace(source, "[品一]", string.Empty, RegexOptions.IgnoreCase);
-            source = System.Text.RegularExpressions.Regex.Replace(source, "[科技]", string.Empty, RegexOptions.IgnoreCase);
-            source = System.Text.RegularExpressions.Regex.Replace(source, "[控股]", string.Empty, RegexOptions.IgnoreCase);
-            source = System.Text.RegularExpressions.Regex.Replace(source, "[集团]", string.Empty, RegexOptions.IgnoreCase);
-            source = System.Text.RegularExpressions.Regex.Replace(source, "[公司]", string.Empty, RegexOptions.IgnoreCase);
-            source = System.Text.RegularExpressions.Regex.Replace(source, "[股份]", string.Empty, RegexOptions.IgnoreCase);
-            source = System.Text.RegularExpressions.Regex.Replace(source, "[有限]", string.Empty, RegexOptions.IgnoreCase);
-            source = System.Text.RegularExpressions.Regex.Replace(source, "[责任]", string.Empty, RegexOptions.IgnoreCase);
-            // These classes replace each matching single character with the whole replacement
-            // string, so the result can be longer than the input.
-            source = System.Text.RegularExpressions.Regex.Replace(source, "[端一ロ因素]", "恒生电子国际", RegexOptions.IgnoreCase);
-            source = System.Text.RegularExpressions.Regex.Replace(source, "[端一ロ因素]", "恒生电子国际", RegexOptions.IgnoreCase);
-            source = System.Text.RegularExpressions.Regex.Replace(source, "[端一信息端一國際]", "恒生电子国际", RegexOptions.IgnoreCase);
+            source = System.Text.RegularExpressions.Regex.Replace(source, "端一品一|端一一科技", string.Empty, RegexOptions.IgnoreCase);
+            source = System.Text.RegularExpressions.Regex.Replace(source, "端一品一", string.Empty, RegexOptions.IgnoreCase);
+            source = System.Text.RegularExpressions.Regex.Replace(source, "端一一科技", string.Empty, RegexOptions.IgnoreCase);
+            source = System.Text.RegularExpressions.Regex.Replace(source, "端一", string.Empty, RegexOptions.IgnoreCase);
+            source = System.Text.RegularExpressions.Regex.Replace(source, "品一", string.Empty, RegexOptions.IgnoreCase);
+            source = System.Text.RegularExpressions.Regex.Replace(source, "科技", string.Empty, RegexOptions.IgnoreCase);
+            source = System.Text.RegularExpressions.Regex.Replace(source, "控股", string.Empty, RegexOptions.IgnoreCase);
+            source = System.Text.RegularExpressions.Regex.Replace(source, "集团", string.Empty, RegexOptions.IgnoreCase);
+            source = System.Text.RegularExpressions.Regex.Replace(source, "公司", string.Empty, RegexOptions.IgnoreCase);
+            source = System.Text.RegularExpressions.Regex.Replace(source, "股份", string.Empty, RegexOptions.IgnoreCase);
+            source = System.Text.RegularExpressions.Regex.Replace(source, "有限", string.Empty, RegexOptions.IgnoreCase);
+            source = System.Text.RegularExpressions.Regex.Replace(source, "责任", string.Empty, RegexOptions.IgnoreCase);
+            // These replace the whole word with the longer name, so the result can be longer
+            // than the input.
+            source = System.Text.RegularExpressions.Regex.Replace(source, "端一ロ因素", "恒生电子国际", RegexOptions.IgnoreCase);
+            source = System.Text.RegularExpressions.Regex.Replace(source, "端一ロ因素", "恒生电子国际", RegexOptions.IgnoreCase);
+            source = System.Text.RegularExpressions.Regex.Replace(source, "端一信息端一國際", "恒生电子国际", RegexOptions.IgnoreCase);
             return source;
         }
 

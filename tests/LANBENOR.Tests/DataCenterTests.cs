@@ -118,6 +118,18 @@ namespace LANBENOR.Tests
         }
 
         [Fact]
+        public void LocalSearch_FindsByExactNameHoldingSuffixCharacters()
+        {
+            DataCenterContext.Get<IGlobalLocalDataService>().InsertTable(new List<TCodeInfo>
+            {
+                new TCodeInfo { sCode = "300678", sName = "中科信息", sSpell = "ZKXX", StockCodeIndex = "300678", StockSpellIndex = "ZKXX", StockNameIndex = "中科信息" },
+            });
+            var search = new LocalSearchDataHandler { dbExist = true };
+
+            Assert.Equal(new[] { "300678" }, search.FindStockList("中科信息").Select(x => x.sCode).ToArray());
+        }
+
+        [Fact]
         public void FinanceReportDates_AnswerTheStocksDatesUnderTheRequestSign()
         {
             // The finance page asks (code, report kind, request id, mode) and keeps only an answer signed with its request id.
