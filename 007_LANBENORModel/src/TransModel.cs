@@ -481,17 +481,22 @@ namespace LANBENOR.Model
                             }
                         }
 
-                        // The counter keeps growing across every marked row in the list, even when
-                        // they are separated by ordinary rows. Rows whose TimeIndex is already set
-                        // are skipped and do not advance the counter.
-                        tempInvaidModelColl?.ForEach(item =>
+                        // From the first marked row on, each unnumbered marked row counts on from
+                        // the row above it and takes its time; an ordinary or already numbered row
+                        // restarts the counter and the time from its own.
+                        tempSource.Skip(transInvaidIndex).ToList().ForEach(item =>
                         {
-                            if (item.TimeIndex == 0)
+                            if (item.TimeIndex == 0 && item.DirectionImageKey == "InvaidData")
                             {
                                 TimeIndex = TimeIndex + 1;
 
                                 item.TimeIndex = TimeIndex;
                                 item.DateTime = dt;
+                            }
+                            else
+                            {
+                                TimeIndex = item.TimeIndex;
+                                dt = item.DateTime;
                             }
                         });
                     }
@@ -525,7 +530,8 @@ namespace LANBENOR.Model
                     DateTime dt = DateTime.MinValue;
 
                     // If the first row has TimeIndex 3, the count starts at 2. A marked first row
-                    // then gets 3 again, and the next marked rows get 4, 5 and so on.
+                    // then gets 3 again, and the marked rows right after it get 4, 5 and so on; an
+                    // ordinary row restarts the count and the time from its own.
                     if (tempInvaidModel.TimeIndex != 0)
                     {
                         TimeIndex = tempInvaidModel.TimeIndex - 1;
@@ -541,6 +547,11 @@ namespace LANBENOR.Model
 
                           item.TimeIndex = TimeIndex;
                           item.DateTime = dt;
+                        }
+                        else
+                        {
+                          TimeIndex = item.TimeIndex;
+                          dt = item.DateTime;
                         }
                     });
                 }

@@ -174,5 +174,21 @@ namespace LANBENOR.Tests
             GroupSecInfo back = db.Queryable<TGroupSecInfo>().ToList().Single().GenerateGroupInfo().Item2;
             Assert.Equal(("510300", E_SEC_TYPE.E_ST_FUND), (back.StockCode, back.StockType));
         }
+
+        [Fact]
+        public void Trade_rows_sharing_a_time_count_on_from_the_row_above_their_own_group()
+        {
+            DateTime first = new DateTime(2024, 1, 2, 9, 30, 0), second = first.AddSeconds(3);
+            foreach (Action<List<TransModel>> number in new Action<List<TransModel>>[] { TransModelExtension.UpdateTimeIndex, TransModelExtension.UpdateAllTimeIndex })
+            {
+                List<TransModel> rows = new List<TransModel>
+                {
+                    new TransModel { DateTime = first, TimeIndex = 1 }, new TransModel { DirectionImageKey = "InvaidData" },
+                    new TransModel { DateTime = second, TimeIndex = 1 }, new TransModel { DirectionImageKey = "InvaidData" },
+                };
+                number(rows);
+                Assert.Equal(new[] { (1, first), (2, first), (1, second), (2, second) }, rows.Select(r => (r.TimeIndex, r.DateTime)));
+            }
+        }
     }
 }
