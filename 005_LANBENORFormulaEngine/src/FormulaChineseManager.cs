@@ -64,10 +64,10 @@ namespace LANBENOR.FormulaEngine {
 						}
 					}
 
-					// Longer identifiers are substituted first, so that a key inside a longer key
+					// Longer names are substituted first, so that a name inside a longer name
 					// is not partially replaced. The leading space keeps the identifier apart from
 					// adjacent tokens.
-					keyDict.OrderByDescending(a => a.Value.Length).ToList().ForEach(a => {
+					keyDict.OrderByDescending(a => a.Key.Length).ToList().ForEach(a => {
 						content = content.Replace(a.Key, " " + a.Value);
 					});
 				}

@@ -247,6 +247,16 @@ namespace LANBENOR.Tests
         }
 
         [Fact]
+        public void ChineseNames_OneInsideAnother_AreEachMappedWhole()
+        {
+            // 均价 is found first and is part of 均价线, so the longer name must be replaced first.
+            var response = Run("T10", "均价:MA(CLOSE,2);均价线:MA(均价,2);");
+
+            Assert.True(response.ErrorCode == 0, response.ErrorMsg);
+            Assert.Equal(new[] { "均价", "均价线" }, response.Data.Lines.Select(l => FormulaChineseManager.GetChineseName(l.LineName)).ToArray());
+        }
+
+        [Fact]
         public void DrawFunctions_TextAndColourArguments_Compute()
         {
             // The text and the colour are the drawing's arguments, not a statement's result.
