@@ -35,7 +35,7 @@ namespace LANBENOR.FormulaEngine {
 			// meaning the Chinese names.
 			var regexChinese = new Regex(@"[^0-9a-zA-Z{},\+\-\*/%:;\(\)\s=<>\[\]]+", RegexOptions.IgnoreCase);
 			var regexAssign = new Regex(@"([^:>^<=]+)?[:=]".ToUpper(), RegexOptions.IgnoreCase);
-			Regex regexQustion = new Regex(@"[^\x00-\x7F]");
+			Regex regexQustion = new Regex(@"^[^'""]*[^\x00-\x7F][^'""]*$");
 			string englishName;
 			string tmpFmtStr = "{0}{1}";
 
@@ -51,8 +51,8 @@ namespace LANBENOR.FormulaEngine {
 							//将 : 分割开 ，并且取结果为9 例如 均量 : MA(VOL,5),DOTLINE;
 							cText = cText.Split('=').First();
 						}
-						// Only tokens holding a non-ASCII (Chinese) character get an identifier, for
-						// example D_0, D_1 and so on.
+						// Only tokens holding a non-ASCII (Chinese) character and no quote (text in
+						// quotes stays text) get an identifier, for example D_0, D_1 and so on.
 						if (!string.IsNullOrEmpty(cText) && regexQustion.IsMatch(cText)) {
 							//找不到建立一个新的
 							englishName = string.Empty;

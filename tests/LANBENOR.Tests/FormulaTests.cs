@@ -257,6 +257,15 @@ namespace LANBENOR.Tests
         }
 
         [Fact]
+        public void ChineseTextInQuotes_StaysText()
+        {
+            var response = Run("T11", "X:CLOSE;DRAWTEXT(CLOSE>OPEN,LOW,'阳线');");
+
+            Assert.True(response.ErrorCode == 0, response.ErrorMsg);
+            Assert.Equal("阳线", response.Data.Lines.Single(l => l.FDrawExtraData != null).FDrawExtraData["Middle"][0].FDrawContent);
+        }
+
+        [Fact]
         public void DrawFunctions_TextAndColourArguments_Compute()
         {
             // The text and the colour are the drawing's arguments, not a statement's result.
