@@ -1897,7 +1897,7 @@ namespace LANBENOR.FormulaEngine
                     }
 
                     var dtmS = DateTimeUtil.GetDateTime(CurSecQuote.iTime);
-                    return dtmS.Minute;
+                    return dtmS.Second;
 
                 case EnumExtraDataKeyword.Month:
                     var dtm2 = DateTimeUtil.GetDateTime(CurSecQuote.iTime);

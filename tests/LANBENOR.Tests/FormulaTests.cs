@@ -266,6 +266,19 @@ namespace LANBENOR.Tests
         }
 
         [Fact]
+        public void SecondKeyword_OnFifteenMinutes_ReadsTheQuoteSecond()
+        {
+            var cache = new FakeDataCache(Bars());
+            ((FakeStockCache)cache[SecCode]).Quote = new SecQuote { iTime = (int)new DateTimeOffset(2024, 1, 2, 2, 15, 42, TimeSpan.Zero).ToUnixTimeSeconds() };
+            ContainerContext.RegisterInstance<IDataCache>(cache);
+            var info = new IndexInfo { IndexName = "T12", Content = "X:CLOSE;", IndexPeriod = E_K_LINE_TYPE.Day, Params = new List<IndexParam>() };
+            var parser = Singleton<FormulaFactory>.Instance.GetFormulaParser(SecCode, info);
+
+            Assert.True(parser.Execute(info, E_K_LINE_TYPE.E_KLT_15_MIN).ErrorCode == 0);
+            Assert.Equal(42, parser.GetQuoteValue(EnumExtraDataKeyword.Second));
+        }
+
+        [Fact]
         public void DrawFunctions_TextAndColourArguments_Compute()
         {
             // The text and the colour are the drawing's arguments, not a statement's result.
@@ -297,7 +310,7 @@ namespace LANBENOR.Tests
             public string SecCode { get; }
             public SecInfo BaseInfo => null;
             public IChartDataLoader GetChartDataLoader(E_K_LINE_TYPE klineType, E_RESTORATION_TYPE restoration = E_RESTORATION_TYPE.None) => _loader;
-            public SecQuote Quote => null;
+            public SecQuote Quote { get; set; }
             public IStockDataCache IndexStockData => null;
             public List<TickDesc> GetTickDesc(int startIndex = 0, int count = 100) => new List<TickDesc>();
             public List<CapitalAllDDZDesc> GetCapitalDDZ(E_CAPITAL_DDZ_TYPE capitalType, int startIndex, int reqNum, E_K_LINE_TYPE klineType) => null;
