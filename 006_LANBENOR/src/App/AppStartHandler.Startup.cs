@@ -27,8 +27,8 @@ namespace LANBENOR.App
     {
         /// <summary>
         /// Holds the target drive for the copy, unzip and relaunch steps. Start replaces it with
-        /// the system drive and a colon when the current directory lacks access, e.g.
-        /// "C:\Windows\system32" gives "C:".
+        /// the system drive's root when the current directory lacks access, e.g.
+        /// "C:\Windows\system32" gives "C:\".
         /// </summary>
         private static string rootDiskName = "A";
 
@@ -117,7 +117,7 @@ namespace LANBENOR.App
             // 如果运行程序在C盘，则讲程序复制到专用目录，在专用目录启动程序。
             if (!UpdateHandler.Instance.CheckDirectoryAccess(Environment.CurrentDirectory))
             {
-                rootDiskName = Environment.SystemDirectory.Substring(0, 1) + ":";
+                rootDiskName = Environment.SystemDirectory.Substring(0, 1) + @":\";
                 string path = System.IO.Path.Combine(Environment.CurrentDirectory, PathConstants.ExecuteDirectoryName);
                 AppStartLogs.Add("当前不是从A盘启动程序，程序目录将复制到" + path + "目录运行程序,目标目录=" + rootDiskName + "盘");
                 // If the copy fails, no relaunch happens and startup continues from the current
