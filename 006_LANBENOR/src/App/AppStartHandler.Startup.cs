@@ -138,6 +138,7 @@ namespace LANBENOR.App
                     PushLogs();
                     // 关闭当前应用程序
                     Application.Current.Shutdown();
+                    return;
                 }
             }
             else
