@@ -361,7 +361,6 @@ namespace LANBENOR.Modules.Discovery
             boundObject.OnMessage += BoundObject_BoundChromeTrackAction;
             _cefChromeWebBrowser.RegisterJsObject("bondObj", boundObject, true);
             _cefChromeWebBrowser.RegisterJsObject("boundLoginInfo", DataCenterContext.CefLoginInfo, true);
-            _cefChromeWebBrowser.RegisterJsObject("bondObj", new BoundObject(), true);
             _cefChromeWebBrowser.RegisterJsObject("systemInfo", new SystemInfo(), true);
             _cefChromeWebBrowser.DisplayHandler = new ControlsLibrary.DisplayHandler();
             _cefChromeWebBrowser.DownloadHandler = new DownLoadHandler();
