@@ -452,10 +452,10 @@ namespace LANBENOR.Modules.QuantPlatform
                 DataRow newRow = result.NewRow();
 
                 // Columns: date, index daily return, strategy daily return, cash change, buy
-                // amount, sell amount. Rates are written as plain numbers, not percentages.
+                // amount, sell amount. Rates are written as percentages, as the tooltip shows them.
                 newRow[0] = this._DrawResult[i].Date;
-                newRow[1] = this._DrawResult1[i].Value.ToString("0.00");
-                newRow[2] = this._DrawResult[i].Value.ToString("0.00");
+                newRow[1] = this._DrawResult1[i].Value.ToString("P2");
+                newRow[2] = this._DrawResult[i].Value.ToString("P2");
                 newRow[3] = this._DrawResult[i].ValueChange;
                 newRow[4] = this._DrawResult[i].Volumn;
                 newRow[5] = this._DrawResult[i].TotalVolumn;
