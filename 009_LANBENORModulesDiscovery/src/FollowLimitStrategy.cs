@@ -421,9 +421,14 @@ namespace LANBENOR.Modules.Discovery
                             item.PickUpGroupID1 = gridItem.PickUpGroupID1;
                             item.ReasonEvent = gridItem.ReasonEvent;
                         });
-                        list.Clear();
-                        DataSource.ForEach((s) => list.Add(s));
-                        UpdateSortDataSource(list);
+                        // Queued after SetDataSource's update, so the copy holds this response's
+                        // rows and the grid's selection is read and set on the UI thread.
+                        Application.Current.Dispatcher?.BeginInvoke(new Action(() =>
+                        {
+                            list.Clear();
+                            DataSource.ForEach((s) => list.Add(s));
+                            UpdateSortDataSource(list);
+                        }));
                         if (DataSource.Count > 0)
                         {
                             GetSubscribeList();
