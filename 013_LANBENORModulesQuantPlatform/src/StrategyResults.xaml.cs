@@ -141,8 +141,8 @@ namespace LANBENOR.Modules.QuantPlatform
             {
                 CreateColItem("当前资产", currentAsset, true,null,true),
                 CreateColItem("策略收益",indicate.pnl_ratio,false,dataFormatPercent),
-                CreateColItem("策略年化收益率", indicate.pnl_ratio, false, dataFormatPercent),
-                CreateColItem("策略波动率", indicate.pnl_ratio_annual, false, dataFormatPercent),
+                CreateColItem("策略年化收益率", indicate.pnl_ratio_annual, false, dataFormatPercent),
+                CreateColItem("策略波动率", indicate.risk_ratio, false, dataFormatPercent),
                 CreateColItem("基准收益", indicate.bench_ratio, false, dataFormatPercent),
                 CreateColItem("最大回撤率", indicate.max_drawdown, true, dataFormatPercent),
                 CreateColItem("胜率", indicate.win_ratio, true, dataFormatNum),
