@@ -329,8 +329,8 @@ namespace LANBENOR.Modules.Stare
         /// <returns></returns>
         private int GetLimitStatus(string sCodeStatus)
         {
-            // Null, "4" and any unknown code all rank 0, the same as non-limit. For example, "1"
-            // ranks 3 and sorts above "3", which ranks 1.
+            // Each code ranks by its own strength, so "4" (strong seal) ranks 4 and sorts above
+            // "3" (sealed), which ranks 3. Null and any unknown code rank 0, the same as non-limit.
             int codeStatusValue = 0;
             if (sCodeStatus == null)
             {
@@ -340,16 +340,16 @@ namespace LANBENOR.Modules.Stare
             switch (sCodeStatus)
             {
                 case "1":
-                    codeStatusValue = 3;
+                    codeStatusValue = 1;
                     break;
                 case "2":
                     codeStatusValue = 2;
                     break;
                 case "3":
-                    codeStatusValue = 1;
+                    codeStatusValue = 3;
                     break;
                 case "4":
-                    codeStatusValue = 0;
+                    codeStatusValue = 4;
                     break;
                 default:
                     codeStatusValue = 0;
