@@ -22,9 +22,9 @@ namespace LANBENOR.Modules.Stare
     public partial class HuShen : AIModuleBase, ITabItemStockNotification
     {
         /// <summary>
-        /// Code of the last selected plate category, set after its data request is issued. For
-        /// index categories it must be a SEC_QUOTE_PCSORT_SET member name. For plate categories it
-        /// is sent as the plate code.
+        /// Code of the last selected plate category (or of the sort set that SetType switched an
+        /// index category to), set after its data request is issued. For index categories it must
+        /// be a SEC_QUOTE_PCSORT_SET member name. For plate categories it is sent as the plate code.
         /// </summary>
         private string sec_code;
 
@@ -418,12 +418,10 @@ namespace LANBENOR.Modules.Stare
                         break;
                     case E_SEC_TYPE.STYPE_LIST_SEC_INDEX:
                     case E_SEC_TYPE.STYPE_FH_INDEX:
-                        // An index category whose code does not parse as a sort set is not
-                        // reloaded.
-                        if (Enum.TryParse(sec_code, out SEC_QUOTE_PCSORT_SET sortSet2))
-                        {
-                            Singleton<QuoteGridQueryDataViewModel>.Instance.GetPlateIndexList(sortSet2, this.aiQuoteGridDefault, 0, managePageSize, false);
-                        }
+                        // An index category loads the requested sort set, which becomes the code
+                        // that later re-sorts use.
+                        Singleton<QuoteGridQueryDataViewModel>.Instance.GetPlateIndexList(sortSet, this.aiQuoteGridDefault, 0, managePageSize, false);
+                        sec_code = sortSet.ToString();
                         break;
                     case E_SEC_TYPE.STYPE_PLATE:
                         Singleton<QuoteGridQueryDataViewModel>.Instance.GetPlateStockList(sec_code, this.aiQuoteGridDefault, string.Empty, 0, managePageSize, false);
@@ -434,8 +432,8 @@ namespace LANBENOR.Modules.Stare
         }
 
         /// <summary>
-        /// MStareMsgParam with both cType and sType re-sorts. With only cType it reloads. With
-        /// neither it is ignored. OwnPlateModel messages go to the watch-list handling.
+        /// MStareMsgParam with both cType and sType re-sorts. With only cType it shows that set.
+        /// With neither it is ignored. OwnPlateModel messages go to the watch-list handling.
         /// </summary>
         /// <summary>
         /// Jump from the stare main panel: shows the sort set, if one is given.
