@@ -198,11 +198,8 @@ namespace LANBENOR.Modules.Stare
                     }
                     // The change is rounded up to whole percent and clamped to 5..20, then split
                     // into five steps. Example: a top change of 7.3% gives num 8, rate 1.6 and
-                    // labels 1.6, 3.2, 4.8, 6.4, 8.0. If num is exactly 10, the labels and series
-                    // are left as they were.
+                    // labels 1.6, 3.2, 4.8, 6.4, 8.0; a top change of 10% gives labels 2.0 to 10.0.
                     int num = datas.Count > 0 ? Convert.ToInt32(Math.Ceiling(datas.Max())) : 20;
-                    if (num == 10)
-                        return;
                     if (num < 5)
                         num = 5;
                     if (num > 20)
