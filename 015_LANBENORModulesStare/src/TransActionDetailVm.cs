@@ -498,9 +498,9 @@ namespace LANBENOR.Modules.Stare
                 if (lastItem != null)
                 {
                     var groupItem = new List<MonitorItem>(this._datas);
-                    // Finds the first match, so a repeated code and type pair anchors on its
-                    // earliest arrival.
-                    int index = groupItem.FindIndex(x => x.sDtSecCode.Equals(lastItem.RollSecCode) && x.eMonitorType == lastItem.RollType);
+                    // Finds the last arrival with the shown item's code, type and time, so a code
+                    // and type pair that repeats anchors on the item shown, not on an earlier one.
+                    int index = groupItem.FindLastIndex(x => x.sDtSecCode.Equals(lastItem.RollSecCode) && x.eMonitorType == lastItem.RollType && x.iTime == lastItem.RollTime);
                     if (index != -1 && index + 1 < groupItem.Count)
                     {
                         for (int i = index + 1; i < groupItem.Count; i++)
