@@ -1253,30 +1253,35 @@ namespace LANBENOR.ControlsLibrary
             // If IsNull reports true, the today line is cleared.
             if (!TimeQRVals.IsNull())
             {
-                // A single-entry response queues the clear of the today line. The loop below then
-                // still overwrites slot 0, and ShowTodayTrend is still queued after the clear.
+                // A single-entry response queues the clear of the today line. The writes below are
+                // queued after it on the UI thread, so slot 0 takes the new point once the clear
+                // has run, and ShowTodayTrend is queued after both.
                 if (TimeQRVals.Count == 1)
                 {
                     TodayTrendNoReturn();
                 }
 
-                // TimeQRVals.Count must not exceed the 241 slots, or the indexer throws. Slots
-                // past Count keep whatever they held before, because only the first Count slots
-                // are overwritten.
-                for (int i = 0; i < TimeQRVals.Count; i++)
+                // The series is bound to the chart, so it is written on the UI thread, like its clear.
+                thdOwner.BeginInvoke(new Action(() =>
                 {
-                    // Three-digit minutes (930) get a leading zero. If iMinute does not match HHmm, ParseExact throws a
-                    // FormatException. That leaves the callback before ShowTodayTrend is queued,
-                    // with the series partly rewritten.
-                    var quoteTime = DateTime.ParseExact(
-                        TimeQRVals[i].iMinute.ToString().Length < 4 ?
-                        "0" + TimeQRVals[i].iMinute : TimeQRVals[i].iMinute.ToString(), "HHmm", null);
+                    // TimeQRVals.Count must not exceed the 241 slots, or the indexer throws. Slots
+                    // past Count keep whatever they held before, because only the first Count slots
+                    // are overwritten.
+                    for (int i = 0; i < TimeQRVals.Count; i++)
+                    {
+                        // Three-digit minutes (930) get a leading zero. If iMinute does not match HHmm, ParseExact throws a
+                        // FormatException. That ends this UI-thread write with the series partly
+                        // rewritten; ShowTodayTrend still runs after it.
+                        var quoteTime = DateTime.ParseExact(
+                            TimeQRVals[i].iMinute.ToString().Length < 4 ?
+                            "0" + TimeQRVals[i].iMinute : TimeQRVals[i].iMinute.ToString(), "HHmm", null);
 
-                    // The point is written into the slot matching its position in the response,
-                    // not its minute.
-                    todayLineSeries[i] = Convert.ToDouble(TimeQRVals[i].sPoint);
-                    todayLineValueList[i] = quoteTime.ToString("HH:mm");
-                }
+                        // The point is written into the slot matching its position in the response,
+                        // not its minute.
+                        todayLineSeries[i] = Convert.ToDouble(TimeQRVals[i].sPoint);
+                        todayLineValueList[i] = quoteTime.ToString("HH:mm");
+                    }
+                }));
 
                 // 收盘前的最后一条数据
                 var todaySeriesPoint = Convert.ToDouble(TimeQRVals.Last().sPoint);
