@@ -209,6 +209,7 @@ namespace LANBENOR.Modules.Stock
                 if (!string.IsNullOrEmpty(_oldSecCode))
                 {
                     QuoteCore.UnSubscribe(_oldSecCode, this, null, QuoteLevel.Level1);
+                    QuoteCore.UnSubscribe(_oldSecCode, this, null, QuoteLevel.Level2);
                 }
                 QuoteCore.Subscribe(quote.sDtSecCode, this, (pushQuote) =>
                 {
