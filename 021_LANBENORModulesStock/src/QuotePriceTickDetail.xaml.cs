@@ -138,9 +138,15 @@ namespace LANBENOR.Modules.Stock
                 StockCode = quote.StockCode;
 
                 // ETFs and indexes get no price-tick history and no live subscription. Their list
-                // is emptied instead.
+                // is emptied instead, and the previous security's subscriptions are dropped.
                 if (quote.StockType == E_SEC_TYPE.ES_ETF || quote.StockType == E_SEC_TYPE.ES_INDEX)
                 {
+                    if (!string.IsNullOrEmpty(_oldSecCode))
+                    {
+                        QuoteCore.UnSubscribe(_oldSecCode, this, null, QuoteLevel.Level1);
+                        QuoteCore.UnSubscribe(_oldSecCode, this, null, QuoteLevel.Level2);
+                        QuoteCore.UnSubscribeL2Trans(_oldSecCode, this);
+                    }
                     _priceTickData.InitData(null, quote);
                     // This must be an empty list, not null. Null would keep showing the cached
                     // rows of the previous security.
