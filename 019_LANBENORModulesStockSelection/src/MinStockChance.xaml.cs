@@ -23,8 +23,21 @@ namespace LANBENOR.Modules.StockSelection
         public MinStockChance(ModuleIdEnum moduleId)
         {
             InitializeComponent();
-            Singleton<QuoteTimeManager>.Instance.Timed += Instance_Timed;
-            SocketFactory.DefaultSocket.RegisterOnConnectChanged(Guid.NewGuid(), OnConnectionChange);
+            // The shared timer, the connection callback and the quote subscription hold this control
+            // only while it is loaded, so a discarded control is neither kept alive nor reloaded.
+            this.Loaded += (s, e) =>
+            {
+                Singleton<QuoteTimeManager>.Instance.Timed -= Instance_Timed;
+                Singleton<QuoteTimeManager>.Instance.Timed += Instance_Timed;
+                SocketFactory.DefaultSocket.RegisterOnConnectChanged(_connectKey, OnConnectionChange);
+                QuoteCore.Subscribe(_subscribeDic.Keys.ToList(), this, OnQuoteUpdated, QuoteLevel.Level1);
+            };
+            this.Unloaded += (s, e) =>
+            {
+                Singleton<QuoteTimeManager>.Instance.Timed -= Instance_Timed;
+                SocketFactory.DefaultSocket.UnRegisterOnConnectChanged(_connectKey);
+                QuoteCore.UnSubscribe(_subscribeDic.Keys.ToList(), this);
+            };
 
             PART_CPList.ItemsSource = CPDSStrategys;
             this.Loaded += MinStockChance_Loaded;
@@ -40,6 +53,7 @@ namespace LANBENOR.Modules.StockSelection
 
         Dictionary<string, List<stCodeItem>> _subscribeDic = new Dictionary<string, List<stCodeItem>>();
         private ModuleIdEnum parentModule;
+        private Guid _connectKey = Guid.NewGuid();
         private int _openStrategyId;
         private System.Timers.Timer _timer;
         private bool _isTimerTrigle;
