@@ -212,6 +212,7 @@ namespace LANBENOR.DataCenter
                     return;
                 }
 
+                requestStartTimeDict[code] = mInfomationMineKlineStartTime;
                 DataCenterContext.Get<IHttpDailyLimitReviewService>().PostInformationMineKline(new BaseRequestModel<string>(code, -1), mInfomationMineKlineStartTime.ToString("yyyyMMdd"), mInfomationMineKlineEndTime.ToString("yyyyMMdd"), result =>
                 {
                     if (!result.IsNullOrEmpty())

@@ -106,6 +106,32 @@ namespace LANBENOR.Tests
         }
 
         [Fact]
+        public void DailyLimitReview_RepeatedTwoYearChart_FetchesMarkersOnce()
+        {
+            var previous = DataCenterContext.Get<IHttpDailyLimitReviewService>();
+            var service = new FakeDailyLimitReviewService { MineReply = "{\"code\":0,\"data\":[{\"publishTime\":\"20240105\",\"gmtCreate\":0}]}" };
+            ContainerContext.RegisterInstance<IHttpDailyLimitReviewService>(service);
+            var handle = new DailyLimitReviewHandle();
+            try
+            {
+                handle.SetDataByKlineChart("0001000858", new DateTime(2022, 3, 1), new DateTime(2024, 3, 1));
+                Assert.True(SpinWait.SpinUntil(() => handle.GetInformationMineFromDic("0001000858").Count > 0, TimeSpan.FromSeconds(10)), "no marker data was fetched");
+
+                handle.SetDataByKlineChart("0001000858", new DateTime(2022, 3, 1), new DateTime(2024, 3, 1));
+                // From the cache the repeat fills the chart's markers; fetched again, it asks for a second range.
+                SpinWait.SpinUntil(() => handle.KlineInformationMine.Count > 0 || service.MineRanges.Count > 1, TimeSpan.FromSeconds(10));
+
+                Assert.Equal(new[] { "20220301-20240301" }, service.MineRanges.ToArray());
+                Assert.Single(handle.GetInformationMineFromDic("0001000858"));
+            }
+            finally
+            {
+                handle.Dispose();
+                ContainerContext.RegisterInstance(previous);
+            }
+        }
+
+        [Fact]
         public void LocalSearch_FindsByPinyinInitialsHoldingSZOrE()
         {
             DataCenterContext.Get<IGlobalLocalDataService>().InsertTable(new List<TCodeInfo>
@@ -145,18 +171,26 @@ namespace LANBENOR.Tests
         }
 
         /// <summary>
-        /// Answers the K-line review at once with KlineReply and records each marker range asked for.
+        /// Answers the K-line review at once with KlineReply, the marker request with MineReply when set, and records each marker range asked for.
         /// </summary>
         private sealed class FakeDailyLimitReviewService : IHttpDailyLimitReviewService
         {
             public string KlineReply;
+            public string MineReply;
             public readonly ConcurrentQueue<string> MineRanges = new ConcurrentQueue<string>();
 
             public void PostDailyLimitReviewKline(BaseRequestModel<string> stockCode, Action<BaseRequestModel<string>> callBack = null) => callBack?.Invoke(new BaseRequestModel<string>(KlineReply, 1));
             public void PostDailyLimitReviewTrendAsync(string stockCode, Action<string> callBack = null) => callBack?.Invoke(null);
             public string PostDailyLimitReviewTrend(string stockCode) => null;
             public void GetRealTimeLimitData(string stockCode, Action<HttpResponseSingleData<RealTimeLimitData>> callBack = null) => callBack?.Invoke(null);
-            public void PostInformationMineKline(BaseRequestModel<string> stockCode, string startDate, string endDate, Action<BaseRequestModel<string>> callBack = null) => MineRanges.Enqueue(startDate + "-" + endDate);
+            public void PostInformationMineKline(BaseRequestModel<string> stockCode, string startDate, string endDate, Action<BaseRequestModel<string>> callBack = null)
+            {
+                MineRanges.Enqueue(startDate + "-" + endDate);
+                if (MineReply != null)
+                {
+                    callBack?.Invoke(new BaseRequestModel<string>(MineReply, 1));
+                }
+            }
             public string GetInformationMineKline(string stockCode, string startDate, string endDate)
             {
                 MineRanges.Enqueue(startDate + "-" + endDate);
