@@ -111,11 +111,9 @@ namespace LANBENOR.DataCenter
             keyword = TrimTail(keyword);
             //1.代码 根据代码快速筛查 
             var limit0 = limit;
-            // The first three tiers compare against a fixed 100 rather than limit. The code tier
-            // always requests 100 rows.
-            if (resultList.Count < 100)
+            if (resultList.Count < limit)
             {
-                var getCodes = SearchCode(keyword, 100);
+                var getCodes = SearchCode(keyword, limit);
                 if (getCodes!=null)
                 {
                     resultList.AddRange(getCodes);
@@ -124,7 +122,7 @@ namespace LANBENOR.DataCenter
                 limit0 = limit - resultList.Count;
             }
             //2.拼音简称完全匹配 根据拼音简称完全匹配和模糊匹配
-            if (resultList.Count < 100)
+            if (resultList.Count < limit)
             {
                 var spellAccurate = SearchSpellAccurate(keyword, limit0);
                 if (spellAccurate!=null)
@@ -143,7 +141,7 @@ namespace LANBENOR.DataCenter
             }
          
              
-            if (resultList.Count < 100)
+            if (resultList.Count < limit)
             {
                 var spellLike =  SearchSpellLike(keyword, limit0);
                 if (spellLike != null)

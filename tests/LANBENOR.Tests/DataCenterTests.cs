@@ -59,6 +59,20 @@ namespace LANBENOR.Tests
         }
 
         [Fact]
+        public void LocalSearch_KeepsToTheCallersLimit()
+        {
+            DataCenterContext.Get<IGlobalLocalDataService>().InsertTable(new List<TCodeInfo>
+            {
+                new TCodeInfo { sCode = "0101999001", sName = "测试甲", sSpell = "CSJ", StockCodeIndex = "999001", StockSpellIndex = "CSJ", StockNameIndex = "测试甲" },
+                new TCodeInfo { sCode = "0001999001", sName = "测试乙", sSpell = "CSY", StockCodeIndex = "999001", StockSpellIndex = "CSY", StockNameIndex = "测试乙" },
+                new TCodeInfo { sCode = "0201999001", sName = "测试丙", sSpell = "CSB", StockCodeIndex = "999001", StockSpellIndex = "CSB", StockNameIndex = "测试丙" },
+            });
+            var search = new LocalSearchDataHandler { dbExist = true };
+
+            Assert.Equal(2, search.FindStockList("999001", 2).Count);
+        }
+
+        [Fact]
         public void DailyLimitReview_EmptyReply_CachesNoRowsAndNotifies()
         {
             var previous = DataCenterContext.Get<IHttpDailyLimitReviewService>();
