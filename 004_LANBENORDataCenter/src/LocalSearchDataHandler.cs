@@ -281,10 +281,10 @@ namespace LANBENOR.DataCenter
         private void SelectRepetInterType(List<TCodeInfo> resultList)
         {
             // For each pair with the same StockType, where the outer item has code, name and
-            // spelling indexes set, the inner item is dropped when the code index lengths differ
-            // and either the name index or the full-spell index lengths are equal. Removal waits
-            // until both loops finish because changing a List inside its ForEach throws
-            // InvalidOperationException.
+            // spelling indexes set, the inner item is dropped when it ranks after the outer one, the
+            // code index lengths differ and either the name index or the full-spell index lengths
+            // are equal. Removal waits until both loops finish because changing a List inside its
+            // ForEach throws InvalidOperationException.
             if (resultList?.Count>1)
             {
                 List<TCodeInfo> removeItems = new List<TCodeInfo>();
@@ -304,7 +304,7 @@ namespace LANBENOR.DataCenter
                                 }
                                 else
                                 {
-                                    if (!object.ReferenceEquals(code,rootCode))
+                                    if (resultList.IndexOf(code) > resultList.IndexOf(rootCode))
                                     {
                                         //代码和代码匹配
                                         if (!string.IsNullOrEmpty(rootCode.StockCodeIndex)&&!string.IsNullOrEmpty(code.StockCodeIndex)&&rootCode.StockCodeIndex.Length==code.StockCodeIndex.Length)

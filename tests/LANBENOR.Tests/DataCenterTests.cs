@@ -73,6 +73,20 @@ namespace LANBENOR.Tests
         }
 
         [Fact]
+        public void LocalSearch_OfTwoClashingHitsKeepsTheEarlier()
+        {
+            // Same type, code indexes of different lengths, names of equal length: only the later one goes.
+            DataCenterContext.Get<IGlobalLocalDataService>().InsertTable(new List<TCodeInfo>
+            {
+                new TCodeInfo { sCode = "0101999101", sName = "测试一号", sSpell = "XYZA", StockCodeIndex = "999101", StockSpellIndex = "XYZA", StockNameIndex = "测试一号", StockType = "1" },
+                new TCodeInfo { sCode = "020199910", sName = "测试二号", sSpell = "XYZB", StockCodeIndex = "99910", StockSpellIndex = "XYZB", StockNameIndex = "测试二号", StockType = "1" },
+            });
+            var search = new LocalSearchDataHandler { dbExist = true };
+
+            Assert.Single(search.FindStockList("xyz"));
+        }
+
+        [Fact]
         public void DailyLimitReview_EmptyReply_CachesNoRowsAndNotifies()
         {
             var previous = DataCenterContext.Get<IHttpDailyLimitReviewService>();
