@@ -100,9 +100,9 @@ namespace LANBENOR.FormulaEngine {
 			if (keyDict.Count == 0)
 				return chineseName;
 			var englishName = chineseName;
-			// TryGetValue sets englishName to null when the name is not found, so an unknown name
-			// returns null rather than itself.
-			keyDict.TryGetValue(chineseName, out englishName);
+			// An unknown name returns itself, as with an empty dictionary.
+			if (!keyDict.TryGetValue(chineseName, out englishName))
+				englishName = chineseName;
 
 			return englishName;
 		}

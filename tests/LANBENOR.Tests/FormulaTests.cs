@@ -247,6 +247,14 @@ namespace LANBENOR.Tests
         }
 
         [Fact]
+        public void EnglishName_OfAnUnknownName_IsTheNameItself()
+        {
+            FormulaChineseManager.ConvertChinese("收盘价:CLOSE;");
+
+            Assert.Equal("没有这个名字", FormulaChineseManager.GetEnglishName("没有这个名字"));
+        }
+
+        [Fact]
         public void ChineseNames_OneInsideAnother_AreEachMappedWhole()
         {
             // 均价 is found first and is part of 均价线, so the longer name must be replaced first.
