@@ -1797,14 +1797,12 @@ namespace LANBENOR.FormulaEngine
                     return CurSecQuote.vSellv[9];
                 case EnumExtraDataKeyword.lBitB:
                 case EnumExtraDataKeyword.lBuyOrderVol:
-                    // GetTickDesc returns a one-element list whose entry is null when no fetched
-                    // tick has fNow above 0.
-                    List<TickDesc> bitbArr = this.GetTickDesc(0, CurSecQuote.QuoteLevel);
-                    return bitbArr?.CiMax()?.fNow;
+                    // The buy (sell) order volume is the sum of the bid (ask) volumes over the
+                    // levels the quote holds at its quote level.
+                    return CurSecQuote.vBuyv?.Sum();
                 case EnumExtraDataKeyword.lBitS:
                 case EnumExtraDataKeyword.lSellOrderVol:
-                    List<TickDesc> bitsArr = this.GetTickDesc(1, CurSecQuote.QuoteLevel);
-                    return bitsArr?.CiMax()?.fNow;
+                    return CurSecQuote.vSellv?.Sum();
                 case EnumExtraDataKeyword.iTotalBidVol:
                     // These values are read from the index quote and are null when stOtherData is
                     // missing.

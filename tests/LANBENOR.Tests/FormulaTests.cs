@@ -287,6 +287,20 @@ namespace LANBENOR.Tests
         }
 
         [Fact]
+        public void OrderVolumeKeywords_SumEachSideOfTheQuote()
+        {
+            var cache = new FakeDataCache(Bars());
+            ((FakeStockCache)cache[SecCode]).Quote = new SecQuote { vBuyv = new List<long> { 100, 200 }, vSellv = new List<long> { 300, 400 } };
+            ContainerContext.RegisterInstance<IDataCache>(cache);
+            var info = new IndexInfo { IndexName = "T14", Content = "X:CLOSE;", IndexPeriod = E_K_LINE_TYPE.Day, Params = new List<IndexParam>() };
+            var parser = Singleton<FormulaFactory>.Instance.GetFormulaParser(SecCode, info);
+
+            Assert.True(parser.Execute(info, E_K_LINE_TYPE.Day).ErrorCode == 0);
+            Assert.Equal(300L, parser.GetQuoteValue(EnumExtraDataKeyword.lBuyOrderVol));
+            Assert.Equal(700L, parser.GetQuoteValue(EnumExtraDataKeyword.lSellOrderVol));
+        }
+
+        [Fact]
         public void DrawFunctions_TextAndColourArguments_Compute()
         {
             // The text and the colour are the drawing's arguments, not a statement's result.
