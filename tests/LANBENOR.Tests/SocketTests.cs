@@ -1,5 +1,5 @@
 // Sockets (003 BaseSocketClient): a connect that completes, a server that closes the connection, a callback that throws,
-// sends that finish at once, a packet split across reads.
+// sends that finish at once, a packet split across reads, a header split across reads.
 using System;
 using System.Collections.Generic;
 using System.Net;
@@ -133,6 +133,47 @@ namespace LANBENOR.Tests
                 Assert.True(first.Wait(TimeSpan.FromSeconds(10)), "reply 5 not received");
                 stream.Write(seven, seven.Length - 2, 2);
                 Assert.True(second.Wait(TimeSpan.FromSeconds(10)), "reply 7, split across two reads, not received");
+                server.Result.Close();
+            }
+            finally
+            {
+                client.Disconnect(true);
+                listener.Stop();
+            }
+        }
+
+        [Fact]
+        public void HeaderSplitAcrossReads_IsHeldUntilItIsWhole()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var client = new BaseSocketClient("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port, "header");
+            var first = new ManualResetEventSlim();
+            var second = new ManualResetEventSlim();
+            client.RegisterOnResponsed(5, (s, r) => first.Set());
+            client.RegisterOnResponsed(7, (s, r) => second.Set());
+            var merge = (ByteBuffer)typeof(BaseSocketClient).GetField("m_queryBuffer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(client);
+            try
+            {
+                var server = listener.AcceptTcpClientAsync();
+                client.ConnectAsync();
+                Assert.True(server.Wait(TimeSpan.FromSeconds(10)), "the client did not connect");
+                var packet = new ProtocolUniPacket { RequestId = 5, ServantName = "s", FuncName = "f", Compress = 0 };
+                packet.Put(string.Empty, 0);
+                byte[] five = packet.Encode();
+                packet.RequestId = 7;
+                byte[] seven = packet.Encode();
+                // Reply 5 with two bytes of reply 7's header, then its third byte, then the rest.
+                byte[] start = new byte[five.Length + 2];
+                five.CopyTo(start, 0);
+                Array.Copy(seven, 0, start, five.Length, 2);
+                var stream = server.Result.GetStream();
+                stream.Write(start, 0, start.Length);
+                Assert.True(first.Wait(TimeSpan.FromSeconds(10)), "reply 5 not received");
+                stream.Write(seven, 2, 1);
+                Assert.True(SpinWait.SpinUntil(() => merge.ReadableBytes() == 3, TimeSpan.FromSeconds(10)), "three header bytes not held");
+                stream.Write(seven, 3, seven.Length - 3);
+                Assert.True(second.Wait(TimeSpan.FromSeconds(10)), "reply 7, its header split across three reads, not received");
                 server.Result.Close();
             }
             finally

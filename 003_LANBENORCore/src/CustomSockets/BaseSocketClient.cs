@@ -496,9 +496,10 @@ namespace LANBENOR.Core.CustomSockets {
                 return;
             }
 
+            // A chunk shorter than a header is the start of a split packet: it is held in the
+            // merge buffer until the rest of its header arrives.
             if (bytes.Length < 4) {
-                LoggerHelper.SocketLogger.Error(string.Format("From {0} : Received Package Error : {1}", Name, bytes.Length));
-                TryDisconnectAndReconnect();
+                TryMerge(bytes);
 
                 return;
             }
@@ -540,14 +541,14 @@ namespace LANBENOR.Core.CustomSockets {
             // be reset and the bytes kept for the next chunk.
             int length = m_queryBuffer.GetPacketLength();
             int readable = m_queryBuffer.ReadableBytes();
-            if (length <= 0) {
+            if (length <= 0 && readable >= 4) {
                 m_queryBuffer.Clear();
                 LoggerHelper.SocketLogger.Error($"{Name}解析出来包头长度小于等于0 :{length} --{TarsUtil.getTarsString(m_queryBuffer.ToArray())}");
 
                 return;
             }
 
-            if (length > readable) {
+            if (length > readable || readable < 4) {
                 //B. 当长度作为TCP的一种私有协议时，会遇到读到的内容不够一个协议包的长度，继续读取
                 m_queryBuffer.ResetReaderIndex();
                 return;
