@@ -76,7 +76,18 @@ namespace LANBENOR.RDP
                 tcpclient = listener.AcceptTcpClient();//是否收到请求
                 // The remote connection opens only after a local client is accepted. This
                 // constructor connects synchronously.
-                var sendclient = listenRelayClient = new TcpClient(sip, sport);
+                TcpClient sendclient;
+                try
+                {
+                    sendclient = listenRelayClient = new TcpClient(sip, sport);
+                }
+                catch (Exception ex)
+                {
+                    // An unreachable relay ends this session: the accepted local client is closed.
+                    LoggerHelper.DefaultLogger.Error("Listen Connect Exception:" + ex.Message);
+                    tcpclient.Close();
+                    return;
+                }
                 if (tcpclient != null)
                 {
                     LoggerHelper.DefaultLogger.Info("Connect_UseOld is Connected SUCCESS");
@@ -124,11 +135,20 @@ namespace LANBENOR.RDP
                             {
                                 if (rdoptclient == null || !rdoptclient.Connected)
                                 {
-                                    HeartBeatStart(sip, sport);
+                                    // An unreachable relay leaves rdoptclient unconnected: this client is closed
+                                    // below and the loop goes on accepting.
+                                    try
+                                    {
+                                        HeartBeatStart(sip, sport);
+                                    }
+                                    catch (Exception ex)
+                                    {
+                                        LoggerHelper.DefaultLogger.Error("ListenShare Connect Exception:" + ex.Message);
+                                    }
                                 }
                             }
                         }
-                        if (rdoptclient.Connected)
+                        if (rdoptclient != null && rdoptclient.Connected)
                         {
                             var shareclient = new TcpClient() { Client = cli };
                             var relayclient = rdoptclient;
@@ -138,6 +158,10 @@ namespace LANBENOR.RDP
                             // Runs synchronously, so the next client is accepted only after this
                             // relay ends.
                             SelectTCPClient(shareclient, relayclient, false);
+                        }
+                        else
+                        {
+                            cli.Close();
                         }
                     }
                 }

@@ -1,4 +1,8 @@
+using System;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading.Tasks;
 using LANBENOR.Core.Protocol;
 using LANBENOR.Model;
 using LANBENOR.RDP;
@@ -6,7 +10,7 @@ using Xunit;
 
 namespace LANBENOR.Tests
 {
-    /// <summary>The remote-assistance relay framing (017 UnpackingTool).</summary>
+    /// <summary>The remote-assistance relay framing (017 UnpackingTool) and its listeners (017 RemoteHelper).</summary>
     public class RdpTests
     {
         [Fact]
@@ -27,6 +31,44 @@ namespace LANBENOR.Tests
             Assert.Equal((int)E_DATA_PIPE_FUNC_TYPE.DataRequest, pipe.iDataType);
             Assert.Equal(new byte[] { 1, 2, 3 }, pipe.vtData);
             Assert.Equal("HeartBeatRequest", Assert.Single(second).FuncName);
+        }
+
+        [Fact]
+        public void Relay_unreachable_closes_each_local_client_and_the_share_listener_goes_on()
+        {
+            int Free() { var probe = new TcpListener(IPAddress.Loopback, 0); probe.Start(); int port = ((IPEndPoint)probe.LocalEndpoint).Port; probe.Stop(); return port; }
+            void Closed(int port)
+            {
+                // The listeners bind on tasks of their own: connect once they listen.
+                DateTime end = DateTime.UtcNow.AddSeconds(10);
+                TcpClient local = null;
+                while (local == null)
+                {
+                    try { local = new TcpClient("127.0.0.1", port); }
+                    catch (SocketException) when (DateTime.UtcNow < end) { Task.Delay(20).Wait(); }
+                }
+                using (local)
+                {
+                    local.ReceiveTimeout = 10000;
+                    Assert.Equal(0, local.GetStream().Read(new byte[1], 0, 1));
+                }
+            }
+            int relay = Free(), sharePort = Free(), viewerPort = Free();  // nothing listens on relay
+            var sharer = new RemoteHelper();
+            var viewer = new RemoteHelper();
+            try
+            {
+                sharer.ListenShare("127.0.0.1", relay, "127.0.0.1", sharePort);
+                viewer.Listen("127.0.0.1", relay, "127.0.0.1", viewerPort);
+                Closed(sharePort);
+                Closed(sharePort);
+                Closed(viewerPort);
+            }
+            finally
+            {
+                sharer.CloseTool();
+                viewer.CloseTool();
+            }
         }
     }
 }
