@@ -193,13 +193,14 @@ namespace LANBENOR.App
 
             try
             {
-                // A missing target directory still returns true, so the caller goes on to unzip
-                // and relaunch.
+                // A missing source directory copies nothing and returns false, so the caller
+                // neither unzips nor relaunches.
                 if (Directory.Exists(targetPath))
                 {
                     FileHelper.CopyDirectory(targetPath, rootDiskName);
+                    return true;
                 }
-                return true;
+                return false;
             }
             catch (Exception e)
             {
