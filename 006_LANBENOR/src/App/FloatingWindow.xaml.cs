@@ -257,6 +257,8 @@ namespace LANBENOR.App
             // calling into a closed window.
             Singleton<KeyboardHook>.Instance.OnKeyDownEvent -= KeyboardHook_OnKeyDownEvent;
             KeyboardWizardHandlerEx.QuoteKeyboardWizardSelected -= KeyboardWizardHandlerEx_QuoteKeyboardWizardSelected;
+            rit?.Abort();
+            SocketFactory.DefaultSocket.UnRegisterOnConnectChanged(InstanceId);
             // Each pass closes whichever document is first at that moment. Closing one can run
             // LayoutContent_Closing, which asks for confirmation once only one document is left.
             for (int i = 0; i < documentPane.ChildrenCount - 1; i++)
@@ -1015,11 +1017,16 @@ namespace LANBENOR.App
         #endregion
 
         #region 时间
+        /// <summary>
+        /// Started on Loaded and aborted on Closing, so it posts nothing to a closed window.
+        /// </summary>
+        private TimerThread rit;
+
         private void RefreshIndex()
         {
             // Each tick posts the clock and trading-state update to the dispatcher, because
             // timeLabel and the bound State may only be changed on the UI thread.
-            TimerThread rit = new TimerThread(300, delegate
+            rit = new TimerThread(300, delegate
             {
                 Dispatcher.BeginInvoke(new Action(() =>
                 {
