@@ -415,8 +415,12 @@ namespace LANBENOR.Modules.Discovery
                         DataSource.ForEach((s) => {
                             var item = s as TopRelateStockModel;
                             // Copies the group IDs and the reason event from the strategy grid row
-                            // that has the same code.
+                            // that has the same code; a stock with no such row is skipped.
                             var gridItem = QuoteStrategyDataGrid.Datas.FirstOrDefault((x) => x.SecCode.Equals(item.SecCode));
+                            if (null == gridItem)
+                            {
+                                return;
+                            }
                             item.PickUpGroupID = gridItem.PickUpGroupID;
                             item.PickUpGroupID1 = gridItem.PickUpGroupID1;
                             item.ReasonEvent = gridItem.ReasonEvent;
