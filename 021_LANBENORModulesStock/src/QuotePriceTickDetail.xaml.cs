@@ -129,8 +129,8 @@ namespace LANBENOR.Modules.Stock
             MMsgContent content = msg.MsgContent as MMsgContent;
             if (content != null && content.Quote != null && content.Quote.Snapshot != null)
             {
-                // Keeps the previous security's code before switching, so SubscribeQuote and
-                // HandleReconnect can unsubscribe it.
+                // Keeps the previous security's code before switching, so SubscribeQuote and the
+                // ETF and index branch below can unsubscribe it.
                 _oldSecCode = _priceTickData.SecCode;
                 SecQuote quote = content.Quote.Snapshot;
 
@@ -178,12 +178,20 @@ namespace LANBENOR.Modules.Stock
             ThreadPoolManager.QueueWorkItem(new Amib.Threading.Action(() =>
             {
                 Thread.Sleep(5000);
-                // Both levels are dropped because the quote level may just have changed, so the
-                // old subscription could be at either level.
-                QuoteCore.UnSubscribe(_oldSecCode, this, null, QuoteLevel.Level1);
-                QuoteCore.UnSubscribe(_oldSecCode, this, null, QuoteLevel.Level2);
+                // The quote level may just have changed, so the current security is dropped at
+                // the level no longer in force. Its subscription at the level now in force stays,
+                // as dropping it could undo the resubscription below.
+                if (DataCenterContext.QuoteLevel == QuoteLevel.Level1)
+                {
+                    QuoteCore.UnSubscribe(_priceTickData.SecCode, this, null, QuoteLevel.Level2);
+                    QuoteCore.UnSubscribeL2Trans(_priceTickData.SecCode, this);
+                }
+                else
+                {
+                    QuoteCore.UnSubscribe(_priceTickData.SecCode, this, null, QuoteLevel.Level1);
+                }
 
-                LoggerHelper.Logger.Info("【Reconnected PriceTickDetail 取消订阅】:" + _oldSecCode);
+                LoggerHelper.Logger.Info("【Reconnected PriceTickDetail 取消订阅】:" + _priceTickData.SecCode);
 
                 // Reloads the history and resubscribes the current security at the level now in
                 // force.
