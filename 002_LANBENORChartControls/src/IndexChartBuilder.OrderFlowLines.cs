@@ -252,7 +252,7 @@ internal sealed partial class IndexChartBuilder
         {
             return;
         }
-        var capitalItems = dicData[IndexDataType.CapitalDDZDesc] as List<CapitalDDZDesc>;
+        var capitalItems = dicData[IndexDataType.CapitalDDZDesc] as List<CapitalAllDDZDesc>;
         if (capitalItems == null)
         {
             return;
@@ -280,7 +280,7 @@ internal sealed partial class IndexChartBuilder
         }
         if (value != 0)
         {
-            List<List<CapitalDDZDesc>> preItems = dicData[IndexDataType.CapitalAllDDZDesc] as List<List<CapitalDDZDesc>>;
+            List<List<CapitalAllDDZDesc>> preItems = dicData[IndexDataType.CapitalAllDDZDesc] as List<List<CapitalAllDDZDesc>>;
             int preCount = value;
             if (preItems?.Count > 1)
             {
@@ -302,7 +302,7 @@ internal sealed partial class IndexChartBuilder
                     date = stockItems[index].Date;
                     if (preItems[i] != null)
                     {
-                        List<CapitalDDZDesc> items = new List<CapitalDDZDesc>(preItems[i]);
+                        List<CapitalAllDDZDesc> items = new List<CapitalAllDDZDesc>(preItems[i]);
                         items.Reverse();
                         AddNetFlowItems(items, date, preStockItems1,
                             preStockItems2, preStockItems3, preStockItems4);
