@@ -197,7 +197,7 @@ namespace LANBENOR.App
                 // neither unzips nor relaunches.
                 if (Directory.Exists(targetPath))
                 {
-                    FileHelper.CopyDirectory(targetPath, rootDiskName);
+                    FileHelper.CopyDirectory(targetPath, System.IO.Path.Combine(rootDiskName, PathConstants.ExecuteDirectoryName));
                     return true;
                 }
                 return false;
